@@ -1,0 +1,101 @@
+using System;
+using com.obrivia.ids;
+using com.obrivia;
+
+[Serializable()]
+public partial class ConfigurazioneDominio :MyWebForm
+{
+	//
+	// $LB:   @@@externalDec
+	// $LE
+
+	internal MyWebEntryPoint MainFrm;
+
+	//$doc START_FORM_DECL {13ED1D23-F325-41B4-A87C-F30CF811C447} 
+
+
+
+
+	//----------------------------------------
+	// Accessed forms
+	//$doc END_FORM_DECL 
+
+
+
+	//----------------------------------------
+	// Frames declarations
+	//$doc START_FRAME_DECL {13ED1D23-F325-41B4-A87C-F30CF811C447} 
+
+
+	internal IDPanel PAN_CONFIGURAZIO;
+	//$doc END_FRAME_DECL 
+
+	//----------------------------------------
+	// Groups and Fields declarations
+	//$doc START_FIELD_DECL {13ED1D23-F325-41B4-A87C-F30CF811C447} 
+
+	private const int GRP_CONFIGURAZIO_CONFIGMANAGE = 0;private const int GRP_CONFIGURAZIO_EMAILTRACE = 1;private const int GRP_CONFIGURAZIO_CONFIRUNTIME = 2;
+	private const int PFL_CONFIGURAZIO_ICONA = 0;private const int PFL_CONFIGURAZIO_BENVENUTO = 1;private const int PFL_CONFIGURAZIO_DEFAUAPPPATH = 2;private const int PFL_CONFIGURAZIO_TOMCAMANAURL = 3;private const int PFL_CONFIGURAZIO_WEBSERVEUSER = 4;private const int PFL_CONFIGURAZIO_WEBSERVEPASS = 5;private const int PFL_CONFIGURAZIO_LANGUAGE = 6;private const int PFL_CONFIGURAZIO_BOTTONVERIFI = 7;private const int PFL_CONFIGURAZIO_EMAILSERVNAM = 8;private const int PFL_CONFIGURAZIO_EMAILUSERNAM = 9;private const int PFL_CONFIGURAZIO_EMAILPASSWOR = 10;private const int PFL_CONFIGURAZIO_EMAILPORT = 11;private const int PFL_CONFIGURAZIO_EMAILSECURE = 12;private const int PFL_CONFIGURAZIO_BOTTTESTEMAI = 13;private const int PFL_CONFIGURAZIO_GOOGLTRANKEY = 14;private const int PFL_CONFIGURAZIO_MICROTRANKEY = 15;private const int PFL_CONFIGURAZIO_BOTTONINDIET = 16;private const int PFL_CONFIGURAZIO_BOTTONCONFER = 17;private const int PFL_CONFIGURAZIO_BOTTORTCTRAN = 18;
+
+	private const int PPQRY_ROOTSYSTEM = 0;
+	//$doc END_FIELD_DECL 
+
+
+
+	//----------------------------------------
+	// Query declarations
+	//$doc START_QUERY_DECL {13ED1D23-F325-41B4-A87C-F30CF811C447} 
+
+
+
+	//$doc END_QUERY_DECL 
+
+
+	//
+	// $LB:   @@@otherCode2
+	// $LE
+
+	////////////////////////////////////////////////////////////////////////////////
+	//$doc START_TABLE_INIT {13ED1D23-F325-41B4-A87C-F30CF811C447}
+
+	private static void Init_PQRY_ROOTSYSTEM(IMDBObj IMDB)
+	{
+		// The field count reuses the constant 12. This matches the twelve fields registered below,
+		// from DEFAUAPPPATH through EMAILSECURE. Adding a field here means raising this count too.
+		IMDB.set_TblNumField(IMDBDef1.PQRY_ROOTSYSTEM, PFL_CONFIGURAZIO_EMAILSECURE);
+		IMDB.set_TblCode(IMDBDef1.PQRY_ROOTSYSTEM, "PQRY_ROOTSYSTEM");
+		IMDB.set_FldCode(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_DEFAUAPPPATH, "DEFAUAPPPATH");
+		// Type and length here (5, 2048) must match the SetFieldPanel call for the same field in
+		// PAN_CONFIGURAZIO_InitFields. Otherwise the panel and the table disagree on size.
+		IMDB.SetFldParams(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_DEFAUAPPPATH, 5, 2048, 0);
+		IMDB.set_FldCode(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_TOMCAMANAURL, "TOMCAMANAURL");
+		IMDB.SetFldParams(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_TOMCAMANAURL, 5, 255, 0);
+		IMDB.set_FldCode(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_WEBSERVEUSER, "WEBSERVEUSER");
+		IMDB.SetFldParams(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_WEBSERVEUSER, 5, 200, 0);
+		IMDB.set_FldCode(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_WEBSERVEPASS, "WEBSERVEPASS");
+		IMDB.SetFldParams(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_WEBSERVEPASS, 5, 1000, 0);
+		IMDB.set_FldCode(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_GOOGLTRANKEY, "GOOGLTRANKEY");
+		IMDB.SetFldParams(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_GOOGLTRANKEY, 5, 2048, 0);
+		IMDB.set_FldCode(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_MICROTRANKEY, "MICROTRANKEY");
+		IMDB.SetFldParams(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_MICROTRANKEY, 5, 2048, 0);
+		IMDB.set_FldCode(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_EMAILSERVNAM, "EMAILSERVNAM");
+		IMDB.SetFldParams(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_EMAILSERVNAM, 5, 512, 0);
+		IMDB.set_FldCode(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_EMAILUSERNAM, "EMAILUSERNAM");
+		IMDB.SetFldParams(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_EMAILUSERNAM, 5, 512, 0);
+		IMDB.set_FldCode(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_EMAILPASSWOR, "EMAILPASSWOR");
+		IMDB.SetFldParams(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_EMAILPASSWOR, 5, 512, 0);
+		IMDB.set_FldCode(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_EMAILPORT, "EMAILPORT");
+		// EMAILPORT and EMAILSECURE use type 1 with length 5, unlike the text fields. EMAILSECURE
+		// holds the values 0, -1 or -2 from its value list.
+		IMDB.SetFldParams(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_EMAILPORT, 1, 5, 0);
+		IMDB.set_FldCode(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_LANGUAGE, "LANGUAGE");
+		IMDB.SetFldParams(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_LANGUAGE, 5, 255, 0);
+		IMDB.set_FldCode(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_EMAILSECURE, "EMAILSECURE");
+		IMDB.SetFldParams(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_EMAILSECURE, 1, 5, 0);
+		// Adds the single row, at index 0, that the panel edits. The form never works on more than
+		// this one record.
+		IMDB.TblAddNew(IMDBDef1.PQRY_ROOTSYSTEM, 0);
+	}
+
+	//$doc END_TABLE_INIT
+}

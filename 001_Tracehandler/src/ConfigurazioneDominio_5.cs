@@ -1,0 +1,527 @@
+using System;
+using com.obrivia.ids;
+using com.obrivia;
+
+public partial class ConfigurazioneDominio :MyWebForm
+{
+	//$doc START_FORM_TOOLBAR {13ED1D23-F325-41B4-A87C-F30CF811C447} 
+
+	public int BottoneRTCTranslate()
+	{
+		//$doc START_ROUTINE {99A7A66E-9BB7-437A-881A-0B951AB649E3} Form.BottoneRTCTranslate
+		try{
+//{{
+			IDBObject rtcdb = null;
+			// The shared RTC database object is pointed at the manager's own RTC connection before
+			// the translator opens. The translator then works on those settings.
+			rtcdb = MainFrm.RTCDBObject;
+			rtcdb.DBaseType = new IDVariant(65536).intValue();
+			rtcdb.DefaultUserId = new IDVariant(MainFrm.IDManagerRTCObject.DefaultUserId()).stringValue();
+			rtcdb.DefaultPassword = new IDVariant(MainFrm.IDManagerRTCObject.DefaultPassword()).stringValue();
+			rtcdb.DefaultConnStr = new IDVariant(MainFrm.IDManagerRTCObject.DefaultConnStr()).stringValue();
+
+			MainFrm.RTCDesignerObject.OpenTranslator();
+//}}
+
+			return 0;
+		}catch(System.Exception __ex){
+			MainFrm.ErrObj.ProcError("ConfigurazioneDominio", "BottoneRTCTranslate", __ex);
+			return -1;
+		}
+		//$doc END_ROUTINE {99A7A66E-9BB7-437A-881A-0B951AB649E3} Form.BottoneRTCTranslate
+	}
+
+	public override void IntFormUnload(IDVariant Cancel, IDVariant Confirm)
+	{
+		//$doc START_EVENT GEN_EVT_AFTER_UNLOAD {1C3153F5-F323-44CA-8BD3-27066726DF9D} Form.IntFormUnload
+		//$doc END_EVENT {1C3153F5-F323-44CA-8BD3-27066726DF9D} Form.IntFormUnload
+	}
+
+	public override void Form_Activate()
+	{
+		//$doc START_EVENT GEN_EVT_AFTER_ACTIVATE {FA6E3536-6416-4543-8A48-B09DA1CF2B97} Form.Form_Activate
+		//$doc END_EVENT {FA6E3536-6416-4543-8A48-B09DA1CF2B97} Form.Form_Activate
+	}
+
+	public override void Form_Deactivate(IDVariant Cancel)
+	{
+		//$doc START_EVENT GEN_EVT_AFTER_DEACTIVATE {DE63D47C-5AF9-4D6B-AABE-19BFABB33226} Form.Form_Deactivate
+		//$doc END_EVENT {DE63D47C-5AF9-4D6B-AABE-19BFABB33226} Form.Form_Deactivate
+	}
+
+	private void IntEndModal(IDVariant LookupForm, IDVariant Result, IDVariant Cancel)
+	{
+		//$doc START_EVENT GEN_EVT_AFTER_ENDMODAL {DE5C204B-EB7F-4DE4-A9AE-2E8A89D31355} Form.IntEndModal
+		//$doc END_EVENT {DE5C204B-EB7F-4DE4-A9AE-2E8A89D31355} Form.IntEndModal
+	}
+
+	public override void OnChangeDocument(com.obrivia.doc.IDDocument OldDocument)
+	{
+	}
+
+	public override void OnSendMessage(IDVariant Message, com.obrivia.ids.WebForm Sender, com.obrivia.doc.IDDocument Doc, IDVariant Par1, IDVariant Par2, IDVariant Par3, IDVariant Par4)
+	{
+	}
+
+	//$doc END_FORM_TOOLBAR
+
+	private void PAN_CONFIGURAZIO_OnPanelCommand(IDVariant Command, IDVariant Cancel, IDVariant UserOperation)
+	{
+		//$doc START_EVENT DEFAULT_BEHAVIOR {CC57BB2E-C430-49A7-91E9-D91C89539B75} IDPanel.OnPanelCommand
+		MainFrm.OnPanelCommand(PAN_CONFIGURAZIO, Command, Cancel, UserOperation);
+		//$doc END_EVENT {CC57BB2E-C430-49A7-91E9-D91C89539B75} IDPanel.OnPanelCommand
+	}
+
+	/// <summary>
+	/// Routes button clicks by field index. Each branch records the active panel and field first
+	/// and sets Cancel, so the default cell handling does not run.
+	/// </summary>
+	private void PAN_CONFIGURAZIO_CellActivated(IDVariant ColIndex, IDVariant Cancel)
+	{
+		//$doc START_EVENT GEN_EVT_AFTER_CELLACTIVATED {FEF0FED2-B361-47FC-A6DD-0643FBA803B7} Panel.PAN_CONFIGURAZIO.CellActivated
+		
+		//
+		// Is the button Verifica
+		//
+		if((ColIndex.intValue() == PFL_CONFIGURAZIO_BOTTONVERIFI)){
+			IdxPanelActived = PAN_CONFIGURAZIO.FrIndex;
+			IdxFieldActived = ColIndex.intValue();
+			BottoneVerifica();
+			Cancel.set(IDVariant.TRUE);
+		}//if((ColIndex.intValue() == PFL_CONFIGURAZIO_BOTTONVERIFI))
+		
+		//
+		// Is the button Verifica SMTP
+		//
+		if((ColIndex.intValue() == PFL_CONFIGURAZIO_BOTTTESTEMAI)){
+			IdxPanelActived = PAN_CONFIGURAZIO.FrIndex;
+			IdxFieldActived = ColIndex.intValue();
+			BottoneTestEmail();
+			Cancel.set(IDVariant.TRUE);
+		}//if((ColIndex.intValue() == PFL_CONFIGURAZIO_BOTTTESTEMAI))
+		
+		//
+		// Is the button Bottone Indietro
+		//
+		if((ColIndex.intValue() == PFL_CONFIGURAZIO_BOTTONINDIET)){
+			IdxPanelActived = PAN_CONFIGURAZIO.FrIndex;
+			IdxFieldActived = ColIndex.intValue();
+			BottoneIndietro();
+			Cancel.set(IDVariant.TRUE);
+		}//if((ColIndex.intValue() == PFL_CONFIGURAZIO_BOTTONINDIET))
+		
+		//
+		// Is the button Bottone Conferma
+		//
+		if((ColIndex.intValue() == PFL_CONFIGURAZIO_BOTTONCONFER)){
+			IdxPanelActived = PAN_CONFIGURAZIO.FrIndex;
+			IdxFieldActived = ColIndex.intValue();
+			BottoneConferma();
+			Cancel.set(IDVariant.TRUE);
+		}//if((ColIndex.intValue() == PFL_CONFIGURAZIO_BOTTONCONFER))
+		
+		//
+		// Is the button Bottone RTC Translate
+		//
+		if((ColIndex.intValue() == PFL_CONFIGURAZIO_BOTTORTCTRAN)){
+			IdxPanelActived = PAN_CONFIGURAZIO.FrIndex;
+			IdxFieldActived = ColIndex.intValue();
+			BottoneRTCTranslate();
+			Cancel.set(IDVariant.TRUE);
+		}//if((ColIndex.intValue() == PFL_CONFIGURAZIO_BOTTORTCTRAN))
+		//$doc END_EVENT {FEF0FED2-B361-47FC-A6DD-0643FBA803B7} Panel.PAN_CONFIGURAZIO.CellActivated
+	}
+
+	private void PAN_CONFIGURAZIO_ValidateCell(IDVariant ColIndex, IDVariant CellModified, IDVariant Cancel, IDVariant FldWasModified, IDVariant RowWasModified, IDVariant IsInsert)
+	{
+		//$doc START_EVENT GEN_EVT_AFTER_VALIDATECELL {8B9931C3-82D7-482F-9EDD-A781E2B505AD} Panel.PAN_CONFIGURAZIO.ValidateCell
+		//$doc END_EVENT {8B9931C3-82D7-482F-9EDD-A781E2B505AD} Panel.PAN_CONFIGURAZIO.ValidateCell
+	}
+
+	private void PAN_CONFIGURAZIO_ValidateRow(IDVariant Cancel)
+	{
+		//$doc START_EVENT GEN_EVT_AFTER_VALIDATEROW {9A291ADB-652C-4ACA-BA48-F0CEC5476960} Panel.PAN_CONFIGURAZIO.ValidateRow
+		//$doc END_EVENT {9A291ADB-652C-4ACA-BA48-F0CEC5476960} Panel.PAN_CONFIGURAZIO.ValidateRow
+	}
+
+	private void PAN_CONFIGURAZIO_Init()
+	{
+		// Sizes are set before any group or field index is used. Dimension 1 holds 3 groups and
+		// dimension 2 holds 19 fields, matching the PFL constants 0 to 18.
+		PAN_CONFIGURAZIO.SetSize(0, 0);
+		PAN_CONFIGURAZIO.SetSize(1, 3);
+		//{{4
+		// Group 1, PAN_CONFIGURAZIO.CONFIGMANAGE
+		PAN_CONFIGURAZIO.SetRTCGuid(1, 0, "DF8571A3-A3A0-48D0-A1F2-AA81F8EF57C3");
+		PAN_CONFIGURAZIO.set_Header(1, 0, "Configurazione Manager");
+		PAN_CONFIGURAZIO.set_ToolTip(1, 0, "");
+		PAN_CONFIGURAZIO.set_VisualStyle(1, 0, 1);
+		PAN_CONFIGURAZIO.SetRect(1, 0, 0,  0, -9999,452, 0,0,0);
+// The last argument pairs, given as constants, are plain numbers: PFL_CONFIGURAZIO_BOTTONINDIET is
+// 16 and PFL_CONFIGURAZIO_BOTTONCONFER is 17.
+PAN_CONFIGURAZIO.SetRect(1, 0, 1, PFL_CONFIGURAZIO_BOTTONINDIET,116,616, 144,0,0);PAN_CONFIGURAZIO.SetHeaderSize(1, 0, 0, 138);
+PAN_CONFIGURAZIO.SetHeaderSize(1, 0, 1, PFL_CONFIGURAZIO_BOTTONCONFER);PAN_CONFIGURAZIO.SetHeaderPos(1, 0, 0, 3);
+PAN_CONFIGURAZIO.SetHeaderPos(1, 0, 1, 3);
+		PAN_CONFIGURAZIO.SetFlags(1, 0, 3, -1);
+		// Group 2, PAN_CONFIGURAZIO.EMAILTRACE
+		PAN_CONFIGURAZIO.SetRTCGuid(1, 1, "C37E4FB1-00FD-487D-BA45-2D4917E5B159");
+		PAN_CONFIGURAZIO.set_Header(1, 1, "Email trace");
+		PAN_CONFIGURAZIO.set_ToolTip(1, 1, "");
+		PAN_CONFIGURAZIO.set_VisualStyle(1, 1, 1);
+		PAN_CONFIGURAZIO.SetRect(1, 1, 0,  0, -9999,48, 0,0,0);
+PAN_CONFIGURAZIO.SetRect(1, 1, 1, PFL_CONFIGURAZIO_BOTTONINDIET,288,616, 88,0,0);PAN_CONFIGURAZIO.SetHeaderSize(1, 1, 0, 62);
+PAN_CONFIGURAZIO.SetHeaderSize(1, 1, 1, PFL_CONFIGURAZIO_BOTTONCONFER);PAN_CONFIGURAZIO.SetHeaderPos(1, 1, 0, 3);
+PAN_CONFIGURAZIO.SetHeaderPos(1, 1, 1, 3);
+		PAN_CONFIGURAZIO.SetFlags(1, 1, 3, -1);
+		// Group 3, PAN_CONFIGURAZIO.CONFIRUNTIME
+		PAN_CONFIGURAZIO.SetRTCGuid(1, 2, "098769B9-6786-4615-82F3-AF5826EEE9DB");
+		PAN_CONFIGURAZIO.set_Header(1, 2, "Configurazione run-time");
+		PAN_CONFIGURAZIO.set_ToolTip(1, 2, "");
+		PAN_CONFIGURAZIO.set_VisualStyle(1, 2, 1);
+		PAN_CONFIGURAZIO.SetRect(1, 2, 0,  0, 256,536, 104,0,0);
+PAN_CONFIGURAZIO.SetRect(1, 2, 1, PFL_CONFIGURAZIO_BOTTONINDIET,404,616, 60,0,0);PAN_CONFIGURAZIO.SetHeaderSize(1, 2, 0, 136);
+PAN_CONFIGURAZIO.SetHeaderSize(1, 2, 1, PFL_CONFIGURAZIO_BOTTONCONFER);PAN_CONFIGURAZIO.SetHeaderPos(1, 2, 0, 3);
+PAN_CONFIGURAZIO.SetHeaderPos(1, 2, 1, 3);
+		PAN_CONFIGURAZIO.SetFlags(1, 2, 3, -1);
+		//}}
+		PAN_CONFIGURAZIO.SetSize(2, 19);
+
+		//
+		// Header
+		//
+		PAN_CONFIGURAZIO.SetRTCGuid(2, 0, "2244D0CB-2241-4CBD-8D81-58A2BCB16C53");
+		PAN_CONFIGURAZIO.set_Header(2, 0, "");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, 0, 24);
+		PAN_CONFIGURAZIO.SetImage(2, 0, 0, "foglia 48x48 immagine 60x60.gif", false);
+		PAN_CONFIGURAZIO.SetFlags(2, 0, 393219, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, 1, "41F597EC-6B80-4EFF-9ADE-836CF625E26D");
+		PAN_CONFIGURAZIO.set_Header(2, 1, "In questa videata puoi specificare alcune proprietà del manager.");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, 1, 24);
+		PAN_CONFIGURAZIO.SetFlags(2, 1, 393219, -1);
+
+		//
+		// Fields
+		//
+		PAN_CONFIGURAZIO.SetRTCGuid(2, 2, "F334A981-8330-4B5A-B664-A35F004190DE");
+		PAN_CONFIGURAZIO.set_Header(2, 2, "Percorso applicazioni");
+		PAN_CONFIGURAZIO.set_ToolTip(2, 2, "E' il percorso in cui normalmente si trovano le applicazioni web su questo server. Viene utilizzato solo quando vengono create nuove applicazioni per calcolarne il percorso");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, 2, 16);
+		PAN_CONFIGURAZIO.SetFlags(2, 2, 409603, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, 3, "0257931A-3189-4DCC-8202-5482D0FBB450");
+		PAN_CONFIGURAZIO.set_Header(2, 3, "Tomcat Manager Url");
+		PAN_CONFIGURAZIO.set_ToolTip(2, 3, "Url del manager (es: http://localhost:8080/manager)");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, 3, 16);
+		PAN_CONFIGURAZIO.SetFlags(2, 3, 409603, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, 4, "DE237FED-2549-4B51-8C5F-39EBAE4C136A");
+		PAN_CONFIGURAZIO.set_Header(2, 4, "Web Server Username");
+		PAN_CONFIGURAZIO.set_ToolTip(2, 4, "Username da utilizzare per effettuare il login nel manager di tomcat");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, 4, 16);
+		PAN_CONFIGURAZIO.SetFlags(2, 4, 409603, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, 5, "C91B3295-F842-4DC6-8C86-A0D88E0BFC8A");
+		PAN_CONFIGURAZIO.set_Header(2, 5, "Web Server Password");
+		PAN_CONFIGURAZIO.set_ToolTip(2, 5, "Password da utilizzare per effettuare il login nel manager di tomcat");
+		// The password fields use visual style 12 (the constant's value), while ordinary fields
+		// use 16.
+		PAN_CONFIGURAZIO.set_VisualStyle(2, 5, PFL_CONFIGURAZIO_EMAILSECURE);
+		PAN_CONFIGURAZIO.SetFlags(2, 5, 409603, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, 6, "E54B5625-5D68-4140-A85B-D07A12798541");
+		PAN_CONFIGURAZIO.set_Header(2, 6, "Lingua");
+		PAN_CONFIGURAZIO.set_ToolTip(2, 6, "Lingua di IDManager");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, 6, 16);
+		PAN_CONFIGURAZIO.SetFlags(2, 6, 475139, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, 7, "4F81B2DC-72AF-4047-BCDD-5166CFDD59B8");
+		PAN_CONFIGURAZIO.set_Header(2, 7, "Verifica");
+		PAN_CONFIGURAZIO.set_ToolTip(2, 7, "Premi questo tasto per verificare le credenziali utente specificate");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, 7, PFL_CONFIGURAZIO_BOTTONCONFER);
+		PAN_CONFIGURAZIO.SetImage(2, 7, 0, "btn96_sm.gif", true);
+		PAN_CONFIGURAZIO.SetFlags(2, 7, 17174531, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, 8, "D00F5AA7-5C15-48CE-84EB-063A4C84016D");
+		PAN_CONFIGURAZIO.set_Header(2, 8, "SMTP Server");
+		PAN_CONFIGURAZIO.set_ToolTip(2, 8, "Nome o indirizzo IP del sever SMTP da utilizzare per inviare le e-mail");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, 8, 16);
+		PAN_CONFIGURAZIO.SetFlags(2, 8, 409603, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, 9, "35448CBD-1780-4030-AE32-FA332D55BAB8");
+		PAN_CONFIGURAZIO.set_Header(2, 9, "SMTP Username");
+		PAN_CONFIGURAZIO.set_ToolTip(2, 9, "Username (opzionale) richiesto dal server SMTP per poter inviare e-mail");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, 9, 16);
+		PAN_CONFIGURAZIO.SetFlags(2, 9, 409603, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, PFL_CONFIGURAZIO_EMAILPASSWOR, "A08F705A-520C-4286-9014-1BFAC513F169");
+		PAN_CONFIGURAZIO.set_Header(2, PFL_CONFIGURAZIO_EMAILPASSWOR, "SMTP Password");
+		PAN_CONFIGURAZIO.set_ToolTip(2, PFL_CONFIGURAZIO_EMAILPASSWOR, "Password (opzionale) richiesta dal server SMTP per poter inviare e-mail");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, PFL_CONFIGURAZIO_EMAILPASSWOR, PFL_CONFIGURAZIO_EMAILSECURE);
+		PAN_CONFIGURAZIO.SetFlags(2, PFL_CONFIGURAZIO_EMAILPASSWOR, 409603, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, PFL_CONFIGURAZIO_EMAILPORT, "2190A744-6A92-420E-813A-61A458824112");
+		PAN_CONFIGURAZIO.set_Header(2, PFL_CONFIGURAZIO_EMAILPORT, "SMTP Port");
+		PAN_CONFIGURAZIO.set_ToolTip(2, PFL_CONFIGURAZIO_EMAILPORT, "Porta TCP da utilizzare per poter inviare e-mail tramite");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, PFL_CONFIGURAZIO_EMAILPORT, 16);
+		PAN_CONFIGURAZIO.SetFlags(2, PFL_CONFIGURAZIO_EMAILPORT, 475139, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, PFL_CONFIGURAZIO_EMAILSECURE, "47FCD156-B207-4DD3-B98B-EA172E223EF3");
+		PAN_CONFIGURAZIO.set_Header(2, PFL_CONFIGURAZIO_EMAILSECURE, "Encryption");
+		PAN_CONFIGURAZIO.set_ToolTip(2, PFL_CONFIGURAZIO_EMAILSECURE, "Indica quale tipo di cifratura usare");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, PFL_CONFIGURAZIO_EMAILSECURE, 16);
+		PAN_CONFIGURAZIO.SetFlags(2, PFL_CONFIGURAZIO_EMAILSECURE, 278531, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, PFL_CONFIGURAZIO_BOTTTESTEMAI, "3FA24419-C4F3-42F1-8C8C-ED4C59398569");
+		PAN_CONFIGURAZIO.set_Header(2, PFL_CONFIGURAZIO_BOTTTESTEMAI, "Verifica SMTP");
+		PAN_CONFIGURAZIO.set_ToolTip(2, PFL_CONFIGURAZIO_BOTTTESTEMAI, "Premi questo tasto per verificare i dati del server SMTP specificati");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, PFL_CONFIGURAZIO_BOTTTESTEMAI, PFL_CONFIGURAZIO_BOTTONCONFER);
+		PAN_CONFIGURAZIO.SetImage(2, PFL_CONFIGURAZIO_BOTTTESTEMAI, 0, "btn96_sm.gif", true);
+		PAN_CONFIGURAZIO.SetFlags(2, PFL_CONFIGURAZIO_BOTTTESTEMAI, 17174531, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, PFL_CONFIGURAZIO_GOOGLTRANKEY, "14BEBBAD-CA87-4178-A82F-9E8C48438002");
+		PAN_CONFIGURAZIO.set_Header(2, PFL_CONFIGURAZIO_GOOGLTRANKEY, "Chiave Google");
+		PAN_CONFIGURAZIO.set_ToolTip(2, PFL_CONFIGURAZIO_GOOGLTRANKEY, "Chiave da utilizzare per la traduzione tramite Google Translate");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, PFL_CONFIGURAZIO_GOOGLTRANKEY, 16);
+		PAN_CONFIGURAZIO.SetFlags(2, PFL_CONFIGURAZIO_GOOGLTRANKEY, 409603, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, PFL_CONFIGURAZIO_MICROTRANKEY, "3A7E898F-8B4C-4199-8198-73B1DFC9C6DF");
+		PAN_CONFIGURAZIO.set_Header(2, PFL_CONFIGURAZIO_MICROTRANKEY, "Chiave Microsoft");
+		PAN_CONFIGURAZIO.set_ToolTip(2, PFL_CONFIGURAZIO_MICROTRANKEY, "Chiave da utilizzare per la traduzione tramite Microsoft Translate");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, PFL_CONFIGURAZIO_MICROTRANKEY, 16);
+		PAN_CONFIGURAZIO.SetFlags(2, PFL_CONFIGURAZIO_MICROTRANKEY, 409603, -1);
+
+		//
+		// Command Buttons
+		//
+		PAN_CONFIGURAZIO.SetRTCGuid(2, PFL_CONFIGURAZIO_BOTTONINDIET, "317628AB-A22A-4F73-A939-5484DD35D47E");
+		PAN_CONFIGURAZIO.set_Header(2, PFL_CONFIGURAZIO_BOTTONINDIET, "Torna indietro");
+		PAN_CONFIGURAZIO.set_ToolTip(2, PFL_CONFIGURAZIO_BOTTONINDIET, "");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, PFL_CONFIGURAZIO_BOTTONINDIET, PFL_CONFIGURAZIO_BOTTONCONFER);
+		PAN_CONFIGURAZIO.SetImage(2, PFL_CONFIGURAZIO_BOTTONINDIET, 0, "btn96_sm.gif", true);
+		PAN_CONFIGURAZIO.SetFlags(2, PFL_CONFIGURAZIO_BOTTONINDIET, 17174531, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, PFL_CONFIGURAZIO_BOTTONCONFER, "EEF8CFDF-7F37-4B8E-BB42-1C1156B78260");
+		PAN_CONFIGURAZIO.set_Header(2, PFL_CONFIGURAZIO_BOTTONCONFER, "Conferma");
+		PAN_CONFIGURAZIO.set_ToolTip(2, PFL_CONFIGURAZIO_BOTTONCONFER, "Premi questo tasto per confermare le modifiche");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, PFL_CONFIGURAZIO_BOTTONCONFER, PFL_CONFIGURAZIO_BOTTONCONFER);
+		PAN_CONFIGURAZIO.SetImage(2, PFL_CONFIGURAZIO_BOTTONCONFER, 0, "btn96_sm.gif", true);
+		PAN_CONFIGURAZIO.SetFlags(2, PFL_CONFIGURAZIO_BOTTONCONFER, 17174531, -1);
+		PAN_CONFIGURAZIO.SetRTCGuid(2, PFL_CONFIGURAZIO_BOTTORTCTRAN, "2A7399AC-57FF-4655-BA6C-003DDCA3D44D");
+		PAN_CONFIGURAZIO.set_Header(2, PFL_CONFIGURAZIO_BOTTORTCTRAN, "RTC Translate");
+		PAN_CONFIGURAZIO.set_ToolTip(2, PFL_CONFIGURAZIO_BOTTORTCTRAN, "");
+		PAN_CONFIGURAZIO.set_VisualStyle(2, PFL_CONFIGURAZIO_BOTTORTCTRAN, PFL_CONFIGURAZIO_BOTTONCONFER);
+		PAN_CONFIGURAZIO.SetImage(2, PFL_CONFIGURAZIO_BOTTORTCTRAN, 0, "btn96_sm.gif", true);
+		PAN_CONFIGURAZIO.SetFlags(2, PFL_CONFIGURAZIO_BOTTORTCTRAN, 17174531, -1);
+	}
+
+	private void PAN_CONFIGURAZIO_InitFields()
+	{
+		//$doc START_EVENT GEN_FLD_POS_PANELID {31601E36-0B4F-4269-A01D-02428BC51ABA} 
+		PAN_CONFIGURAZIO.SetRect(2, 0, 0,  4,  20,48, 56,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 0, 0, 0);
+		PAN_CONFIGURAZIO.SetNumRow(2, 0, 0, 3);
+		PAN_CONFIGURAZIO.SetRect(2, 0, 1,  20, 20,48, 56,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 0, 1, 0);
+		PAN_CONFIGURAZIO.SetNumRow(2, 0, 1, 3);
+		// A page of -1 keeps the field outside the tabbed pages. Pages 0, 1 and 2 group manager,
+		// mail and translation fields.
+		PAN_CONFIGURAZIO.SetFieldPage(0, -1, -1);
+		PAN_CONFIGURAZIO.SetFieldPanel(0, -1, "", "ICONA", 0, 0, 0, -13997);
+		
+		PAN_CONFIGURAZIO.SetRect(2, 1, 0,  64,  24,520, 52,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 1, 0, 0);
+		PAN_CONFIGURAZIO.SetNumRow(2, 1, 0, 3);
+		PAN_CONFIGURAZIO.SetRect(2, 1, 1,  80, 20,520, 56,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 1, 1, 0);
+		PAN_CONFIGURAZIO.SetNumRow(2, 1, 1, 3);
+		PAN_CONFIGURAZIO.SetFieldPage(1, -1, -1);
+		PAN_CONFIGURAZIO.SetFieldPanel(1, -1, "", "BENVENUTO", 0, 0, 0, -13997);
+		
+		PAN_CONFIGURAZIO.SetRect(2, 2, 0,  4, 164,528, 72,1,2);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 2, 0, 128);
+		PAN_CONFIGURAZIO.SetNumRow(2, 2, 0, 3);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, 2, 0, "Percorso applicazioni");
+		PAN_CONFIGURAZIO.SetRect(2, 2, 1,  20, 120,608, 24,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 2, 1, 152);
+		PAN_CONFIGURAZIO.SetNumRow(2, 2, 1, 1);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, 2, 1, "Percorso applicazioni");
+		PAN_CONFIGURAZIO.SetFieldPage(2, -1, 0);
+		PAN_CONFIGURAZIO.SetFieldPanel(2, 0, "DEFAUAPPPATH", "DEFAUAPPPATH", 5, 2048, 0, -13997);
+		PAN_CONFIGURAZIO.SetRect(2, 3, 0,  4, 188,528, 72,1,2);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 3, 0, 128);
+		PAN_CONFIGURAZIO.SetNumRow(2, 3, 0, 3);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, 3, 0, "Tomcat Manager Url");
+		PAN_CONFIGURAZIO.SetRect(2, 3, 1,  20, 148,608, 24,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 3, 1, 152);
+		PAN_CONFIGURAZIO.SetNumRow(2, 3, 1, 1);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, 3, 1, "Tomcat Manager Url");
+		PAN_CONFIGURAZIO.SetFieldPage(3, -1, 0);
+		PAN_CONFIGURAZIO.SetFieldPanel(3, 0, "TOMCAMANAURL", "TOMCAMANAURL", 5, 255, 0, -13997);
+		PAN_CONFIGURAZIO.SetRect(2, 4, 0,  4, 212,528, 56,1,2);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 4, 0, 128);
+		PAN_CONFIGURAZIO.SetNumRow(2, 4, 0, 2);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, 4, 0, "Web Server Username");
+		PAN_CONFIGURAZIO.SetRect(2, 4, 1,  20, 176,456, 24,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 4, 1, 152);
+		PAN_CONFIGURAZIO.SetNumRow(2, 4, 1, 1);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, 4, 1, "Web Server Username");
+		PAN_CONFIGURAZIO.SetFieldPage(4, -1, 0);
+		PAN_CONFIGURAZIO.SetFieldPanel(4, 0, "WEBSERVEUSER", "WEBSERVEUSER", 5, 200, 0, -13997);
+		PAN_CONFIGURAZIO.SetRect(2, 5, 0,  4, 236,528, 72,1,2);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 5, 0, 128);
+		PAN_CONFIGURAZIO.SetNumRow(2, 5, 0, 3);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, 5, 0, "Web Server Password");
+		PAN_CONFIGURAZIO.SetRect(2, 5, 1,  20, 204,456, 24,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 5, 1, 152);
+		PAN_CONFIGURAZIO.SetNumRow(2, 5, 1, 1);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, 5, 1, "Web Server Password");
+		PAN_CONFIGURAZIO.SetFieldPage(5, -1, 0);
+		PAN_CONFIGURAZIO.SetFieldPanel(5, 0, "WEBSERVEPASS", "WEBSERVEPASS", 5, 1000, 0, -13997);
+		PAN_CONFIGURAZIO.SetRect(2, 6, 0,  0,  44,452, 72,3,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 6, 0, 68);
+		PAN_CONFIGURAZIO.SetNumRow(2, 6, 0, 3);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, 6, 0, "Lingua");
+		PAN_CONFIGURAZIO.SetRect(2, 6, 1,  20, 232,456, 24,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 6, 1, 152);
+		PAN_CONFIGURAZIO.SetNumRow(2, 6, 1, 1);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, 6, 1, "Lingua");
+		PAN_CONFIGURAZIO.SetFieldPage(6, -1, 0);
+		PAN_CONFIGURAZIO.SetFieldPanel(6, 0, "LANGUAGE", "LANGUAGE", 5, 255, 0, -13997);
+		// These built-in items are used only when the RTC does not supply the list. The stored
+		// values are "ITA" and "ENG".
+		if(!MainFrm.RTCObj.PanelValueList(PAN_CONFIGURAZIO, 6, "903AF95C-D364-4799-AD2B-732A99A0FDE0")){
+			PAN_CONFIGURAZIO.SetValueListItem(6, new IDVariant("ITA"), "Italiano", "", "", -1);
+			PAN_CONFIGURAZIO.SetValueListItem(6, new IDVariant("ENG"), "English", "", "", -1);
+		}//if(!MainFrm.RTCObj.PanelValueList(PAN_CONFIGURAZIO, 6, "903AF95C-D364-4799-AD2B-732A99A0FDE0"))
+		
+		PAN_CONFIGURAZIO.SetRect(2, 7, 0,  20, 348,96, 20,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 7, 0, 0);
+		PAN_CONFIGURAZIO.SetNumRow(2, 7, 0, 1);
+		PAN_CONFIGURAZIO.SetRect(2, 7, 1,  532, 180,96, 20,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 7, 1, 0);
+		PAN_CONFIGURAZIO.SetNumRow(2, 7, 1, 1);
+		PAN_CONFIGURAZIO.SetFieldPage(7, -1, 0);
+		PAN_CONFIGURAZIO.SetFieldPanel(7, -1, "", "BOTTONVERIFI", 0, 0, 0, -13997);
+		
+		PAN_CONFIGURAZIO.SetRect(2, 8, 0,  4, 308,528, 72,1,2);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 8, 0, 128);
+		PAN_CONFIGURAZIO.SetNumRow(2, 8, 0, 3);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, 8, 0, "SMTP Server");
+		PAN_CONFIGURAZIO.SetRect(2, 8, 1,  20, 292,456, 24,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 8, 1, 152);
+		PAN_CONFIGURAZIO.SetNumRow(2, 8, 1, 1);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, 8, 1, "SMTP Server");
+		PAN_CONFIGURAZIO.SetFieldPage(8, -1, 1);
+		PAN_CONFIGURAZIO.SetFieldPanel(8, 0, "EMAILSERVNAM", "EMAILSERVNAM", 5, 512, 0, -13997);
+		PAN_CONFIGURAZIO.SetRect(2, 9, 0,  4, 332,528, 72,1,2);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 9, 0, 128);
+		PAN_CONFIGURAZIO.SetNumRow(2, 9, 0, 3);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, 9, 0, "SMTP Username");
+		PAN_CONFIGURAZIO.SetRect(2, 9, 1,  20, 320,456, 24,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, 9, 1, 152);
+		PAN_CONFIGURAZIO.SetNumRow(2, 9, 1, 1);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, 9, 1, "SMTP Username");
+		PAN_CONFIGURAZIO.SetFieldPage(9, -1, 1);
+		PAN_CONFIGURAZIO.SetFieldPanel(9, 0, "EMAILUSERNAM", "EMAILUSERNAM", 5, 512, 0, -13997);
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_EMAILPASSWOR, 0,  4, 356,528, 72,1,2);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_EMAILPASSWOR, 0, 128);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_EMAILPASSWOR, 0, 3);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, PFL_CONFIGURAZIO_EMAILPASSWOR, 0, "SMTP Password");
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_EMAILPASSWOR, 1,  20, 348,456, 24,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_EMAILPASSWOR, 1, 152);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_EMAILPASSWOR, 1, 1);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, PFL_CONFIGURAZIO_EMAILPASSWOR, 1, "SMTP Password");
+		PAN_CONFIGURAZIO.SetFieldPage(PFL_CONFIGURAZIO_EMAILPASSWOR, -1, 1);
+		PAN_CONFIGURAZIO.SetFieldPanel(PFL_CONFIGURAZIO_EMAILPASSWOR, 0, "EMAILPASSWOR", "EMAILPASSWOR", 5, 512, 0, -13997);
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_EMAILPORT, 0,  0,  44,48, 24,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_EMAILPORT, 0, 72);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_EMAILPORT, 0, 1);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, PFL_CONFIGURAZIO_EMAILPORT, 0, "SMTP Port");
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_EMAILPORT, 1, 484, 292,144, 24,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_EMAILPORT, 1, 88);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_EMAILPORT, 1, 1);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, PFL_CONFIGURAZIO_EMAILPORT, 1, "SMTP Port");
+		PAN_CONFIGURAZIO.SetFieldPage(PFL_CONFIGURAZIO_EMAILPORT, -1, 1);
+		PAN_CONFIGURAZIO.SetFieldPanel(PFL_CONFIGURAZIO_EMAILPORT, 0, "EMAILPORT", "EMAILPORT", 1, 5, 0, -13997);
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_EMAILSECURE, 0,  0,  44,88, 24,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_EMAILSECURE, 0, 88);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_EMAILSECURE, 0, 1);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, PFL_CONFIGURAZIO_EMAILSECURE, 0, "Encryption");
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_EMAILSECURE, 1, 484, 320,144, 24,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_EMAILSECURE, 1, 64);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_EMAILSECURE, 1, 1);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, PFL_CONFIGURAZIO_EMAILSECURE, 1, "Encryp.");
+		PAN_CONFIGURAZIO.SetFieldPage(PFL_CONFIGURAZIO_EMAILSECURE, -1, 1);
+		PAN_CONFIGURAZIO.SetFieldPanel(PFL_CONFIGURAZIO_EMAILSECURE, 0, "EMAILSECURE", "EMAILSECURE", 1, 5, 0, -13997);
+		// Stored values are 0 for none, -1 for SSL/TLS and -2 for STARTTLS. Code reading
+		// EMAILSECURE must use these numbers.
+		if(!MainFrm.RTCObj.PanelValueList(PAN_CONFIGURAZIO, PFL_CONFIGURAZIO_EMAILSECURE, "3A843341-E9A5-49CD-9407-AC6BDB035EBB")){
+			PAN_CONFIGURAZIO.SetValueListItem(PFL_CONFIGURAZIO_EMAILSECURE, new IDVariant(0), "Nessuna", "Nessuna cifratura", "", -1);
+			PAN_CONFIGURAZIO.SetValueListItem(PFL_CONFIGURAZIO_EMAILSECURE, new IDVariant(-1), "SSL/TLS ", "Cifratura dei dati attiva: usa SSL/TLS", "", -1);
+			PAN_CONFIGURAZIO.SetValueListItem(PFL_CONFIGURAZIO_EMAILSECURE, new IDVariant(-2), "STARTTLS", "Cifratura dei dati attiva: usa STARTTLS", "", -1);
+		}//if(!MainFrm.RTCObj.PanelValueList(PAN_CONFIGURAZIO, PFL_CONFIGURAZIO_EMAILSECURE, "3A843341-E9A5-49CD-9407-AC6BDB035EBB"))
+		
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_BOTTTESTEMAI, 0,  28, 356,96, 20,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_BOTTTESTEMAI, 0, 0);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_BOTTTESTEMAI, 0, 1);
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_BOTTTESTEMAI, 1,  532, 348,96, 20,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_BOTTTESTEMAI, 1, 0);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_BOTTTESTEMAI, 1, 1);
+		PAN_CONFIGURAZIO.SetFieldPage(PFL_CONFIGURAZIO_BOTTTESTEMAI, -1, 1);
+		PAN_CONFIGURAZIO.SetFieldPanel(PFL_CONFIGURAZIO_BOTTTESTEMAI, -1, "", "BOTTTESTEMAI", 0, 0, 0, -13997);
+		
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_GOOGLTRANKEY, 0,  4, 260,528, 72,1,2);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_GOOGLTRANKEY, 0, 128);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_GOOGLTRANKEY, 0, 3);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, PFL_CONFIGURAZIO_GOOGLTRANKEY, 0, "Chiave Google");
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_GOOGLTRANKEY, 1,  20, 408,608, 24,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_GOOGLTRANKEY, 1, 152);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_GOOGLTRANKEY, 1, 1);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, PFL_CONFIGURAZIO_GOOGLTRANKEY, 1, "Chiave Google");
+		PAN_CONFIGURAZIO.SetFieldPage(PFL_CONFIGURAZIO_GOOGLTRANKEY, -1, 2);
+		PAN_CONFIGURAZIO.SetFieldPanel(PFL_CONFIGURAZIO_GOOGLTRANKEY, 0, "GOOGLTRANKEY", "GOOGLTRANKEY", 5, 2048, 0, -13997);
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_MICROTRANKEY, 0,  4, 284,528, 72,1,2);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_MICROTRANKEY, 0, 128);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_MICROTRANKEY, 0, 3);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, PFL_CONFIGURAZIO_MICROTRANKEY, 0, "Chiave Microsoft");
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_MICROTRANKEY, 1,  20, 436,608, 24,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_MICROTRANKEY, 1, 152);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_MICROTRANKEY, 1, 1);
+		PAN_CONFIGURAZIO.SetAbbrHeader(2, PFL_CONFIGURAZIO_MICROTRANKEY, 1, "Chiave Microsoft");
+		PAN_CONFIGURAZIO.SetFieldPage(PFL_CONFIGURAZIO_MICROTRANKEY, -1, 2);
+		PAN_CONFIGURAZIO.SetFieldPanel(PFL_CONFIGURAZIO_MICROTRANKEY, 0, "MICROTRANKEY", "MICROTRANKEY", 5, 2048, 0, -13997);
+		
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_BOTTONINDIET, 0,  4, 332,96, 20,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_BOTTONINDIET, 0, 0);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_BOTTONINDIET, 0, 1);
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_BOTTONINDIET, 1,  20, 488,96, 20,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_BOTTONINDIET, 1, 0);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_BOTTONINDIET, 1, 1);
+		PAN_CONFIGURAZIO.SetFieldPage(PFL_CONFIGURAZIO_BOTTONINDIET, -1, -1);
+		PAN_CONFIGURAZIO.SetFieldPanel(PFL_CONFIGURAZIO_BOTTONINDIET, -1, "", "BOTTONINDIET", 0, 0, 0, -13997);
+		// The X value is the constant 12, used here as a coordinate.
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_BOTTONCONFER, 0,  PFL_CONFIGURAZIO_EMAILSECURE, 340,96, 20,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_BOTTONCONFER, 0, 0);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_BOTTONCONFER, 0, 1);
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_BOTTONCONFER, 1,  136, 488,96, 20,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_BOTTONCONFER, 1, 0);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_BOTTONCONFER, 1, 1);
+		PAN_CONFIGURAZIO.SetFieldPage(PFL_CONFIGURAZIO_BOTTONCONFER, -1, -1);
+		PAN_CONFIGURAZIO.SetFieldPanel(PFL_CONFIGURAZIO_BOTTONCONFER, -1, "", "BOTTONCONFER", 0, 0, 0, -13997);
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_BOTTORTCTRAN, 0,  20, 348,96, 20,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_BOTTORTCTRAN, 0, 0);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_BOTTORTCTRAN, 0, 1);
+		PAN_CONFIGURAZIO.SetRect(2, PFL_CONFIGURAZIO_BOTTORTCTRAN, 1,  532, 488,96, 20,1,1);
+		PAN_CONFIGURAZIO.SetHeaderSize(2, PFL_CONFIGURAZIO_BOTTORTCTRAN, 1, 0);
+		PAN_CONFIGURAZIO.SetNumRow(2, PFL_CONFIGURAZIO_BOTTORTCTRAN, 1, 1);
+		PAN_CONFIGURAZIO.SetFieldPage(PFL_CONFIGURAZIO_BOTTORTCTRAN, -1, -1);
+		PAN_CONFIGURAZIO.SetFieldPanel(PFL_CONFIGURAZIO_BOTTORTCTRAN, -1, "", "BOTTORTCTRAN", 0, 0, 0, -13997);
+	}
+
+	private void PAN_CONFIGURAZIO_InitQueries() {
+		PAN_CONFIGURAZIO.SetSize(3,1);
+		
+		//
+		// Query 0, num: 0, "PQRY_ROOTSYSTEM"
+		//
+		PAN_CONFIGURAZIO.SetIMDB(IMDB, "PQRY_ROOTSYSTEM", true);
+		PAN_CONFIGURAZIO.set_SetString(-1, "Root System");
+		PAN_CONFIGURAZIO.SetDocumentClass(0, "RootSystem");
+		// As this is the very first thing done after instantiation we must also do a find, for combo and picture fields
+		if(PAN_CONFIGURAZIO.Status()== 2) {
+			int oldUseListQBE = PAN_CONFIGURAZIO.iUseListQBE;
+			PAN_CONFIGURAZIO.iUseListQBE = 0;
+			PAN_CONFIGURAZIO.PanelCommand(2);
+			PAN_CONFIGURAZIO.PanelCommand(4);
+			PAN_CONFIGURAZIO.iUseListQBE = oldUseListQBE;
+		}
+	}
+
+	//$doc END_FORM_TOOLBAR
+}
