@@ -10,19 +10,8 @@ using System.Text;
 using System.Web;
 using com.obrivia;
 using com.obrivia.doc;
-using com.obrivia.domain;
-using com.obrivia.domain.alldb;
-using com.obrivia.domain.std.app;
-using com.obrivia.domain.std.jet;
-using com.obrivia.domain.std.stdcomp;
-using com.obrivia.domain.std.utili;
-using com.obrivia.domain.std.wtools;
-using com.obrivia.flowdoc;
 using com.obrivia.ids;
 using com.obrivia.idre;
-using com.obrivia.idse;
-using com.obrivia.idve;
-using static com.obrivia.CompiledFunc;
 using static com.obrivia.IDL;
 
 
@@ -104,7 +93,7 @@ public partial class AggiornaApplicazione : MyWebForm
         // Each instance gets its own in-memory database, sized like the main one and chained to it
         // as master, so the attachment table of one open screen never mixes with another's.
         IMDB = new com.obrivia.IMDBObj();
-        IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+        IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
         // The tables must be defined before SetMaster and base.SetMainFrm, which work on the
         // already-built schema.
         ImdbInit(IMDB);
@@ -114,7 +103,7 @@ public partial class AggiornaApplicazione : MyWebForm
     public override void SetSubMainFrm(WebEntryPoint w, com.obrivia.IMDBObj i)
     {
         IMDB = new com.obrivia.IMDBObj();
-        IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+        IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
         ImdbInit(IMDB);
         IMDB.SetMaster(w.IwImdb.IMDB);
         base.SetSubMainFrm(w, i);

@@ -979,8 +979,8 @@ public class Application: IDDocument
 			{
 				Node.SetAttribute(new IDVariant("HASH").stringValue(),new IDVariant("00000000-0000-0000-0000-000000000000").stringValue());
 			}
-			com.obrivia.IDMap Map=null;
-			Map=new com.obrivia.IDMap();
+			com.obrivia.doc.IDMap Map=null;
+			Map=new com.obrivia.doc.IDMap();
 			foreach (Database DocTmpE in DATABASE.GetLoopCollection())
 			{
 				if ((Map.ContainsKey(DocTmpE.getINDEID())==false))
@@ -2163,8 +2163,8 @@ public class Application: IDDocument
 
 		try
 		{
-			com.obrivia.IDMap POST=null;
-			POST=new com.obrivia.IDMap();
+			com.obrivia.doc.IDMap POST=null;
+			POST=new com.obrivia.doc.IDMap();
 			if ((getCOMPASS().compareTo(new IDVariant(""),true)!=0))
 			{
 				com.obrivia.SimpleCrypter scb=null;

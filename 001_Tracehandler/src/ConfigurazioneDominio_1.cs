@@ -19,7 +19,7 @@ public partial class ConfigurazioneDominio :MyWebForm
 		// Each form instance gets a private IMDB sized like the main one. ImdbInit must run before
 		// SetMaster so the table definitions exist when the link is made.
 		IMDB = new IMDBObj();
-		IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+		IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 		ImdbInit(IMDB);
 		IMDB.SetMaster(w.IwImdb.IMDB);
 		base.SetMainFrm(w, i);
@@ -31,7 +31,7 @@ public partial class ConfigurazioneDominio :MyWebForm
 	public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i)
 	{
 		IMDB = new IMDBObj();
-		IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+		IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 		ImdbInit(IMDB);
 		IMDB.SetMaster(w.IwImdb.IMDB);
 		base.SetSubMainFrm(w, i);

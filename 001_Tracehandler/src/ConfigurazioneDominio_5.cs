@@ -15,10 +15,10 @@ public partial class ConfigurazioneDominio :MyWebForm
 			// The shared RTC database object is pointed at the manager's own RTC connection before
 			// the translator opens. The translator then works on those settings.
 			rtcdb = MainFrm.RTCDBObject;
-			rtcdb.DBaseType = new IDVariant(65536).intValue();
-			rtcdb.DefaultUserId = new IDVariant(MainFrm.IDManagerRTCObject.DefaultUserId()).stringValue();
-			rtcdb.DefaultPassword = new IDVariant(MainFrm.IDManagerRTCObject.DefaultPassword()).stringValue();
-			rtcdb.DefaultConnStr = new IDVariant(MainFrm.IDManagerRTCObject.DefaultConnStr()).stringValue();
+			rtcdb.set_DBaseType(new IDVariant(65536).intValue());
+			rtcdb.set_DefaultUserId(new IDVariant(MainFrm.IDManagerRTCObject.DefaultUserId()).stringValue());
+			rtcdb.set_DefaultPassword(new IDVariant(MainFrm.IDManagerRTCObject.DefaultPassword()).stringValue());
+			rtcdb.set_DefaultConnStr(new IDVariant(MainFrm.IDManagerRTCObject.DefaultConnStr()).stringValue());
 
 			MainFrm.RTCDesignerObject.OpenTranslator();
 //}}

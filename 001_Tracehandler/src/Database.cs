@@ -987,10 +987,10 @@ public class Database : com.obrivia.doc.IDDocument
 				// definition's credentials, not through DBINSTANCE.
 				DummyDB oSU = null;
 				oSU = new DummyDB(MainFrm);
-				oSU.DefaultUserId = new com.obrivia.IDVariant(getUSERNAME()).stringValue();
-				oSU.DefaultPassword = GetDBPassword().stringValue();
-				oSU.DefaultConnStr = new com.obrivia.IDVariant(getCONNECSTRING()).stringValue();
-				oSU.DBaseType= new com.obrivia.IDVariant(getTYPE()).intValue();
+				oSU.set_DefaultUserId(new com.obrivia.IDVariant(getUSERNAME()).stringValue());
+				oSU.set_DefaultPassword(GetDBPassword().stringValue());
+				oSU.set_DefaultConnStr(new com.obrivia.IDVariant(getCONNECSTRING()).stringValue());
+				oSU.set_DBaseType(new com.obrivia.IDVariant(getTYPE()).intValue());
 				oRS = oSU.DBO().GetTableFK(new com.obrivia.IDVariant("").stringValue(),sTable.stringValue());
 			} 
 			com.obrivia.IDVariant sOldTable = new com.obrivia.IDVariant(0,5);
@@ -1057,20 +1057,20 @@ public class Database : com.obrivia.doc.IDDocument
 		{			
 		//Begin Embedded
 			DBINSTANCE = new DummyDB(MainFrm);
-			DBINSTANCE.DefaultUserId = new com.obrivia.IDVariant(getUSERNAME()).stringValue();
-			DBINSTANCE.DefaultPassword = GetDBPassword().stringValue();
-			DBINSTANCE.DefaultConnStr = new com.obrivia.IDVariant(getCONNECSTRING()).stringValue();
-			DBINSTANCE.DBaseType= new com.obrivia.IDVariant(getTYPE()).intValue();
+			DBINSTANCE.set_DefaultUserId(new com.obrivia.IDVariant(getUSERNAME()).stringValue());
+			DBINSTANCE.set_DefaultPassword(GetDBPassword().stringValue());
+			DBINSTANCE.set_DefaultConnStr(new com.obrivia.IDVariant(getCONNECSTRING()).stringValue());
+			DBINSTANCE.set_DBaseType(new com.obrivia.IDVariant(getTYPE()).intValue());
 			// "$DB" is replaced with the parent Application's path followed by "DB". For example,
 			// a path of "C:\app\" gives "C:\app\DB". The replacement always runs for classes 1 and
 			// 65536, and for other types only when the string contains "$DB". With no parent
 			// Application, "$DB" becomes just "DB".
-			if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(1),true) || MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(65536),true) || com.obrivia.IDL.Find(new com.obrivia.IDVariant(DBINSTANCE.DefaultConnStr),new com.obrivia.IDVariant("$DB")).compareTo(new com.obrivia.IDVariant(0),true) != 0)
+			if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(1),true) || MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(65536),true) || com.obrivia.IDL.Find(new com.obrivia.IDVariant(DBINSTANCE.DefaultConnStr()),new com.obrivia.IDVariant("$DB")).compareTo(new com.obrivia.IDVariant(0),true) != 0)
 			{
 				//Conversione $DB
 				Application oApplication = null;
 				oApplication = (Application)Parent;
-				DBINSTANCE.DefaultConnStr = com.obrivia.IDL.Replace(new com.obrivia.IDVariant(DBINSTANCE.DefaultConnStr),new com.obrivia.IDVariant("$DB"),com.obrivia.IDL.Add((oApplication!=null?oApplication.getPATH():new com.obrivia.IDVariant("")),new com.obrivia.IDVariant("DB"))).stringValue();
+				DBINSTANCE.set_DefaultConnStr(com.obrivia.IDL.Replace(new com.obrivia.IDVariant(DBINSTANCE.DefaultConnStr()),new com.obrivia.IDVariant("$DB"),com.obrivia.IDL.Add((oApplication!=null?oApplication.getPATH():new com.obrivia.IDVariant("")),new com.obrivia.IDVariant("DB"))).stringValue());
 			} 
 			// Commands through this instance get a timeout of 300. This applies to schema scripts
 			// and backups.
@@ -1639,12 +1639,12 @@ public class Database : com.obrivia.doc.IDDocument
 						//Native Sql Server restore
 						//InitDBInstance
 						DBINSTANCE = new DummyDB(MainFrm);
-						DBINSTANCE.DefaultUserId = new com.obrivia.IDVariant(getUSERNAME()).stringValue();
-						DBINSTANCE.DefaultPassword = GetDBPassword().stringValue();
+						DBINSTANCE.set_DefaultUserId(new com.obrivia.IDVariant(getUSERNAME()).stringValue());
+						DBINSTANCE.set_DefaultPassword(GetDBPassword().stringValue());
 						// Connects to master rather than to the target database, because the
 						// target is replaced during the restore.
-						DBINSTANCE.DefaultConnStr = new com.obrivia.IDVariant("Data Source=localhost;Initial Catalog=master;Persist Security Info=False").stringValue();
-						DBINSTANCE.DBaseType = new com.obrivia.IDVariant(getTYPE()).intValue();
+						DBINSTANCE.set_DefaultConnStr(new com.obrivia.IDVariant("Data Source=localhost;Initial Catalog=master;Persist Security Info=False").stringValue());
+						DBINSTANCE.set_DBaseType(new com.obrivia.IDVariant(getTYPE()).intValue());
 						// Single-user mode with ROLLBACK IMMEDIATE ends other sessions so that
 						// RESTORE can get exclusive access.
 						DBINSTANCE.DBO().Execute((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("ALTER DATABASE |1 SET SINGLE_USER WITH ROLLBACK IMMEDIATE"),getRAWNAME()).stringValue());
@@ -1732,10 +1732,10 @@ public class Database : com.obrivia.doc.IDDocument
 					case 128: 
 					case 256: 
 						DBINSTANCE = new DummyDB(MainFrm);
-						DBINSTANCE.DefaultUserId = new com.obrivia.IDVariant(getUSERNAME()).stringValue();
-						DBINSTANCE.DefaultPassword = GetDBPassword().stringValue();
-						DBINSTANCE.DefaultConnStr = new com.obrivia.IDVariant("Data Source=localhost;Initial Catalog=master;Persist Security Info=False").stringValue();
-						DBINSTANCE.DBaseType = new com.obrivia.IDVariant(getTYPE()).intValue();
+						DBINSTANCE.set_DefaultUserId(new com.obrivia.IDVariant(getUSERNAME()).stringValue());
+						DBINSTANCE.set_DefaultPassword(GetDBPassword().stringValue());
+						DBINSTANCE.set_DefaultConnStr(new com.obrivia.IDVariant("Data Source=localhost;Initial Catalog=master;Persist Security Info=False").stringValue());
+						DBINSTANCE.set_DBaseType(new com.obrivia.IDVariant(getTYPE()).intValue());
 						com.obrivia.IDCachedRowSet oRS = null;
 						oRS = DBINSTANCE.DBO().OpenRS((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select name from sysdatabases where name = '|1'"),com.obrivia.IDL.Replace(getRAWNAME(),new com.obrivia.IDVariant("'"),new com.obrivia.IDVariant("''"))).stringValue());
 						// Any row count other than exactly 1 is treated as "the database does not
@@ -1849,10 +1849,10 @@ public class Database : com.obrivia.doc.IDDocument
 					case 128: 
 					case 256: 
 						DBINSTANCE = new DummyDB(MainFrm);
-						DBINSTANCE.DefaultUserId = new com.obrivia.IDVariant(getUSERNAME()).stringValue();
-						DBINSTANCE.DefaultPassword = GetDBPassword().stringValue();
-						DBINSTANCE.DefaultConnStr = new com.obrivia.IDVariant("Data Source=localhost;Initial Catalog=master;Persist Security Info=False").stringValue();
-						DBINSTANCE.DBaseType = new com.obrivia.IDVariant(getTYPE()).intValue();
+						DBINSTANCE.set_DefaultUserId(new com.obrivia.IDVariant(getUSERNAME()).stringValue());
+						DBINSTANCE.set_DefaultPassword(GetDBPassword().stringValue());
+						DBINSTANCE.set_DefaultConnStr(new com.obrivia.IDVariant("Data Source=localhost;Initial Catalog=master;Persist Security Info=False").stringValue());
+						DBINSTANCE.set_DBaseType(new com.obrivia.IDVariant(getTYPE()).intValue());
 						MainFrm.LOGMANAGER.AddToLog((com.obrivia.IDVariant)com.obrivia.IDL.Add(com.obrivia.IDL.Add(MainFrm.RTCObj.GetConst("CDB116D0-118F-4BAD-8C2D-5C2ACA8BB5CB",new com.obrivia.IDVariant("Elimino il database (Name = ")),getRAWNAME()),new com.obrivia.IDVariant(")")));
 						DBINSTANCE.DBO().Execute((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("DROP DATABASE |1"),getRAWNAME()).stringValue());
 						MainFrm.LOGMANAGER.AddToLog(MainFrm.RTCObj.GetConst("4AA410EC-BB2B-47CC-B9B5-9FEA771EFDDF",new com.obrivia.IDVariant("Database eliminato con successo")));

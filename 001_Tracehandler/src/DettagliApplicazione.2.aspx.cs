@@ -7,15 +7,8 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Security.Principal;
 using System.DirectoryServices;
-using Infragistics.WebUI.UltraWebGrid;
-using Infragistics.WebUI.UltraWebNavigator;
-using Infragistics.WebUI.Shared;
 using System.Diagnostics;
-using Infragistics.WebUI.UltraWebTab;
 using System.Data.SqlClient;
-using MyLib;
-using Infragistics.WebUI.WebSchedule;
-using Infragistics.WebUI.WebScheduleInfo;
 using System.Data.SqlTypes;
 
 public partial class DettagliApplicazione : MyWebForm

@@ -9,8 +9,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using RTCDesigner;
-using static AS_VisualChg;
 using static MyGlb;
 
 public partial class DettagliApplicazione : MyWebForm

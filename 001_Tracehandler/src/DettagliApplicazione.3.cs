@@ -3,22 +3,11 @@ using System.Web.UI;
 using System.Web.SessionState;
 using System.Web;
 using System.Text;
-using IJW;
 
-using Pragma_proj0009;
-using Progamma_proj0009;
-using Pragma;
 
 // Platform references
 using System.Web.UI.HtmlControls;
 using com.obrivia.ids;
-using com.obrivia.IDForms;
-using com.obrivia.IDDiagnostic;
-using com.obrivia.IDData;
-using com.obrivia.IDModel;
-using com.obrivia.IDExpressions;
-using com.obrivia.ProcBox;
-using com.obrivia.IDConfig;
 
 public partial class DettagliApplicazione : MyWebForm
 {

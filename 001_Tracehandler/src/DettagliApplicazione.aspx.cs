@@ -3,10 +3,8 @@ using System;
 using System.Text;
 using System.Collections;
 using com.obrivia.ids;
-using com.obrivia.web;
 using System.Web;
 using com.obrivia;
-using idjslib;
 
 
 public partial class DettagliApplicazione : MyWebForm

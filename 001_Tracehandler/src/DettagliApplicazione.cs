@@ -1,5 +1,4 @@
 using System;
-using com.obrivia.web;
 
 [Serializable]
 	public partial class DettagliApplicazione : MyWebForm
@@ -269,7 +268,7 @@ using com.obrivia.web;
 		public override void SetMainFrm(com.obrivia.ids.WebEntryPoint w, com.obrivia.IMDBObj i)
 		{
 			IMDB = new com.obrivia.IMDBObj();
-			IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 			ImdbInit(IMDB);
 			IMDB.SetMaster(w.IwImdb.IMDB);
 			base.SetMainFrm(w, i);
@@ -282,7 +281,7 @@ using com.obrivia.web;
 		public override void SetSubMainFrm(com.obrivia.ids.WebEntryPoint w, com.obrivia.IMDBObj i)
 		{
 			IMDB = new com.obrivia.IMDBObj();
-			IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 			ImdbInit(IMDB);
 			IMDB.SetMaster(w.IwImdb.IMDB);
 			base.SetSubMainFrm(w, i);

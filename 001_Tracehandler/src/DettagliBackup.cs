@@ -3,19 +3,10 @@ using System.Data.Common;
 using System.Text;
 using com.obrivia;
 using com.obrivia.ids;
-using com.obrivia.IDSchedulePanel;
-using com.obrivia.IMCreaDoc;
-using com.obrivia.IMStructurePanel;
-using com.obrivia.umobile;
-using com.obrivia.IdsDocumentPanel;
 using System.Web;
 using System.IO;
 using com.obrivia.idre;
 using com.obrivia.doc;
-using com.obrivia.charting;
-using com.obrivia.json;
-using com.obrivia.serialization;
-using com.obrivia.kanban;
 
 [System.SerializableAttribute()]
 public class DettagliBackup : MyWebForm
@@ -91,7 +82,7 @@ public class DettagliBackup : MyWebForm
     public override void SetMainFrm(com.obrivia.ids.WebEntryPoint w, com.obrivia.IMDBObj i)
     {
         IMDB = new com.obrivia.IMDBObj();
-        IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+        IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
         ImdbInit(IMDB);
         IMDB.SetMaster(w.IwImdb.IMDB);
 
@@ -104,7 +95,7 @@ public class DettagliBackup : MyWebForm
     public override void SetSubMainFrm(WebEntryPoint w, com.obrivia.IMDBObj i)
     {
         IMDB = new com.obrivia.IMDBObj();
-        IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+        IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
         ImdbInit(IMDB);
         IMDB.SetMaster(w.IwImdb.IMDB);
 

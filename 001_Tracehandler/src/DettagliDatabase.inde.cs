@@ -112,7 +112,7 @@ public class DettagliDatabase : MyWebForm
 		// Each form gets its own in-memory database, sized like the main one and chained to it as
 		// master, so its panel queries stay separate from other forms.
 		IMDB = new com.obrivia.IMDBObj();
-		IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+		IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 		ImdbInit(IMDB);
 		IMDB.SetMaster(w.IwImdb.IMDB);
 		base.SetMainFrm(w, i);
@@ -123,7 +123,7 @@ public class DettagliDatabase : MyWebForm
 	public override void SetSubMainFrm(WebEntryPoint w, com.obrivia.IMDBObj i)
 	{
 		IMDB = new com.obrivia.IMDBObj();
-		IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+		IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 		ImdbInit(IMDB);
 		IMDB.SetMaster(w.IwImdb.IMDB);
 		base.SetSubMainFrm(w, i);

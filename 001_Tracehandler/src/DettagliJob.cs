@@ -73,7 +73,7 @@ public override void SetMainFrm(com.obrivia.ids.WebEntryPoint w, com.obrivia.IMD
 				// it as master, so the form's query table PQRY_JOB2 is local but master data stays
 				// reachable. The same steps are repeated in SetSubMainFrm for use as a sub-form.
 				this.IMDB = new com.obrivia.IMDBObj();
-				this.IMDB.DBSize = (int) w.IwImdb.IMDB.DBSize();
+				this.IMDB.set_DBSize((int) w.IwImdb.IMDB.DBSize());
 				ImdbInit(this.IMDB);
 				this.IMDB.SetMaster(w.IwImdb.IMDB);
 				base.SetMainFrm(w, i);
@@ -82,7 +82,7 @@ public override void SetMainFrm(com.obrivia.ids.WebEntryPoint w, com.obrivia.IMD
 public override void SetSubMainFrm(com.obrivia.ids.WebEntryPoint w, com.obrivia.IMDBObj i)
 {
 				this.IMDB = new com.obrivia.IMDBObj();
-				this.IMDB.DBSize = (int) w.IwImdb.IMDB.DBSize();
+				this.IMDB.set_DBSize((int) w.IwImdb.IMDB.DBSize());
 				ImdbInit(this.IMDB);
 				this.IMDB.SetMaster(w.IwImdb.IMDB);
 				base.SetSubMainFrm(w, i);

@@ -2,7 +2,6 @@ using System;
 
 using com.obrivia;
 using com.obrivia.idre;
-using com.obrivia.rtc;
 using com.obrivia.doc;
 using com.obrivia.ids;
 
@@ -115,7 +114,7 @@ using com.obrivia.ids;
   public override void SetMainFrm(WebEntryPoint w, IMDBObj i) {
     IMDB = new IMDBObj();
     
-    IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+    IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
     
     ImdbInit(IMDB);
     
@@ -131,7 +130,7 @@ using com.obrivia.ids;
   public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i) {
     IMDB = new IMDBObj();
     
-    IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+    IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
     
     ImdbInit(IMDB);
     

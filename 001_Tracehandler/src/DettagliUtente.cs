@@ -5,7 +5,6 @@ using System.Web;
 using com.obrivia;
 using com.obrivia.doc;
 using com.obrivia.ids;
-using com.obrivia.idmgr;
 using com.obrivia.idre;
 
 [System.Serializable]
@@ -118,14 +117,14 @@ public class DettagliUtente : MyWebForm {
 	}
 	public override void SetMainFrm(WebEntryPoint w, IMDBObj i) {
 		IMDB = new IMDBObj();
-		IMDB.DBSize = (int)w.IwImdb.IMDB.DBSize();
+		IMDB.set_DBSize((int)w.IwImdb.IMDB.DBSize());
 		ImdbInit(IMDB);
 		IMDB.SetMaster(w.IwImdb.IMDB);
 		base.SetMainFrm(w, i);
 	}
 	public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i) {
 		IMDB = new IMDBObj();
-		IMDB.DBSize = (int)w.IwImdb.IMDB.DBSize();
+		IMDB.set_DBSize((int)w.IwImdb.IMDB.DBSize());
 		ImdbInit(IMDB);
 		IMDB.SetMaster(w.IwImdb.IMDB);
 		base.SetSubMainFrm(w, i);

@@ -40,7 +40,7 @@ public class DummyDB : com.obrivia.IDBObject
 	/// </summary>
 	private static byte iSchemaAlreadyAdjusted;
 	private IDManagerRTC IDManagerRTCObject;
-	private RTCDB RTCDBObject;
+	private com.obrivia.IDBObject RTCDBObject;
 
 	/// <summary>
 	/// Rebinds this module to a new entry point and its helper objects. Run this before any call
@@ -163,14 +163,14 @@ public class DummyDB : com.obrivia.IDBObject
 	public void set_DefaultUserId(string s)
 	{
 		if (DB.Parent != this)
-			DB.Parent.DefaultUserId = s;
+			DB.Parent.set_DefaultUserId(s);
 		vDefaultUserId = s;
 	}
 
 	public void set_DefaultPassword(string s)
 	{
 		if (DB.Parent != this)
-			DB.Parent.DefaultPassword = s;
+			DB.Parent.set_DefaultPassword(s);
 		vDefaultPassword = s;
 	}
 
@@ -181,7 +181,7 @@ public class DummyDB : com.obrivia.IDBObject
 	public void set_DefaultConnStr(string s)
 	{
 		if (DB.Parent != this)
-			DB.Parent.DefaultConnStr = s;
+			DB.Parent.set_DefaultConnStr(s);
 		vDefaultConnStr = s;
 		set_SchemaAlreadyAdjusted(0);
 		if (MainFrm.SyncObject.DB == this)
@@ -191,14 +191,14 @@ public class DummyDB : com.obrivia.IDBObject
 	public void set_DBaseType(int t)
 	{
 		if (DB.Parent != this)
-			DB.Parent.DBaseType = t;
+			DB.Parent.set_DBaseType(t);
 		DBType = t;
 	}
 
 	public void set_SchemaAlreadyAdjusted(byte sc)
 	{
 		if (DB.Parent != this)
-			DB.Parent.SchemaAlreadyAdjusted = sc;
+			DB.Parent.set_SchemaAlreadyAdjusted(sc);
 		iSchemaAlreadyAdjusted = sc;
 	}
 
@@ -206,21 +206,21 @@ public class DummyDB : com.obrivia.IDBObject
 	public void set_OffendingCommand(string s)
 	{
 		if (DB.Parent != this)
-			DB.Parent.OffendingCommand = s;
+			DB.Parent.set_OffendingCommand(s);
 		vOffendingCommand = s;
 	}
 
 	public void set_ErrorMessage(string s)
 	{
 		if (DB.Parent != this)
-			DB.Parent.ErrorMessage = s;
+			DB.Parent.set_ErrorMessage(s);
 		vErrorMessage = s;
 	}
 
 	public void set_ErrorNumber(int t)
 	{
 		if (DB.Parent != this)
-			DB.Parent.ErrorNumber = t;
+			DB.Parent.set_ErrorNumber(t);
 		vErrorNumber = t;
 	}
 

@@ -3,10 +3,7 @@ using System.Text;
 using com.obrivia;
 using com.obrivia.doc;
 using com.obrivia.ids;
-using com.obrivia.annotation;
-using com.obrivia.eis;
 using com.obrivia.idre;
-using com.obrivia.rtc;
 
 /// <summary>
 /// Administration form listing the managed applications (PAN_ELENCOAPPLIC) and the count of
@@ -131,7 +128,7 @@ public class ElencoApplicazioni : MyWebForm
     public override void SetMainFrm(WebEntryPoint w, IMDBObj i)
     {
         IMDB = new IMDBObj();
-        IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+        IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
         ImdbInit(IMDB);
         IMDB.SetMaster(((MyWebEntryPoint)w).IwImdb.IMDB);
         base.SetMainFrm(w,i);
@@ -142,7 +139,7 @@ public class ElencoApplicazioni : MyWebForm
     public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i)
     {
         IMDB = new IMDBObj();
-        IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+        IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
         ImdbInit(IMDB);
         IMDB.SetMaster(((MyWebEntryPoint)w).IwImdb.IMDB);
         base.SetSubMainFrm(w, i);

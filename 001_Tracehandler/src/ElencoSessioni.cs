@@ -1,10 +1,7 @@
 using System;
 using com.obrivia;
 using com.obrivia.idre;
-using com.obrivia.jstasks;
-using com.obrivia.jstasksrv;
 using com.obrivia.doc;
-using com.obrivia.ord;
 using com.obrivia.ids;
 using System.Text;
 
@@ -236,7 +233,7 @@ public class ElencoSessioni : MyWebForm
   public override void SetMainFrm(WebEntryPoint w, IMDBObj i)
   {
     IMDB = new IMDBObj();
-    IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+    IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
     ImdbInit(IMDB);
     IMDB.SetMaster(w.IwImdb.IMDB);
     base.SetMainFrm(w, i);
@@ -248,7 +245,7 @@ public class ElencoSessioni : MyWebForm
   public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i)
   {
     IMDB = new IMDBObj();
-    IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+    IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
     ImdbInit(IMDB);
     IMDB.SetMaster(w.IwImdb.IMDB);
     base.SetSubMainFrm(w, i);

@@ -8,7 +8,6 @@ using System.IO;
 using com.obrivia;
 using com.obrivia.doc;
 using com.obrivia.ids;
-using com.obrivia.web;
 
 #endregion
 

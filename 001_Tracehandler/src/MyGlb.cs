@@ -1,10 +1,8 @@
 using System;
 using System.Reflection;
 using com.obrivia;
-using com.obrivia.domui;
 using com.obrivia.doc;
 using com.obrivia.ids;
-using com.obrivia.web;
 
 /// <summary>
 /// Holds the numeric ids for forms, command sets, commands, timers and visual styles used across

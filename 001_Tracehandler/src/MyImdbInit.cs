@@ -13,7 +13,7 @@ public sealed class MyImdbInit : ImdbInit
 	{
         //invoked by webapp 
 
-        IMDB.DBSize = 35 + p.IMDBOffset();
+        IMDB.set_DBSize(35 + p.IMDBOffset());
 
 		VideataLogin.ImdbInit(IMDB);
 		ElencoApplicazioni.ImdbInit(IMDB);

@@ -1,11 +1,7 @@
 using System;
 using com.obrivia;
 using com.obrivia.ids;
-using com.obrivia.web;
-using com.obrivia.domui;
 using com.obrivia.doc;
-using com.obrivia.rtc;
-using com.obrivia.rtc.web;
 
 [Serializable]
 public sealed class MyRoles: Roles

@@ -6,10 +6,7 @@ using System.Web.SessionState;
 
 using com.obrivia;
 using com.obrivia.doc;
-using com.obrivia.reports;
-using com.obrivia.web;
 using com.obrivia.ids;
-using com.jsoniter;
 
 [Serializable]
 public class RootSystem : IDDocument

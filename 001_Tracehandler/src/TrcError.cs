@@ -5,7 +5,6 @@ using System.Text;
 using com.obrivia;
 using com.obrivia.doc;
 using com.obrivia.ids;
-using com.obrivia.userio;
 
 /*
  * Document class for TrcError document type

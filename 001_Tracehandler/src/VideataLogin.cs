@@ -3,7 +3,6 @@ using System.Text;
 using com.obrivia;
 using com.obrivia.ids;
 using com.obrivia.doc;
-using ChilkatDotNet2;
 using System.DirectoryServices;
 using Microsoft.Win32;
 
@@ -76,7 +75,7 @@ public class VideataLogin : MyWebForm
 	public override void SetMainFrm(WebEntryPoint w, IMDBObj i)
 	{
 		IMDB=new IMDBObj();
-		IMDB.DBSize=w.IwImdb.IMDB.DBSize();
+		IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 		ImdbInit(IMDB);
 	    IMDB.SetMaster(w.IwImdb.IMDB);
 		base.SetMainFrm(w,i);
@@ -85,7 +84,7 @@ public class VideataLogin : MyWebForm
 	public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i)
 	{
 		IMDB=new IMDBObj();
-		IMDB.DBSize=w.IwImdb.IMDB.DBSize();
+		IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 		ImdbInit(IMDB);
 	    IMDB.SetMaster(w.IwImdb.IMDB);
 		base.SetSubMainFrm(w,i);

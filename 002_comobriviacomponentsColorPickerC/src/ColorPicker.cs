@@ -167,7 +167,7 @@ namespace com.obrivia.components.ColorPickerComp
 		public override void SetMainFrm(WebEntryPoint w, IMDBObj i)
 		{
 			IMDB=new IMDBObj();
-			IMDB.DBSize=w.IwImdb.IMDB.DBSize();
+			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 			ImdbInit(IMDB);
 			IMDB.SetMaster(w.IwImdb.IMDB);
 			base.SetMainFrm(w, i);
@@ -176,7 +176,7 @@ namespace com.obrivia.components.ColorPickerComp
 		public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i)
 		{
 			IMDB=new IMDBObj();
-			IMDB.DBSize=w.IwImdb.IMDB.DBSize();
+			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 			ImdbInit(IMDB);
 			IMDB.SetMaster(w.IwImdb.IMDB);
 			base.SetSubMainFrm(w, i);

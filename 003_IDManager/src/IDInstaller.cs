@@ -37,9 +37,11 @@ namespace IDManager {
         /// </summary>
         public IDInstaller() {
             InitializeComponent();
-            // Environment.CommandLine starts with the quoted executable path, and the +2 skips the
-            // two quotes. With no arguments the result is empty.
-            string CLine = Environment.CommandLine.Substring(System.Windows.Forms.Application.ExecutablePath.Length + 2).Trim();
+            // The arguments after the executable, joined by spaces. (Mend: skipping the length of a
+            // quoted executable path in Environment.CommandLine threw, or cut the "-" off "-CREATE",
+            // when the path was not quoted, as under Mono.)
+            string[] Args = Environment.GetCommandLineArgs();
+            string CLine = String.Join(" ", Args, 1, Args.Length - 1).Trim();
 
             if (CLine.IndexOf("-CREATE") != -1) {
                 // 7 is the length of "-CREATE" and 1 skips the separator after it. Example:
@@ -217,7 +219,9 @@ namespace IDManager {
                 MessageBox.Show(ex.Message);
             }
 
-            // The temp folder is removed whether packaging succeeded or failed.
+            // The temp folder is removed whether packaging succeeded or failed. (Mend: Refresh, as
+            // Exists was cached before the folder was created and so missed it on a first run.)
+            TempDir.Refresh();
             if (TempDir.Exists)
                 TempDir.Delete(true);
 
@@ -281,6 +285,9 @@ namespace IDManager {
         /// must check for null.
         /// </summary>
         private static Microsoft.Win32.RegistryKey _openSubKey(Microsoft.Win32.RegistryKey parentKey, string subKeyName, bool writable, RegWow64Options options) {
+            // Mend: Mono keeps the registry in files, with no native handle and no 64-bit view, so
+            // the key is opened directly there.
+            if (Type.GetType("Mono.Runtime") != null) return parentKey == null ? null : parentKey.OpenSubKey(subKeyName, writable);
             if (parentKey == null || _getRegistryKeyHandle(parentKey) == IntPtr.Zero) return null;
 
             int samDesired = (int)RegistryRights.ReadKey;

@@ -86,7 +86,7 @@ namespace com.obrivia.components.RTCDesigner
             // Each form builds its own in-memory database sized like the main one and tied to it
             // as master, so PQRY_ROLEITEM rows stay local to this form.
             IMDB = new IMDBObj();
-            IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+            IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
             ImdbInit(IMDB);
             IMDB.SetMaster(w.IwImdb.IMDB);
             base.SetMainFrm(w, i);
@@ -95,7 +95,7 @@ namespace com.obrivia.components.RTCDesigner
         public override void SetSubMainFrm(com.obrivia.ids.WebEntryPoint w, IMDBObj i)
         {
             IMDB = new IMDBObj();
-            IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+            IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
             ImdbInit(IMDB);
             IMDB.SetMaster(w.IwImdb.IMDB);
             base.SetSubMainFrm(w, i);

@@ -64,14 +64,14 @@ namespace com.obrivia.components.RTCDesigner {
       // it as master, so the filter tables belong to the form while shared tables such as the
       // parameters come from the master.
       IMDB = new IMDBObj();
-      IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+      IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
       ImdbInit(IMDB); // himself
       IMDB.SetMaster(w.IwImdb.IMDB); // IW level
       base.SetMainFrm(w, i);
     }
     public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i) {
       IMDB = new IMDBObj();
-      IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+      IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
       ImdbInit(IMDB); // himself
       IMDB.SetMaster(w.IwImdb.IMDB); // IW level
       base.SetSubMainFrm(w, i);

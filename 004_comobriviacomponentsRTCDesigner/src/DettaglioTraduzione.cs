@@ -291,7 +291,7 @@ public override
         // Each instance gets its own in-memory database, sized like the master one and chained to
         // it. The query tables set up in ImdbInit stay private to this window.
         IMDB = new IMDBObj();
-        IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+        IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
         // ImdbInit has to run before SetMaster and the base call, because the panels bind to the
         // tables it defines.
         ImdbInit(IMDB);
@@ -304,7 +304,7 @@ public override
         void SetSubMainFrm(WebEntryPoint w, IMDBObj i) {
 
         IMDB = new IMDBObj();
-        IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+        IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
         ImdbInit(IMDB);
         IMDB.SetMaster(w.IwImdb.IMDB);
 base.SetSubMainFrm(w,  i);

@@ -181,7 +181,7 @@ namespace com.obrivia.components.RTCDesigner
 				return MainFrm.SchemaCache;
 			return null;
 		}
-		public override com.obrivia.ids.IDConnection GetDBObj(bool Open)
+		public override com.obrivia.IDConnection GetDBObj(bool Open)
 		{
 			// If MainFrm is null or RTCDBObject throws, the exception is dropped and the base
 			// connection is returned.

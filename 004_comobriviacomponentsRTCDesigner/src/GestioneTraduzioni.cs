@@ -157,14 +157,14 @@ namespace com.obrivia.components.RTCDesigner {
 			// Each instance gets its own in-memory database, sized like the application's and
 			// chained to it as master, so these tables don't clash with other forms.
 			IMDB = new IMDBObj();
-			IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 			ImdbInit(IMDB);
 			IMDB.SetMaster(w.IwImdb.IMDB);
 			base.SetMainFrm(w, i);
 		}
 		public override void SetSubMainFrm(com.obrivia.ids.WebEntryPoint w, IMDBObj i) {
 			IMDB = new IMDBObj();
-			IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 			ImdbInit(IMDB);
 			IMDB.SetMaster(w.IwImdb.IMDB);
 			base.SetSubMainFrm(w, i);
@@ -2368,7 +2368,7 @@ namespace com.obrivia.components.RTCDesigner {
 		}
 		public override void OnBoxTransform(com.obrivia.ids.OBook SrcObj, IDVariant BoxIdx, IDVariant NewX, IDVariant NewY, IDVariant NewW, IDVariant NewH, IDVariant Cancel) {
 		}
-		public override void OnConnecting(com.obrivia.ids.OBook SrcObj, com.obrivia.imdb.IDConnection DBConn) {
+		public override void OnConnecting(com.obrivia.ids.OBook SrcObj, com.obrivia.IDConnection DBConn) {
 		}
 		public override void Activated(com.obrivia.ids.OBook SrcObj, int ObjID, string BoxName) {
 		}

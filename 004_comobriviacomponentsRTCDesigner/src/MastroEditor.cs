@@ -142,7 +142,7 @@ namespace com.obrivia.components.RTCDesigner
             // Each instance gets its own in-memory database with the form's tables, sized like the
             // main one and chained to it as master.
             IMDB = new IMDBObj();
-            IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+            IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
             MastroEditor.ImdbInit(IMDB);
             IMDB.SetMaster(w.IwImdb.IMDB);
 
@@ -153,7 +153,7 @@ namespace com.obrivia.components.RTCDesigner
         public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i)
         {
             IMDB = new IMDBObj();
-            IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+            IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
             MastroEditor.ImdbInit(IMDB);
             IMDB.SetMaster(w.IwImdb.IMDB);
 

@@ -67,7 +67,7 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 				// repeated rebinding does not reset property values.
 				if (aVars == null)
 				{
-					aVars = new com.obrivia.doc.IDVariant[MAX_VARS];
+					aVars = new com.obrivia.IDVariant[MAX_VARS];
 					com.obrivia.doc.MDOInit.Initialize(this);
 				}
 	
@@ -238,7 +238,7 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 		}
 
 		//----------------------------------------------------------
-		public override void SetPropByIndex(int Idx, com.obrivia.doc.IDVariant NewValue)
+		public override void SetPropByIndex(int Idx, com.obrivia.IDVariant NewValue)
 		//----------------------------------------------------------
 		{
 			base.SetPropByIndex(Idx, NewValue);
@@ -252,13 +252,13 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 		}
 
 		//----------------------------------------------------------
-		public override void GetMasterQuery(String[] SqlText, com.obrivia.doc.IDVariant MasterTableAlias, ArrayList ColAssignment)
+		public override void GetMasterQuery(String[] SqlText, com.obrivia.IDVariant MasterTableAlias, ArrayList ColAssignment)
 		//----------------------------------------------------------
 		{
 		}
 
 		//----------------------------------------------------------
-		public override void GetValueSource(com.obrivia.doc.IDVariant SQLStmt, ArrayList ColAssignment, com.obrivia.doc.IDCollection Coll, com.obrivia.doc.IDDocument DummyDoc)
+		public override void GetValueSource(com.obrivia.IDVariant SQLStmt, ArrayList ColAssignment, com.obrivia.doc.IDCollection Coll, com.obrivia.doc.IDDocument DummyDoc)
 		//----------------------------------------------------------
 		{
 			// Every entry is null, so the branch below always hands off to the base class and the
@@ -277,11 +277,11 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 					Sql.Append(SqlText[i]);
 					if (i == 2)
 					{
-						com.obrivia.doc.IDVariant More = new com.obrivia.doc.IDVariant();
+						com.obrivia.IDVariant More = new com.obrivia.IDVariant();
 						// After the third fragment, DummyDoc may add an extra condition through
 						// More, joined with " where " when that fragment is empty and " and "
 						// otherwise.
-						DummyDoc.OnSQLQuery(new com.obrivia.doc.IDVariant(Sql.ToString()), new com.obrivia.doc.IDVariant(2L), More);
+						DummyDoc.OnSQLQuery(new com.obrivia.IDVariant(Sql.ToString()), new com.obrivia.IDVariant(2L), More);
 						if (More.stringValue().Length > 0)
 						{
 							if (SqlText[i].Length == 0)
@@ -293,11 +293,11 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 					}
 				}
 			}
-			SQLStmt.set(new com.obrivia.doc.IDVariant(Sql.ToString()));
+			SQLStmt.set(new com.obrivia.IDVariant(Sql.ToString()));
 		}
 		
 		//----------------------------------------------------------
-		public override void InternalValidate(int Reason, com.obrivia.doc.IDVariant bError)
+		public override void InternalValidate(int Reason, com.obrivia.IDVariant bError)
 		//----------------------------------------------------------
 		{
 			com.obrivia.doc.MDOInit.InternalValidate(this, Reason, bError);
@@ -398,7 +398,7 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 		}
 
 		//----------------------------------------------------------
-		public static void SetPropertyConcept(com.obrivia.doc.IDVariant PropIdx, com.obrivia.doc.IDVariant Concept)
+		public static void SetPropertyConcept(com.obrivia.IDVariant PropIdx, com.obrivia.IDVariant Concept)
 		//----------------------------------------------------------
 		{
 			com.obrivia.doc.DOMDObj mdo = MicrosoftTranslator.GetDOMD_MicrosoftTranslator();
@@ -415,7 +415,7 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 		//----------------------------------------------------------
 		{
 			com.obrivia.doc.DOMDObj md = this.GetMD();
-			com.obrivia.doc.IDVariant FormName = new com.obrivia.doc.IDVariant(md.FormName);
+			com.obrivia.IDVariant FormName = new com.obrivia.IDVariant(md.FormName);
 			// OnShow may change FormName; an empty name after it means no form is opened and null
 			// is returned.
 			OnShow(FormName);
@@ -443,7 +443,7 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 		}
 
 		//----------------------------------------------------------
-		public override void BeforeLoadCollection(com.obrivia.doc.IDDocument Parent, com.obrivia.doc.IDCollection Collection, com.obrivia.doc.IDVariant Skip)
+		public override void BeforeLoadCollection(com.obrivia.doc.IDDocument Parent, com.obrivia.doc.IDCollection Collection, com.obrivia.IDVariant Skip)
 		//----------------------------------------------------------
 		{
 			// MainFrm is used without a null check, so this requires a bound context.
@@ -455,44 +455,44 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 		/// Sends one text in a single POST and returns only the first translation; any failure
 		/// while building or sending the request is rethrown with a "Translate - " prefix.
 		/// </summary>
-		public static com.obrivia.doc.IDVariant Translate(com.obrivia.doc.IDVariant TextToTranslate, com.obrivia.doc.IDVariant SourceLanguage, com.obrivia.doc.IDVariant TargetLanguage, MyWebEntryPoint MainFrm, IMDBObj IMDB)
+		public static com.obrivia.IDVariant Translate(com.obrivia.IDVariant TextToTranslate, com.obrivia.IDVariant SourceLanguage, com.obrivia.IDVariant TargetLanguage, MyWebEntryPoint MainFrm, IMDBObj IMDB)
 		{
 			StringBuilder ErrorSource = new StringBuilder();
 			try
 			{
-				com.obrivia.doc.IDVariant lvURL = null;
-				lvURL = new com.obrivia.doc.IDVariant("https://api.cognitive.microsofttranslator.com/translate");
+				com.obrivia.IDVariant lvURL = null;
+				lvURL = new com.obrivia.IDVariant("https://api.cognitive.microsofttranslator.com/translate");
 
 				com.obrivia.doc.IDMap lvParams = null;
 				lvParams = new com.obrivia.doc.IDMap();
-				lvParams.set_Value(new com.obrivia.doc.IDVariant("ID_TYPE"), new com.obrivia.doc.IDVariant("POST"));
-				lvParams.set_Value(new com.obrivia.doc.IDVariant("ID_BODYTYPE"), new com.obrivia.doc.IDVariant("application/json"));
-				lvParams.set_Value(new com.obrivia.doc.IDVariant("ID_RESPONSETYPE"), new com.obrivia.doc.IDVariant("TEXT"));
+				lvParams.set_Value(new com.obrivia.IDVariant("ID_TYPE"), new com.obrivia.IDVariant("POST"));
+				lvParams.set_Value(new com.obrivia.IDVariant("ID_BODYTYPE"), new com.obrivia.IDVariant("application/json"));
+				lvParams.set_Value(new com.obrivia.IDVariant("ID_RESPONSETYPE"), new com.obrivia.IDVariant("TEXT"));
 				// from, to and api-version are passed in the parameter map next to the ID_ control
 				// keys; the service needs version 3.0.
-				lvParams.set_Value(new com.obrivia.doc.IDVariant("from"), SourceLanguage);
-				lvParams.set_Value(new com.obrivia.doc.IDVariant("to"), TargetLanguage);
-				lvParams.set_Value(new com.obrivia.doc.IDVariant("api-version"), new com.obrivia.doc.IDVariant("3.0"));
+				lvParams.set_Value(new com.obrivia.IDVariant("from"), SourceLanguage);
+				lvParams.set_Value(new com.obrivia.IDVariant("to"), TargetLanguage);
+				lvParams.set_Value(new com.obrivia.IDVariant("api-version"), new com.obrivia.IDVariant("3.0"));
 
-				com.obrivia.doc.IDArray lvBodyArray = null;
-				lvBodyArray = new com.obrivia.doc.IDArray();
+				com.obrivia.IDArray lvBodyArray = null;
+				lvBodyArray = new com.obrivia.IDArray();
 				com.obrivia.doc.IDMap lvBodyMap = null;
 				lvBodyMap = new com.obrivia.doc.IDMap();
 				lvBodyArray.add_Object(lvBodyMap);
 				// The body is a JSON array with a single {"text": ...} element, the shape the v3
 				// translate endpoint expects.
-				lvBodyMap.set_Value(new com.obrivia.doc.IDVariant("text"), TextToTranslate);
-				lvParams.set_Value(new com.obrivia.doc.IDVariant("ID_BODY"), new com.obrivia.doc.IDVariant(com.obrivia.domui.IDL.JSON_Stringify(lvBodyArray)));
+				lvBodyMap.set_Value(new com.obrivia.IDVariant("text"), TextToTranslate);
+				lvParams.set_Value(new com.obrivia.IDVariant("ID_BODY"), new com.obrivia.IDVariant(com.obrivia.IDL.JSON_Stringify(lvBodyArray)));
 
-				com.obrivia.doc.IDArray lvHeaders = null;
-				lvHeaders = new com.obrivia.doc.IDArray();
+				com.obrivia.IDArray lvHeaders = null;
+				lvHeaders = new com.obrivia.IDArray();
 				// The header is built as one "name:value" string; the key comes from the
 				// application context, so MainFrm must not be null.
-				lvHeaders.add_Value(com.obrivia.domui.IDL.Add(new com.obrivia.doc.IDVariant("Ocp-Apim-Subscription-Key:"), MainFrm.MainFrm.MICROSAPPKEY));
-				lvParams.set_Object(new com.obrivia.doc.IDVariant("ID_HEADERS"), lvHeaders);
+				lvHeaders.add_Value(com.obrivia.IDL.Add(new com.obrivia.IDVariant("Ocp-Apim-Subscription-Key:"), MainFrm.MainFrm.MICROSAPPKEY));
+				lvParams.set_Object(new com.obrivia.IDVariant("ID_HEADERS"), lvHeaders);
 
-				com.obrivia.doc.IDVariant lvResponseText = null;
-				lvResponseText = com.obrivia.domui.IDL.HttpRequest(MainFrm, lvURL, lvParams);
+				com.obrivia.IDVariant lvResponseText = null;
+				lvResponseText = com.obrivia.IDL.HttpRequest(MainFrm, lvURL, lvParams);
 
 				// Parse errors are handled inside ExtractTranslation and do not reach the catch
 				// below.
@@ -505,34 +505,34 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 		}
 		
 		//----------------------------------------------------------
-		private static com.obrivia.doc.IDVariant ExtractTranslation(com.obrivia.doc.IDVariant ResponseText, MyWebEntryPoint MainFrm, IMDBObj IMDB)
+		private static com.obrivia.IDVariant ExtractTranslation(com.obrivia.IDVariant ResponseText, MyWebEntryPoint MainFrm, IMDBObj IMDB)
 		//----------------------------------------------------------
 		{
 			StringBuilder ErrorSource = new StringBuilder();
 			try
 			{
-				com.obrivia.doc.IDArray lvArrayResult = null;
+				com.obrivia.IDArray lvArrayResult = null;
 				// Expects a response of the form [{"translations":[{"text":...}]}] and reads
 				// element 0 at both levels.
-				lvArrayResult = (com.obrivia.doc.IDArray)com.obrivia.domui.IDL.JSON_Parse(ResponseText.stringValue());
+				lvArrayResult = (com.obrivia.IDArray)com.obrivia.IDL.JSON_Parse(ResponseText.stringValue());
 
 				com.obrivia.doc.IDMap lvMapResult = null;
-				lvMapResult = (com.obrivia.doc.IDMap)lvArrayResult.get_Object(new com.obrivia.doc.IDVariant((long)(0)));
+				lvMapResult = (com.obrivia.doc.IDMap)lvArrayResult.get_Object(new com.obrivia.IDVariant((long)(0)));
 
-				com.obrivia.doc.IDArray lvTranslationsArray = null;
-				lvTranslationsArray = (com.obrivia.doc.IDArray)lvMapResult.get_Object(new com.obrivia.doc.IDVariant("translations"));
+				com.obrivia.IDArray lvTranslationsArray = null;
+				lvTranslationsArray = (com.obrivia.IDArray)lvMapResult.get_Object(new com.obrivia.IDVariant("translations"));
 
 				com.obrivia.doc.IDMap lvMapTranslations = null;
-				lvMapTranslations = (com.obrivia.doc.IDMap)lvTranslationsArray.get_Object(new com.obrivia.doc.IDVariant((long)(0)));
+				lvMapTranslations = (com.obrivia.doc.IDMap)lvTranslationsArray.get_Object(new com.obrivia.IDVariant((long)(0)));
 
-				return lvMapTranslations.get_Value(new com.obrivia.doc.IDVariant("text"));
+				return lvMapTranslations.get_Value(new com.obrivia.IDVariant("text"));
 			}
 			catch (Exception e)
 			{
 				// Any mismatch, such as an error object instead of an array, is reported to the
 				// error object and turns into an empty variant instead of an exception.
 				MainFrm.ErrObj.ProcError("MicrosoftTranslator", "ExtractTranslation", e);
-				return new com.obrivia.doc.IDVariant();
+				return new com.obrivia.IDVariant();
 			}
 		}
 		

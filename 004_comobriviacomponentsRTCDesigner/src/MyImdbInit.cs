@@ -23,7 +23,7 @@ namespace com.obrivia.components.RTCDesigner
         public MyImdbInit(WebEntryPoint p) : base(p)
         {
             // This is the table count: 54 tables for this component plus the offset reported by p.
-            IMDB.DBSize = 54 + p.IMDBOffset();
+            IMDB.set_DBSize(54 + p.IMDBOffset());
             this.Init_TBL_TRANSLPARAME();
             this.Init_TBL_LANGUAGES();
             this.Init_TBL_PARAMS();

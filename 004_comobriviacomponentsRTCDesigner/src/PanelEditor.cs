@@ -252,7 +252,7 @@ namespace com.obrivia.components.RTCDesigner
 			// Each editor gets its own in-memory tables sized like the main one, with the main
 			// database as master. Box rows are kept apart from other open forms this way.
 			IMDB = new IMDBObj();
-			IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 			ImdbInit(IMDB);
 			IMDB.SetMaster (w.IwImdb.IMDB);
 			base.SetMainFrm(w,i);
@@ -261,7 +261,7 @@ namespace com.obrivia.components.RTCDesigner
 		public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i)
 		{
 			IMDB = new IMDBObj();
-			IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 			ImdbInit(IMDB);
 			IMDB.SetMaster (w.IwImdb.IMDB);
 			base.SetSubMainFrm(w,i);

@@ -71,7 +71,7 @@ namespace com.obrivia.components.RTCDesigner
 			// Each form gets its own IMDB, sized like the entry point's one. It is initialized
 			// before it is linked to the master, so the stub table exists before base setup runs.
 			this.IMDB = new IMDBObj();
-			this.IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+			this.IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 			Properties.ImdbInit(this.IMDB);
 			this.IMDB.SetMaster(w.IwImdb.IMDB);
 			base.SetMainFrm(w, i);
@@ -80,7 +80,7 @@ namespace com.obrivia.components.RTCDesigner
 		public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i)
 		{
 			this.IMDB = new IMDBObj();
-			this.IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+			this.IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 			Properties.ImdbInit(this.IMDB);
 			this.IMDB.SetMaster(w.IwImdb.IMDB);
 			base.SetSubMainFrm(w, i);

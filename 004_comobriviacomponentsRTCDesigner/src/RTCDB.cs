@@ -70,7 +70,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             if (DB.Parent != this)
             {
-                DB.Parent.DefaultUserId = s;
+                DB.Parent.set_DefaultUserId(s);
             }
             vDefaultUserId = s;
             return;
@@ -87,7 +87,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             if (DB.Parent != this)
             {
-                DB.Parent.DefaultPassword = s;
+                DB.Parent.set_DefaultPassword(s);
             }
             vDefaultPassword = s;
             return;
@@ -104,7 +104,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             if (DB.Parent != this)
             {
-                DB.Parent.DefaultConnStr = s;
+                DB.Parent.set_DefaultConnStr(s);
             }
             vDefaultConnStr = s;
             // A new connection string may point to a different database, so the schema has to be
@@ -129,7 +129,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             if (DB.Parent != this)
             {
-                DB.Parent.DBaseType = t;
+                DB.Parent.set_DBaseType(t);
             }
             DBType = t;
             return;
@@ -146,7 +146,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             if (DB.Parent != this)
             {
-                DB.Parent.SchemaAlreadyAdjusted = sc;
+                DB.Parent.set_SchemaAlreadyAdjusted(sc);
             }
             iSchemaAlreadyAdjusted = sc;
             return;
@@ -163,7 +163,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             if (DB.Parent != this)
             {
-                DB.Parent.OffendingCommand = s;
+                DB.Parent.set_OffendingCommand(s);
             }
             vOffendingCommand = s;
             return;
@@ -180,7 +180,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             if (DB.Parent != this)
             {
-                DB.Parent.ErrorMessage = s;
+                DB.Parent.set_ErrorMessage(s);
             }
             vErrorMessage = s;
             return;
@@ -197,7 +197,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             if (DB.Parent != this)
             {
-                DB.Parent.ErrorNumber = t;
+                DB.Parent.set_ErrorNumber(t);
             }
             vErrorNumber = t;
             return;
@@ -219,7 +219,7 @@ namespace com.obrivia.components.RTCDesigner
             }
             AdjustSchema(flForceNew);
         }
-        public com.obrivia.ids.IDConnection DBO()
+        public com.obrivia.IDConnection DBO()
         {
             // Opening with empty strings makes OpenConnection fall back to the default user,
             // password and connection string.

@@ -36,7 +36,7 @@ namespace com.obrivia.components.RTCDesigner
         /// the document so that the reentrant call, which brings it back here, clears the tag and
         /// returns instead of linking again.
         /// </summary>
-        public override void BeforeLoadCollection(com.obrivia.doc.IDDocument Doc, com.obrivia.doc.IDDocument Parent, com.obrivia.doc.IDCollection Collection, com.obrivia.ids.IDVariant Skip)
+        public override void BeforeLoadCollection(com.obrivia.doc.IDDocument Doc, com.obrivia.doc.IDDocument Parent, com.obrivia.doc.IDCollection Collection, com.obrivia.IDVariant Skip)
         {
             try
             {
@@ -55,7 +55,7 @@ namespace com.obrivia.components.RTCDesigner
                     DocTypeName = new IDVariant(Doc.TypeName());
                     // Document types whose name does not contain "RTCU" go to the GUID branch
                     // below.
-                    if (com.obrivia.ids.IDL.Find(DocTypeName, new IDVariant("RTCU")).equals(new IDVariant(0L), true))
+                    if (com.obrivia.IDL.Find(DocTypeName, new IDVariant("RTCU")).equals(new IDVariant(0L), true))
                     {
                         if (!Frame.IsMyInstance(Doc))
                         {

@@ -284,8 +284,8 @@ namespace com.obrivia.components.RTCDesigner
 		{
 		}
 
-		//   RTCUConstant(MyWebEntryPoint w,com.obrivia.doc.IMDBObj imdb)
-		public RTCUConstant(MyWebEntryPoint w, com.obrivia.doc.IMDBObj imdb)
+		//   RTCUConstant(MyWebEntryPoint w,com.obrivia.IMDBObj imdb)
+		public RTCUConstant(MyWebEntryPoint w, com.obrivia.IMDBObj imdb)
 		{
 			if (w != null)
 			{

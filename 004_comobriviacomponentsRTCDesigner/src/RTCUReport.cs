@@ -58,7 +58,7 @@ public class RTCUReport : IDDocument
 
 	// Attributes
 	private com.obrivia.web.MyWebEntryPoint MainFrm;
-	private  com.obrivia.ids.IMDBObj IMDB;
+	private  com.obrivia.IMDBObj IMDB;
 	private static DOMDObj MDORTCUReport = null;
 
 	// Operations

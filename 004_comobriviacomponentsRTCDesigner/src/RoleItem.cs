@@ -673,7 +673,7 @@ namespace com.obrivia.components.RTCDesigner
 
 		// Overloadings for base object methods
 
-		public override void  SetPropByIndex(int Idx, com.obrivia.ids.IDVariant NewValue)
+		public override void  SetPropByIndex(int Idx, com.obrivia.IDVariant NewValue)
 		{
  			switch (Idx)
 			{
@@ -708,7 +708,7 @@ namespace com.obrivia.components.RTCDesigner
 			}
 		}
 
-		public override void  GetMasterQuery(System.String[] SqlText, com.obrivia.ids.IDVariant MasterTableAlias, System.Collections.ArrayList ColAssignment)
+		public override void  GetMasterQuery(System.String[] SqlText, com.obrivia.IDVariant MasterTableAlias, System.Collections.ArrayList ColAssignment)
 		{
 		}
 
@@ -727,8 +727,8 @@ namespace com.obrivia.components.RTCDesigner
 						tmpBuilder.Append(tmpSqlStatement[i]);
 						if (i == 2)
 						{
-							com.obrivia.ids.IDVariant tmpFilter = new com.obrivia.ids.IDVariant();
-							DummyDoc.OnSQLQuery(new com.obrivia.ids.IDVariant(tmpBuilder.ToString()), new com.obrivia.ids.IDVariant(2), tmpFilter);
+							com.obrivia.IDVariant tmpFilter = new com.obrivia.IDVariant();
+							DummyDoc.OnSQLQuery(new com.obrivia.IDVariant(tmpBuilder.ToString()), new com.obrivia.IDVariant(2), tmpFilter);
 							if (tmpFilter.stringValue().Length > 0)
 							{
 								if (tmpSqlStatement[i].Length == 0)
@@ -740,7 +740,7 @@ namespace com.obrivia.components.RTCDesigner
 						}
 					}
 				}
-				SQLStmt.set(new com.obrivia.ids.IDVariant(tmpBuilder.ToString()));
+				SQLStmt.set(new com.obrivia.IDVariant(tmpBuilder.ToString()));
 				return ;
 			}
 			else

@@ -99,7 +99,7 @@ namespace com.obrivia.components.RTCDesigner
 			// link and the form setup use them.
 			IMDB = new IMDBObj();
 			// 10k: under J2EE (not tested for .NET) this can cause "Not enough storage available to process this command" we must keep track of largest allocated DBSize and give it to new IMDBObj
-			IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 			ImdbInit(IMDB);
 			IMDB.SetMaster(w.IwImdb.IMDB);
 			base.SetMainFrm(w, i);
@@ -109,7 +109,7 @@ namespace com.obrivia.components.RTCDesigner
 		public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i) {
 			IMDB = new IMDBObj();
 			// 10k: under J2EE (not tested for .NET) this can cause "Not enough storage available to process this command" we must keep track of largest allocated DBSize and give it to new IMDBObj
-			IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 			ImdbInit(IMDB);
 			IMDB.SetMaster(w.IwImdb.IMDB);
 			base.SetSubMainFrm(w, i);

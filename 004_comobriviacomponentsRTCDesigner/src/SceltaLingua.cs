@@ -140,7 +140,7 @@ namespace com.obrivia.components.RTCDesigner
     public override void SetMainFrm(WebEntryPoint w, IMDBObj i)
     {
       this.IMDB = new IMDBObj();
-      this.IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+      this.IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
       ImdbInit(this.IMDB);
       this.IMDB.SetMaster(w.IwImdb.IMDB);
       base.SetMainFrm(w, i);
@@ -151,7 +151,7 @@ namespace com.obrivia.components.RTCDesigner
     public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i)
     {
       this.IMDB = new IMDBObj();
-      this.IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+      this.IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
       ImdbInit(this.IMDB);
       this.IMDB.SetMaster(w.IwImdb.IMDB);
       base.SetSubMainFrm(w, i);

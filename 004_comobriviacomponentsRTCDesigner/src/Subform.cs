@@ -65,171 +65,171 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		private static com.obrivia.doc.DOMDObj MDOSubform;
 	
-		public com.obrivia.doc.IDVariant getGUID()
+		public com.obrivia.IDVariant getGUID()
 		{
 			return GetPropDirect(SUBFORM_GUID);
 		}
-		public void  setGUID(com.obrivia.doc.IDVariant NewValue)
+		public void  setGUID(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_GUID, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getAPPLICATION()
+		public com.obrivia.IDVariant getAPPLICATION()
 		{
 			return GetPropDirect(SUBFORM_APPLICATION);
 		}
-		public void  setAPPLICATION(com.obrivia.doc.IDVariant NewValue)
+		public void  setAPPLICATION(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_APPLICATION, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getFORM()
+		public com.obrivia.IDVariant getFORM()
 		{
 			return GetPropDirect(SUBFORM_FORM);
 		}
-		public void  setFORM(com.obrivia.doc.IDVariant NewValue)
+		public void  setFORM(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_FORM, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getFRAME()
+		public com.obrivia.IDVariant getFRAME()
 		{
 			return GetPropDirect(SUBFORM_FRAME);
 		}
-		public void  setFRAME(com.obrivia.doc.IDVariant NewValue)
+		public void  setFRAME(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_FRAME, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getPARENT()
+		public com.obrivia.IDVariant getPARENT()
 		{
 			return GetPropDirect(SUBFORM_PARENT);
 		}
-		public void  setPARENT(com.obrivia.doc.IDVariant NewValue)
+		public void  setPARENT(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_PARENT, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getDERIVED()
+		public com.obrivia.IDVariant getDERIVED()
 		{
 			return GetPropDirect(SUBFORM_DERIVED);
 		}
-		public void  setDERIVED(com.obrivia.doc.IDVariant NewValue)
+		public void  setDERIVED(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_DERIVED, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getTYPE()
+		public com.obrivia.IDVariant getTYPE()
 		{
 			return GetPropDirect(SUBFORM_TYPE);
 		}
-		public void  setTYPE(com.obrivia.doc.IDVariant NewValue)
+		public void  setTYPE(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_TYPE, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getSEQUENCE()
+		public com.obrivia.IDVariant getSEQUENCE()
 		{
 			return GetPropDirect(SUBFORM_SEQUENCE);
 		}
-		public void  setSEQUENCE(com.obrivia.doc.IDVariant NewValue)
+		public void  setSEQUENCE(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_SEQUENCE, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getNAME()
+		public com.obrivia.IDVariant getNAME()
 		{
 			return GetPropDirect(SUBFORM_NAME);
 		}
-		public void  setNAME(com.obrivia.doc.IDVariant NewValue)
+		public void  setNAME(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_NAME, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getDESCRIPTION()
+		public com.obrivia.IDVariant getDESCRIPTION()
 		{
 			return GetPropDirect(SUBFORM_DESCRIPTION);
 		}
-		public void  setDESCRIPTION(com.obrivia.doc.IDVariant NewValue)
+		public void  setDESCRIPTION(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_DESCRIPTION, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getVISIBLE()
+		public com.obrivia.IDVariant getVISIBLE()
 		{
 			return GetPropDirect(SUBFORM_VISIBLE);
 		}
-		public void  setVISIBLE(com.obrivia.doc.IDVariant NewValue)
+		public void  setVISIBLE(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_VISIBLE, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getENABLED()
+		public com.obrivia.IDVariant getENABLED()
 		{
 			return GetPropDirect(SUBFORM_ENABLED);
 		}
-		public void  setENABLED(com.obrivia.doc.IDVariant NewValue)
+		public void  setENABLED(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_ENABLED, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getMINWIDTH()
+		public com.obrivia.IDVariant getMINWIDTH()
 		{
 			return GetPropDirect(SUBFORM_MINWIDTH);
 		}
-		public void  setMINWIDTH(com.obrivia.doc.IDVariant NewValue)
+		public void  setMINWIDTH(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_MINWIDTH, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getMINHEIGHT()
+		public com.obrivia.IDVariant getMINHEIGHT()
 		{
 			return GetPropDirect(SUBFORM_MINHEIGHT);
 		}
-		public void  setMINHEIGHT(com.obrivia.doc.IDVariant NewValue)
+		public void  setMINHEIGHT(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_MINHEIGHT, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getMAXWIDTH()
+		public com.obrivia.IDVariant getMAXWIDTH()
 		{
 			return GetPropDirect(SUBFORM_MAXWIDTH);
 		}
-		public void  setMAXWIDTH(com.obrivia.doc.IDVariant NewValue)
+		public void  setMAXWIDTH(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_MAXWIDTH, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getMAXHEIGHT()
+		public com.obrivia.IDVariant getMAXHEIGHT()
 		{
 			return GetPropDirect(SUBFORM_MAXHEIGHT);
 		}
-		public void  setMAXHEIGHT(com.obrivia.doc.IDVariant NewValue)
+		public void  setMAXHEIGHT(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_MAXHEIGHT, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getFIXEDWIDTH()
+		public com.obrivia.IDVariant getFIXEDWIDTH()
 		{
 			return GetPropDirect(SUBFORM_FIXEDWIDTH);
 		}
-		public void  setFIXEDWIDTH(com.obrivia.doc.IDVariant NewValue)
+		public void  setFIXEDWIDTH(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_FIXEDWIDTH, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getFIXEDHEIGHT()
+		public com.obrivia.IDVariant getFIXEDHEIGHT()
 		{
 			return GetPropDirect(SUBFORM_FIXEDHEIGHT);
 		}
-		public void  setFIXEDHEIGHT(com.obrivia.doc.IDVariant NewValue)
+		public void  setFIXEDHEIGHT(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_FIXEDHEIGHT, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getWIDTH()
+		public com.obrivia.IDVariant getWIDTH()
 		{
 			return GetPropDirect(SUBFORM_WIDTH);
 		}
-		public void  setWIDTH(com.obrivia.doc.IDVariant NewValue)
+		public void  setWIDTH(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_WIDTH, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getHEIGHT()
+		public com.obrivia.IDVariant getHEIGHT()
 		{
 			return GetPropDirect(SUBFORM_HEIGHT);
 		}
-		public void  setHEIGHT(com.obrivia.doc.IDVariant NewValue)
+		public void  setHEIGHT(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_HEIGHT, NewValue, false);
 		}
-		public com.obrivia.doc.IDVariant getCOLLAPSED()
+		public com.obrivia.IDVariant getCOLLAPSED()
 		{
 			return GetPropDirect(SUBFORM_COLLAPSED);
 		}
-		public void  setCOLLAPSED(com.obrivia.doc.IDVariant NewValue)
+		public void  setCOLLAPSED(com.obrivia.IDVariant NewValue)
 		{
 			ChangePropDirect(SUBFORM_COLLAPSED, NewValue, false);
 		}
@@ -283,7 +283,7 @@ namespace com.obrivia.components.RTCDesigner
 				// a bigger IMDB does not reset values already stored.
 				if (aVars == null)
 				{
-					aVars = new com.obrivia.doc.IDVariant[MAX_VARS];
+					aVars = new com.obrivia.IDVariant[MAX_VARS];
 					MDOInit.Initialize(this);
 				}
 				// GetMD also runs InitMetadata against the current main frame, so it has to come
@@ -772,7 +772,7 @@ namespace com.obrivia.components.RTCDesigner
 	
 	
 		#region IDocument properties methods
-		public override void  SetPropByIndex(int Idx, com.obrivia.doc.IDVariant NewValue)
+		public override void  SetPropByIndex(int Idx, com.obrivia.IDVariant NewValue)
 		{
 			switch (Idx)
 			{
@@ -861,11 +861,11 @@ namespace com.obrivia.components.RTCDesigner
 			return base.GetCollByIndex(Idx);
 		}
 		
-		public override void  GetMasterQuery(System.String[] SqlText, com.obrivia.doc.IDVariant MasterTableAlias, System.Collections.ArrayList ColAssignment)
+		public override void  GetMasterQuery(System.String[] SqlText, com.obrivia.IDVariant MasterTableAlias, System.Collections.ArrayList ColAssignment)
 		{
 		}
 
-		public override void  GetValueSource(com.obrivia.doc.IDVariant SQLStmt, System.Collections.ArrayList ColAssignment, com.obrivia.doc.IDCollection Coll, com.obrivia.doc.IDDocument DummyDoc)
+		public override void  GetValueSource(com.obrivia.IDVariant SQLStmt, System.Collections.ArrayList ColAssignment, com.obrivia.doc.IDCollection Coll, com.obrivia.doc.IDDocument DummyDoc)
 		{
 			System.String[] SQL = new System.String[6];
 			if (SQL[0] != null)
@@ -893,7 +893,7 @@ namespace com.obrivia.components.RTCDesigner
 						}
 					}
 				}
-				SQLStmt.set(new com.obrivia.doc.IDVariant(sql.ToString()));
+				SQLStmt.set(new com.obrivia.IDVariant(sql.ToString()));
 				return ;
 			}
 			base.GetValueSource(SQLStmt, ColAssignment, Coll, DummyDoc);
@@ -902,7 +902,7 @@ namespace com.obrivia.components.RTCDesigner
 		#endregion
 	
 		#region Internal methods
-		public override void  InternalValidate(int Reason, com.obrivia.doc.IDVariant bError)
+		public override void  InternalValidate(int Reason, com.obrivia.IDVariant bError)
 		{
 			com.obrivia.doc.MDOInit.InternalValidate(this, Reason, bError);
 		}
@@ -996,7 +996,7 @@ namespace com.obrivia.components.RTCDesigner
 		/// Changes the concept on the shared static descriptor, so it affects every Subform,
 		/// including ones already created. PropIdx must be a valid property index for GetProp.
 		/// </summary>
-		public static void  SetPropertyConcept(com.obrivia.doc.IDVariant PropIdx, com.obrivia.doc.IDVariant Concept)
+		public static void  SetPropertyConcept(com.obrivia.IDVariant PropIdx, com.obrivia.IDVariant Concept)
 		{
 			com.obrivia.doc.DOMDObj d = GetDOMD_Subform();
 			com.obrivia.doc.DOMDProp m = d.GetProp(PropIdx.intValue());
@@ -1043,7 +1043,7 @@ namespace com.obrivia.components.RTCDesigner
 				return typeof(Subform).FullName;
 		}
 		
-		public override void  BeforeLoadCollection(com.obrivia.doc.IDDocument Parent, com.obrivia.doc.IDCollection Collection, com.obrivia.doc.IDVariant Skip)
+		public override void  BeforeLoadCollection(com.obrivia.doc.IDDocument Parent, com.obrivia.doc.IDCollection Collection, com.obrivia.IDVariant Skip)
 		{
 			base.BeforeLoadCollection(Parent, Collection, Skip);
 		}

@@ -97,7 +97,7 @@ public class TraduzioneAutomatica : MyWebForm
    public override void SetMainFrm(WebEntryPoint w, IMDBObj i) 
    { 
       IMDB = new IMDBObj();
-      IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+      IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
       ImdbInit(IMDB);
       this.IMDB.SetMaster(w.IwImdb.IMDB);
       base.SetMainFrm(w,i);
@@ -109,7 +109,7 @@ public class TraduzioneAutomatica : MyWebForm
    public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i) 
    { 
       IMDB = new IMDBObj();
-      IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+      IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
       ImdbInit(IMDB);
       this.IMDB.SetMaster(w.IwImdb.IMDB);
       base.SetSubMainFrm(w,i);

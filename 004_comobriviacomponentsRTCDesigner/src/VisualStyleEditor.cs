@@ -127,7 +127,7 @@ namespace com.obrivia.components.RTCDesigner
 		public override void SetMainFrm(WebEntryPoint w, IMDBObj i)
 		{
 			IMDB = new IMDBObj();
-			IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 			ImdbInit(IMDB);
 			IMDB.SetMaster(w.IwImdb.IMDB);
 			base.SetMainFrm(w, i);
@@ -139,7 +139,7 @@ namespace com.obrivia.components.RTCDesigner
 		public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i)
 		{
 			IMDB = new IMDBObj();
-			IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 			ImdbInit(IMDB);
 			IMDB.SetMaster(w.IwImdb.IMDB);
 			base.SetSubMainFrm(w, i);

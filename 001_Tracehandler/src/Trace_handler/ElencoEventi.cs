@@ -1,21 +1,10 @@
 using System;
 using System.Text;
-using com.obrivia.IDL;
+using com.obrivia;
 using com.obrivia.ids;
 using com.obrivia.doc;
-using com.obrivia.GUI;
-using com.obrivia.RTC;
-using com.obrivia.sim;
-using com.obrivia.util;
-using com.obrivia.crypt;
-using com.obrivia.kernel;
-using com.obrivia.AppEngine;
-using com.obrivia.AppEngine.Logging;
-using com.obrivia.AppEngine.Perms;
 
 using com.obrivia.idre;
-namespace Trace_handler
-{
 [Serializable] public class ElencoEventi : MyWebForm
 {
 // Class constants
@@ -70,7 +59,7 @@ IMDB.TblAddNew(IMDBDef1.PQRY_TRCEVENT, 0);
             // Each instance gets its own in-memory database sized like the master and linked to
             // it, so this form's query table is not shared with other forms.
             this.IMDB = new IMDBObj();
-            this.IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+            this.IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
             ImdbInit(this.IMDB);
             this.IMDB.SetMaster(w.IwImdb.IMDB);
             base.SetMainFrm(w, i);
@@ -79,7 +68,7 @@ IMDB.TblAddNew(IMDBDef1.PQRY_TRCEVENT, 0);
         public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i)
         {
             this.IMDB = new IMDBObj();
-            this.IMDB.DBSize = w.IwImdb.IMDB.DBSize();
+            this.IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
             ImdbInit(this.IMDB);
             this.IMDB.SetMaster(w.IwImdb.IMDB);
             base.SetSubMainFrm(w, i);
@@ -1016,6 +1005,5 @@ public override void OnMouseOver(IDPanel SrcObj, IDVariant Field, IDVariant Row)
 }
 public override void OnFieldListVisibilityChanged(IDPanel SrcObj, IDVariant FieldIndex, IDVariant NewValue, IDVariant Final)
 {
-}
 }
 }

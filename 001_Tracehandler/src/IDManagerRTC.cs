@@ -1,0 +1,23 @@
+using System;
+using com.obrivia;
+
+/// <summary>
+/// ID Manager's own RTC database (DummyDB.cs and ConfigurazioneDominio_5.cs use it through
+/// MainFrm.IDManagerRTCObject): a database module like DummyDB, on SQLite (type 65536), whose
+/// connection string comes from web.config (IDManager.RTCConnStr; "$DB" is the site's DB folder).
+/// Missing from the first commit; written from its callers (DefaultUserId/DefaultPassword/
+/// DefaultConnStr).
+/// </summary>
+[Serializable()]
+public class IDManagerRTC : DummyDB
+{
+	public IDManagerRTC(MyWebEntryPoint p) : base(p)
+	{
+		vDefaultUserId = "";
+		vDefaultPassword = "";
+		vDefaultConnStr = MyWebEntryPoint.Setting("IDManager.RTCConnStr", "Data Source=$DB/IDManagerRTC.db");
+		DBType = 65536;
+		DB.DBType = DBType;
+		DBName = "IDManagerRTC";
+	}
+}

@@ -1,0 +1,414 @@
+using System;
+using System.Collections;
+using System.Configuration;
+using System.IO;
+using System.Web;
+using com.obrivia;
+using com.obrivia.doc;
+using com.obrivia.ids;
+
+/// <summary>
+/// The ID Manager application's entry point (part 001), one per browser session (Session["WEP"],
+/// created by IDHttpHandler) plus the server session "ID Manager" that Global.asax starts.
+/// Missing from the first commit; written from its callers: the application's globals
+/// (ROOTSYSTEM, CURRENTUSER, LOGMANAGER, ERRORNUMBER, ERRORMESSAG1, the RTC objects), its
+/// procedures (LoadROOT, SaveROOT, CercaPersona, UserName, InitMailer, GetDocError, ...), its
+/// events (InitApp, OnPanelCommand) and the form factory by MyGlb.FRM_* index.
+/// </summary>
+[Serializable]
+public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
+{
+	// Role codes (MyRoles; the forms read them through RTCObj.GetConst with these defaults).
+	public const int ROLE_SYSADMIN = 1;
+	public const int ROLE_ADMIN = 2;
+
+	#region Globals
+	/// <summary>The application's data: applications, users and jobs (kept as XML, see LoadROOT).</summary>
+	public RootSystem ROOTSYSTEM;
+	/// <summary>The signed-in user (CercaPersona), or a new, unsaved one while the first account is registered.</summary>
+	public User CURRENTUSER;
+	/// <summary>Job and trace log files under logs/.</summary>
+	public LogManager LOGMANAGER;
+	public IDVariant ERRORNUMBER = new IDVariant(0);
+	public IDVariant ERRORMESSAG1 = new IDVariant("");
+	/// <summary>
+	/// The RTC Designer component (part 004). 004 is not built into this application yet, so this
+	/// is a small link object (below) that answers ClassDB and reports the component as missing.
+	/// </summary>
+	public RTCDesignerLink RTCDesignerObject;
+	/// <summary>ID Manager's own RTC database (SQLite).</summary>
+	public IDManagerRTC IDManagerRTCObject;
+	/// <summary>The database object the RTC component works on.</summary>
+	public IDBObject RTCDBObject;
+	#endregion
+
+	/// <summary>Application parameters read by the forms (MyParamsObj().IDManagerVersion).</summary>
+	[Serializable]
+	public class MyParams
+	{
+		public string IDManagerVersion = "";
+	}
+	private MyParams myParams;
+
+	public MyWebEntryPoint(HttpContext Context) : base(Context)
+	{
+		MyGlb.ShiftFrmConst(0, this);
+		myParams = new MyParams();
+		myParams.IDManagerVersion = Setting("IDManager.Version", "1.0");
+		IwImdb = new MyImdbInit(this);
+		CmdObj = new MyCmdHandler(this);
+		RolObj = new MyRoles(this);
+		DocHelper = new DocumentHelper(this, IwImdb.IMDB);
+		LOGMANAGER = new LogManager(this, IwImdb.IMDB);
+		IDManagerRTCObject = new IDManagerRTC(this);
+		RTCDBObject = new IDManagerRTC(this);
+		RTCDesignerObject = new RTCDesignerLink(this);
+		ROOTSYSTEM = new RootSystem(this, IwImdb.IMDB);
+		ROOTSYSTEM.Init();
+	}
+
+	/// <summary>Teardown when the session ends (Global.Session_End / Application_End).</summary>
+	public void _WebEntryPoint()
+	{
+		try
+		{
+			CURRENTUSER = null;
+			ROOTSYSTEM = null;
+			LOGMANAGER = null;
+		}
+		catch (Exception)
+		{
+		}
+	}
+
+	public MyParams MyParamsObj()
+	{
+		return myParams;
+	}
+
+	#region Settings
+	/// <summary>A web.config appSetting, or Default when it is missing or empty.</summary>
+	public static string Setting(string Key, string Default)
+	{
+		string v = null;
+		try
+		{
+			v = ConfigurationManager.AppSettings[Key];
+		}
+		catch (Exception)
+		{
+		}
+		return string.IsNullOrEmpty(v) ? Default : v;
+	}
+
+	/// <summary>A folder from the settings: absolute as given, else under the site's folder; ends with "/".</summary>
+	public string SiteFolder(string Key, string Default)
+	{
+		string f = Setting(Key, Default).Replace('\\', '/');
+		if (!Path.IsPathRooted(f))
+			f = RealPath.ToString().Replace('\\', '/').TrimEnd('/') + "/" + f;
+		if (!f.EndsWith("/"))
+			f += "/";
+		return f;
+	}
+
+	/// <summary>The file that holds the RootSystem document.</summary>
+	public string RootFileName()
+	{
+		return SiteFolder("IDManager.DataFolder", "DBXML/") + Setting("IDManager.RootFile", "RootSystem.xml");
+	}
+	#endregion
+
+	#region Procedures
+	/// <summary>
+	/// Loads ROOTSYSTEM (applications, users, jobs) from its XML file. A missing file leaves an
+	/// empty RootSystem: the first visitor then registers the first account (InitApp).
+	/// The signed-in user is looked up again in the loaded data.
+	/// </summary>
+	public void LoadROOT(IDVariant Mode)
+	{
+		try
+		{
+			string fn = RootFileName();
+			RootSystem rs = new RootSystem(this, IwImdb.IMDB);
+			rs.Init();
+			if (File.Exists(fn))
+			{
+				if (!rs.LoadFromXML(fn, true))
+					throw new Exception("Impossibile leggere " + fn + ": " + rs.LastError);
+			}
+			ROOTSYSTEM = rs;
+			if (CURRENTUSER != null && CURRENTUSER.getID().stringValue().Length > 0)
+			{
+				User u = FindUser(CURRENTUSER.getID(), null);
+				if (u != null)
+					CURRENTUSER = u;
+			}
+		}
+		catch (Exception e)
+		{
+			ErrObj.ProcError("MyWebEntryPoint", "LoadROOT", e);
+		}
+	}
+
+	/// <summary>
+	/// Writes ROOTSYSTEM to its XML file (DocumentHelper.BeforeSave calls it for every SaveToDB).
+	/// A failure is thrown, so that the save that asked for it fails and GetDocError explains.
+	/// </summary>
+	public void SaveROOT()
+	{
+		string fn = RootFileName();
+		lock (typeof(MyWebEntryPoint))
+		{
+			string xml = ROOTSYSTEM.SaveToXML(true, fn);
+			if (xml.Length == 0)
+				throw new Exception("Impossibile scrivere " + fn + ": " + ROOTSYSTEM.LastError);
+		}
+	}
+
+	/// <summary>The user with this ID (or, with ID null, this user name), else null.</summary>
+	private User FindUser(IDVariant ID, IDVariant UserName)
+	{
+		if (ROOTSYSTEM == null)
+			return null;
+		foreach (User u in ROOTSYSTEM.USERS.GetLoopCollection())
+		{
+			if (u.Deleted)
+				continue;
+			if (ID != null && u.getID().equals(ID, true))
+				return u;
+			if (ID == null && UserName != null && u.getUSERNAME().equals(UserName, true))
+				return u;
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// Signs in: CURRENTUSER becomes the user whose user name is Email and whose password
+	/// (stored encrypted by DettagliUtente) is Password; null when there is none.
+	/// </summary>
+	public void CercaPersona(IDVariant Email, IDVariant Password)
+	{
+		try
+		{
+			CURRENTUSER = null;
+			if (Email == null || Password == null || Email.stringValue().Length == 0 || Password.stringValue().Length == 0)
+				return;
+			User u = FindUser(null, Email);
+			if (u == null || u.getPASSWORD().stringValue().Length == 0)
+				return;
+			SimpleCrypter crypt = new SimpleCrypter();
+			string pwd = null;
+			try
+			{
+				pwd = crypt.Decrypt(new IDVariant("<ENCRYPTION_KEY>").stringValue(), u.getPASSWORD().stringValue());
+			}
+			catch (Exception)
+			{
+				pwd = null;
+			}
+			if (pwd != null && pwd == Password.stringValue())
+				CURRENTUSER = u;
+		}
+		catch (Exception e)
+		{
+			ErrObj.ProcError("MyWebEntryPoint", "CercaPersona", e);
+		}
+	}
+
+	/// <summary>The user name remembered by the last sign-in (setting IDManager/username).</summary>
+	public IDVariant UserName()
+	{
+		return new IDVariant(GetSetting(new IDVariant("IDManager"), new IDVariant("username")));
+	}
+
+	/// <summary>A mailer set up with the domain's SMTP settings (RootSystem), web.config filling the gaps.</summary>
+	public IDMailer InitMailer()
+	{
+		IDMailer m = new IDMailer();
+		try
+		{
+			m.SMTPServer = ROOTSYSTEM.getEMAILSERVNAM().stringValue();
+			if (m.SMTPServer.Length == 0)
+				m.SMTPServer = Setting("IDManager.SmtpServer", "");
+			int port = ROOTSYSTEM.getEMAILPORT().intValue();
+			if (port <= 0)
+				int.TryParse(Setting("IDManager.SmtpPort", "25"), out port);
+			m.SMTPPort = port > 0 ? port : 25;
+			m.SMTPUser = ROOTSYSTEM.getEMAILUSERNAM().stringValue();
+			m.SMTPPassword = ROOTSYSTEM.GetSMTPPassword().stringValue();
+			if (m.SMTPUser.Length == 0)
+			{
+				m.SMTPUser = Setting("IDManager.SmtpUser", "");
+				m.SMTPPassword = Setting("IDManager.SmtpPassword", "");
+			}
+			// EMAILSECURE: 0 none, -1 SSL/TLS, -2 STARTTLS; System.Net.Mail knows one switch for both.
+			m.SMTPSSL = ROOTSYSTEM.getEMAILSECURE().intValue() != 0;
+			m.FromAddress = Setting("IDManager.SmtpFrom", "");
+			m.FromName = "ID Manager";
+		}
+		catch (Exception e)
+		{
+			ErrObj.ProcError("MyWebEntryPoint", "InitMailer", e);
+		}
+		return m;
+	}
+
+	/// <summary>The last error of a document's save or load ("" when none).</summary>
+	public IDVariant GetDocError(IDDocument Doc)
+	{
+		if (Doc == null || Doc.LastError == null)
+			return new IDVariant("");
+		return new IDVariant(Doc.LastError);
+	}
+	#endregion
+
+	#region Events
+	/// <summary>
+	/// Application event fired once per session by MyRoles.InitRoles, before the login form.
+	/// Loads the data; then signs in the user remembered with "Ricordati di me" (the login is
+	/// skipped: a role is set); with no user at all, starts the registration of the first
+	/// account (a new user, domain administrator, is edited in DettagliUtente after start-up).
+	/// </summary>
+	public void InitApp()
+	{
+		try
+		{
+			LoadROOT(new IDVariant(-1));
+			LOGMANAGER.Init(null);
+			if (ROOTSYSTEM.USERS.Count() == 0)
+			{
+				User u = new User(this, IwImdb.IMDB);
+				u.setROLE(new IDVariant(ROLE_SYSADMIN));
+				u.setCANCREATEAPP(new IDVariant(-1));
+				CURRENTUSER = u;
+				UserRole = new IDVariant(ROLE_SYSADMIN);
+				return;
+			}
+			string pwd = GetSetting(new IDVariant("IDManager"), new IDVariant("password"));
+			if (pwd.Length > 0)
+			{
+				string clear = null;
+				try
+				{
+					clear = new SimpleCrypter().Decrypt(new IDVariant("<SETTINGS_ENCRYPTION_KEY>").stringValue(), pwd);
+				}
+				catch (Exception)
+				{
+				}
+				if (!string.IsNullOrEmpty(clear))
+				{
+					CercaPersona(UserName(), new IDVariant(clear));
+					if (CURRENTUSER != null && CURRENTUSER.getUSERNAME().equals(new IDVariant("service@accounts.example"), true))
+						CURRENTUSER = null;
+					if (CURRENTUSER != null)
+						UserRole = CURRENTUSER.getROLE();
+				}
+			}
+		}
+		catch (Exception e)
+		{
+			ErrObj.ProcError("MyWebEntryPoint", "InitApp", e);
+		}
+	}
+
+	/// <summary>
+	/// After the login (or when InitApp chose the user): the application list, or, while the first
+	/// account is being registered, its details form.
+	/// </summary>
+	public void AfterLogin()
+	{
+		if (CURRENTUSER != null && CURRENTUSER.getID().stringValue().Length == 0)
+		{
+			DettagliUtente f = (DettagliUtente)GetForm(MyGlb.FRM_DETTAGUTENTE, 0, true, null);
+			if (f != null)
+				f.ApriPer(CURRENTUSER);
+			return;
+		}
+		Show(MyGlb.FRM_ELENCOAPPLIC, 0, null);
+	}
+
+	/// <summary>Application-level panel command event: the forms pass every panel command here; ID Manager adds nothing.</summary>
+	public void OnPanelCommand(IDPanel SrcObj, IDVariant Command, IDVariant Cancel, IDVariant UserOp)
+	{
+	}
+	#endregion
+
+	#region Forms
+	/// <summary>The form factory: a new, not yet initialised form for a MyGlb.FRM_* index (null when unknown).</summary>
+	public WebForm CreateForm(int FormIdx)
+	{
+		if (FormIdx == MyGlb.FRM_VIDEATALOGIN) return new VideataLogin();
+		if (FormIdx == MyGlb.FRM_ELENCOAPPLIC) return new ElencoApplicazioni();
+		if (FormIdx == MyGlb.FRM_DETTAGUTENTE) return new DettagliUtente();
+		if (FormIdx == MyGlb.FRM_DETTAGAPPLIC) return new DettagliApplicazione();
+		if (FormIdx == MyGlb.FRM_DETTAGDATABA) return new DettagliDatabase();
+		if (FormIdx == MyGlb.FRM_DETTAGLIJOB) return new DettagliJob();
+		if (FormIdx == MyGlb.FRM_DETTAGBACKUP) return new DettagliBackup();
+		if (FormIdx == MyGlb.FRM_ELENCOSESSIO) return new ElencoSessioni();
+		if (FormIdx == MyGlb.FRM_DETTAGSESSIO) return new DettagliSessione();
+		if (FormIdx == MyGlb.FRM_ELENCOEVENTI) return new ElencoEventi();
+		if (FormIdx == MyGlb.FRM_AGGIORAPPLIC) return new AggiornaApplicazione();
+		if (FormIdx == MyGlb.FRM_CONFIGDOMINI) return new ConfigurazioneDominio();
+		// FRM_ELENCOUTENTI: the form is missing (see ElencoUtenti.cs).
+		return null;
+	}
+	#endregion
+}
+
+/// <summary>
+/// Stand-in link to the RTC Designer component (part 004), which is not built into the
+/// application yet: ClassDB answers from the runtime's Glb.ClassDB; opening the designer,
+/// translator or role configurator tells the user that the component is not available.
+/// Replace with the component's entry point when 004 is built.
+/// </summary>
+[Serializable]
+public class RTCDesignerLink
+{
+	private MyWebEntryPoint MainFrm;
+	private object DB;
+
+	public RTCDesignerLink(MyWebEntryPoint w)
+	{
+		MainFrm = w;
+	}
+
+	public IDVariant ClassDB(IDVariant DBType)
+	{
+		return new IDVariant(Glb.ClassDB(DBType.intValue()));
+	}
+
+	public void SetApplication(IDVariant AppName)
+	{
+	}
+
+	public bool InitDatabase(object DBInstance)
+	{
+		DB = DBInstance;
+		return DBInstance != null;
+	}
+
+	public void SetTranslationKeys(IDVariant GoogleKey, IDVariant MicrosoftKey)
+	{
+	}
+
+	private void NotAvailable()
+	{
+		MainFrm.AlertMessage = new IDVariant("Il componente RTC Designer non è disponibile in questa installazione.");
+	}
+
+	public void OpenRTCDesigner()
+	{
+		NotAvailable();
+	}
+
+	public void OpenTranslator()
+	{
+		NotAvailable();
+	}
+
+	public void OpenRoleConfigurator()
+	{
+		NotAvailable();
+	}
+}

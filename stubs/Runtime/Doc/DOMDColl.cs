@@ -1,0 +1,26 @@
+// Stand-in for the runtime: written from the project's callers only (see README).
+// Metadata of one child collection of a document.
+using System;
+using System.Collections;
+
+namespace com.obrivia.doc
+{
+    [Serializable]
+    public partial class DOMDColl
+    {
+        public int Index;
+        public string Name;
+        public string ChildrenName;
+        /// <summary>Not loaded from nor saved to a database table (XML save keeps it).</summary>
+        public bool Transient;
+        public bool Visible = true;
+        /// <summary>Parent key property indexes (of the parent document).</summary>
+        public ArrayList PKColl = new ArrayList();
+        /// <summary>Matching child property indexes (of the child document).</summary>
+        public ArrayList FKColl = new ArrayList();
+
+        public DOMDColl()
+        {
+        }
+    }
+}

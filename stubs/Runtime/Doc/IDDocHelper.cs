@@ -1,0 +1,36 @@
+// Stand-in for the runtime: written from the project's callers only (see README).
+// Application-wide hooks that every document calls from its own events (the project's
+// DocumentHelper overrides them; SaveToDB honours Skip/Cancel set here).
+using System;
+
+namespace com.obrivia.doc
+{
+    [Serializable]
+    public partial class IDDocHelper
+    {
+        protected object helperMainFrm;
+        protected object helperImdb;
+
+        public IDDocHelper()
+        {
+        }
+
+        public virtual void SetMainFrm(object mainfrm, object imdb)
+        {
+            helperMainFrm = mainfrm;
+            helperImdb = imdb;
+        }
+
+        public virtual void OnInit(IDDocument Doc)
+        {
+        }
+
+        public virtual void BeforeSave(IDDocument Doc, IDVariant Skip, IDVariant Cancel, IDVariant Phase)
+        {
+        }
+
+        public virtual void BeforeLoadCollection(IDDocument Doc, IDDocument Parent, IDCollection Collection, IDVariant Skip)
+        {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for the runtime: written from the project's callers only (see README).
+// Base of plain (non-document) application objects such as LogManager.
+using System;
+
+namespace com.obrivia.doc
+{
+    [Serializable]
+    public partial class IDObject
+    {
+        protected object objMainFrm;
+        protected object objImdb;
+
+        public IDObject()
+        {
+        }
+
+        public virtual void SetMainFrm(object mainfrm, object imdb)
+        {
+            objMainFrm = mainfrm;
+            objImdb = imdb;
+        }
+    }
+}

@@ -1,0 +1,205 @@
+// Stand-in for the com.obrivia runtime (written from the project's callers only):
+// ATree, a tree of documents: the documents of Collection at the first level, the documents of
+// their collections below. A click on a node activates it (OnTreeActivateDoc, NodeClick).
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Text;
+using com.obrivia.doc;
+
+namespace com.obrivia.ids
+{
+    public partial class ATreeNode
+    {
+        public IDDocument Document;
+        public string HashKey = "";
+        public int Level;
+
+        public ATreeNode()
+        {
+        }
+
+        public ATreeNode(IDDocument doc, int level)
+        {
+            Document = doc;
+            Level = level;
+        }
+    }
+
+    public partial class ATree : WebFrame
+    {
+        public IDCollection Collection;
+        public string CollapseAnimationDef = "";
+        public string ExpandAnimationDef = "";
+        public int CtxMenuIdx;
+        public bool IsActive;
+        public bool SelectMulti;
+
+        private IDDocument active;
+        private HashSet<IDDocument> expanded = new HashSet<IDDocument>();
+        private List<ATreeNode> nodes = new List<ATreeNode>();
+        private int itemCount;
+
+        public ATree(WebForm form)
+        {
+            Parent = form;
+        }
+
+        public IDDocument ActiveDocument()
+        {
+            return active;
+        }
+
+        public void DOActivate(IDDocument doc)
+        {
+            active = doc;
+        }
+
+        public void DOExpand(IDDocument doc, bool expand)
+        {
+            if (doc == null) return;
+            if (expand) expanded.Add(doc); else expanded.Remove(doc);
+        }
+
+        public void DORefresh(IDDocument doc, bool value)
+        {
+        }
+
+        public void ExpandNodesLevel(WebEntryPoint w, int level, bool expand)
+        {
+            if (Collection == null) return;
+            ExpandLevel(Collection, 1, level, expand);
+        }
+
+        private void ExpandLevel(IDCollection coll, int cur, int level, bool expand)
+        {
+            if (cur > level) return;
+            foreach (object o in coll.GetLoopCollection())
+            {
+                IDDocument d = o as IDDocument;
+                if (d == null) continue;
+                DOExpand(d, expand);
+                foreach (IDCollection c in Children(d)) ExpandLevel(c, cur + 1, level, expand);
+            }
+        }
+
+        // activation of a node by code: the form's NodeClick
+        public void NodeClick(WebEntryPoint w, ATreeNode node)
+        {
+            if (node != null && node.Document != null) active = node.Document;
+            if (Parent != null) Fire(delegate { Parent.NodeClick(this, node); });
+        }
+
+        public void SetItemCount(int n)
+        {
+            itemCount = n;
+        }
+
+        public void UpdateTree(WebEntryPoint w)
+        {
+        }
+
+        internal static List<IDCollection> Children(IDDocument d)
+        {
+            List<IDCollection> l = new List<IDCollection>();
+            DOMDObj md = null;
+            try { md = d.GetMD(); } catch (Exception) { }
+            if (md == null) return l;
+            int n = md.GetNumColl();
+            for (int i = 0; i < n; i++)
+            {
+                IDCollection c = null;
+                try { c = d.GetCollByIndex(i); } catch (Exception) { }
+                if (c != null) l.Add(c);
+            }
+            return l;
+        }
+
+        private string NodeName(IDDocument d, IDCollection coll)
+        {
+            IDVariant name = new IDVariant("");
+            try { d.OnGetName(name, new IDVariant(0), coll, new IDVariant(Parent != null ? Parent.FormIdx : 0), new IDVariant(FrIndex)); }
+            catch (Exception) { }
+            string s = name.stringValue();
+            return string.IsNullOrEmpty(s) ? d.GetType().Name : s;
+        }
+
+        internal override void RenderHtml(StringBuilder sb)
+        {
+            if (!Visible) return;
+            nodes.Clear();
+            sb.Append("<div class=\"atree\" id=\"").Append(Prefix).Append("\">\n");
+            if (Collection != null) RenderLevel(sb, Collection, 0);
+            sb.Append("</div>\n");
+        }
+
+        private void RenderLevel(StringBuilder sb, IDCollection coll, int level)
+        {
+            sb.Append("<ul>\n");
+            foreach (object o in coll.GetLoopCollection())
+            {
+                IDDocument d = o as IDDocument;
+                if (d == null) continue;
+                int i = nodes.Count;
+                nodes.Add(new ATreeNode(d, level) { HashKey = i.ToString() });
+                List<IDCollection> children = Children(d);
+                bool open = expanded.Contains(d);
+                sb.Append("<li>");
+                if (children.Count > 0)
+                {
+                    sb.Append("<button type=\"submit\" name=\"").Append(Prefix).Append("x").Append(i).Append("\" value=\"1\">").Append(open ? "-" : "+").Append("</button> ");
+                }
+                sb.Append("<button type=\"submit\" name=\"").Append(Prefix).Append("n").Append(i).Append("\" value=\"1\"").Append(d == active ? " class=\"active\"" : "").Append(">").Append(Enc(NodeName(d, coll))).Append("</button>");
+                if (open)
+                {
+                    foreach (IDCollection c in children) RenderLevel(sb, c, level + 1);
+                }
+                sb.Append("</li>\n");
+            }
+            sb.Append("</ul>\n");
+        }
+
+        internal override void ApplyPost(NameValueCollection form)
+        {
+            if (!Visible || form == null) return;
+            string p = Prefix;
+            foreach (string key in form.AllKeys)
+            {
+                if (key == null || !key.StartsWith(p, StringComparison.Ordinal)) continue;
+                string rest = key.Substring(p.Length);
+                int i;
+                if (rest.Length < 2 || !int.TryParse(rest.Substring(1), out i) || i < 0 || i >= nodes.Count) continue;
+                ATreeNode node = nodes[i];
+                IDDocument d = node.Document;
+                IDVariant cancel = new IDVariant(0);
+                if (rest[0] == 'x')
+                {
+                    bool open = !expanded.Contains(d);
+                    if (open && Parent != null) Fire(delegate { Parent.OnTreeExpandDoc(this, d, cancel); });
+                    if (!cancel.booleanValue())
+                    {
+                        DOExpand(d, open);
+                        if (Parent != null) Fire(delegate { Parent.OnTreeChangeExpandDoc(this, d, new IDVariant(open ? -1 : 0), new IDVariant(0)); });
+                    }
+                }
+                else if (rest[0] == 'n')
+                {
+                    if (Parent != null) Fire(delegate { Parent.OnTreeActivateDoc(this, d, cancel); });
+                    if (!cancel.booleanValue())
+                    {
+                        active = d;
+                        if (Parent != null) Fire(delegate { Parent.OnTreeChangeSelDoc(this, d, new IDVariant(-1), new IDVariant(0), new IDVariant(-1)); });
+                        if (Parent != null) Fire(delegate { Parent.NodeClick(this, node); });
+                    }
+                }
+                return;
+            }
+        }
+
+        internal void Fire(Action a)
+        {
+            try { a(); }
+            catch (Exception ex) { Console.Error.WriteLine("ATree " + Code + ": " + ex); }
+        }
+    }
+}

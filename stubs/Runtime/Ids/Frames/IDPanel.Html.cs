@@ -1,0 +1,392 @@
+// Stand-in for the com.obrivia runtime (written from the project's callers only):
+// plain HTML rendering of a panel and the handling of its part of a POST.
+// Input names: <prefix>v<field>_<row> value, <prefix>a<field>_<row> field click,
+// <prefix>row_<row> row selection, <prefix>c<cmd> panel command, <prefix>key Enter key.
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Globalization;
+using System.Text;
+
+namespace com.obrivia.ids
+{
+    public partial class IDPanel
+    {
+        // ---- rendering -----------------------------------------------------------------
+
+        internal override void RenderHtml(StringBuilder sb)
+        {
+            if (!Visible) return;
+            if (IsDocPanel) RefreshRows();
+            int n = RowCount();
+            if (pos > n) pos = n;
+            if (pos == 0 && n > 0) pos = 1;
+            string p = Prefix;
+            sb.Append("<div class=\"idpanel ").Append(listLayout ? "list" : "form").Append("\" id=\"").Append(p).Append("\">\n");
+            // Enter in an input of the panel submits this (first) button: OnFrameKeyPress
+            sb.Append("<button type=\"submit\" name=\"").Append(p).Append("key\" value=\"13\" tabindex=\"-1\" style=\"position:absolute;left:-9999px;width:1px;height:1px\"></button>\n");
+            if (listLayout) RenderList(sb, n);
+            else RenderForm(sb, n);
+            RenderToolbar(sb, n);
+            sb.Append("</div>\n");
+            foreach (IDPanelField f in fields) f.ErrorText = "";
+        }
+
+        private void RenderForm(StringBuilder sb, int n)
+        {
+            Snapshot snap = null;
+            if (n > 0)
+            {
+                snap = new Snapshot(this);
+                renderRow = pos;
+                if (Form != null) Fire(delegate { Form.DynamicProperties(this); });
+            }
+            try
+            {
+                sb.Append("<table class=\"pform\">\n");
+                int lastGroup = -1;
+                foreach (IDPanelField f in fields)
+                {
+                    if (!f.IsVisible) continue;
+                    if (f.Group >= 0 && f.Group != lastGroup && f.Group < groups.Count && groups[f.Group].Header != "")
+                    {
+                        sb.Append("<tr class=\"pgroup\"><td colspan=\"2\">").Append(groups[f.Group].Header).Append("</td></tr>\n");
+                    }
+                    lastGroup = f.Group;
+                    RenderFormField(sb, f, pos, n);
+                }
+                sb.Append("</table>\n");
+            }
+            finally
+            {
+                renderRow = 0;
+                if (snap != null) snap.Restore();
+            }
+        }
+
+        private void RenderFormField(StringBuilder sb, IDPanelField f, int row, int n)
+        {
+            string title = f.ToolTip != "" ? " title=\"" + Attr(f.ToolTip) + "\"" : "";
+            if (!f.IsBound)
+            {
+                if (f.IsActivable)
+                {
+                    sb.Append("<tr><td></td><td>");
+                    RenderButton(sb, f, row, f.Header, title);
+                    sb.Append("</td></tr>\n");
+                }
+                else if (f.Header != "")
+                {
+                    sb.Append("<tr><td colspan=\"2\" class=\"pstatic\"").Append(title).Append(">").Append(f.Header).Append("</td></tr>\n");
+                }
+                return;
+            }
+            string header = f.Header != "" ? f.Header : f.AbbrHeader[1];
+            sb.Append("<tr><th").Append(title).Append(">").Append(Enc(header)).Append("</th><td>");
+            if (n > 0) RenderCell(sb, f, row, title);
+            if (f.ErrorText != "") sb.Append(" <span class=\"perror\">").Append(Enc(f.ErrorText)).Append("</span>");
+            sb.Append("</td></tr>\n");
+        }
+
+        private void RenderList(StringBuilder sb, int n)
+        {
+            // fields outside the grid: texts and panel buttons above it
+            List<IDPanelField> cols = new List<IDPanelField>();
+            StringBuilder outside = new StringBuilder();
+            foreach (IDPanelField f in fields)
+            {
+                if (!f.IsVisible) continue;
+                if (f.InList) { cols.Add(f); continue; }
+                string title = f.ToolTip != "" ? " title=\"" + Attr(f.ToolTip) + "\"" : "";
+                if (f.IsActivable) { RenderButton(outside, f, pos, f.Header, title); outside.Append(" "); }
+                else if (!f.IsBound && f.Header != "") outside.Append("<div class=\"pstatic\"").Append(title).Append(">").Append(f.Header).Append("</div>\n");
+            }
+            if (outside.Length > 0) sb.Append("<div class=\"ptop\">").Append(outside).Append("</div>\n");
+            sb.Append("<table class=\"plist\" border=\"1\">\n<tr>");
+            sb.Append("<th></th>");
+            foreach (IDPanelField f in cols)
+            {
+                string h = f.AbbrHeader[0] != "" ? f.AbbrHeader[0] : f.Header;
+                sb.Append("<th").Append(f.ToolTip != "" ? " title=\"" + Attr(f.ToolTip) + "\"" : "").Append(">").Append(Enc(h)).Append("</th>");
+            }
+            sb.Append("</tr>\n");
+            for (int r = 1; r <= n; r++)
+            {
+                Snapshot snap = new Snapshot(this);
+                renderRow = r;
+                if (IsImdbPanel) imdb.FrSetCursor(MainQuery.RsTable, r - 1);
+                if (Form != null) Fire(delegate { Form.DynamicProperties(this); });
+                try
+                {
+                    sb.Append("<tr").Append(r == pos ? " class=\"pcur\"" : "").Append(">");
+                    sb.Append("<td><button type=\"submit\" name=\"").Append(Prefix).Append("row_").Append(r).Append("\" value=\"1\">").Append(r == pos ? "&#9654;" : "&#8250;").Append("</button></td>");
+                    foreach (IDPanelField f in cols)
+                    {
+                        string style = f.BackColor >= 0 ? " style=\"background-color:" + Color(f.BackColor) + "\"" : "";
+                        sb.Append("<td").Append(style).Append(">");
+                        if (f.IsVisible) RenderCell(sb, f, r, "");
+                        sb.Append("</td>");
+                    }
+                    sb.Append("</tr>\n");
+                }
+                finally
+                {
+                    renderRow = 0;
+                    snap.Restore();
+                }
+            }
+            if (IsImdbPanel && pos > 0) imdb.FrSetCursor(MainQuery.RsTable, pos - 1);
+            sb.Append("</table>\n");
+            if (n == 0) sb.Append("<div class=\"pempty\">(nessun dato)</div>\n");
+        }
+
+        // one cell: a button for a clickable field, an input for an editable one, else text
+        private void RenderCell(StringBuilder sb, IDPanelField f, int row, string title)
+        {
+            IDVariant v = GetCell(row, f);
+            if (f.IsActivable)
+            {
+                string label = f.ValueName(v);
+                if (label == "") label = f.Header;
+                RenderButton(sb, f, row, label, title);
+                return;
+            }
+            string name = Prefix + "v" + f.Index + "_" + row;
+            string autofocus = f.Index == focusField && !listLayout ? " autofocus" : "";
+            if (f.IsEnabled(listLayout ? 0 : 1))
+            {
+                if (f.ValueList.Count > 0)
+                {
+                    string cur = Format(f, v);
+                    bool found = false;
+                    sb.Append("<select name=\"").Append(name).Append("\"").Append(title).Append(autofocus).Append(">");
+                    foreach (IDPanelValueItem it in f.ValueList)
+                    {
+                        string iv = it.Value.stringValue();
+                        bool sel = iv == cur;
+                        found |= sel;
+                        sb.Append("<option value=\"").Append(Attr(iv)).Append("\"").Append(sel ? " selected" : "").Append(">").Append(Enc(it.Name)).Append("</option>");
+                    }
+                    if (!found) sb.Append("<option value=\"").Append(Attr(cur)).Append("\" selected>").Append(Enc(cur)).Append("</option>");
+                    sb.Append("</select>");
+                }
+                else if (f.DataType == 9 || f.MaxLength > 255)
+                {
+                    sb.Append("<textarea name=\"").Append(name).Append("\" rows=\"3\" cols=\"50\"").Append(title).Append(autofocus).Append(">").Append(Enc(Format(f, v))).Append("</textarea>");
+                }
+                else
+                {
+                    string type = IsPassword(f) ? "password" : "text";
+                    sb.Append("<input type=\"").Append(type).Append("\" name=\"").Append(name).Append("\" value=\"").Append(Attr(Format(f, v))).Append("\"");
+                    if (f.MaxLength > 0 && f.DataType == 5) sb.Append(" maxlength=\"").Append(f.MaxLength).Append("\"");
+                    if (f.Watermark != "") sb.Append(" placeholder=\"").Append(Attr(f.Watermark)).Append("\"");
+                    sb.Append(title).Append(autofocus).Append(">");
+                }
+            }
+            else
+            {
+                string text = IsPassword(f) ? "" : f.ValueName(v);
+                sb.Append("<span class=\"pvalue\"").Append(title).Append(">").Append(Enc(text)).Append("</span>");
+            }
+        }
+
+        private void RenderButton(StringBuilder sb, IDPanelField f, int row, string label, string title)
+        {
+            sb.Append("<button type=\"submit\" name=\"").Append(Prefix).Append("a").Append(f.Index).Append("_").Append(row).Append("\" value=\"1\"").Append(title).Append(">").Append(label).Append("</button>");
+        }
+
+        private void RenderToolbar(StringBuilder sb, int n)
+        {
+            List<int> cmds = new List<int>();
+            bool data = IsDocPanel || IsImdbPanel;
+            if (data && !listLayout && n > 1) { cmds.Add(CMD_FIRST); cmds.Add(CMD_PREV); cmds.Add(CMD_NEXT); cmds.Add(CMD_LAST); }
+            if (IsDocPanel && (status == STATUS_UPDATED || originals.Count > 0)) { cmds.Add(CMD_UNDO); cmds.Add(CMD_COMMIT); }
+            if (IsDocPanel && listLayout) cmds.Add(CMD_REFRESH);
+            if (cmds.Count == 0) return;
+            sb.Append("<div class=\"ptoolbar\">");
+            if (!listLayout && n > 1) sb.Append("<span>").Append(pos).Append(" / ").Append(n).Append("</span> ");
+            foreach (int c in cmds)
+            {
+                if (!CommandEnabled(c)) continue;
+                sb.Append("<button type=\"submit\" name=\"").Append(Prefix).Append("c").Append(c).Append("\" value=\"1\">").Append(CommandName(c)).Append("</button> ");
+            }
+            sb.Append("</div>\n");
+        }
+
+        private static string CommandName(int c)
+        {
+            switch (c)
+            {
+                case CMD_FIRST: return "|&lt;";
+                case CMD_PREV: return "&lt;";
+                case CMD_NEXT: return "&gt;";
+                case CMD_LAST: return "&gt;|";
+                case CMD_UNDO: return "Annulla";
+                case CMD_COMMIT: return "Salva";
+                case CMD_REFRESH: return "Aggiorna";
+                case CMD_INSERT: return "Nuovo";
+                case CMD_DELETE: return "Elimina";
+            }
+            return c.ToString();
+        }
+
+        private static bool IsPassword(IDPanelField f)
+        {
+            return f.Code.ToUpperInvariant().Contains("PASSW") || f.Code.ToUpperInvariant().Contains("PWD");
+        }
+
+        private static string Color(int c)
+        {
+            return "#" + (c & 0xff).ToString("x2") + ((c >> 8) & 0xff).ToString("x2") + ((c >> 16) & 0xff).ToString("x2");
+        }
+
+        // text form of a value, as rendered in an input and compared with the posted one
+        internal static string Format(IDPanelField f, IDVariant v)
+        {
+            return v == null ? "" : (v.stringValue() ?? "");
+        }
+
+        // typed value from posted text
+        internal static IDVariant Parse(IDPanelField f, string s)
+        {
+            s = s ?? "";
+            foreach (IDPanelValueItem it in f.ValueList)
+            {
+                if (it.Value.stringValue() == s) return new IDVariant(it.Value);
+            }
+            switch (f.DataType)
+            {
+                case 1: case 2: case 3: case 4: case 6: case 7: case 8: case 11:
+                    string t = s.Trim();
+                    if (t == "") return new IDVariant();
+                    IDVariant v = new IDVariant((object)t, f.DataType);
+                    return v.isNull() ? new IDVariant(s) : v;
+            }
+            return new IDVariant(s);
+        }
+
+        // ---- POST --------------------------------------------------------------------------
+
+        internal override void ApplyPost(NameValueCollection form)
+        {
+            if (!Visible || form == null) return;
+            string p = Prefix;
+            if (IsDocPanel) RefreshRows();
+            int n = RowCount();
+            List<int> changedRows = new List<int>();
+            Dictionary<int, List<KeyValuePair<IDPanelField, IDVariant>>> olds = new Dictionary<int, List<KeyValuePair<IDPanelField, IDVariant>>>();
+            string click = null;
+            foreach (string key in form.AllKeys)
+            {
+                if (key == null || !key.StartsWith(p, StringComparison.Ordinal)) continue;
+                string rest = key.Substring(p.Length);
+                if (!rest.StartsWith("v", StringComparison.Ordinal))
+                {
+                    if (click == null) click = rest;
+                    continue;
+                }
+                int fi, row;
+                if (!ParseFieldRow(rest.Substring(1), out fi, out row)) continue;
+                if (fi < 0 || fi >= fields.Count || row < 1 || row > n) continue;
+                IDPanelField f = fields[fi];
+                if (!f.IsVisible || !f.IsEnabled(listLayout ? 0 : 1)) continue;
+                IDVariant old = GetCell(row, f);
+                string posted = form[key] ?? "";
+                if (posted == Format(f, old)) continue;
+                if (f.MaxLength > 0 && f.DataType == 5 && posted.Length > f.MaxLength) posted = posted.Substring(0, f.MaxLength);
+                if (row != pos) SetPos(row, true);
+                bool rowWasModified = changedRows.Contains(row);
+                SetCell(row, f, Parse(f, posted));
+                if (IsDocPanel && status == STATUS_DATA) SetStatus(STATUS_UPDATED);
+                IDVariant cancel = new IDVariant(0);
+                IDVariant col = new IDVariant(fi);
+                if (Form != null) Fire(delegate { Form.ValidateCell(this, col, new IDVariant(-1), cancel, new IDVariant(-1), new IDVariant(rowWasModified ? -1 : 0), new IDVariant(status == STATUS_NEW ? -1 : 0)); });
+                if (cancel.booleanValue())
+                {
+                    SetCell(row, f, old);
+                    continue;
+                }
+                if (!rowWasModified) changedRows.Add(row);
+                if (!olds.ContainsKey(row)) olds[row] = new List<KeyValuePair<IDPanelField, IDVariant>>();
+                olds[row].Add(new KeyValuePair<IDPanelField, IDVariant>(f, old));
+            }
+            foreach (int row in changedRows)
+            {
+                if (row != pos) SetPos(row, true);
+                IDVariant cancel = new IDVariant(0);
+                if (Form != null) Fire(delegate { Form.ValidateRow(this, cancel); });
+                if (cancel.booleanValue())
+                {
+                    List<KeyValuePair<IDPanelField, IDVariant>> l = olds[row];
+                    for (int i = l.Count - 1; i >= 0; i--) SetCell(row, l[i].Key, l[i].Value);
+                }
+            }
+            if (click != null) ApplyClick(click, n);
+        }
+
+        private static bool ParseFieldRow(string s, out int field, out int row)
+        {
+            field = row = -1;
+            int u = s.IndexOf('_');
+            if (u < 0) return false;
+            return int.TryParse(s.Substring(0, u), out field) && int.TryParse(s.Substring(u + 1), out row);
+        }
+
+        private void ApplyClick(string what, int n)
+        {
+            int fi, row, cmd;
+            if (what == "key")
+            {
+                IDVariant skip = new IDVariant(0);
+                if (Form != null) Fire(delegate { Form.OnFrameKeyPress(this, new IDVariant(1), new IDVariant(13), skip); });
+            }
+            else if (what.StartsWith("row_", StringComparison.Ordinal) && int.TryParse(what.Substring(4), out row))
+            {
+                if (row >= 1 && row <= n) SetPos(row, true);
+            }
+            else if (what.StartsWith("a", StringComparison.Ordinal) && ParseFieldRow(what.Substring(1), out fi, out row))
+            {
+                if (fi < 0 || fi >= fields.Count) return;
+                IDPanelField f = fields[fi];
+                if (!f.IsVisible || !f.IsActivable) return;
+                if (row >= 1 && row <= n && row != pos) SetPos(row, true);
+                IDVariant cancel = new IDVariant(0);
+                IDVariant col = new IDVariant(fi);
+                if (Form != null) Fire(delegate { Form.CellActivated(this, col, cancel); });
+            }
+            else if (what.StartsWith("c", StringComparison.Ordinal) && int.TryParse(what.Substring(1), out cmd))
+            {
+                if (CommandEnabled(cmd)) UserCommand(cmd);
+            }
+        }
+
+        // field state changed by DynamicProperties while one row is rendered
+        private class Snapshot
+        {
+            private IDPanel panel;
+            private int[] flags, styles, back, fore;
+            private string[] headers;
+
+            public Snapshot(IDPanel p)
+            {
+                panel = p;
+                int n = p.fields.Count;
+                flags = new int[n]; styles = new int[n]; back = new int[n]; fore = new int[n]; headers = new string[n];
+                for (int i = 0; i < n; i++)
+                {
+                    IDPanelField f = p.fields[i];
+                    flags[i] = f.Flags; styles[i] = f.VisualStyle; back[i] = f.BackColor; fore[i] = f.ForeColor; headers[i] = f.Header;
+                }
+            }
+
+            public void Restore()
+            {
+                for (int i = 0; i < flags.Length && i < panel.fields.Count; i++)
+                {
+                    IDPanelField f = panel.fields[i];
+                    f.Flags = flags[i]; f.VisualStyle = styles[i]; f.BackColor = back[i]; f.ForeColor = fore[i]; f.Header = headers[i];
+                }
+            }
+        }
+    }
+}
