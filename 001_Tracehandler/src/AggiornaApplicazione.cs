@@ -140,7 +140,7 @@ public partial class AggiornaApplicazione : MyWebForm
         iVisualFlags = -2081;
         DesignWidth = 740;
         DesignHeight = 526;
-        Caption = "Aggiorna Applicazione";
+        Caption = new IDVariant("Aggiorna Applicazione");
         Frames = new AFrame[2];
         MainFrm.RTCObj.ConfigureForm(this);
         Frames[1] = new AFrame(1);
@@ -293,7 +293,7 @@ public partial class AggiornaApplicazione : MyWebForm
         {
             // Written to the trace only when IntEndModal asked to cancel; with the empty
             // IntEndModal here, Cancel stays false.
-            MainFrm.DTTObj.AddMsg((Int32)TraceType.TRACE_INFO , RTCGuid, 26, "Form.EndModal", "Form " + Caption() + " canceled further processing after EndModal event");
+            MainFrm.DTTObj.AddMsg((Int32)TraceType.TRACE_INFO , RTCGuid, 26, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
         }
     }
     #endregion

@@ -849,7 +849,7 @@ public class Application: IDDocument
 			}
 			if ((PropertyName.equals(new IDVariant("CANMANAGE"),true)))
 			{
-				this.Selected=IDL.ToInteger(PropertyValue).equals(new IDVariant(-1),true);
+				this.SetSelected(IDL.ToInteger(PropertyValue).equals(new IDVariant(-1),true));
 			}
 		}
 		catch (Exception _e_)
@@ -898,7 +898,7 @@ public class Application: IDDocument
 			if ((MainFrm.DocHelper!=null)) { MainFrm.DocHelper.BeforeSave(this,Skip,Cancel,Phase); }
 			if ((Phase.equals(new IDVariant(0),true)))
 			{
-				if ((Deleted()))
+				if ((Deleted))
 				{
 					// Deleting an application also soft-deletes its jobs and its user links, in
 					// phase 0.
@@ -1602,7 +1602,7 @@ public class Application: IDDocument
 			MainFrm.LOGMANAGER.AddToLog(MainFrm.RTCObj.GetConst("ECC486D4-9661-4CA6-A994-BAE57058A24B",new IDVariant("Apertura transazioni database")));
 			foreach (Database DocTmpI in DATABASE.GetLoopCollection())
 			{
-				if ((DocTmpI.Deleted()==false))
+				if ((DocTmpI.Deleted==false))
 				{
 					if ((DocTmpI.getCREATENEW().equals(new IDVariant(-1),true)))
 					{
@@ -1661,7 +1661,7 @@ public class Application: IDDocument
 				MainFrm.LOGMANAGER.AddToLog(MainFrm.RTCObj.GetConst("3EBAF07E-BC32-469E-B6DC-FA657EC6C41F",new IDVariant("Commit di tutte le transazioni dei database")));
 				foreach (Database DocTmpJ in DATABASE.GetLoopCollection())
 				{
-					if ((DocTmpJ.Deleted()==false && (DocTmpJ.getDONTUPDATE().equals(new IDVariant(-1),true)==false)))
+					if ((DocTmpJ.Deleted==false && (DocTmpJ.getDONTUPDATE().equals(new IDVariant(-1),true)==false)))
 					{
 						try
 						{
@@ -1687,7 +1687,7 @@ public class Application: IDDocument
 				DATABASE.ShowDeleted=(new IDVariant(-1)).booleanValue();
 				foreach (Database DocTmpK in DATABASE.GetLoopCollection())
 				{
-					if ((DocTmpK.Deleted()==true))
+					if ((DocTmpK.Deleted==true))
 					{
 						DocTmpK.Deleted = new IDVariant(0).booleanValue();
 					}
@@ -1727,7 +1727,7 @@ public class Application: IDDocument
 				}
 			foreach (Database DocTmpL in DATABASE.GetLoopCollection())
 			{
-				if ((DocTmpL.Deleted()==false))
+				if ((DocTmpL.Deleted==false))
 				{
 					DocTmpL.DeInitDBInstance();
 					DocTmpL.setDONTUPDATE(new IDVariant());

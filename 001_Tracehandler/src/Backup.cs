@@ -513,7 +513,7 @@ public class Backup :IDDocument
      } 
     // Deleting the record also deletes its archive, but only when the path is non-empty and the
     // file exists; a failed delete does not stop the save.
-    if (Deleted() && getZIPPATH().compareTo(new IDVariant(""),true)!=0 && com.obrivia.VBFiles.FileExists(getZIPPATH()))
+    if (Deleted && getZIPPATH().compareTo(new IDVariant(""),true)!=0 && com.obrivia.VBFiles.FileExists(getZIPPATH()))
      {
      try {com.obrivia.VBFiles.Kill(getZIPPATH());} catch (Exception) {}
      }

@@ -232,7 +232,7 @@ public ConfigurazioneDominio()
 		// has no further steps to skip.
 		if (__dynamic_cancelKey.isTrue() && MainFrm!=null)
 		{
-			MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form "+Caption()+" canceled further processing after EndModal event");
+			MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form "+Caption+" canceled further processing after EndModal event");
 		}
 	}
 

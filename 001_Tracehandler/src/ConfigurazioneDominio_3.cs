@@ -33,7 +33,7 @@ public partial class ConfigurazioneDominio :MyWebForm
 
 
 			//
-			Caption = IDL.Add(IDL.Add(IDL.Add(IDL.Add(IDL.Add(IDL.Add(Caption(), MainFrm.RTCObj.GetConst("36509ACE-CB7E-47C4-945A-B94C29DCC939", new IDVariant(" (Versione IDManager: "))), IDL.ToString(new IDVariant(MainFrm.MyParamsObj().IDManagerVersion))), new IDVariant(".")), IDL.ToString(new IDVariant(MainFrm.RevNum))), (WebEntryPoint.SSManager.ExistsSession("ID Manager"))?(MainFrm.RTCObj.GetConst("F7A4E18B-5CDB-472B-AE77-B7F204CBB987", new IDVariant(", Worker RUNNING"))):(new IDVariant(""))), new IDVariant(")"));
+			Caption = IDL.Add(IDL.Add(IDL.Add(IDL.Add(IDL.Add(IDL.Add(Caption, MainFrm.RTCObj.GetConst("36509ACE-CB7E-47C4-945A-B94C29DCC939", new IDVariant(" (Versione IDManager: "))), IDL.ToString(new IDVariant(MainFrm.MyParamsObj().IDManagerVersion))), new IDVariant(".")), IDL.ToString(new IDVariant(MainFrm.RevNum))), (WebEntryPoint.SSManager.ExistsSession("ID Manager"))?(MainFrm.RTCObj.GetConst("F7A4E18B-5CDB-472B-AE77-B7F204CBB987", new IDVariant(", Worker RUNNING"))):(new IDVariant(""))), new IDVariant(")"));
 			//
 			PAN_CONFIGURAZIO.SetQueryDocument(0,  MainFrm.ROOTSYSTEM, new IDVariant(-1).booleanValue());
 

@@ -1069,7 +1069,7 @@ public class Database : com.obrivia.doc.IDDocument
 			{
 				//Conversione $DB
 				Application oApplication = null;
-				oApplication = (Application)Parent;
+				oApplication = (Application)Parent();
 				DBINSTANCE.set_DefaultConnStr(com.obrivia.IDL.Replace(new com.obrivia.IDVariant(DBINSTANCE.DefaultConnStr()),new com.obrivia.IDVariant("$DB"),com.obrivia.IDL.Add((oApplication!=null?oApplication.getPATH():new com.obrivia.IDVariant("")),new com.obrivia.IDVariant("DB"))).stringValue());
 			} 
 			// Commands through this instance get a timeout of 300. This applies to schema scripts
@@ -1597,7 +1597,7 @@ public class Database : com.obrivia.doc.IDDocument
 			}
 			//Zip dir
 			Application App = null;
-			App = (Application)Parent;
+			App = (Application)Parent();
 			// The archive is password-protected with the installation password, except on instant
 			// cloud, where an empty password is passed.
 			if(!IDManagerLib.ZipDir(tempPath.stringValue(),oBackup.getZIPPATH().stringValue(),(!MainFrm.ROOTSYSTEM.IsInstantCloud() ? App.getINSTPASS() : new com.obrivia.IDVariant("")).stringValue()))

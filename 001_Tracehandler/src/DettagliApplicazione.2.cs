@@ -94,7 +94,7 @@ public partial class DettagliApplicazione : MyWebForm
 			foreach (Job jo in j.GetLoopCollection()) {
 				// Only rows the panel shows are flagged. Hidden jobs in the same collection keep
 				// their state and are not deleted.
-				if (!jo.Hidden()) {
+				if (!jo.Hidden) {
 					jo.Deleted = new IDVariant(-1).booleanValue();
 				}
 			}
@@ -128,7 +128,7 @@ public partial class DettagliApplicazione : MyWebForm
 			n = new Database(MainFrm, this.IMDB);
 			// The parent must be set before the details form opens, so the new database belongs to
 			// the application shown in PAN_APPLICATION.
-			n.Parent = PAN_APPLICATION.pDocument();
+			n.SetParent(PAN_APPLICATION.pDocument());
 			((DettagliDatabase)MainFrm.GetForm(MyGlb.FRM_DETTAGDATABA, 0, true, this)).ApriPer(n);
 			return 0;
 		}
@@ -218,7 +218,7 @@ public partial class DettagliApplicazione : MyWebForm
 			foreach (Backup bo in b.GetLoopCollection()) {
 				// Hidden backups are skipped, as with jobs. Only visible rows are flagged for
 				// deletion.
-				if (!bo.Hidden()) {
+				if (!bo.Hidden) {
 					bo.Deleted = new IDVariant(-1).booleanValue();
 				}
 			}

@@ -39,13 +39,13 @@ public partial class DettagliApplicazione : MyWebForm
     // ABORT BEGIN
     if ((flAbort.isTrue()) && (MainFrm != null))
     {
-      MainFrm.DTTObj.AddMsg(3, RTCGuid, PFL_APPLICATION_TRACETYPE, "Form.EndModal", "Form " + Caption() + " canceled further processing after EndModal event");
+      MainFrm.DTTObj.AddMsg(3, RTCGuid, PFL_APPLICATION_TRACETYPE, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
     }
   }
   // Form method SearchBook
-  public override CIDREObj SearchBook(string Code)
+  public override com.obrivia.idre.CIDREObj SearchBook(string Code)
   {
-    CIDREObj SearchBook_ret = default(CIDREObj);
+    com.obrivia.idre.CIDREObj SearchBook_ret = default(com.obrivia.idre.CIDREObj);
     SearchBook_ret = null;
     return SearchBook_ret;
   }
@@ -628,7 +628,7 @@ public partial class DettagliApplicazione : MyWebForm
         }
         
         // Alla fine mi assicuro che sia effettivamente caricato, così se vengono generate delle connection string aggiuntive dallo script aggiornamento_rd le aggiunge
-        NewApp.DATABASE.Loaded =  new IDVariant(-1).booleanValue() ;
+        NewApp.DATABASE.SetLoaded(new IDVariant(-1).booleanValue());
 
         if ((NewApp.SaveToDB()))
         {

@@ -292,7 +292,7 @@ public class DettagliBackup : MyWebForm
         // code shown.
         if (Cancel.isTrue() == true && MainFrm != null)
         {
-            MainFrm.DTTObj.AddMsg((int)MyMessageType.Warning, RTCGuid, (int)ResManager.MyMessages.DEVICE_OPERATION_CANCELED, "Form.EndModal", "Form " + Caption() + " canceled further processing after EndModal event");
+            MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
         }
     }
 

@@ -333,7 +333,7 @@ public class DettagliDatabase : MyWebForm
 		IntEndModal(new IDVariant(CallerIdx), new IDVariant(flRis), Cancel);
 		if (Cancel.isTrue() && MainFrm != null)
 		{
-			MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption() + " canceled further processing after EndModal event");
+			MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
 		}
 	}
 
@@ -446,7 +446,7 @@ public class DettagliDatabase : MyWebForm
 			App = (Application)DB.Parent();
 			// The application's name is appended to the current caption, giving for example
 			// "Dettagli Database dell'applicazione" followed by the name.
-			Caption = IDL.Add(IDL.Add(Caption(), MainFrm.RTCObj.GetConst("F609A3BC-67D0-4B69-8300-5654283EA3EB", new IDVariant(" dell'applicazione "))), App.getNAME());
+			Caption = IDL.Add(IDL.Add(Caption, MainFrm.RTCObj.GetConst("F609A3BC-67D0-4B69-8300-5654283EA3EB", new IDVariant(" dell'applicazione "))), App.getNAME());
 			return 0;
 		}
 		catch (Exception Err)
@@ -576,7 +576,7 @@ public class DettagliDatabase : MyWebForm
 				BCK = (Backup)(tasksEnum.Current);
                 // Hidden backups are skipped, so only backups not hidden in the collection are
                 // deleted.
-                if (!BCK.Hidden())
+                if (!BCK.Hidden)
 				    BCK.Deleted = new IDVariant(true).booleanValue();
 			}
 			// The deletions are written by saving the root document rather than each backup, so

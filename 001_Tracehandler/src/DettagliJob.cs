@@ -283,7 +283,7 @@ public override void EndModal(int CallerIdx, bool flRis)
 	// exists.
 	if (((com.obrivia.IDVariant) Cancel).isTrue() && (object) MainFrm != null)
 	{
-		MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption().ToString() + " canceled further processing after EndModal event");
+		MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption.ToString() + " canceled further processing after EndModal event");
 	}
 }
 
@@ -347,7 +347,7 @@ public int ApriPer(Job J)
 		// (for example from reload) do not append the application name again.
 		if (PAN_JOB.pDocument() == null)
 		{
-			Caption = com.obrivia.IDL.Add(com.obrivia.IDL.Add(Caption(), MainFrm.RTCObj.GetConst("F609A3BC-67D0-4B69-8300-5654283EA3EB", new com.obrivia.IDVariant(" dell'applicazione "))), App.getNAME());
+			Caption = com.obrivia.IDL.Add(com.obrivia.IDL.Add(Caption, MainFrm.RTCObj.GetConst("F609A3BC-67D0-4B69-8300-5654283EA3EB", new com.obrivia.IDVariant(" dell'applicazione "))), App.getNAME());
 		}
 		
 		// The job document is bound to query 0 of the panel; -1 converted to a boolean passes

@@ -369,7 +369,7 @@ using com.obrivia.ids;
     IntEndModal(new IDVariant(CallerIdx), new IDVariant(flRis), Cancel);
     if (Cancel.isTrue() && (MainFrm != null))
     {
-      MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption() + " canceled further processing after EndModal event");
+      MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
     } // cancel due to event
   }
 

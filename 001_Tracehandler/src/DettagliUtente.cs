@@ -303,7 +303,7 @@ public class DettagliUtente : MyWebForm {
 		IDVariant CancelVar = new IDVariant();
 		IntEndModal(new IDVariant(CallerIdx), new IDVariant(flRis), CancelVar);
 		if (CancelVar.isTrue() && MainFrm != null) {
-			MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption() + " canceled further processing after EndModal event");
+			MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
 		}
 	}
 	// Generic OBook search function
@@ -386,12 +386,12 @@ public class DettagliUtente : MyWebForm {
 				PAN_APPLICUTENTE.Visible = (new IDVariant(-1).isTrue());
 				for (IEnumerator Iterator_1 = MainFrm.ROOTSYSTEM.APPLICATIONS.GetLoopCollection().GetEnumerator(); Iterator_1.MoveNext(); ) {
 					Application Ap = (Application)Iterator_1.Current;
-					Ap.Selected = EDITINGUSER.CanHandleApplication(Ap);
+					Ap.SetSelected(EDITINGUSER.CanHandleApplication(Ap));
 				}
 				PAN_APPLICUTENTE.SetQueryCollection(0, MainFrm.ROOTSYSTEM.APPLICATIONS, (new IDVariant(-1).isTrue()));
 			}
 			PAN_PERSONA.SetFlags(2, PFL_PERSONA_BOTTONCONFE1, ((EDITINGUSER == MainFrm.CURRENTUSER || MainFrm.UserRole().equals(MainFrm.RTCObj.GetConst("44272571-149D-4A53-B518-D111EF69FBA4", new IDVariant(1)), true))? 2:0), 2);
-			PAN_PERSONA.Locked = (EDITINGUSER != MainFrm.CURRENTUSER && MainFrm.UserRole().compareTo(MainFrm.RTCObj.GetConst("44272571-149D-4A53-B518-D111EF69FBA4", new IDVariant(1)), true) != 0);
+			PAN_PERSONA.set_Locked((EDITINGUSER != MainFrm.CURRENTUSER && MainFrm.UserRole().compareTo(MainFrm.RTCObj.GetConst("44272571-149D-4A53-B518-D111EF69FBA4", new IDVariant(1)), true) != 0));
 			PAN_PERSONA.SetFlags(2, PFL_PERSONA_RUOLO, ((EDITINGUSER.getID().equals(new IDVariant(""), true) || MainFrm.UserRole().equals(MainFrm.RTCObj.GetConst("44272571-149D-4A53-B518-D111EF69FBA4", new IDVariant(1)), true))? 1:0), 1);
 			return 0;
 		}
@@ -512,7 +512,7 @@ public class DettagliUtente : MyWebForm {
 			if (EDITINGUSER.SaveToDB()) {
 				MainFrm.UnloadForm((int)FormIdx, (new IDVariant(0).isTrue()));
 				if (EDITINGUSER == MainFrm.CURRENTUSER) {
-					MainFrm.UserRole = IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_RUOLOPERSONA, 0);
+					MainFrm.set_UserRole(IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_RUOLOPERSONA, 0));
 				}
 				if (NewUser.isTrue()&&EDITINGUSER == MainFrm.CURRENTUSER) {
 					MainFrm.SaveSetting(new IDVariant("IDManager"), new IDVariant("username"), IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_USERNAMEUTEN, 0));

@@ -175,7 +175,7 @@ public class ElencoApplicazioni : MyWebForm
         iVisualFlags = -2081;
         DesignWidth = 740;
         DesignHeight = 526;
-        Caption = "Elenco Applicazioni";
+        Caption = new IDVariant("Elenco Applicazioni");
         // Four slots, indexes 1 to 3 used. Adding a frame means growing this array.
         Frames = new AFrame[4];
         MainFrm.RTCObj.ConfigureForm(this);
@@ -354,7 +354,7 @@ public class ElencoApplicazioni : MyWebForm
         IntEndModal(new IDVariant(CallerIdx), new IDVariant(flRis), Cancel);
         
         if (Cancel.isTrue() && MainFrm != null)
-            MainFrm.DTTObj.AddMsg(3, this.RTCGuid, 26, "Form.EndModal", "Form " + this.Caption() + " canceled further processing after EndModal event");
+            MainFrm.DTTObj.AddMsg(3, this.RTCGuid, 26, "Form.EndModal", "Form " + this.Caption + " canceled further processing after EndModal event");
     }
     
     public override CIDREObj SearchBook(String Code)
@@ -428,7 +428,7 @@ public class ElencoApplicazioni : MyWebForm
         
         try
         {                   	
-        	Caption = IDL.Add(IDL.Add(IDL.Add(Caption(), MainFrm.RTCObj.GetConst("36509ACE-CB7E-47C4-945A-B94C29DCC939", new IDVariant(" (Versione IDManager: "))), IDL.ToString(new IDVariant(MainFrm.MyParamsObj().IDManagerVersion))), new IDVariant(")"));
+        	Caption = IDL.Add(IDL.Add(IDL.Add(Caption, MainFrm.RTCObj.GetConst("36509ACE-CB7E-47C4-945A-B94C29DCC939", new IDVariant(" (Versione IDManager: "))), IDL.ToString(new IDVariant(MainFrm.MyParamsObj().IDManagerVersion))), new IDVariant(")"));
             PAN_ELENCOAPPLIC.SetFlags(2, PFL_ELENCOAPPLIC_ELIMINA,
                 MainFrm.CURRENTUSER != null && MainFrm.CURRENTUSER.getROLE().equals(MainFrm.RTCObj.GetConst("44272571-149D-4A53-B518-D111EF69FBA4", new IDVariant(1)/*SYSADMIN*/), true) ? 2 : 0, 2);
         	
@@ -460,7 +460,7 @@ public class ElencoApplicazioni : MyWebForm
             Collection1 = PAN_ELENCOAPPLIC.pCollection();
             IDVariant OldShowHidden = null;
             
-            OldShowHidden = new IDVariant(Collection1.ShowHidden());
+            OldShowHidden = new IDVariant(Collection1.ShowHidden);
             // Hidden rows are excluded while counting, so the counter matches positions among the
             // rows actually shown. The previous ShowHidden setting is put back after the loop.
             Collection1.ShowHidden = new IDVariant(0).booleanValue();

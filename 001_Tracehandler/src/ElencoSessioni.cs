@@ -483,7 +483,7 @@ public class ElencoSessioni : MyWebForm
 
     IntEndModal(new com.obrivia.IDVariant(CallerIdx), new com.obrivia.IDVariant(flRis), Cancel);
     if (Cancel.isTrue() && MainFrm != null)
-      MainFrm.DTTObj.AddMsg(3, RTCGuid, 0x1A, "Form.EndModal", "Form " + Caption() + " canceled further processing after EndModal event");
+      MainFrm.DTTObj.AddMsg(3, RTCGuid, 0x1A, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
   }
 
   public override CIDREObj SearchBook(string Code)
@@ -819,7 +819,7 @@ public class ElencoSessioni : MyWebForm
         }
 
         // Conteggio sessioni per stato
-        if (!Documentomulti.Hidden())
+        if (!Documentomulti.Hidden)
         {
           // The RTC constants fall back to 0, 1 and 2, the same codes as the Status value list.
           // NumErro therefore counts status 0, NumInEs status 1 and NumAvvi status 2.

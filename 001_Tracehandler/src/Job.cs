@@ -665,7 +665,7 @@ public class Job : IDDocument
             }
             // When a deleted job still names a log file, that file is removed along with it. A
             // failure to delete is ignored so that the deletion itself is not blocked.
-            if (Deleted() && getLOGFILE().compareTo(new IDVariant(""), true) != 0)
+            if (Deleted && getLOGFILE().compareTo(new IDVariant(""), true) != 0)
             {
               if(VBFiles.FileExists(getLOGFILE())) {
                 try {

@@ -52,12 +52,13 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 
 	public MyWebEntryPoint(HttpContext Context) : base(Context)
 	{
-		MyGlb.ShiftFrmConst(0, this);
 		myParams = new MyParams();
 		myParams.IDManagerVersion = Setting("IDManager.Version", "1.0");
 		IwImdb = new MyImdbInit(this);
 		CmdObj = new MyCmdHandler(this);
 		RolObj = new MyRoles(this);
+		// ID Manager has no timer handler of its own (MyGlb.TIM_MAINTIMER has no code): an empty one.
+		TimerObj = new TimerHandler(this);
 		DocHelper = new DocumentHelper(this, IwImdb.IMDB);
 		LOGMANAGER = new LogManager(this, IwImdb.IMDB);
 		IDManagerRTCObject = new IDManagerRTC(this);
@@ -68,17 +69,10 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 	}
 
 	/// <summary>Teardown when the session ends (Global.Session_End / Application_End).</summary>
-	public void _WebEntryPoint()
+	public override void _WebEntryPoint()
 	{
-		try
-		{
-			CURRENTUSER = null;
-			ROOTSYSTEM = null;
-			LOGMANAGER = null;
-		}
-		catch (Exception)
-		{
-		}
+		base._WebEntryPoint();
+		CURRENTUSER = null;
 	}
 
 	public MyParams MyParamsObj()
@@ -106,7 +100,7 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 	{
 		string f = Setting(Key, Default).Replace('\\', '/');
 		if (!Path.IsPathRooted(f))
-			f = RealPath.ToString().Replace('\\', '/').TrimEnd('/') + "/" + f;
+			f = RealPath.Replace('\\', '/').TrimEnd('/') + "/" + f;
 		if (!f.EndsWith("/"))
 			f += "/";
 		return f;
@@ -219,7 +213,7 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 	/// <summary>The user name remembered by the last sign-in (setting IDManager/username).</summary>
 	public IDVariant UserName()
 	{
-		return new IDVariant(GetSetting(new IDVariant("IDManager"), new IDVariant("username")));
+		return GetSetting(new IDVariant("IDManager"), new IDVariant("username"));
 	}
 
 	/// <summary>A mailer set up with the domain's SMTP settings (RootSystem), web.config filling the gaps.</summary>
@@ -265,10 +259,12 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 
 	#region Events
 	/// <summary>
-	/// Application event fired once per session by MyRoles.InitRoles, before the login form.
-	/// Loads the data; then signs in the user remembered with "Ricordati di me" (the login is
-	/// skipped: a role is set); with no user at all, starts the registration of the first
-	/// account (a new user, domain administrator, is edited in DettagliUtente after start-up).
+	/// Application event fired once per session by MyRoles.InitRoles, before the first form.
+	/// Loads the data. With no user at all, a new user (domain administrator by default) becomes
+	/// the current one: ShowFirstForm lets the visitor register it in DettagliUtente, as
+	/// DettagliUtente expects for a new current user. Else the user remembered with "Ricordati di
+	/// me" (VideataLogin saved the user name and the encrypted password) is signed in, and a
+	/// default role set here skips the login form (MyRoles then fires FireAfterLogin).
 	/// </summary>
 	public void InitApp()
 	{
@@ -282,16 +278,15 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 				u.setROLE(new IDVariant(ROLE_SYSADMIN));
 				u.setCANCREATEAPP(new IDVariant(-1));
 				CURRENTUSER = u;
-				UserRole = new IDVariant(ROLE_SYSADMIN);
 				return;
 			}
-			string pwd = GetSetting(new IDVariant("IDManager"), new IDVariant("password"));
-			if (pwd.Length > 0)
+			IDVariant pwd = GetSetting(new IDVariant("IDManager"), new IDVariant("password"));
+			if (pwd.stringValue().Length > 0)
 			{
 				string clear = null;
 				try
 				{
-					clear = new SimpleCrypter().Decrypt(new IDVariant("<SETTINGS_ENCRYPTION_KEY>").stringValue(), pwd);
+					clear = new SimpleCrypter().Decrypt(new IDVariant("<SETTINGS_ENCRYPTION_KEY>").stringValue(), pwd.stringValue());
 				}
 				catch (Exception)
 				{
@@ -302,7 +297,11 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 					if (CURRENTUSER != null && CURRENTUSER.getUSERNAME().equals(new IDVariant("service@accounts.example"), true))
 						CURRENTUSER = null;
 					if (CURRENTUSER != null)
-						UserRole = CURRENTUSER.getROLE();
+					{
+						set_UserRole(CURRENTUSER.getROLE());
+						RolObj.glbRole.Code = CURRENTUSER.getROLE();
+						RolObj.glbRole.Type = 1;
+					}
 				}
 			}
 		}
@@ -312,11 +311,19 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 		}
 	}
 
+	/// <summary>The login was skipped (InitApp signed in a remembered user): the application list.</summary>
+	public override void FireAfterLogin()
+	{
+		base.FireAfterLogin();
+		if (CURRENTUSER != null && CURRENTUSER.getID().stringValue().Length > 0)
+			Show(MyGlb.FRM_ELENCOAPPLIC, 0, null);
+	}
+
 	/// <summary>
-	/// After the login (or when InitApp chose the user): the application list, or, while the first
-	/// account is being registered, its details form.
+	/// The first form, when no form is open: the registration of the first account while there is
+	/// none, the application list for a signed-in user, else the login.
 	/// </summary>
-	public void AfterLogin()
+	protected override void ShowFirstForm()
 	{
 		if (CURRENTUSER != null && CURRENTUSER.getID().stringValue().Length == 0)
 		{
@@ -325,7 +332,12 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 				f.ApriPer(CURRENTUSER);
 			return;
 		}
-		Show(MyGlb.FRM_ELENCOAPPLIC, 0, null);
+		if (CURRENTUSER != null && UserRole().stringValue().Length > 0)
+		{
+			Show(MyGlb.FRM_ELENCOAPPLIC, 0, null);
+			return;
+		}
+		Show(MyGlb.FRM_VIDEATALOGIN, 0, null);
 	}
 
 	/// <summary>Application-level panel command event: the forms pass every panel command here; ID Manager adds nothing.</summary>
@@ -335,23 +347,26 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 	#endregion
 
 	#region Forms
-	/// <summary>The form factory: a new, not yet initialised form for a MyGlb.FRM_* index (null when unknown).</summary>
-	public WebForm CreateForm(int FormIdx)
+	/// <summary>The form factory: a new form for a MyGlb.FRM_* index, set up on this entry point but not yet Init-ed (null when unknown).</summary>
+	public override WebForm CreateForm(int FormIdx)
 	{
-		if (FormIdx == MyGlb.FRM_VIDEATALOGIN) return new VideataLogin();
-		if (FormIdx == MyGlb.FRM_ELENCOAPPLIC) return new ElencoApplicazioni();
-		if (FormIdx == MyGlb.FRM_DETTAGUTENTE) return new DettagliUtente();
-		if (FormIdx == MyGlb.FRM_DETTAGAPPLIC) return new DettagliApplicazione();
-		if (FormIdx == MyGlb.FRM_DETTAGDATABA) return new DettagliDatabase();
-		if (FormIdx == MyGlb.FRM_DETTAGLIJOB) return new DettagliJob();
-		if (FormIdx == MyGlb.FRM_DETTAGBACKUP) return new DettagliBackup();
-		if (FormIdx == MyGlb.FRM_ELENCOSESSIO) return new ElencoSessioni();
-		if (FormIdx == MyGlb.FRM_DETTAGSESSIO) return new DettagliSessione();
-		if (FormIdx == MyGlb.FRM_ELENCOEVENTI) return new ElencoEventi();
-		if (FormIdx == MyGlb.FRM_AGGIORAPPLIC) return new AggiornaApplicazione();
-		if (FormIdx == MyGlb.FRM_CONFIGDOMINI) return new ConfigurazioneDominio();
+		WebForm f = null;
+		if (FormIdx == MyGlb.FRM_VIDEATALOGIN) f = new VideataLogin();
+		else if (FormIdx == MyGlb.FRM_ELENCOAPPLIC) f = new ElencoApplicazioni();
+		else if (FormIdx == MyGlb.FRM_DETTAGUTENTE) f = new DettagliUtente();
+		else if (FormIdx == MyGlb.FRM_DETTAGAPPLIC) f = new DettagliApplicazione();
+		else if (FormIdx == MyGlb.FRM_DETTAGDATABA) f = new DettagliDatabase();
+		else if (FormIdx == MyGlb.FRM_DETTAGLIJOB) f = new DettagliJob();
+		else if (FormIdx == MyGlb.FRM_DETTAGBACKUP) f = new DettagliBackup();
+		else if (FormIdx == MyGlb.FRM_ELENCOSESSIO) f = new ElencoSessioni();
+		else if (FormIdx == MyGlb.FRM_DETTAGSESSIO) f = new DettagliSessione();
+		else if (FormIdx == MyGlb.FRM_ELENCOEVENTI) f = new ElencoEventi();
+		else if (FormIdx == MyGlb.FRM_AGGIORAPPLIC) f = new AggiornaApplicazione();
+		else if (FormIdx == MyGlb.FRM_CONFIGDOMINI) f = new ConfigurazioneDominio();
 		// FRM_ELENCOUTENTI: the form is missing (see ElencoUtenti.cs).
-		return null;
+		if (f != null)
+			f.SetMainFrm(this, IwImdb.IMDB);
+		return f;
 	}
 	#endregion
 }

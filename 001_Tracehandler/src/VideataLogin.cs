@@ -241,7 +241,7 @@ public class VideataLogin : MyWebForm
         IntEndModal(new IDVariant(CallerIdx),new IDVariant(flRis),Cancel);
         if (Cancel.isTrue() && MainFrm!=null)
         {
-            MainFrm.DTTObj.AddMsg(3,RTCGuid,26,"Form.EndModal","Form "+Caption()+" canceled further processing after EndModal event");
+            MainFrm.DTTObj.AddMsg(3,RTCGuid,26,"Form.EndModal","Form "+Caption+" canceled further processing after EndModal event");
         }
     }
 
@@ -338,7 +338,7 @@ public class VideataLogin : MyWebForm
 					crypter = new com.obrivia.SimpleCrypter();
 					MainFrm.SaveSetting(new IDVariant("IDManager"), new IDVariant("password"),new IDVariant(crypter.Encrypt(new IDVariant("<SETTINGS_ENCRYPTION_KEY>").stringValue(),IMDB.Value(IMDBDef1.TBL_DATIDILOGIN,IMDBDef1.FLD_DATIDILOGIN_PASSWORLOGIN,0).stringValue())));
 				}
-				MainFrm.UserRole=MainFrm.CURRENTUSER.getROLE();
+				MainFrm.set_UserRole(MainFrm.CURRENTUSER.getROLE());
 				//Carica la maschera di elenco applicazioni
 				MainFrm.UnloadForm(FormIdx,new IDVariant(0).booleanValue());
 				MainFrm.Show(MyGlb.FRM_ELENCOAPPLIC,new IDVariant(0).intValue(),this);

@@ -3,11 +3,7 @@ using System.Collections;
 using System.Text;
 
 using com.obrivia.ids;
-using com.obrivia.ibp;
-using com.obrivia.rri;
 using com.obrivia.doc;
-using com.obrivia.web;
-using com.obrivia.ria;
 
 namespace com.obrivia.components.RTCDesigner
 {
@@ -959,10 +955,10 @@ public class Application : OggettoRTC
 				PARAMETRI=new Folder(MainFrm,IMDB);;
 				PARAMETRI.setNAME(new IDVariant("Parametri"));
 				PARAMETRI.setDESCRIPTION(new IDVariant("Parametri di compilazione"));
-				FOLDERS.Loaded=(new IDVariant(true)).booleanValue();
+				FOLDERS.SetLoaded((new IDVariant(true)).booleanValue());
 				FOLDERS.Add(PARAMETRI);
 				PARAMETRI.OGGETTIRTC.AddAll(PARAMETERS,(new IDVariant(false)).booleanValue());
-				PARAMETRI.OGGETTIRTC.Loaded=(new IDVariant(true)).booleanValue();
+				PARAMETRI.OGGETTIRTC.SetLoaded((new IDVariant(true)).booleanValue());
 				PARAMETRI.SetOriginal();
 			}
 			base.OnExpand();

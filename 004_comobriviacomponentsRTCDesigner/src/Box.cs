@@ -2,17 +2,8 @@ using System;
 using System.Collections;
 using System.Text;
 using System.Web;
-using IJLib;
 using com.obrivia.ids;
-using com.obrivia.wcctrl;
 using com.obrivia.doc;
-using com.obrivia.ole;
-using com.obrivia.util;
-using com.obrivia.sql;
-using com.obrivia.sqlparser;
-using com.obrivia.sqlsupp;
-using com.obrivia.MDOBaseObject.util;
-using com.obrivia.doc.ws;
 namespace com.obrivia.components.RTCDesigner {
     [Serializable]
     public class Box:OggettoRTC {

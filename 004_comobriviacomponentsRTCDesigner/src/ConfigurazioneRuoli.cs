@@ -346,7 +346,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             IDVariant Cancel = new IDVariant();
             IntEndModal(new IDVariant(CallerIdx), new IDVariant(flRis), Cancel);
-            if (Cancel.isTrue() && MainFrm != null) MainFrm.DTTObj.AddMsg((int)GBV.MSG_TYPE.MSG_REMARK, RTCGuid, (int)GBV.MSG_REPORTSECTION.MSRT_EVENTS, "Form.EndModal", "Form " + Caption() + " canceled further processing after EndModal event");
+            if (Cancel.isTrue() && MainFrm != null) MainFrm.DTTObj.AddMsg((int)GBV.MSG_TYPE.MSG_REMARK, RTCGuid, (int)GBV.MSG_REPORTSECTION.MSRT_EVENTS, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
         }
 
         public override CIDREObj SearchBook(string Code)
@@ -893,7 +893,7 @@ namespace com.obrivia.components.RTCDesigner
                     {
                         // PARAMETERS is marked as loaded without being read, so later access does
                         // not trigger a load for each application.
-                        currApp.PARAMETERS.Loaded = (new IDVariant(-1)).booleanValue();
+                        currApp.PARAMETERS.SetLoaded((new IDVariant(-1)).booleanValue());
                     }
                     // With exactly one application its first level is expanded right away; with
                     // several the tree opens collapsed, but the first one is still activated so

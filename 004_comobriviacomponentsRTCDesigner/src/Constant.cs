@@ -5,16 +5,7 @@ using System.Collections.Generic;
 using System.Text;
 
 using com.obrivia.doc;
-using com.obrivia.doc.exp;
-using com.obrivia.doc.parser;
-using com.obrivia.doc.resource;
-using com.obrivia.util;
-using com.obrivia.ilib.file;
-using com.obrivia.ilib.net;
-using com.obrivia.ilib.@string;
 using com.obrivia.ids;
-using com.obrivia.vexpr;
-using com.obrivia.vexpr.ast;
 
 #endregion // using
 

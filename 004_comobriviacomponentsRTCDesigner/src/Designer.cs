@@ -4,7 +4,6 @@ namespace com.obrivia.components.RTCDesigner {
   using com.obrivia.idre;
   using com.obrivia.doc;
   using com.obrivia.ids;
-  using com.obrivia.sql;
   
   /// <summary>
   /// Designer is a web form
@@ -299,7 +298,7 @@ namespace com.obrivia.components.RTCDesigner {
       IDVariant Cancel = new IDVariant();
       IntEndModal(new IDVariant((long)CallerIdx), new IDVariant(flRis), Cancel);
       if (Cancel.isTrue() && MainFrm != null) {
-        MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form "+Caption()+" canceled further processing after EndModal event");
+        MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form "+Caption+" canceled further processing after EndModal event");
       }
     }
 
@@ -531,7 +530,7 @@ namespace com.obrivia.components.RTCDesigner {
         curO = (OggettoRTC) TRE_APPLICATTREE.ActiveDocument();
         // If the active object was hidden by the filter, activation moves up to its parent
         // application so the tree never keeps a hidden selection.
-        if (curO.Hidden()) {
+        if (curO.Hidden) {
           TRE_APPLICATTREE.DOActivate(MainFrm.GetParentApplication(curO));
         }
       }
@@ -654,7 +653,7 @@ namespace com.obrivia.components.RTCDesigner {
         }
         
           // An existing window of the same type is reused and only gets its document changed.
-          PROPERWINDOW.Document = Doc;
+          PROPERWINDOW.set_Document(Doc);
           PROPERWINDOW.SendMessage(new IDVariant("UpdateScreen"), this, Doc, IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0));
           // The command stays hidden while the window is open; CloseProperties makes it visible
           // again.

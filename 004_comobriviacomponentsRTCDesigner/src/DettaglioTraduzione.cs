@@ -510,7 +510,7 @@ IntEndModal(new IDVariant((long)(CallerIdx)),  new IDVariant(flRis), Cancel);
           MainFrm.DTTObj.AddMsg(3,
           RTCGuid, 26,
           "Form.EndModal",
-          "Form " + Caption() + " canceled further processing after EndModal event");
+          "Form " + Caption + " canceled further processing after EndModal event");
         return;
       }
 if (CallerIdx == MyGlb.FRM_DETTAGTRADUZ) {

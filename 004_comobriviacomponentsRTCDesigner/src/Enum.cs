@@ -537,7 +537,7 @@ namespace com.obrivia.components.RTCDesigner
 					mainfrm = mainfrmCF;
 				if (mainfrm != null)
 				{
-					com.obrivia.ids.IWebEntryPoint App = ((com.obrivia.ids.IWebEntryPoint)(mainfrm)).GetApplication();
+					com.obrivia.IWebEntryPoint App = ((com.obrivia.IWebEntryPoint)(mainfrm)).GetApplication();
 					// A name without a dot is created by the application itself. For a dotted name
 					// such as "Pkg.MyEnum", the component for namespace "Pkg" creates "MyEnum".
 					if (ClassName.LastIndexOf('.') == -1)

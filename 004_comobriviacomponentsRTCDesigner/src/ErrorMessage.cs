@@ -1,11 +1,9 @@
 using System;
 using System.Text;
 
-using OTech;
 using com.obrivia.doc;
 using com.obrivia.ids;
 
-using com.obrivia.web.IDL;
 
 namespace com.obrivia.components.RTCDesigner
 {

@@ -3,7 +3,6 @@ using com.obrivia.doc;
 using System.Collections;
 using System.Text;
 using com.obrivia.ids;
-using com.obrivia.domain;
 namespace com.obrivia.components.RTCDesigner
 {
 [Serializable]

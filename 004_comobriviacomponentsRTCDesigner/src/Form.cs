@@ -1253,7 +1253,7 @@ namespace com.obrivia.components.RTCDesigner
 				dBook.LoadCollectionBE(FRAMES);
 				// Marking the collection as loaded makes later calls return at the first check
 				// without querying again.
-				FRAMES.Loaded = new IDVariant(-1L).booleanValue();
+				FRAMES.SetLoaded(new IDVariant(-1L).booleanValue());
 			}
 			catch (Exception e)
 			{

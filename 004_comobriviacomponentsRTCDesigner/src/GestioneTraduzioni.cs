@@ -1,9 +1,6 @@
 using System;
 using System.Text;
-using com.obrivia.fenratra.def;
 using com.obrivia.ids;
-using com.obrivia.docnet;
-using com.obrivia.imdb;
 using com.obrivia.idre;
 using com.obrivia.doc;
 
@@ -305,7 +302,7 @@ namespace com.obrivia.components.RTCDesigner {
 			IntEndModal(new IDVariant((long) CallerIdx), new IDVariant(flRis), Cancel);
 			if (Cancel.isTrue()) {
 				if (MainFrm != null) {
-					MainFrm.DTTObj.AddMsg(ErrCode.MSG_EVENT_W, this.RTCGuid, MyGlb.WRN_EVENT_ABORTED, "Form.EndModal", "Form " + Caption() + " canceled further processing after EndModal event");
+					MainFrm.DTTObj.AddMsg(ErrCode.MSG_EVENT_W, this.RTCGuid, MyGlb.WRN_EVENT_ABORTED, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
 				}
 				return;
 			}
@@ -1376,7 +1373,7 @@ namespace com.obrivia.components.RTCDesigner {
 					}
 					NOMERTCAPPLIRS.Close();
 					IMDB.set_Value(IMDBDef1.TBL_TRANSLPARAME, IMDBDef1.FLD_TRANSLPARAME_RTC_Name, 0, new IDVariant(NOMERTCAPPLI));
-				    WebCaption = IDL.Add(IDL.Add(WebCaption(), new IDVariant(" - ")), IMDB.Value(IMDBDef1.TBL_TRANSLPARAME, IMDBDef1.FLD_TRANSLPARAME_RTC_Name, 0));
+				    WebCaption = IDL.Add(IDL.Add(WebCaption, new IDVariant(" - ")), IMDB.Value(IMDBDef1.TBL_TRANSLPARAME, IMDBDef1.FLD_TRANSLPARAME_RTC_Name, 0));
 				}
 				IDVariant Tradotte;
 				Tradotte = new IDVariant(0, 5);

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Web;
 using com.obrivia.ids;
 using com.obrivia.doc;
-using com.obrivia.web;
 
 namespace com.obrivia.components.RTCDesigner
 {

@@ -1,15 +1,8 @@
 using System;
 using System.Text;
 using System.Collections;
-using java.io;
 using com.obrivia;
-using com.obrivia.util;
 using com.obrivia.ids;
-using com.obrivia.web;
-using com.obrivia.data;
-using com.obrivia.util2;
-using com.obrivia.domui;
-using com.obrivia.intf;
 using System.Web;
 using System.Linq;
 
@@ -187,7 +180,7 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 			{
 				// Errors are written to the error console and turned into a null result, so
 				// callers must check for null.
-				return com.obrivia.data.MyMDOInit.GetMetaData(ClassName);
+				return MyMDOInit.GetMetaData(ClassName);
 			}
 			catch (Exception e)
 			{
@@ -202,7 +195,7 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 		{
 			try
 			{
-				com.obrivia.doc.IDDocument doc = com.obrivia.data.MyMDOInit.CreateDocument(ClassName);
+				com.obrivia.doc.IDDocument doc = MyMDOInit.CreateDocument(ClassName);
 				// Falls back to the bound context's factory when the data-layer factory returns
 				// null.
 				if (doc == null)

@@ -1,6 +1,5 @@
 using System;
 using System.Web;
-using com.obrivia.web;
 using com.obrivia.ids;
 
 namespace com.obrivia.components.RTCDesigner

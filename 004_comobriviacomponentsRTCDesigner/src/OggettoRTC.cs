@@ -832,7 +832,7 @@ namespace com.obrivia.components.RTCDesigner
                                     }
                                 }
                                 if  (RTCURef.IsModified())
-                                    Updated = new IDVariant(-1).booleanValue(); 
+                                    SetUpdated(new IDVariant(-1).booleanValue()); 
                             }
                         }
                     }
@@ -920,7 +920,7 @@ namespace com.obrivia.components.RTCDesigner
                         }
                     }
                 }
-                Updated = new IDVariant(0).booleanValue();
+                SetUpdated(new IDVariant(0).booleanValue());
                 Inserted = new IDVariant(0).booleanValue();
                 return 0;
             }

@@ -3,7 +3,6 @@ using System.Text;
 using com.obrivia.doc;
 using com.obrivia.ids;
 using com.obrivia.idre;
-using com.obrivia.rtc;
 
 namespace com.obrivia.components.RTCDesigner
 {
@@ -450,7 +449,7 @@ namespace com.obrivia.components.RTCDesigner
 			this.IntEndModal(new IDVariant((long) CallerIdx), new IDVariant(flRis), vTmp);
 			if ((vTmp.isTrue()) && MainFrm != null)
 			{	
-				MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption() + " canceled further processing after EndModal event");
+				MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
 			}
 		}
 		

@@ -10,12 +10,9 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
-using com.obrivia.domain.IDAL;
 using com.obrivia.ids;
-using com.obrivia.web;
 using com.obrivia.doc;
 using com.obrivia.components.ColorPickerComp;
-using com.obrivia.renderplugin;
 
 
 
@@ -279,7 +276,7 @@ namespace com.obrivia.components.RTCDesigner
 			IDVariant Cancel = new IDVariant();
 			IntEndModal(new IDVariant(CallerIdx), new IDVariant(flRis), Cancel);
 			if (Cancel.isTrue() && MainFrm != null)
-				MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption() + " canceled further processing after EndModal event");
+				MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
 		}
 
 		public override com.obrivia.idre.CIDREObj SearchBook(string Code)
@@ -700,7 +697,7 @@ namespace com.obrivia.components.RTCDesigner
 		
 				if (Message.equals(new IDVariant("UpdateScreen")))
 				{
-					((WebFrame)PAN_PROPERTIES).Locked = IDL.ToInteger(Par1).equals(new IDVariant(-1), true);
+					((WebFrame)PAN_PROPERTIES).set_Locked(IDL.ToInteger(Par1).equals(new IDVariant(-1), true));
 				}
 				else if (Message.equals(new IDVariant("FocusProp")))
 				{

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Text;
 using com.obrivia.doc;
 using com.obrivia.ids;
-using com.obrivia.util;
 
 
 namespace com.obrivia.components.RTCDesigner

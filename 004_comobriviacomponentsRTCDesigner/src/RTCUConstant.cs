@@ -2,17 +2,12 @@ using System;
 using System.Text;
 using System.Collections;
 
-using com.iujs.pal;
 
 using com.obrivia.ids;
 using com.obrivia.doc;
-using com.iujs.uic;
-using com.iujs.dbx;
-using IDSPrintDoc;
 using System.Web;
 using System.Collections.Generic;
 
-using Ipem;
 
 namespace com.obrivia.components.RTCDesigner
 {

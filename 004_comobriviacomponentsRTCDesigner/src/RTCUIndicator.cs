@@ -4,8 +4,6 @@ using System.Reflection;
 using System.Collections;
 using com.obrivia.doc;
 using com.obrivia.ids;
-using com.obrivia.ui;
-using com.obrivia.web;
 
 namespace com.obrivia.components.RTCDesigner {
 /// <summary>

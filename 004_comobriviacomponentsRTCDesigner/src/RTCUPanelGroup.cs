@@ -3,7 +3,6 @@ using System.Collections;
 using System.Text;
 using com.obrivia.ids;
 using com.obrivia.doc;
-using System.Windows.Forms;
 
 namespace com.obrivia.components.RTCDesigner
 {

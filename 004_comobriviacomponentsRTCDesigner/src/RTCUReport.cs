@@ -12,23 +12,9 @@ using System.Collections;
 using System.Web.SessionState;
 
 using com.obrivia;
-using com.obrivia.web;
 using com.obrivia.doc;
 using com.obrivia.ids;
-using com.obrivia.comp;
-using com.obrivia.comp.main;
-using com.obrivia.comp.motor;
-using com.obrivia.main;
-using com.obrivia.sqlengine;
 using com.obrivia.components;
-using com.obrivia.html;
-using com.obrivia.IDSPrinter;
-using com.obrivia.extentions;
-using com.obrivia.comm.mq;
-using com.obrivia.doc.import;
-using com.obrivia.doc.export;
-using com.obrivia.doc.resource;
-using com.obrivia.xlsxreport;
 using com.obrivia.components.RTCDesigner;
 
 namespace com.obrivia.components.RTCDesigner{
@@ -57,7 +43,7 @@ public class RTCUReport : IDDocument
 	public const int BASE_COLLS = 0;
 
 	// Attributes
-	private com.obrivia.web.MyWebEntryPoint MainFrm;
+	private MyWebEntryPoint MainFrm;
 	private  com.obrivia.IMDBObj IMDB;
 	private static DOMDObj MDORTCUReport = null;
 

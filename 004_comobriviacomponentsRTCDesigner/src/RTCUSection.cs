@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Windows.Forms;
 using com.obrivia.ids;
 using com.obrivia.doc;	
 using System.Runtime.InteropServices;

@@ -2,11 +2,8 @@ using System;
 using System.Collections;
 using System.Text;
 
-using com.obrivia.cs.database;
 using com.obrivia.doc;
 using com.obrivia.ids;
-using com.obrivia.rad;
-using IJLib;
 
 namespace com.obrivia.components.RTCDesigner
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Text;
 using com.obrivia.doc;
-using com.obrivia.domui;
 using com.obrivia.ids;
 
 namespace com.obrivia.components.RTCDesigner

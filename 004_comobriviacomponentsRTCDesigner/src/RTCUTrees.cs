@@ -1,11 +1,8 @@
 using System;
 using System.Text;
 using System.Collections;
-using com.ms.com;
 using com.obrivia.doc;
 using com.obrivia.ids;
-using com.obrivia.tools;
-using com.obrivia.err;
 namespace com.obrivia.components.RTCDesigner
 {	[Serializable]
 	public class RTCUTrees : IDDocument

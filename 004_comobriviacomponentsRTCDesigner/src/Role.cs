@@ -4,7 +4,6 @@ using System.Text;
 using System.Web;
 using com.obrivia.doc;
 using com.obrivia.ids;
-using com.obrivia.ui;
 
 namespace com.obrivia.components.RTCDesigner
 {	

@@ -1,6 +1,5 @@
 using System;
 
-using IJLib;
 
 using com.obrivia.ids;
 using com.obrivia.doc;

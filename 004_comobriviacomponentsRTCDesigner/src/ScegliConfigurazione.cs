@@ -1,12 +1,6 @@
 using System;
-using com.obrivia.util;
-using com.obrivia.idre.language;
-using com.obrivia.range;
-using com.obrivia.idx;
 using com.obrivia.doc;
 using com.obrivia.ids;
-using com.obrivia.ids.jsdialog;
-using com.obrivia.olicense;
 
 namespace com.obrivia.components.RTCDesigner
 {
@@ -307,7 +301,7 @@ namespace com.obrivia.components.RTCDesigner
 			// A cancel from IntEndModal is logged only when MainFrm is set.
 			if (Cancel.isTrue())
 			{
-				if (MainFrm!=null) MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form "+Caption()+" canceled further processing after EndModal event");
+				if (MainFrm!=null) MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form "+Caption+" canceled further processing after EndModal event");
 				return;
 			}
 		}

@@ -369,7 +369,7 @@ namespace com.obrivia.components.RTCDesigner
       {
         if (MainFrm != null)
         {
-          MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + this.Caption() + " canceled further processing after EndModal event");
+          MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + this.Caption + " canceled further processing after EndModal event");
         }
         return;
       }

@@ -1,7 +1,6 @@
 namespace com.obrivia.components.RTCDesigner {
   using System;
   using com.obrivia.doc;
-  using IJLib;
   using System.Text;
   using System.Web.UI;
   using System.Web.UI.WebControls;

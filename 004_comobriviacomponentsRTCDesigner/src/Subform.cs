@@ -1,9 +1,6 @@
 using System;
 using com.obrivia.doc;
-using com.obrivia.doc.udm;
 using com.obrivia.ids;
-using com.obrivia.oim;
-using com.obrivia.runtimeconnector;
 
 namespace com.obrivia.components.RTCDesigner
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using com.obrivia.doc;
-using com.obrivia.wide.dsn;
 using com.obrivia.ids;
 
 /// <summary>

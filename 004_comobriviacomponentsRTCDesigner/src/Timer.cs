@@ -3,8 +3,6 @@ using System.Collections;
 using System.Text;
 using System.Web;
 using com.obrivia.doc;
-using com.obrivia.domain;
-using com.obrivia.web;
 using com.obrivia.ids;
 
 namespace com.obrivia.components.RTCDesigner

@@ -1,14 +1,9 @@
 using System;
 using System.Data;
 using System.Web;
-using IJLib;
-using RTCWShared;
 using com.obrivia.ids;
 using com.obrivia.doc;
 using com.obrivia.ws;
-using com.obrivia.report;
-using com.obrivia.graph;
-using com.obrivia.versioning;
 using com.obrivia.idre;
 using System.Security.Cryptography;
 using System.Reflection;
@@ -273,7 +268,7 @@ public class TraduzioneAutomatica : MyWebForm
       this.IntEndModal(new IDVariant((long)CallerIdx),new IDVariant(flRis),Cancel);
       if (Cancel.isTrue()) 
       { 
-         if (this.MainFrm != null) MainFrm.DTTObj.AddMsg(3, this.RTCGuid, 26, "Form.EndModal", "Form " + this.Caption() + " canceled further processing after EndModal event");
+         if (this.MainFrm != null) MainFrm.DTTObj.AddMsg(3, this.RTCGuid, 26, "Form.EndModal", "Form " + this.Caption + " canceled further processing after EndModal event");
          return; 
       }
 

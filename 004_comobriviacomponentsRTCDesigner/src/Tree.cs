@@ -1,5 +1,4 @@
 using System;
-using com.obrivia.util;
 using System.Collections;
 using com.obrivia.doc;
 using com.obrivia.ids;

@@ -1,6 +1,5 @@
 using com.obrivia.doc;
 using com.obrivia.ids;
-using com.obrivia.util;
 using System;
 using System.Collections;
 using System.Text;

@@ -2,7 +2,6 @@ using System;
 using System.Web.UI;
 using System.Text;
 using com.obrivia.ids;
-using com.obrivia.web;
 using com.obrivia.doc;
 
 namespace com.obrivia.components.RTCDesigner
@@ -27,12 +26,12 @@ namespace com.obrivia.components.RTCDesigner
 				// Each flag line clears one bit of Flags and then sets it again only when the
 				// property equals "Y" (case-insensitive), leaving the other bits as they were. For
 				// example, PASSWORD "y" sets 0x00010000, and any other value clears it.
-				vs.Flags=vs.Flags()&~(new IDVariant(0x00010000L)).intValue()|((getPASSWORD().equals(new IDVariant("Y"), true))?(new IDVariant(0x00010000L)).intValue():0);
-				vs.Flags=vs.Flags()&~(new IDVariant(0x00020000L)).intValue()|((getSHOWVALUE().equals(new IDVariant("Y"), true))?(new IDVariant(0x00020000L)).intValue():0);
-				vs.Flags=vs.Flags()&~(new IDVariant(0x00040000L)).intValue()|((getSHOWDESCRIPT().equals(new IDVariant("Y"), true))?(new IDVariant(0x00040000L)).intValue():0);
-				vs.Flags=vs.Flags()&~(new IDVariant(0x00080000L)).intValue()|((getSHOWIMAGE().equals(new IDVariant("Y"), true))?(new IDVariant(0x00080000L)).intValue():0);
+				vs.set_Flags(vs.Flags()&~(new IDVariant(0x00010000L)).intValue()|((getPASSWORD().equals(new IDVariant("Y"), true))?(new IDVariant(0x00010000L)).intValue():0));
+				vs.set_Flags(vs.Flags()&~(new IDVariant(0x00020000L)).intValue()|((getSHOWVALUE().equals(new IDVariant("Y"), true))?(new IDVariant(0x00020000L)).intValue():0));
+				vs.set_Flags(vs.Flags()&~(new IDVariant(0x00040000L)).intValue()|((getSHOWDESCRIPT().equals(new IDVariant("Y"), true))?(new IDVariant(0x00040000L)).intValue():0));
+				vs.set_Flags(vs.Flags()&~(new IDVariant(0x00080000L)).intValue()|((getSHOWIMAGE().equals(new IDVariant("Y"), true))?(new IDVariant(0x00080000L)).intValue():0));
 				// Bit 0x00100000 is skipped here, so whatever it holds is carried over unchanged.
-				vs.Flags=vs.Flags()&~(new IDVariant(0x00200000L)).intValue()|((getHYPERLINK().equals(new IDVariant("Y"), true))?(new IDVariant(0x00200000L)).intValue():0);
+				vs.set_Flags(vs.Flags()&~(new IDVariant(0x00200000L)).intValue()|((getHYPERLINK().equals(new IDVariant("Y"), true))?(new IDVariant(0x00200000L)).intValue():0));
 				// Codes 1 to 13 map to CSS cursor keywords. Any other code, including 0 or null,
 				// leaves vs.Cursor as it was.
 				switch(getCURSOR().intValue()) {
@@ -199,7 +198,7 @@ namespace com.obrivia.components.RTCDesigner
 					// Restore the dirty flag saved before the loop, so values inherited from the
 					// parent leave the style looking unedited and do not by themselves make it
 					// need saving.
-					Updated = UpdatedSave.booleanValue();				}
+					SetUpdated(UpdatedSave.booleanValue());				}
 				return 0;
 			}
 			catch(Exception e) {

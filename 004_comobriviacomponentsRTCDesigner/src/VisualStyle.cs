@@ -9,7 +9,6 @@ namespace com.obrivia.components.RTCDesigner
 	{
 
 	/*Property numbers definitions*/
-	public const int VISUALSTYLE_CUSBORPADLEF  = 146;
 
 
 	/// <summary>

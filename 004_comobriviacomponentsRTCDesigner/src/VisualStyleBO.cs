@@ -1,4 +1,3 @@
-using com.obrivia.cs;
 using com.obrivia.doc;
 using System;
 using System.Collections.Generic;

@@ -323,7 +323,7 @@ namespace com.obrivia.components.RTCDesigner
 			{
 				if (MainFrm != null)
 				{
-					MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption() + " canceled further processing after EndModal event");
+					MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
 				}
 			}
 		}

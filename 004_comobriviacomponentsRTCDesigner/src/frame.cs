@@ -1,6 +1,5 @@
 using System;
 using com.obrivia.doc;
-using IJLib;
 using System.Collections;
 using System.Text;
 using System.Data.OleDb;

@@ -226,7 +226,7 @@ new IDVariant(flRis),
 // cleared.
 if (Cancel.isTrue() && MainFrm != null)
    {
-MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption() + " canceled further processing after EndModal event");
+MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
    }
 }
 public override CIDREObj SearchBook(string Code)

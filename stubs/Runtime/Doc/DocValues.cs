@@ -6,7 +6,7 @@ using System.Globalization;
 
 namespace com.obrivia.doc
 {
-    internal static class DocValues
+    internal static partial class DocValues
     {
         public static bool IsNull(IDVariant v)
         {

@@ -106,7 +106,7 @@ namespace com.obrivia.ids
             try { md = d.GetMD(); } catch (Exception) { }
             if (md == null) return l;
             int n = md.GetNumColl();
-            for (int i = 0; i < n; i++)
+            for (int i = 1; i <= n; i++)
             {
                 IDCollection c = null;
                 try { c = d.GetCollByIndex(i); } catch (Exception) { }
@@ -126,7 +126,7 @@ namespace com.obrivia.ids
 
         internal override void RenderHtml(StringBuilder sb)
         {
-            if (!Visible) return;
+            if (!Visible || !FirstRender(sb)) return;
             nodes.Clear();
             sb.Append("<div class=\"atree\" id=\"").Append(Prefix).Append("\">\n");
             if (Collection != null) RenderLevel(sb, Collection, 0);
@@ -161,7 +161,7 @@ namespace com.obrivia.ids
 
         internal override void ApplyPost(NameValueCollection form)
         {
-            if (!Visible || form == null) return;
+            if (!Visible || form == null || !FirstPost(form)) return;
             string p = Prefix;
             foreach (string key in form.AllKeys)
             {

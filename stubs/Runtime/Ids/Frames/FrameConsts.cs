@@ -27,7 +27,8 @@ namespace com.obrivia.ids
     // Panel status values (IDPanel.Status())
     public partial class PanelState
     {
-        public const int PNL_DATA = 1;
+        public const int PNL_QBE = 1;
+        public const int PNL_DATA = 2;
         public const int PNL_NEW = 2;
         public const int PNL_UPDATED = 3;
         public const int PNL_INSERT = 4;
@@ -75,9 +76,9 @@ namespace com.obrivia.ids
     public partial class IDTable
     {
         public const int TBLF_CANINSERT = 0x20000;
-        public const int TBLF_CANUPDATE = 0x40000;
+        public const int TBLF_CANUPDATE = 0x200000;
         public const int TBLF_CANDELETE = 0x100000;
-        public const int TBLF_CANBLOBUPDATE = 0x200000;
+        public const int TBLF_CANBLOBUPDATE = 0x40000;
         public const int TBLF_PICTURE = 0x1;
         public const int TBLF_THUMBIMG = 0x2;
         public const int TBLF_VERTICALPICTURE = 0x2000000;

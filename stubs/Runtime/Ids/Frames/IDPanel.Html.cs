@@ -16,8 +16,8 @@ namespace com.obrivia.ids
 
         internal override void RenderHtml(StringBuilder sb)
         {
-            if (!Visible) return;
-            if (IsDocPanel) RefreshRows();
+            if (!Visible || !FirstRender(sb)) return;
+            if (IsDocPanel) { RefreshRows(); PruneOriginals(); }
             int n = RowCount();
             if (pos > n) pos = n;
             if (pos == 0 && n > 0) pos = 1;
@@ -148,6 +148,7 @@ namespace com.obrivia.ids
             {
                 string label = f.ValueName(v);
                 if (label == "") label = f.Header;
+                if (label == "") label = "&#187;";
                 RenderButton(sb, f, row, label, title);
                 return;
             }
@@ -170,7 +171,7 @@ namespace com.obrivia.ids
                     if (!found) sb.Append("<option value=\"").Append(Attr(cur)).Append("\" selected>").Append(Enc(cur)).Append("</option>");
                     sb.Append("</select>");
                 }
-                else if (f.DataType == 9 || f.MaxLength > 255)
+                else if (!listLayout && (f.DataType == 9 || f.MaxLength > 255))
                 {
                     sb.Append("<textarea name=\"").Append(name).Append("\" rows=\"3\" cols=\"50\"").Append(title).Append(autofocus).Append(">").Append(Enc(Format(f, v))).Append("</textarea>");
                 }
@@ -178,7 +179,7 @@ namespace com.obrivia.ids
                 {
                     string type = IsPassword(f) ? "password" : "text";
                     sb.Append("<input type=\"").Append(type).Append("\" name=\"").Append(name).Append("\" value=\"").Append(Attr(Format(f, v))).Append("\"");
-                    if (f.MaxLength > 0 && f.DataType == 5) sb.Append(" maxlength=\"").Append(f.MaxLength).Append("\"");
+                    if (f.MaxLength > 0 && f.DataType == 5 && f.MaxLength <= 255) sb.Append(" maxlength=\"").Append(f.MaxLength).Append("\"");
                     if (f.Watermark != "") sb.Append(" placeholder=\"").Append(Attr(f.Watermark)).Append("\"");
                     sb.Append(title).Append(autofocus).Append(">");
                 }
@@ -192,6 +193,7 @@ namespace com.obrivia.ids
 
         private void RenderButton(StringBuilder sb, IDPanelField f, int row, string label, string title)
         {
+            if (string.IsNullOrEmpty(label)) label = "&#187;";
             sb.Append("<button type=\"submit\" name=\"").Append(Prefix).Append("a").Append(f.Index).Append("_").Append(row).Append("\" value=\"1\"").Append(title).Append(">").Append(label).Append("</button>");
         }
 
@@ -199,9 +201,12 @@ namespace com.obrivia.ids
         {
             List<int> cmds = new List<int>();
             bool data = IsDocPanel || IsImdbPanel;
+            // save/cancel/refresh only where the form has no buttons of its own
+            bool ownButtons = false;
+            foreach (IDPanelField f in fields) if (f.IsVisible && f.IsActivable && !f.IsBound) ownButtons = true;
             if (data && !listLayout && n > 1) { cmds.Add(CMD_FIRST); cmds.Add(CMD_PREV); cmds.Add(CMD_NEXT); cmds.Add(CMD_LAST); }
-            if (IsDocPanel && (status == STATUS_UPDATED || originals.Count > 0)) { cmds.Add(CMD_UNDO); cmds.Add(CMD_COMMIT); }
-            if (IsDocPanel && listLayout) cmds.Add(CMD_REFRESH);
+            if (IsDocPanel && !ownButtons && originals.Count > 0) { cmds.Add(CMD_UNDO); cmds.Add(CMD_COMMIT); }
+            if (IsDocPanel && listLayout && !ownButtons) cmds.Add(CMD_REFRESH);
             if (cmds.Count == 0) return;
             sb.Append("<div class=\"ptoolbar\">");
             if (!listLayout && n > 1) sb.Append("<span>").Append(pos).Append(" / ").Append(n).Append("</span> ");
@@ -269,7 +274,7 @@ namespace com.obrivia.ids
 
         internal override void ApplyPost(NameValueCollection form)
         {
-            if (!Visible || form == null) return;
+            if (!Visible || form == null || !FirstPost(form)) return;
             string p = Prefix;
             if (IsDocPanel) RefreshRows();
             int n = RowCount();
@@ -297,7 +302,6 @@ namespace com.obrivia.ids
                 if (row != pos) SetPos(row, true);
                 bool rowWasModified = changedRows.Contains(row);
                 SetCell(row, f, Parse(f, posted));
-                if (IsDocPanel && status == STATUS_DATA) SetStatus(STATUS_UPDATED);
                 IDVariant cancel = new IDVariant(0);
                 IDVariant col = new IDVariant(fi);
                 if (Form != null) Fire(delegate { Form.ValidateCell(this, col, new IDVariant(-1), cancel, new IDVariant(-1), new IDVariant(rowWasModified ? -1 : 0), new IDVariant(status == STATUS_NEW ? -1 : 0)); });

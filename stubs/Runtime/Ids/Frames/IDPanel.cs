@@ -13,13 +13,14 @@ namespace com.obrivia.ids
 {
     public partial class IDPanel : WebFrame
     {
-        // status values (Status())
-        public const int iNULLPAN = 2;
-        public const int STATUS_DATA = 1;
-        public const int STATUS_QBE = 2;
+        // status values (Status()): 1 find (QBE), 2 data, 3 data changed, 4 new row.
+        // Document panels stay in 2 while edited (the documents keep their changes).
+        public const int STATUS_QBE = 1;
+        public const int STATUS_DATA = 2;
         public const int STATUS_UPDATED = 3;
-        public const int STATUS_INSERT = 2;
         public const int STATUS_NEW = 4;
+        public const int iNULLPAN = 2;
+        public const int STATUS_INSERT = 2;
 
         // command codes (PanelCommand)
         public const int CMD_REFRESH = 1;
@@ -37,10 +38,9 @@ namespace com.obrivia.ids
         public const int iSEARCH = CMD_SEARCH;
 
         // panel flags (SetFlags(-1,...))
-        public const int PNF_CANINSERT = 0x20000;
-        public const int PNF_CANUPDATE = 0x40000;
+        public const int PNF_FORM = 0x40000;
         public const int PNF_LIST = 0x80000;
-        public const int PNF_CANDELETE = 0x100000;
+        public const int PNF_CANUPDATE = 0x200000;
 
         public const int PNLV_WINDOWSTYLE = 0x2000;
         public const int RF_FIXEDWIDTH = -1;
@@ -618,7 +618,11 @@ namespace com.obrivia.ids
         {
             if (IsDocPanel) return docRows.Count;
             if (IsImdbPanel) return imdb.FrNumRows(MainQuery.RsTable);
-            return QryTable() >= 0 && imdb != null ? Math.Min(1, imdb.FrNumRows(QryTable())) : 1;
+            // bound to a document class whose collection is not given yet: no rows
+            IDPanelQuery q = MainQuery;
+            if (q != null && q.DocumentClass != "") return 0;
+            if (QryTable() >= 0 && imdb != null) return Math.Min(1, imdb.FrNumRows(QryTable()));
+            return 1;
         }
 
         public int GetNumRows()
@@ -765,7 +769,12 @@ namespace com.obrivia.ids
                 if (row < 1 || row > docRows.Count) return;
                 IDDocument d = docRows[row - 1];
                 int pi = PropIndex(d, f.Code);
-                if (pi <= 0) return;
+                if (pi <= 0)
+                {
+                    // a named property answered by the document's own events
+                    d.SetNamedPropertyValue(f.Code, value);
+                    return;
+                }
                 Dictionary<int, IDVariant> orig;
                 if (!originals.TryGetValue(d, out orig))
                 {
@@ -914,6 +923,8 @@ namespace com.obrivia.ids
         {
             foreach (KeyValuePair<IDDocument, Dictionary<int, IDVariant>> e in originals)
             {
+                // a document saved (or restored) meanwhile keeps its values
+                if (!e.Key.IsModified()) continue;
                 foreach (KeyValuePair<int, IDVariant> p in e.Value)
                 {
                     try { e.Key.SetPropByIndex(p.Key, p.Value); } catch (Exception ex) { Log(ex); }
@@ -923,6 +934,15 @@ namespace com.obrivia.ids
             if (IsDocPanel) RefreshRows();
             UpdateCurrentRowTable();
             if (status == STATUS_UPDATED || status == STATUS_NEW) SetStatus(STATUS_DATA);
+        }
+
+        // forgets the changes of documents that were saved or restored by the form's code
+        internal void PruneOriginals()
+        {
+            foreach (IDDocument d in new List<IDDocument>(originals.Keys))
+            {
+                if (!d.IsModified()) originals.Remove(d);
+            }
         }
 
         internal void Commit()

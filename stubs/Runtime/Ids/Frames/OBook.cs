@@ -23,7 +23,7 @@ namespace com.obrivia.ids
 
         internal override void RenderHtml(StringBuilder sb)
         {
-            if (!Visible) return;
+            if (!Visible || !FirstRender(sb)) return;
             sb.Append("<div class=\"obook\" id=\"").Append(Prefix).Append("\">").Append(Enc(Code)).Append("</div>\n");
         }
     }
@@ -41,7 +41,7 @@ namespace com.obrivia.ids
 
         internal override void RenderHtml(StringBuilder sb)
         {
-            if (!Visible) return;
+            if (!Visible || !FirstRender(sb)) return;
             sb.Append("<div class=\"agraph\" id=\"").Append(Prefix).Append("\">").Append(Enc(Code)).Append("</div>\n");
         }
     }

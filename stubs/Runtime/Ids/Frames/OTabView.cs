@@ -56,7 +56,7 @@ namespace com.obrivia.ids
 
         internal override void RenderHtml(StringBuilder sb)
         {
-            if (!Visible) return;
+            if (!Visible || !FirstRender(sb)) return;
             sb.Append("<div class=\"otabview\" id=\"").Append(Prefix).Append("\">\n");
             if (!HiddenTabs && pages.Count > 1)
             {
@@ -81,7 +81,7 @@ namespace com.obrivia.ids
 
         internal override void ApplyPost(NameValueCollection form)
         {
-            if (!Visible || form == null) return;
+            if (!Visible || form == null || !FirstPost(form)) return;
             WebForm page = selected >= 1 && selected <= pages.Count ? pages[selected - 1] : null;
             if (page != null && page.Frames != null)
             {

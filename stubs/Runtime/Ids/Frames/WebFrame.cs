@@ -75,6 +75,25 @@ namespace com.obrivia.ids
         {
         }
 
+        // a frame reached twice while one page is rendered or one POST is applied (a child frame
+        // is also listed in the form's Frames) renders / applies only once
+        [NonSerialized] private StringBuilder lastPage;
+        [NonSerialized] private NameValueCollection lastPost;
+
+        internal bool FirstRender(StringBuilder sb)
+        {
+            if (ReferenceEquals(sb, lastPage)) return false;
+            lastPage = sb;
+            return true;
+        }
+
+        internal bool FirstPost(NameValueCollection form)
+        {
+            if (ReferenceEquals(form, lastPost)) return false;
+            lastPost = form;
+            return true;
+        }
+
         internal virtual void ApplyPost(NameValueCollection form)
         {
         }

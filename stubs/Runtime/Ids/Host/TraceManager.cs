@@ -1,0 +1,217 @@
+// Stand-in for the com.obrivia runtime (written from the project's callers only):
+// TraceManager keeps the statistics of the application's sessions (requests, times,
+// errors) and answers the TRACE command of a managing application with them
+// (the XML that TrcManager.Update reads: a root element with SESSION and EVENT children).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using System.Web;
+
+namespace com.obrivia.ids
+{
+    public partial class TraceManager
+    {
+        public const string AppKey = "$TraceManager$";
+
+        internal class SessionStat
+        {
+            public string SessionID = "";
+            public string UserName = "";
+            public DateTime StartTime = DateTime.Now;
+            public DateTime LastUITime = DateTime.Now;
+            public DateTime IdleSince = DateTime.Now;
+            public DateTime RequestStart;
+            public bool Running;
+            public bool Ended;
+            public int NumReq;
+            public long TotalLen;
+            public double TotalTime;      // ms
+            public double TotalTime2;     // sum of squares, for the deviation
+            public List<string[]> Errors = new List<string[]>();   // date, message
+            public WeakReference Wep;
+        }
+
+        private readonly Dictionary<string, SessionStat> stats = new Dictionary<string, SessionStat>();
+        private readonly List<string[]> events = new List<string[]>();   // date, name, description, sendmail
+        private readonly DateTime started = DateTime.Now;
+
+        public TraceManager()
+        {
+            // the application has (re)started: the managing application closes the sessions it knew
+            AddEvent("APPRESTART", "Avvio applicazione", false);
+        }
+
+        // The application's trace manager (kept in the application state).
+        public static TraceManager Ensure(HttpApplicationState app)
+        {
+            if (app == null) return null;
+            lock (app)
+            {
+                TraceManager tm = app[AppKey] as TraceManager;
+                if (tm == null)
+                {
+                    tm = new TraceManager();
+                    app[AppKey] = tm;
+                }
+                return tm;
+            }
+        }
+
+        private SessionStat Get(string id)
+        {
+            SessionStat s;
+            if (!stats.TryGetValue(id ?? "", out s))
+            {
+                s = new SessionStat();
+                s.SessionID = id ?? "";
+                stats[s.SessionID] = s;
+            }
+            return s;
+        }
+
+        public void BeginRequest(string SessionID, WebEntryPoint wep)
+        {
+            lock (stats)
+            {
+                SessionStat s = Get(SessionID);
+                s.RequestStart = DateTime.Now;
+                s.Running = true;
+                s.Wep = new WeakReference(wep);
+            }
+        }
+
+        public void EndRequest(string SessionID)
+        {
+            lock (stats)
+            {
+                SessionStat s = Get(SessionID);
+                DateTime now = DateTime.Now;
+                double ms = s.RequestStart == DateTime.MinValue ? 0 : (now - s.RequestStart).TotalMilliseconds;
+                s.Running = false;
+                s.NumReq++;
+                s.TotalTime += ms;
+                s.TotalTime2 += ms * ms;
+                s.LastUITime = now;
+                s.IdleSince = now;
+                try
+                {
+                    HttpContext c = HttpContext.Current;
+                    if (c != null && c.Response != null) s.TotalLen += Math.Max(0, c.Response.OutputStream.CanSeek ? c.Response.OutputStream.Length : 0);
+                }
+                catch (Exception)
+                {
+                }
+                WebEntryPoint w = s.Wep != null ? s.Wep.Target as WebEntryPoint : null;
+                if (w != null)
+                {
+                    IDVariant u = w.UserRole();
+                    if (w.ErrObj != null && w.ErrObj.LastError.Length > 0)
+                    {
+                        s.Errors.Add(new string[] { Xml(now), w.ErrObj.LastError });
+                        w.ErrObj.LastError = "";
+                    }
+                }
+            }
+        }
+
+        public void EndSession(string SessionID)
+        {
+            lock (stats)
+            {
+                SessionStat s;
+                if (stats.TryGetValue(SessionID ?? "", out s)) { s.Ended = true; s.Running = false; }
+            }
+        }
+
+        public bool ResetStats(string SessionID)
+        {
+            lock (stats)
+            {
+                SessionStat s;
+                if (!stats.TryGetValue(SessionID ?? "", out s)) return false;
+                s.NumReq = 0;
+                s.TotalLen = 0;
+                s.TotalTime = 0;
+                s.TotalTime2 = 0;
+                s.Errors.Clear();
+                s.StartTime = DateTime.Now;
+                return true;
+            }
+        }
+
+        public void AddEvent(string name, string description, bool sendMail)
+        {
+            lock (events) events.Add(new string[] { Xml(DateTime.Now), name ?? "", description ?? "", sendMail ? "-1" : "0" });
+        }
+
+        private static string Xml(DateTime d)
+        {
+            return d.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture);
+        }
+
+        private static string N(double d)
+        {
+            return d.ToString("0.###", CultureInfo.InvariantCulture);
+        }
+
+        private static string A(string s)
+        {
+            return HttpUtility.HtmlAttributeEncode(s ?? "");
+        }
+
+        // The trace since the last call: the sessions (all, or those listed) with their errors,
+        // the events; closed sessions are reported once more, then forgotten.
+        public string GetTrace(int pollMinutes, bool full, string sessionFilter)
+        {
+            StringBuilder sb = new StringBuilder();
+            long mem = GC.GetTotalMemory(false);
+            long disk = 0;
+            try
+            {
+                System.IO.DriveInfo di = new System.IO.DriveInfo(System.IO.Path.GetPathRoot(AppDomain.CurrentDomain.BaseDirectory));
+                disk = di.AvailableFreeSpace;
+            }
+            catch (Exception)
+            {
+            }
+            sb.Append("<TRCMANAGER AllocMem=\"").Append(mem).Append("\" AvailDisk=\"").Append(disk).Append("\">");
+            HashSet<string> only = new HashSet<string>();
+            foreach (string s in (sessionFilter ?? "").Split(',', ';', ' ')) if (s.Trim().Length > 0 && s.Trim() != "0") only.Add(s.Trim());
+            lock (stats)
+            {
+                List<string> gone = new List<string>();
+                foreach (SessionStat s in stats.Values)
+                {
+                    if (only.Count > 0 && !only.Contains(s.SessionID)) continue;
+                    double avg = s.NumReq > 0 ? s.TotalTime / s.NumReq : 0;
+                    double sigma = s.NumReq > 0 ? Math.Sqrt(Math.Max(0, s.TotalTime2 / s.NumReq - avg * avg)) : 0;
+                    double minutes = Math.Max((DateTime.Now - s.StartTime).TotalMinutes, 1.0 / 60);
+                    int status = s.Ended ? 2 : (s.Running ? 1 : 0);
+                    sb.Append("<SESSION SessionID=\"").Append(A(s.SessionID)).Append("\" ID=\"").Append(A(s.SessionID))
+                      .Append("\" UserName=\"").Append(A(s.UserName))
+                      .Append("\" StartTime=\"").Append(Xml(s.StartTime)).Append("\" LastUITime=\"").Append(Xml(s.LastUITime))
+                      .Append("\" IdleSince=\"").Append(Xml(s.IdleSince)).Append("\" Status=\"").Append(status)
+                      .Append("\" NumReq=\"").Append(s.NumReq).Append("\" TotalLen=\"").Append(s.TotalLen)
+                      .Append("\" ReqMin=\"").Append(N(s.NumReq / minutes)).Append("\" AvgTime=\"").Append(N(avg))
+                      .Append("\" SigmaTime=\"").Append(N(sigma)).Append("\" NumErr=\"").Append(s.Errors.Count).Append("\">");
+                    foreach (string[] e in s.Errors)
+                        sb.Append("<ERROR Date=\"").Append(e[0]).Append("\" Message=\"").Append(A(e[1])).Append("\"/>");
+                    sb.Append("</SESSION>");
+                    s.Errors.Clear();
+                    if (s.Ended) gone.Add(s.SessionID);
+                }
+                foreach (string g in gone) stats.Remove(g);
+            }
+            lock (events)
+            {
+                foreach (string[] e in events)
+                    sb.Append("<EVENT Date=\"").Append(e[0]).Append("\" Name=\"").Append(A(e[1])).Append("\" Description=\"").Append(A(e[2]))
+                      .Append("\" SendMail=\"").Append(e[3]).Append("\"/>");
+                events.Clear();
+            }
+            sb.Append("</TRCMANAGER>");
+            return sb.ToString();
+        }
+    }
+}

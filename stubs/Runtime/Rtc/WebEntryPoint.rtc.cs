@@ -1,0 +1,75 @@
+// Stand-in for the com.obrivia runtime (written from the project's callers only):
+// the part of WebEntryPoint that only the RTC Designer component (004) uses: unit
+// conversion for its layout editors (book boxes are in millimetres, panels in pixels),
+// the document being dragged and the modifier keys of a drop, and the progress phase of
+// a long job (GestioneTraduzioni.TraduciTutto).
+using System;
+using com.obrivia.doc;
+
+namespace com.obrivia.ids
+{
+    public partial class WebEntryPoint
+    {
+        // screen resolution the conversions assume (CSS pixels)
+        private const double PixelsPerInch = 96.0;
+
+        /// <summary>Pixels to millimetres.</summary>
+        public IDVariant ConvertPxToMM(IDVariant Px)
+        {
+            double px = Px == null ? 0 : Px.dblValue();
+            return new IDVariant(px * 25.4 / PixelsPerInch);
+        }
+
+        /// <summary>Millimetres to pixels.</summary>
+        public IDVariant ConvertMMToPX(IDVariant MM)
+        {
+            double mm = MM == null ? 0 : MM.dblValue();
+            return new IDVariant(mm * PixelsPerInch / 25.4);
+        }
+
+        /// <summary>The document that a drag started from (the source of the drop being handled), or null.</summary>
+        public IDDocument ActivedDocument;
+
+        // Modifier keys held during the last drop. The HTML client sends none, so they stay false.
+        internal bool ctrlKey, shiftKey, altKey;
+
+        public bool CtrlKey()
+        {
+            return ctrlKey;
+        }
+
+        public bool ShiftKey()
+        {
+            return shiftKey;
+        }
+
+        public bool AltKey()
+        {
+            return altKey;
+        }
+
+        // ---- progress of a long job ---------------------------------------------------------
+        private int phaseTotal;
+        private string phaseMessage = "";
+        private bool phaseCanCancel;
+        /// <summary>Set (e.g. by a "cancel" request) to stop the job at its next TrackPhase.</summary>
+        public bool PhaseCancelled;
+
+        /// <summary>Starts a job of Total steps, described by Message; CanCancel lets the user stop it.</summary>
+        public void StartPhase(int Total, string Message, bool CanCancel)
+        {
+            phaseTotal = Total;
+            phaseMessage = Message ?? "";
+            phaseCanCancel = CanCancel;
+            PhaseCancelled = false;
+            DTTObj.AddMsg(3, "", 0, "StartPhase", phaseMessage + " (" + Total + ")");
+        }
+
+        /// <summary>Reports progress (Done of the total steps); false when the job was cancelled.</summary>
+        public bool TrackPhase(int Done, int Mode)
+        {
+            DTTObj.AddMsg(3, "", 0, "TrackPhase", phaseMessage + ": " + Done + "/" + phaseTotal);
+            return !(phaseCanCancel && PhaseCancelled);
+        }
+    }
+}
