@@ -1,16 +1,7 @@
 using System;
 using com.obrivia.ids;
-using UNLGlb;
-using com.obrivia.patches;
 using com.obrivia.doc;
 using com.obrivia.idre;
-using MGT;
-using HelpForm;
-using com.obrivia.report;
-using Util;
-using FLOWCHARTLib;
-using com.obrivia.tbl;
-using com.obrivia.imdb;
 namespace com.obrivia.components.ColorPickerComp
 {
 	[Serializable]
@@ -351,7 +342,7 @@ namespace com.obrivia.components.ColorPickerComp
 			IntEndModal(new IDVariant((long)CallerIdx), new IDVariant(flRis), ICancel);
 			if (ICancel.isTrue() && !(MainFrm == null))
 			{
-				MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption() + " canceled further processing after EndModal event");
+				MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
 			}
 		}
 

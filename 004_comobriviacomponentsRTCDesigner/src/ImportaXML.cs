@@ -7,8 +7,9 @@ namespace com.obrivia.components.RTCDesigner
 {
 	/// <summary>
 	/// Form 12 of the component (missing from the first commit; written from its callers):
-	/// GestioneTraduzioni opens it modal (MyGlb.FRM_IMPORTAXML) to have the user upload a
-	/// translation file (a path on the server, or a name in the session's temp folder). Closing with OK leaves the uploaded file's path in
+	/// GestioneTraduzioni opens it modal (MyGlb.FRM_IMPORTAXML) to have the user choose a
+	/// translation file: a path on the server, or a name in the session's temp folder (the
+	/// HTML client has no file upload). Closing with OK leaves the file's path in
 	/// MainFrm.MainFrm.IMPORTFILE; GestioneTraduzioni.IntEndModal then imports it.
 	/// Its tables are IMDBDef1's TBL_DATI and PQRY_DATI1 (field FILECSVDATO, the file).
 	/// </summary>

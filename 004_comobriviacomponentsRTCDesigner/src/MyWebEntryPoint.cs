@@ -48,24 +48,38 @@ namespace com.obrivia.components.RTCDesigner
 		/// <summary>Offset of the component's form numbers (MyGlb.FRM_*), so that they differ from the host's.</summary>
 		public const int FORM_OFFSET = 100;
 
-		/// <summary>The component for the host application Owner (the host keeps it as RTCDesignerObject).</summary>
-		public MyWebEntryPoint(com.obrivia.ids.WebEntryPoint Owner) : base()
+		/// <summary>
+		/// The component for the host application Owner (the host keeps it as RTCDesignerObject).
+		/// Its forms open on the owner's page (they get form numbers above the owner's, see
+		/// FORM_OFFSET); its commands and timers are appended to the owner's ones, which then serve
+		/// both; its in-memory database (MyImdbInit) and database object (RTCDB) are its own.
+		/// </summary>
+		public MyWebEntryPoint(com.obrivia.ids.WebEntryPoint Owner) : base(Owner)
 		{
-			CompOwner = new CompOwnerInfo(Owner);
 			CompOwner.iFrmOffs = new IDVariant(FORM_OFFSET);
 			CompNameSpace = "com.obrivia.components.RTCDesigner";
-			if (Owner != null)
-			{
-				RealPath = Owner.RealPath;
-				Request = Owner.Request;
-				Response = Owner.Response;
-				if (!Owner.CompList.Contains(this))
-					Owner.CompList.Add(this);
-			}
-			MyGlb.ShiftFrmConst(FORM_OFFSET, this);
+			if (Owner != null && !Owner.CompList.Contains(this))
+				Owner.CompList.Add(this);
 			IwImdb = new MyImdbInit(this);
-			CmdObj = new MyCmdHandler(this);
-			TimerObj = new MyTimerHandler(this);
+			// The handlers are built with the form numbers before the shift: AppendTo moves
+			// their forms by iFrmOffs (once per process, like ShiftFrmConst below).
+			MyCmdHandler cmds = new MyCmdHandler(this);
+			MyTimerHandler tims = new MyTimerHandler(this);
+			if (Owner != null && Owner.CmdObj != null)
+			{
+				cmds.AppendTo(Owner.CmdObj);
+				CmdObj = Owner.CmdObj;
+			}
+			else
+				CmdObj = cmds;
+			if (Owner != null && Owner.TimerObj != null)
+			{
+				tims.AppendTo(Owner.TimerObj);
+				TimerObj = Owner.TimerObj;
+			}
+			else
+				TimerObj = tims;
+			MyGlb.ShiftFrmConst(FORM_OFFSET, this);
 			// no roles of its own: the host's roles object keeps the user's role
 			RolObj = Owner != null && Owner.RolObj != null ? Owner.RolObj : new Roles(this);
 			DocHelper = new RTCDocHelper(this, IwImdb.IMDB);

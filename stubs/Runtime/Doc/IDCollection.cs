@@ -242,8 +242,12 @@ namespace com.obrivia.doc
             if (i >= 0)
                 return i + 1;
             int[] keys = KeyProps(Doc);
-            if (keys.Length == 0)
-                return 0;
+            // A probe whose key is null is found by its other non-null values.
+            if (keys.Length == 0 || DocValues.IsNull(Doc.GetPropDirect(keys[0])))
+            {
+                IDCollection found = FindDocs(Doc);
+                return found.docs.Count == 0 ? 0 : docs.IndexOf(found.docs[0]) + 1;
+            }
             for (int k = 0; k < docs.Count; k++)
                 if (docs[k].GetType() == Doc.GetType() || docs[k].GetClassTag() == Doc.GetClassTag())
                     if (SameKeys(docs[k], Doc, keys))

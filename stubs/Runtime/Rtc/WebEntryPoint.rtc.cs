@@ -2,7 +2,8 @@
 // the part of WebEntryPoint that only the RTC Designer component (004) uses: unit
 // conversion for its layout editors (book boxes are in millimetres, panels in pixels),
 // the document being dragged and the modifier keys of a drop, and the progress phase of
-// a long job (GestioneTraduzioni.TraduciTutto).
+// a long job (GestioneTraduzioni.TraduciTutto); and the constructor of a component's entry
+// point, which opens its forms on the page of the application that hosts it.
 using System;
 using com.obrivia.doc;
 
@@ -10,6 +11,27 @@ namespace com.obrivia.ids
 {
     public partial class WebEntryPoint
     {
+        /// <summary>
+        /// The entry point of a component (the RTC Designer) hosted by the application Owner: it
+        /// shares the owner's open forms, its pending messages and their answers, so the
+        /// component's forms are shown, posted to and answered on the owner's page. The owner's
+        /// server ticks the timers (the component appends its timers to the owner's).
+        /// </summary>
+        protected WebEntryPoint(WebEntryPoint Owner) : this()
+        {
+            CompOwner = new CompOwnerInfo(Owner);
+            if (Owner == null || Owner == this) return;
+            openForms = Owner.openForms;
+            multiForms = Owner.multiForms;
+            messages = Owner.messages;
+            confirmAnswers = Owner.confirmAnswers;
+            inputAnswers = Owner.inputAnswers;
+            RealPath = Owner.RealPath;
+            Request = Owner.Request;
+            Response = Owner.Response;
+            lock (LiveEntryPoints) LiveEntryPoints.Remove(this);
+        }
+
         // screen resolution the conversions assume (CSS pixels)
         private const double PixelsPerInch = 96.0;
 

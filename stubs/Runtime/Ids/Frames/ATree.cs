@@ -83,11 +83,17 @@ namespace com.obrivia.ids
             }
         }
 
-        // activation of a node by code: the form's NodeClick
+        // default handling of a click on a node (the form's NodeClick calls it): the document is
+        // activated unless OnTreeActivateDoc cancels
         public void NodeClick(WebEntryPoint w, ATreeNode node)
         {
-            if (node != null && node.Document != null) active = node.Document;
-            if (Parent != null) Fire(delegate { Parent.NodeClick(this, node); });
+            if (node == null || node.Document == null) return;
+            IDDocument d = node.Document;
+            IDVariant cancel = new IDVariant(0);
+            if (Parent != null) Fire(delegate { Parent.OnTreeActivateDoc(this, d, cancel); });
+            if (cancel.booleanValue()) return;
+            active = d;
+            if (Parent != null) Fire(delegate { Parent.OnTreeChangeSelDoc(this, d, new IDVariant(-1), new IDVariant(0), new IDVariant(-1)); });
         }
 
         public void SetItemCount(int n)
@@ -184,13 +190,9 @@ namespace com.obrivia.ids
                 }
                 else if (rest[0] == 'n')
                 {
-                    if (Parent != null) Fire(delegate { Parent.OnTreeActivateDoc(this, d, cancel); });
-                    if (!cancel.booleanValue())
-                    {
-                        active = d;
-                        if (Parent != null) Fire(delegate { Parent.OnTreeChangeSelDoc(this, d, new IDVariant(-1), new IDVariant(0), new IDVariant(-1)); });
-                        if (Parent != null) Fire(delegate { Parent.NodeClick(this, node); });
-                    }
+                    // the form's NodeClick event (it calls NodeClick(w, node) above for the default)
+                    if (Parent != null) Fire(delegate { Parent.NodeClick(this, node); });
+                    if (Parent == null) NodeClick(MainFrm, node);
                 }
                 return;
             }

@@ -535,6 +535,7 @@ namespace com.obrivia.ids
             q.Flag = flag;
             RefreshRows();
             if (pos == 0 && RowCount() > 0) SetPos(1, false);
+            if (status == STATUS_QBE) SetStatus(STATUS_DATA);
             UpdateCurrentRowTable();
         }
 

@@ -90,6 +90,23 @@ namespace com.obrivia.ids
             return owner != null && !string.IsNullOrEmpty(owner.SessionName) ? owner.SessionName : (owner != null ? owner.SessionID : "");
         }
 
+        private readonly System.Collections.Generic.List<string> recent = new System.Collections.Generic.List<string>();
+
+        // the last messages of the session (sent with the trace when its debug is asked)
+        public string[] Recent()
+        {
+            lock (recent) return recent.ToArray();
+        }
+
+        private void Keep(string line)
+        {
+            lock (recent)
+            {
+                recent.Add(line);
+                if (recent.Count > 500) recent.RemoveRange(0, recent.Count - 500);
+            }
+        }
+
         private void Write(string kind, string text)
         {
             try
@@ -104,39 +121,45 @@ namespace com.obrivia.ids
         public void SetRequestName(string Name, string Description, int Type)
         {
             RequestName = Name ?? "";
-            if (Verbose) Write("request", Name + " - " + Description);
+            Log("request", Name + " - " + Description, false);
         }
 
         // Type 1 = error, 2 = warning, 3 = information (as the callers pass them)
         public void AddMsg(object Type, string Guid, object Code, string Source, object Message)
         {
             int t = ToInt(Type);
-            if (Verbose || t == 1) Write("msg" + t, Source + " (" + Convert.ToString(Code) + "): " + Convert.ToString(Message));
+            Log("msg" + t, Source + " (" + Convert.ToString(Code) + "): " + Convert.ToString(Message), t == 1);
         }
 
         public void AddException(string Guid, string Source, string Message, Exception e)
         {
-            Write("exception", Source + ": " + Message + (e != null ? "\n" + e : ""));
+            Log("exception", Source + ": " + Message + (e != null ? "\n" + e : ""), true);
         }
 
         public void AddParameter(string Name, string Type, string Direction, object Value)
         {
-            if (Verbose) Write("param", Name + " (" + Type + ", " + Direction + ") = " + Convert.ToString(Value));
+            Log("param", Name + " (" + Type + ", " + Direction + ") = " + Convert.ToString(Value), false);
         }
 
         public void Add(string Text, int Code, int Type)
         {
-            if (Verbose || Type == 1) Write("add" + Type, "(" + Code + ") " + Text);
+            Log("add" + Type, "(" + Code + ") " + Text, Type == 1);
         }
 
         public void AddQuery(string Name, string Source, string Sql, int Type, string Db)
         {
-            if (Verbose) Write("query", Name + " " + Source + " [" + Db + "]: " + Sql);
+            Log("query", Name + " " + Source + " [" + Db + "]: " + Sql, false);
         }
 
         public void EndQuery(string Name)
         {
-            if (Verbose) Write("endquery", Name);
+            Log("endquery", Name, false);
+        }
+
+        private void Log(string kind, string text, bool always)
+        {
+            Keep(DateTime.Now.ToString("HH:mm:ss.fff") + " " + kind + ": " + text);
+            if (always || Verbose) Write(kind, text);
         }
 
         private static int ToInt(object o)
@@ -151,10 +174,22 @@ namespace com.obrivia.ids
     {
         private WebEntryPoint owner;
         public string LastError = "";
+        private readonly System.Collections.Generic.List<string[]> errors = new System.Collections.Generic.List<string[]>();
 
         public ErrorHandler(WebEntryPoint w)
         {
             owner = w;
+        }
+
+        // the errors since the last call (date, text), for the trace
+        public System.Collections.Generic.List<string[]> TakeErrors()
+        {
+            lock (errors)
+            {
+                System.Collections.Generic.List<string[]> l = new System.Collections.Generic.List<string[]>(errors);
+                errors.Clear();
+                return l;
+            }
         }
 
         // An exception caught in an event or procedure: written to the debug trace and shown
@@ -164,6 +199,11 @@ namespace com.obrivia.ids
             Exception inner = e;
             while (inner is System.Reflection.TargetInvocationException && inner.InnerException != null) inner = inner.InnerException;
             LastError = ClassName + "." + ProcName + ": " + (inner != null ? inner.Message : "");
+            lock (errors)
+            {
+                errors.Add(new string[] { DateTime.Now.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture), LastError });
+                if (errors.Count > 100) errors.RemoveAt(0);
+            }
             if (owner == null)
             {
                 Console.Error.WriteLine(LastError + "\n" + e);

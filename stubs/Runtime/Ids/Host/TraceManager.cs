@@ -1,7 +1,7 @@
 // Stand-in for the com.obrivia runtime (written from the project's callers only):
 // TraceManager keeps the statistics of the application's sessions (requests, times,
 // errors) and answers the TRACE command of a managing application with them
-// (the XML that TrcManager.Update reads: a root element with SESSION and EVENT children).
+// (the XML that TrcManager.Update reads: a TRACE element with SESSION and EVENT children).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -105,11 +105,10 @@ namespace com.obrivia.ids
                 WebEntryPoint w = s.Wep != null ? s.Wep.Target as WebEntryPoint : null;
                 if (w != null)
                 {
-                    IDVariant u = w.UserRole();
-                    if (w.ErrObj != null && w.ErrObj.LastError.Length > 0)
+                    try { s.UserName = w.TraceUserName() ?? ""; } catch (Exception) { }
+                    if (w.ErrObj != null)
                     {
-                        s.Errors.Add(new string[] { Xml(now), w.ErrObj.LastError });
-                        w.ErrObj.LastError = "";
+                        foreach (string[] e in w.ErrObj.TakeErrors()) s.Errors.Add(e);
                     }
                 }
             }
@@ -160,9 +159,17 @@ namespace com.obrivia.ids
             return HttpUtility.HtmlAttributeEncode(s ?? "");
         }
 
-        // The trace since the last call: the sessions (all, or those listed) with their errors,
-        // the events; closed sessions are reported once more, then forgotten.
-        public string GetTrace(int pollMinutes, bool full, string sessionFilter)
+        // The trace since the last call, as TrcManager.Update reads it:
+        //   <TRACE AllocMem AvailDisk LASTUPDATIME>
+        //     <SESSION ID SessionID StartTime LastUITime UserName Status NumReq NumReqPerMin
+        //              AverageReqTime SigmaReqTime> <ERROR Date Message/>... <DTT>...</DTT> </SESSION>
+        //     <EVENT Date Name Description SendMail/>
+        //   </TRACE>
+        // Status: 0 idle, 1 running a request, 2 ended. With full trace every session is sent,
+        // else only those with new errors. The debug trace (DTT) of a session goes with it when
+        // asked (debugSessions: -1/1, or a list of session ids). Ended sessions are sent once
+        // more and then forgotten; errors and events are sent once.
+        public string GetTrace(int pollMinutes, bool full, string debugSessions)
         {
             StringBuilder sb = new StringBuilder();
             long mem = GC.GetTotalMemory(false);
@@ -175,28 +182,40 @@ namespace com.obrivia.ids
             catch (Exception)
             {
             }
-            sb.Append("<TRCMANAGER AllocMem=\"").Append(mem).Append("\" AvailDisk=\"").Append(disk).Append("\">");
-            HashSet<string> only = new HashSet<string>();
-            foreach (string s in (sessionFilter ?? "").Split(',', ';', ' ')) if (s.Trim().Length > 0 && s.Trim() != "0") only.Add(s.Trim());
+            sb.Append("<TRACE AllocMem=\"").Append(mem).Append("\" AvailDisk=\"").Append(disk).Append("\" LASTUPDATIME=\"").Append(Xml(DateTime.Now)).Append("\">");
+            bool dttAll = false;
+            HashSet<string> dttOnly = new HashSet<string>();
+            foreach (string s in (debugSessions ?? "").Split(',', ';', ' '))
+            {
+                string t = s.Trim();
+                if (t.Length == 0 || t == "0") continue;
+                if (t == "-1" || t == "1") dttAll = true; else dttOnly.Add(t);
+            }
             lock (stats)
             {
                 List<string> gone = new List<string>();
                 foreach (SessionStat s in stats.Values)
                 {
-                    if (only.Count > 0 && !only.Contains(s.SessionID)) continue;
+                    if (!full && s.Errors.Count == 0 && !s.Ended) continue;
                     double avg = s.NumReq > 0 ? s.TotalTime / s.NumReq : 0;
                     double sigma = s.NumReq > 0 ? Math.Sqrt(Math.Max(0, s.TotalTime2 / s.NumReq - avg * avg)) : 0;
                     double minutes = Math.Max((DateTime.Now - s.StartTime).TotalMinutes, 1.0 / 60);
                     int status = s.Ended ? 2 : (s.Running ? 1 : 0);
-                    sb.Append("<SESSION SessionID=\"").Append(A(s.SessionID)).Append("\" ID=\"").Append(A(s.SessionID))
-                      .Append("\" UserName=\"").Append(A(s.UserName))
+                    sb.Append("<SESSION ID=\"").Append(A(s.SessionID)).Append("\" SessionID=\"").Append(A(s.SessionID))
                       .Append("\" StartTime=\"").Append(Xml(s.StartTime)).Append("\" LastUITime=\"").Append(Xml(s.LastUITime))
-                      .Append("\" IdleSince=\"").Append(Xml(s.IdleSince)).Append("\" Status=\"").Append(status)
-                      .Append("\" NumReq=\"").Append(s.NumReq).Append("\" TotalLen=\"").Append(s.TotalLen)
-                      .Append("\" ReqMin=\"").Append(N(s.NumReq / minutes)).Append("\" AvgTime=\"").Append(N(avg))
-                      .Append("\" SigmaTime=\"").Append(N(sigma)).Append("\" NumErr=\"").Append(s.Errors.Count).Append("\">");
+                      .Append("\" UserName=\"").Append(A(s.UserName)).Append("\" Status=\"").Append(status)
+                      .Append("\" NumReq=\"").Append(s.NumReq).Append("\" NumReqPerMin=\"").Append(N(s.NumReq / minutes))
+                      .Append("\" AverageReqTime=\"").Append(N(avg)).Append("\" SigmaReqTime=\"").Append(N(sigma)).Append("\">");
                     foreach (string[] e in s.Errors)
                         sb.Append("<ERROR Date=\"").Append(e[0]).Append("\" Message=\"").Append(A(e[1])).Append("\"/>");
+                    WebEntryPoint w = s.Wep != null ? s.Wep.Target as WebEntryPoint : null;
+                    if (w != null && w.DTTObj != null && (dttAll || dttOnly.Contains(s.SessionID)))
+                    {
+                        sb.Append("<DTT>");
+                        foreach (string line in w.DTTObj.Recent())
+                            sb.Append("<MSG>").Append(HttpUtility.HtmlEncode(line)).Append("</MSG>");
+                        sb.Append("</DTT>");
+                    }
                     sb.Append("</SESSION>");
                     s.Errors.Clear();
                     if (s.Ended) gone.Add(s.SessionID);
@@ -210,7 +229,7 @@ namespace com.obrivia.ids
                       .Append("\" SendMail=\"").Append(e[3]).Append("\"/>");
                 events.Clear();
             }
-            sb.Append("</TRCMANAGER>");
+            sb.Append("</TRACE>");
             return sb.ToString();
         }
     }

@@ -73,10 +73,20 @@ namespace com.obrivia.ids
             }
             if (cmd.StartsWith("ABANDON", StringComparison.Ordinal))
             {
-                if (sessId.Length > 0) return AbandonSession(sessId) ? "OK" : "";
+                TraceManager tm = TraceManager.Ensure(context.Application);
+                if (sessId.Length > 0)
+                {
+                    if (!AbandonSession(sessId)) return "";
+                    if (tm != null) tm.EndSession(sessId);
+                    return "OK";
+                }
                 List<string> ids = new List<string>();
                 lock (Sessions) foreach (object k in Sessions.Keys) ids.Add((string)k);
-                foreach (string id in ids) AbandonSession(id);
+                foreach (string id in ids)
+                {
+                    AbandonSession(id);
+                    if (tm != null) tm.EndSession(id);
+                }
                 return "OK";
             }
             if (cmd.StartsWith("SHUTUNDO", StringComparison.Ordinal))

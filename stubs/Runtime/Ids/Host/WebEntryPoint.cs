@@ -337,6 +337,12 @@ namespace com.obrivia.ids
             DTTObj.AddMsg(3, "", 0, "FireAfterLogin", "After login, role " + userRole.stringValue());
         }
 
+        // The user name the trace reports for this session.
+        public virtual string TraceUserName()
+        {
+            return RolObj != null && RolObj.glbUser != null ? RolObj.glbUser.stringValue() : "";
+        }
+
         // Once per session, before its first page (or when the server session starts).
         protected virtual void OnSessionStart()
         {
