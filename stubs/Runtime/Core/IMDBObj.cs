@@ -90,8 +90,8 @@ namespace com.obrivia
 		}
 		public bool HasTable(int t) { return Find(t) != null; }
 
-		public void set_TblNumField(int t, int n) { Table tb = Make(t); tb.Fld(n - 1); if (tb.Fields.Count > n) tb.Fields.RemoveRange(n, tb.Fields.Count - n); }
-		public void set_TblNumField(int t, int n, int inst) { set_TblNumField(t, n); }
+		public void set_TblNumField(int t, int n) { Table tb = Make(t); if (n > 0) tb.Fld(n - 1); if (tb.Fields.Count > n) tb.Fields.RemoveRange(n, tb.Fields.Count - n); }
+		public void set_TblNumField(int t, int inst, int n) { set_TblNumField(t, n); }
 		public int get_TblNumField(int t) { Table tb = Find(t); return tb == null ? 0 : tb.Fields.Count; }
 		public int TblNumField(int t) { return get_TblNumField(t); }
 		public void set_TblCode(int t, string code) { Make(t).Code = code ?? ""; }

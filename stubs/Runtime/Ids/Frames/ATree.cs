@@ -74,7 +74,7 @@ namespace com.obrivia.ids
         private void ExpandLevel(IDCollection coll, int cur, int level, bool expand)
         {
             if (cur > level) return;
-            foreach (object o in coll.GetLoopCollection())
+            foreach (object o in coll.GetShownDocs())
             {
                 IDDocument d = o as IDDocument;
                 if (d == null) continue;
@@ -142,7 +142,7 @@ namespace com.obrivia.ids
         private void RenderLevel(StringBuilder sb, IDCollection coll, int level)
         {
             sb.Append("<ul>\n");
-            foreach (object o in coll.GetLoopCollection())
+            foreach (object o in coll.GetShownDocs())
             {
                 IDDocument d = o as IDDocument;
                 if (d == null) continue;

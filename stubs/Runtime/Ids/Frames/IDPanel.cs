@@ -599,7 +599,7 @@ namespace com.obrivia.ids
             if (q.Document != null) docRows.Add(q.Document);
             else
             {
-                foreach (object o in q.Collection.GetLoopCollection())
+                foreach (object o in q.Collection.GetShownDocs())
                 {
                     IDDocument d = o as IDDocument;
                     if (d != null) docRows.Add(d);

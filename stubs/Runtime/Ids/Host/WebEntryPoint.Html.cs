@@ -87,6 +87,12 @@ namespace com.obrivia.ids
                     ErrObj.ProcError(f.GetType().Name, "UpdateControls", ex);
                 }
             }
+            // the forms have shown the changes: the tables start clean for the next request
+            foreach (WebForm f in openForms)
+            {
+                try { if (f.Loaded && f.IMDB != null) f.IMDB.ResetAllModified(-1); } catch (Exception) { }
+            }
+            try { if (IwImdb != null && IwImdb.IMDB != null) IwImdb.IMDB.ResetAllModified(-1); } catch (Exception) { }
             RefreshUI = false;
         }
 

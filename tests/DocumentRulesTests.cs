@@ -1,0 +1,179 @@
+// Issue 2, item 7: the document and IMDB rules the application rests on, run through 001's own
+// classes as MyWebEntryPoint joins them (RootSystem, Application, User, Job; MyImdbInit, VideataLogin).
+using System;
+using System.IO;
+using com.obrivia;
+using com.obrivia.doc;
+using Xunit;
+
+static class TestApp
+{
+	/// <summary>A session entry point as IDHttpHandler creates it, with its site folder in Dir (a new temp folder if null).</summary>
+	public static MyWebEntryPoint New(string Dir = null)
+	{
+		MyWebEntryPoint w = new MyWebEntryPoint(null);
+		w.RealPath = Dir ?? Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "idm-tests-" + Guid.NewGuid().ToString("N"))).FullName;
+		return w;
+	}
+}
+
+public class RootSystemXmlTests
+{
+	const string Pwd = "Segreta.1";
+
+	// The data a session saves: domain settings, an application, a user with its application links, a job.
+	static Application Fill(MyWebEntryPoint w, DateTime jobTime)
+	{
+		RootSystem rs = w.ROOTSYSTEM;
+		rs.setEMAILSERVNAM(new IDVariant("smtp.example.it"));
+		rs.setEMAILPORT(new IDVariant(587));
+
+		Application a = new Application(w, w.IwImdb.IMDB);
+		a.Init();
+		a.setID(MDOInit.GetNewDocID());
+		a.setNAME(new IDVariant("Gestionale <prova> & \"test\""));
+		a.setINSTALLDAY(new IDVariant(1));
+		rs.APPLICATIONS.Add(a);
+
+		User u = new User(w, w.IwImdb.IMDB);
+		u.Init();
+		rs.USERS.Add(u);
+		u.setUSERNAME(new IDVariant("mario@example.it"));
+		u.setPASSWORD(new IDVariant(new SimpleCrypter().Encrypt("<ENCRYPTION_KEY>", Pwd)));
+		u.setROLE(new IDVariant(MyWebEntryPoint.ROLE_ADMIN));
+		ApplicationUser au = new ApplicationUser(w, w.IwImdb.IMDB);
+		au.Init();
+		au.setIDAPPLICAZIO(a.getID());
+		u.APPLICAUSERS.Add(au);
+		// an application deselected in DettagliUtente: flagged Deleted, it must not come back
+		ApplicationUser gone = new ApplicationUser(w, w.IwImdb.IMDB);
+		gone.Init();
+		gone.setIDAPPLICAZIO(new IDVariant("OLD"));
+		u.APPLICAUSERS.Add(gone);
+		gone.Deleted = true;
+
+		Job j = new Job(w, w.IwImdb.IMDB);
+		j.Init();
+		j.setIDAPPLICATIO(a.getID());
+		j.setEXECUTIOTIME(new IDVariant(jobTime));
+		rs.JOB.Add(j);
+		return a;
+	}
+
+	[Fact]
+	public void SavedRootLoadsBackIntoNewSession()
+	{
+		MyWebEntryPoint w = TestApp.New();
+		DateTime jobTime = new DateTime(2024, 5, 6, 6, 30, 0);
+		Application a = Fill(w, jobTime);
+		w.SaveROOT();
+		Assert.True(File.Exists(w.RootFileName()));
+
+		MyWebEntryPoint w2 = TestApp.New(w.RealPath);
+		w2.LoadROOT(new IDVariant(-1));
+		RootSystem rs = w2.ROOTSYSTEM;
+		Assert.NotSame(w.ROOTSYSTEM, rs);
+		Assert.Equal("smtp.example.it", rs.getEMAILSERVNAM().stringValue());
+		Assert.Equal(587, rs.getEMAILPORT().intValue());
+
+		Assert.Equal(1, rs.APPLICATIONS.Count());
+		Application a2 = (Application)rs.APPLICATIONS.GetLoopCollection()[0];
+		Assert.True(a2.getID().equals(a.getID(), true));
+		Assert.Equal(a.getNAME().stringValue(), a2.getNAME().stringValue());
+		Assert.True(a2.getINSTALLDAY().equals(new IDVariant(1), true));
+
+		Assert.Equal(1, rs.USERS.Count());
+		User u2 = (User)rs.USERS.GetLoopCollection()[0];
+		Assert.Equal(MyWebEntryPoint.ROLE_ADMIN, u2.getROLE().intValue());
+		Assert.Equal(1, u2.APPLICAUSERS.Count());
+		Assert.True(((ApplicationUser)u2.APPLICAUSERS.GetLoopCollection()[0]).getIDAPPLICAZIO().equals(a.getID(), true));
+
+		Assert.Equal(1, rs.JOB.Count());
+		Assert.Equal(jobTime, ((Job)rs.JOB.GetLoopCollection()[0]).getEXECUTIOTIME().dateValue());
+
+		// the stored (encrypted) password still signs the user in, and only with the right password
+		w2.CercaPersona(new IDVariant("mario@example.it"), new IDVariant("wrong"));
+		Assert.Null(w2.CURRENTUSER);
+		w2.CercaPersona(new IDVariant("mario@example.it"), new IDVariant(Pwd));
+		Assert.Same(u2, w2.CURRENTUSER);
+	}
+
+	[Fact]
+	public void InstallTimeStaysATimeOfDayAfterReload()
+	{
+		// Application.ScheduleUpdate adds IDL.ToFloat(getINSTALLTIME()) (a fraction of a day) to the
+		// job's day; the value must mean the same after ROOTSYSTEM went through its XML file.
+		MyWebEntryPoint w = TestApp.New();
+		Application a = Fill(w, DateTime.Today);
+		a.setINSTALLTIME(new IDVariant("06:00:00", IDVariant.TIME));
+		Assert.Equal(0.25, IDL.ToFloat(a.getINSTALLTIME()).dblValue(), 9);
+		w.SaveROOT();
+
+		MyWebEntryPoint w2 = TestApp.New(w.RealPath);
+		w2.LoadROOT(new IDVariant(-1));
+		Application a2 = (Application)w2.ROOTSYSTEM.APPLICATIONS.GetLoopCollection()[0];
+		Assert.Equal(0.25, IDL.ToFloat(a2.getINSTALLTIME()).dblValue(), 9);
+	}
+
+	[Theory]
+	[InlineData("C:\\Program Files\\apps", "C:/Program Files/apps/")]   // slashes turned and "/" added
+	[InlineData("/srv/apps/", "/srv/apps/")]                            // already ends with "/"
+	[InlineData("", "")]                                                // empty stays empty
+	public void DefaultAppPathIsNormalised(string given, string kept)
+	{
+		MyWebEntryPoint w = TestApp.New();
+		w.ROOTSYSTEM.setDEFAUAPPPATH(new IDVariant("/old/"));
+		// the panel of ConfigurazioneDominio writes through SetPropByIndex
+		w.ROOTSYSTEM.SetPropByIndex(RootSystem.ROOTSYSTEM_DEFAUAPPPATH, new IDVariant(given));
+		Assert.Equal(kept, w.ROOTSYSTEM.getDEFAUAPPPATH().stringValue());
+	}
+}
+
+public class ImdbRulesTests
+{
+	[Fact]
+	public void LoginTableKeepsTypedValuesPerRow()
+	{
+		IMDBObj imdb = new IMDBObj();
+		imdb.set_DBSize(35);
+		VideataLogin.ImdbInit(imdb);
+		int t = IMDBDef1.TBL_DATIDILOGIN;
+		Assert.Equal(t, imdb.FindTable("TBL_DATIDILOGIN"));
+		Assert.Equal(IMDBDef1.FLD_DATIDILOGIN_PASSWORLOGIN, imdb.FindField(t, "PASSWORLOGIN"));
+		Assert.Equal(1, imdb.TblNumRows(t));
+
+		imdb.set_Value(t, IMDBDef1.FLD_DATIDILOGIN_EMAILLOGIN, 0, new IDVariant("mario@example.it"));
+		// RICORDALOGIN is an integer field: a checked box (true or "-1") reads as -1, a blank as null
+		imdb.set_Value(t, IMDBDef1.FLD_DATIDILOGIN_RICORDALOGIN, 0, new IDVariant(true));
+		Assert.True(imdb.Value(t, IMDBDef1.FLD_DATIDILOGIN_RICORDALOGIN, 0).equals(new IDVariant(-1), true));
+		imdb.set_Value(t, IMDBDef1.FLD_DATIDILOGIN_RICORDALOGIN, 0, new IDVariant(" "));
+		Assert.True(imdb.Value(t, IMDBDef1.FLD_DATIDILOGIN_RICORDALOGIN, 0).isNull());
+		imdb.set_Value(t, IMDBDef1.FLD_DATIDILOGIN_RICORDALOGIN, 0, new IDVariant("-1"));
+		Assert.Equal(-1L, imdb.Value(t, IMDBDef1.FLD_DATIDILOGIN_RICORDALOGIN, 0).objValue());
+
+		imdb.TblAddNew(t, 0);
+		Assert.Equal(2, imdb.TblNumRows(t));
+		Assert.True(imdb.Value(t, IMDBDef1.FLD_DATIDILOGIN_EMAILLOGIN, 0).isNull());
+		imdb.set_Value(t, IMDBDef1.FLD_DATIDILOGIN_EMAILLOGIN, 0, new IDVariant("luigi@example.it"));
+		imdb.TblMoveFirst(t, 0);
+		Assert.Equal("mario@example.it", imdb.Value(t, IMDBDef1.FLD_DATIDILOGIN_EMAILLOGIN, 0).stringValue());
+	}
+
+	[Fact]
+	public void FormImdbOwnsItsTablesAndReadsOthersFromTheApplication()
+	{
+		// as VideataLogin.SetMainFrm builds a form's IMDB on the application's (MyImdbInit)
+		MyWebEntryPoint w = TestApp.New();
+		IMDBObj app = w.IwImdb.IMDB;
+		IMDBObj form = new IMDBObj();
+		form.set_DBSize(app.DBSize());
+		VideataLogin.ImdbInit(form);
+		form.SetMaster(app);
+
+		form.set_Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_USERNAMEUTEN, 0, new IDVariant("anna@example.it"));
+		Assert.Equal("anna@example.it", app.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_USERNAMEUTEN, 0).stringValue());
+
+		form.set_Value(IMDBDef1.TBL_DATIDILOGIN, IMDBDef1.FLD_DATIDILOGIN_EMAILLOGIN, 0, new IDVariant("solo@form.it"));
+		Assert.Equal("", app.Value(IMDBDef1.TBL_DATIDILOGIN, IMDBDef1.FLD_DATIDILOGIN_EMAILLOGIN, 0).stringValue());
+	}
+}
