@@ -2,6 +2,7 @@
 // classes as MyWebEntryPoint joins them (RootSystem, Application, User, Job; MyImdbInit, VideataLogin).
 using System;
 using System.IO;
+using System.Linq;
 using com.obrivia;
 using com.obrivia.doc;
 using Xunit;
@@ -14,6 +15,11 @@ static class TestApp
 		MyWebEntryPoint w = new MyWebEntryPoint(null);
 		w.RealPath = Dir ?? Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "idm-tests-" + Guid.NewGuid().ToString("N"))).FullName;
 		return w;
+	}
+
+	public static T First<T>(IDCollection c)
+	{
+		return c.GetLoopCollection().Cast<T>().First();
 	}
 }
 
@@ -76,20 +82,20 @@ public class RootSystemXmlTests
 		Assert.Equal("smtp.example.it", rs.getEMAILSERVNAM().stringValue());
 		Assert.Equal(587, rs.getEMAILPORT().intValue());
 
-		Assert.Equal(1, rs.APPLICATIONS.Count());
-		Application a2 = (Application)rs.APPLICATIONS.GetLoopCollection()[0];
+		Assert.Equal(1L, rs.APPLICATIONS.Count());
+		Application a2 = TestApp.First<Application>(rs.APPLICATIONS);
 		Assert.True(a2.getID().equals(a.getID(), true));
 		Assert.Equal(a.getNAME().stringValue(), a2.getNAME().stringValue());
 		Assert.True(a2.getINSTALLDAY().equals(new IDVariant(1), true));
 
-		Assert.Equal(1, rs.USERS.Count());
-		User u2 = (User)rs.USERS.GetLoopCollection()[0];
+		Assert.Equal(1L, rs.USERS.Count());
+		User u2 = TestApp.First<User>(rs.USERS);
 		Assert.Equal(MyWebEntryPoint.ROLE_ADMIN, u2.getROLE().intValue());
-		Assert.Equal(1, u2.APPLICAUSERS.Count());
-		Assert.True(((ApplicationUser)u2.APPLICAUSERS.GetLoopCollection()[0]).getIDAPPLICAZIO().equals(a.getID(), true));
+		Assert.Equal(1L, u2.APPLICAUSERS.Count());
+		Assert.True(TestApp.First<ApplicationUser>(u2.APPLICAUSERS).getIDAPPLICAZIO().equals(a.getID(), true));
 
-		Assert.Equal(1, rs.JOB.Count());
-		Assert.Equal(jobTime, ((Job)rs.JOB.GetLoopCollection()[0]).getEXECUTIOTIME().dateValue());
+		Assert.Equal(1L, rs.JOB.Count());
+		Assert.Equal(jobTime, TestApp.First<Job>(rs.JOB).getEXECUTIOTIME().dateValue());
 
 		// the stored (encrypted) password still signs the user in, and only with the right password
 		w2.CercaPersona(new IDVariant("mario@example.it"), new IDVariant("wrong"));
@@ -111,7 +117,7 @@ public class RootSystemXmlTests
 
 		MyWebEntryPoint w2 = TestApp.New(w.RealPath);
 		w2.LoadROOT(new IDVariant(-1));
-		Application a2 = (Application)w2.ROOTSYSTEM.APPLICATIONS.GetLoopCollection()[0];
+		Application a2 = TestApp.First<Application>(w2.ROOTSYSTEM.APPLICATIONS);
 		Assert.Equal(0.25, IDL.ToFloat(a2.getINSTALLTIME()).dblValue(), 9);
 	}
 

@@ -33,7 +33,7 @@ namespace com.obrivia.components.RTCDesigner
 		/// <summary>The database object of the RTC tables (RTC_*, RTCU_*).</summary>
 		public RTCDB RTCDBObject;
 		/// <summary>The ColorPicker component (part 002), opened by Properties for colour properties; set by the host.</summary>
-		public com.obrivia.ids.WebEntryPoint ColorPickerCompObject;
+		public com.obrivia.components.ColorPickerComp.MyWebEntryPoint ColorPickerCompObject;
 		#endregion
 
 		/// <summary>
@@ -84,6 +84,7 @@ namespace com.obrivia.components.RTCDesigner
 			RolObj = Owner != null && Owner.RolObj != null ? Owner.RolObj : new Roles(this);
 			DocHelper = new RTCDocHelper(this, IwImdb.IMDB);
 			RTCDBObject = new RTCDB(this);
+			ColorPickerCompObject = new com.obrivia.components.ColorPickerComp.MyWebEntryPoint(this);
 		}
 
 		#region Procedures called by the host

@@ -56,7 +56,7 @@ namespace com.obrivia.doc
             {
                 DateTime d;
                 if (TryDate(s, out d))
-                    return new IDVariant(d);
+                    return new IDVariant((object)d, p.DataType);
                 return s.Length == 0 ? new IDVariant() : new IDVariant(s);
             }
             if (p != null && p.IsNumber())

@@ -11,7 +11,15 @@ namespace com.obrivia.ids
 {
     internal static class GlbLookup
     {
-        // Reads a static int of the MyGlb class that sits beside the given subclass.
+        // Reads a static int of the MyGlb class that sits beside the handler's subclass, or,
+        // for a handler created from the runtime class itself, beside the entry point's class.
+        public static int Max(Type sub, WebEntryPoint p, string field, int def)
+        {
+            int v = Max(sub, field, -1);
+            if (v < 0 && p != null) v = Max(p.GetType(), field, -1);
+            return v < 0 ? def : v;
+        }
+
         public static int Max(Type sub, string field, int def)
         {
             try
@@ -42,8 +50,8 @@ namespace com.obrivia.ids
         public CmdHandler(WebEntryPoint p)
         {
             MainFrm = p;
-            CmdSets = new ACommand[GlbLookup.Max(GetType(), "MAX_COMMAND_SETS", 0) + 1];
-            CmdLin = new ACommand[GlbLookup.Max(GetType(), "MAX_COMMANDS", 0) + 1];
+            CmdSets = new ACommand[GlbLookup.Max(GetType(), p, "MAX_COMMAND_SETS", 0) + 1];
+            CmdLin = new ACommand[GlbLookup.Max(GetType(), p, "MAX_COMMANDS", 0) + 1];
         }
 
         public virtual void AppendTo(CmdHandler Dst)
@@ -162,7 +170,7 @@ namespace com.obrivia.ids
         public TimerHandler(WebEntryPoint p)
         {
             MainFrm = p;
-            Timers = new ATimer[GlbLookup.Max(GetType(), "MAX_TIMERS", 0) + 1];
+            Timers = new ATimer[GlbLookup.Max(GetType(), p, "MAX_TIMERS", 0) + 1];
         }
 
         public virtual void AppendTo(TimerHandler Dst)

@@ -13,7 +13,7 @@ namespace com.obrivia.ids
         private Thread thread;
         private volatile bool stop;
         // how often the timers are looked at (ms)
-        public int TickInterval = 200;
+        public int TickInterval = 100;
 
         public ServerSessionManager()
         {
