@@ -9,6 +9,7 @@ using System.Web.UI.HtmlControls;
 using System.Web;
 using com.obrivia;
 using com.obrivia.ids;
+using com.obrivia.components.RTCDesigner;
 
 // DATAMODULE: DummyDB
 [Serializable()]
@@ -40,7 +41,7 @@ public class DummyDB : com.obrivia.IDBObject
 	/// </summary>
 	private static byte iSchemaAlreadyAdjusted;
 	private IDManagerRTC IDManagerRTCObject;
-	private com.obrivia.IDBObject RTCDBObject;
+	private RTCDB RTCDBObject;
 
 	/// <summary>
 	/// Rebinds this module to a new entry point and its helper objects. Run this before any call

@@ -31,15 +31,12 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 	public LogManager LOGMANAGER;
 	public IDVariant ERRORNUMBER = new IDVariant(0);
 	public IDVariant ERRORMESSAG1 = new IDVariant("");
-	/// <summary>
-	/// The RTC Designer component (part 004). 004 is not built into this application yet, so this
-	/// is a small link object (below) that answers ClassDB and reports the component as missing.
-	/// </summary>
-	public RTCDesignerLink RTCDesignerObject;
+	/// <summary>The RTC Designer component (part 004), joined to this entry point.</summary>
+	public com.obrivia.components.RTCDesigner.MyWebEntryPoint RTCDesignerObject;
 	/// <summary>ID Manager's own RTC database (SQLite).</summary>
 	public IDManagerRTC IDManagerRTCObject;
-	/// <summary>The database object the RTC component works on.</summary>
-	public IDBObject RTCDBObject;
+	/// <summary>The database object the RTC component works on (the component's own).</summary>
+	public com.obrivia.components.RTCDesigner.RTCDB RTCDBObject;
 	#endregion
 
 	/// <summary>Application parameters read by the forms (MyParamsObj().IDManagerVersion).</summary>
@@ -62,8 +59,8 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 		DocHelper = new DocumentHelper(this, IwImdb.IMDB);
 		LOGMANAGER = new LogManager(this, IwImdb.IMDB);
 		IDManagerRTCObject = new IDManagerRTC(this);
-		RTCDBObject = new IDManagerRTC(this);
-		RTCDesignerObject = new RTCDesignerLink(this);
+		RTCDesignerObject = new com.obrivia.components.RTCDesigner.MyWebEntryPoint(this);
+		RTCDBObject = RTCDesignerObject.RTCDBObject;
 		ROOTSYSTEM = new RootSystem(this, IwImdb.IMDB);
 		ROOTSYSTEM.Init();
 	}
@@ -369,61 +366,4 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 		return f;
 	}
 	#endregion
-}
-
-/// <summary>
-/// Stand-in link to the RTC Designer component (part 004), which is not built into the
-/// application yet: ClassDB answers from the runtime's Glb.ClassDB; opening the designer,
-/// translator or role configurator tells the user that the component is not available.
-/// Replace with the component's entry point when 004 is built.
-/// </summary>
-[Serializable]
-public class RTCDesignerLink
-{
-	private MyWebEntryPoint MainFrm;
-	private object DB;
-
-	public RTCDesignerLink(MyWebEntryPoint w)
-	{
-		MainFrm = w;
-	}
-
-	public IDVariant ClassDB(IDVariant DBType)
-	{
-		return new IDVariant(Glb.ClassDB(DBType.intValue()));
-	}
-
-	public void SetApplication(IDVariant AppName)
-	{
-	}
-
-	public bool InitDatabase(object DBInstance)
-	{
-		DB = DBInstance;
-		return DBInstance != null;
-	}
-
-	public void SetTranslationKeys(IDVariant GoogleKey, IDVariant MicrosoftKey)
-	{
-	}
-
-	private void NotAvailable()
-	{
-		MainFrm.AlertMessage = new IDVariant("Il componente RTC Designer non è disponibile in questa installazione.");
-	}
-
-	public void OpenRTCDesigner()
-	{
-		NotAvailable();
-	}
-
-	public void OpenTranslator()
-	{
-		NotAvailable();
-	}
-
-	public void OpenRoleConfigurator()
-	{
-		NotAvailable();
-	}
 }

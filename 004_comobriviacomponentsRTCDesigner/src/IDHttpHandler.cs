@@ -29,7 +29,7 @@ namespace com.obrivia.components.RTCDesigner
     {
       // A missing "WEP" entry means a new or expired session, so one is created below unless
       // shutdown has begun.
-      MyWebEntryPoint wep = (MyWebEntryPoint)context.Session["WEP"];
+      global::MyWebEntryPoint wep = (global::MyWebEntryPoint)context.Session["WEP"];
       if( wep == null ) 
       {
         // The check runs under the same lock as WebEntryPoint.Sessions, so it sees a shutdown time
@@ -47,7 +47,7 @@ namespace com.obrivia.components.RTCDesigner
           }
         }
 
-        wep = new MyWebEntryPoint( context );
+        wep = new global::MyWebEntryPoint( context );
         context.Session["WEP"] = wep;
       }
 
