@@ -245,7 +245,10 @@ namespace com.obrivia.doc
             // A probe whose key is null is found by its other non-null values.
             if (keys.Length == 0 || DocValues.IsNull(Doc.GetPropDirect(keys[0])))
             {
-                IDCollection found = FindDocs(Doc);
+                bool any = false;
+                for (int p = 1; Doc.aVars != null && p <= Doc.aVars.Length && !any; p++)
+                    any = !DocValues.IsNull(Doc.GetPropDirect(p));
+                IDCollection found = any ? FindDocs(Doc) : new IDCollection();
                 return found.docs.Count == 0 ? 0 : docs.IndexOf(found.docs[0]) + 1;
             }
             for (int k = 0; k < docs.Count; k++)

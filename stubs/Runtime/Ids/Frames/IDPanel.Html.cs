@@ -53,9 +53,10 @@ namespace com.obrivia.ids
                         sb.Append("<tr class=\"pgroup\"><td colspan=\"2\">").Append(groups[f.Group].Header).Append("</td></tr>\n");
                     }
                     lastGroup = f.Group;
-                    RenderFormField(sb, f, pos, n);
+                    if (!IsPicture(f)) RenderFormField(sb, f, pos, n);
                 }
                 sb.Append("</table>\n");
+                RenderPictures(sb, pos);
             }
             finally
             {
@@ -86,6 +87,43 @@ namespace com.obrivia.ids
             if (n > 0) RenderCell(sb, f, row, title);
             if (f.ErrorText != "") sb.Append(" <span class=\"perror\">").Append(Enc(f.ErrorText)).Append("</span>");
             sb.Append("</td></tr>\n");
+        }
+
+        // A static field showing an image or a colour (its image files are not served here): a
+        // plain box at its form-layout rectangle, with its background colour and the image's name.
+        // It is an image input, so a click posts where it fell: OnMouseClick gets panel
+        // coordinates (the field's left/top plus its 4-pixel border plus the point in the box).
+        private static bool IsPicture(IDPanelField f)
+        {
+            return !f.IsBound && !f.IsActivable && f.Header == "" && (f.Image != "" || f.BackColor >= 0);
+        }
+
+        private void RenderPictures(StringBuilder sb, int row)
+        {
+            List<IDPanelField> pics = new List<IDPanelField>();
+            int right = 0, bottom = 0;
+            foreach (IDPanelField f in fields)
+            {
+                if (!f.IsVisible || !IsPicture(f) || ObjRect(2, f.Index, 2, 1) <= 0 || ObjRect(2, f.Index, 3, 1) <= 0) continue;
+                pics.Add(f);
+                right = Math.Max(right, ObjRect(2, f.Index, 0, 1) + ObjRect(2, f.Index, 2, 1));
+                bottom = Math.Max(bottom, ObjRect(2, f.Index, 1, 1) + ObjRect(2, f.Index, 3, 1));
+            }
+            if (pics.Count == 0) return;
+            // larger boxes first, so markers stay on top of what they mark
+            pics.Sort(delegate (IDPanelField a, IDPanelField b) { return (ObjRect(2, b.Index, 2, 1) * ObjRect(2, b.Index, 3, 1)).CompareTo(ObjRect(2, a.Index, 2, 1) * ObjRect(2, a.Index, 3, 1)); });
+            sb.Append("<div class=\"ppictures\" style=\"position:relative;width:").Append(right).Append("px;height:").Append(bottom).Append("px\">\n");
+            foreach (IDPanelField f in pics)
+            {
+                int x = ObjRect(2, f.Index, 0, 1), y = ObjRect(2, f.Index, 1, 1), w = ObjRect(2, f.Index, 2, 1), h = ObjRect(2, f.Index, 3, 1);
+                string svg = "<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"" + w + "\" height=\"" + h + "\"><rect x=\"0.5\" y=\"0.5\" width=\"" + (w - 1) + "\" height=\"" + (h - 1) + "\" fill=\"" + (f.BackColor >= 0 ? Color(f.BackColor) : "none") + "\" stroke=\"#555\"/>"
+                    + (w >= 40 && h >= 12 && f.Image != "" ? "<text x=\"3\" y=\"11\" font-size=\"9\" font-family=\"sans-serif\">" + Enc(f.Image) + "</text>" : "") + "</svg>";
+                sb.Append("<input type=\"image\" name=\"").Append(Prefix).Append("m").Append(f.Index).Append("_").Append(row).Append("\" alt=\"").Append(Attr(f.Image)).Append("\"");
+                if (f.ToolTip != "") sb.Append(" title=\"").Append(Attr(f.ToolTip)).Append("\"");
+                sb.Append(" src=\"data:image/svg+xml;base64,").Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(svg))).Append("\"");
+                sb.Append(" style=\"position:absolute;left:").Append(x).Append("px;top:").Append(y).Append("px;width:").Append(w).Append("px;height:").Append(h).Append("px;border:0;padding:0\">\n");
+            }
+            sb.Append("</div>\n");
         }
 
         private void RenderList(StringBuilder sb, int n)
@@ -314,6 +352,7 @@ namespace com.obrivia.ids
                 if (!olds.ContainsKey(row)) olds[row] = new List<KeyValuePair<IDPanelField, IDVariant>>();
                 olds[row].Add(new KeyValuePair<IDPanelField, IDVariant>(f, old));
             }
+            int kept = 0;
             foreach (int row in changedRows)
             {
                 if (row != pos) SetPos(row, true);
@@ -324,6 +363,19 @@ namespace com.obrivia.ids
                     List<KeyValuePair<IDPanelField, IDVariant>> l = olds[row];
                     for (int i = l.Count - 1; i >= 0; i--) SetCell(row, l[i].Key, l[i].Value);
                 }
+                else kept++;
+            }
+            // rows of an in-memory table are written as they are typed: they commit at once
+            if (IsImdbPanel && kept > 0 && Form != null)
+            {
+                IDVariant done = new IDVariant(kept), errs = new IDVariant(0);
+                Fire(delegate { Form.AfterCommit(this, done, errs); });
+            }
+            // an image input posts <name>.x and <name>.y: the click carries both
+            if (click != null && click.StartsWith("m", StringComparison.Ordinal) && (click.EndsWith(".x", StringComparison.Ordinal) || click.EndsWith(".y", StringComparison.Ordinal)))
+            {
+                string b = click.Substring(0, click.Length - 2);
+                click = b + ":" + form[p + b + ".x"] + ":" + form[p + b + ".y"];
             }
             if (click != null) ApplyClick(click, n);
         }
@@ -357,6 +409,19 @@ namespace com.obrivia.ids
                 IDVariant cancel = new IDVariant(0);
                 IDVariant col = new IDVariant(fi);
                 if (Form != null) Fire(delegate { Form.CellActivated(this, col, cancel); });
+            }
+            else if (what.StartsWith("m", StringComparison.Ordinal) && what.Split(':').Length == 3 && ParseFieldRow(what.Split(':')[0].Substring(1), out fi, out row))
+            {
+                // a click on a picture field: panel coordinates, as RenderPictures explains
+                if (fi < 0 || fi >= fields.Count || !fields[fi].IsVisible) return;
+                int px, py;
+                int.TryParse(what.Split(':')[1], out px);
+                int.TryParse(what.Split(':')[2], out py);
+                if (row >= 1 && row <= n && row != pos) SetPos(row, true);
+                IDVariant x = new IDVariant(ObjRect(2, fi, 0, 1) + 4 + px), y = new IDVariant(ObjRect(2, fi, 1, 1) + 4 + py);
+                IDVariant cancel = new IDVariant(0);
+                IDVariant col = new IDVariant(fi), r = new IDVariant(row);
+                if (Form != null) Fire(delegate { Form.OnMouseClick(this, new IDVariant(1), x, y, x, y, col, r, cancel); });
             }
             else if (what.StartsWith("c", StringComparison.Ordinal) && int.TryParse(what.Substring(1), out cmd))
             {

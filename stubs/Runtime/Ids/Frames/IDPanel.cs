@@ -294,15 +294,20 @@ namespace com.obrivia.ids
             Fld(idx).ValueList.Clear();
         }
 
+        // The text of a field: a static field's caption; for a value field with no column
+        // (code "???", e.g. DettagliApplicazione's "Numero Sessioni") the value it shows.
         public string FieldText(int idx)
         {
             IDPanelField f = Fld(idx);
+            if (f != null && f.Code == "???") return f.UnboundValue == null ? "" : f.UnboundValue.stringValue();
             return f == null ? "" : f.Header;
         }
 
         public void set_FieldText(int idx, string text)
         {
-            Fld(idx).Header = text ?? "";
+            IDPanelField f = Fld(idx);
+            if (f.Code == "???") f.UnboundValue = new IDVariant(text ?? "");
+            else f.Header = text ?? "";
         }
 
         public string Header(int kind, int idx)
@@ -728,7 +733,7 @@ namespace com.obrivia.ids
         internal IDVariant GetCell(int row, IDPanelField f)
         {
             if (f == null) return new IDVariant();
-            if (!f.IsBound) return f.UnboundValue;
+            if (!f.IsBound || f.Code == "???") return f.UnboundValue ?? new IDVariant();
             if (IsDocPanel)
             {
                 if (row < 1 || row > docRows.Count) return new IDVariant();

@@ -74,10 +74,11 @@ namespace com.obrivia.ids
 
         public static int WebColorToInt(string s)
         {
-            if (string.IsNullOrEmpty(s)) return 0;
-            s = s.Trim().TrimStart('#');
+            // "#RRGGBB"; anything else is not a colour (the ColorPicker reverts its field on the exception)
+            s = (s ?? "").Trim().TrimStart('#');
             int v;
-            if (s.Length < 6 || !int.TryParse(s.Substring(0, 6), System.Globalization.NumberStyles.HexNumber, null, out v)) return 0;
+            if (s.Length != 6 || !int.TryParse(s, System.Globalization.NumberStyles.AllowHexSpecifier, null, out v))
+                throw new FormatException("Not a web colour: " + s);
             return RGB((v >> 16) & 255, (v >> 8) & 255, v & 255, 100);
         }
 
@@ -102,7 +103,7 @@ namespace com.obrivia.ids
             return b;
         }
 
-        // hue 0-360, saturation and brightness 0-100
+        // hue 0-360, saturation and brightness 0-1 (the ColorPicker multiplies them by 100)
         private static void ToHSB(int c, out double h, out double s, out double v)
         {
             double r = GetColorRed(c) / 255.0, g = GetColorGreen(c) / 255.0, b = GetColorBlue(c) / 255.0;
@@ -115,14 +116,15 @@ namespace com.obrivia.ids
                 else h = 60 * ((r - g) / d + 4);
             }
             if (h < 0) h += 360;
-            s = max == 0 ? 0 : d / max * 100;
-            v = max * 100;
+            s = max == 0 ? 0 : d / max;
+            v = max;
         }
 
         public static int HSB(int h, object s, object v)
         {
-            double sat = Convert.ToDouble(s is IDVariant ? ((IDVariant)s).dblValue() : s) / 100.0;
-            double val = Convert.ToDouble(v is IDVariant ? ((IDVariant)v).dblValue() : v) / 100.0;
+            // saturation and brightness 0-1 (the ColorPicker passes its percentages / 100)
+            double sat = Math.Max(0, Math.Min(1, Convert.ToDouble(s is IDVariant ? ((IDVariant)s).dblValue() : s)));
+            double val = Math.Max(0, Math.Min(1, Convert.ToDouble(v is IDVariant ? ((IDVariant)v).dblValue() : v)));
             double c = val * sat, x = c * (1 - Math.Abs((h / 60.0) % 2 - 1)), m = val - c;
             double r = 0, g = 0, b = 0;
             int sector = ((h % 360) + 360) % 360 / 60;

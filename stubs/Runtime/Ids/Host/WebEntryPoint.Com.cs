@@ -172,7 +172,17 @@ namespace com.obrivia.ids
             }
             if (w != null)
             {
-                try { w._WebEntryPoint(); } catch (Exception) { }
+                // A request of that session may be running (it may be the very request that sent
+                // this command, when an ID Manager manages itself): the teardown then waits for it
+                // on a pool thread, so the answer is not held up.
+                WebEntryPoint wt = w;
+                if (System.Threading.Monitor.TryEnter(wt))
+                {
+                    try { wt._WebEntryPoint(); } catch (Exception) { }
+                    finally { System.Threading.Monitor.Exit(wt); }
+                }
+                else
+                    System.Threading.ThreadPool.QueueUserWorkItem(delegate { try { wt._WebEntryPoint(); } catch (Exception) { } });
             }
             try { s.Abandon(); } catch (Exception) { }
             return true;

@@ -186,7 +186,8 @@ namespace com.obrivia.ids
         {
             if (f == null || !f.Loaded) return true;
             IDVariant cancel = new IDVariant(0);
-            IDVariant confirm = new IDVariant(0);
+            // Result true: closed with confirmation (OK of a modal form)
+            IDVariant confirm = new IDVariant(result ? -1 : 0);
             try
             {
                 f.IntFormUnload(cancel, confirm);

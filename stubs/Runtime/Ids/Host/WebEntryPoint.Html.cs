@@ -140,6 +140,13 @@ namespace com.obrivia.ids
                 if (int.TryParse(front, out idx) && modal == null) BringToFront(idx);
                 return;
             }
+            string ok = form["confirm"];
+            if (!string.IsNullOrEmpty(ok))
+            {
+                int idx;
+                if (int.TryParse(ok, out idx) && (modal == null || modal.FormIdx == idx)) UnloadForm(idx, true);
+                return;
+            }
             if (!string.IsNullOrEmpty(close))
             {
                 int idx;

@@ -128,9 +128,10 @@ namespace com.obrivia.ids
         public virtual CIDREObj SearchBook(string Code) { return null; }
 
         // ---- form services ----------------------------------------------------------------
+        // the index of the form that opened this one (ColorPicker sends its result there), or null
         public object Owner
         {
-            get { return Host; }
+            get { return Caller != null ? (object)Caller.FormIdx : null; }
         }
 
         public IDVariant IDNull
@@ -281,6 +282,8 @@ namespace com.obrivia.ids
             if (Host != null) Host.RenderFormCommands(sb, this);
             sb.Append("<div class=\"formbuttons\">");
             if (!active) sb.Append("<button type=\"submit\" name=\"front\" value=\"").Append(FormIdx).Append("\">Porta in primo piano</button> ");
+            // a modal or popup form closes with confirmation (OK) or without (Chiudi)
+            if (IsPopup()) sb.Append("<button type=\"submit\" name=\"confirm\" value=\"").Append(FormIdx).Append("\">OK</button> ");
             sb.Append("<button type=\"submit\" name=\"close\" value=\"").Append(FormIdx).Append("\">Chiudi</button>");
             sb.Append("</div>\n");
             sb.Append("</fieldset>\n");
