@@ -4,7 +4,8 @@
 #   run/start-web.sh          build if needed, start, print the address
 #   run/start-web.sh stop     stop what a previous start left running
 # Settings (environment): PORT (8080), FCGI_PORT (PORT+1000), SITE (site folder, default
-# 001_Tracehandler), RUN_DIR (run/web: nginx config, pids, logs), NO_BUILD=1 (skip the build).
+# 001_Tracehandler), RUN_DIR (run/web: nginx config, pids, logs), NO_BUILD=1 (skip the build),
+# TRANSLATOR_PORT (8095: the translation services stand-in, see web.config).
 set -euo pipefail
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 PORT=${PORT:-8080}
@@ -14,7 +15,7 @@ RUN_DIR=${RUN_DIR:-$ROOT/run/web}
 mkdir -p "$RUN_DIR/logs" "$RUN_DIR/tmp"
 
 stop() {
-  for p in nginx fcgi; do
+  for p in nginx fcgi translator; do
     if [ -f "$RUN_DIR/$p.pid" ]; then
       pid=$(cat "$RUN_DIR/$p.pid")
       kill "$pid" 2>/dev/null || true
@@ -42,6 +43,17 @@ export MONO_IOMAP=all
 nohup fastcgi-mono-server4 /applications=/IDManager:"$SITE" /socket=tcp:127.0.0.1:$FCGI_PORT \
   /logfile="$RUN_DIR/logs/fastcgi.log" /printlog=false >"$RUN_DIR/logs/fastcgi.out" 2>&1 &
 echo $! > "$RUN_DIR/fcgi.pid"
+
+# The translation services' stand-in (stubs/Translator), at the address web.config's
+# RTCDesigner.*TranslateUrl settings give (TRANSLATOR_PORT, default 8095).
+TR_EXE="$ROOT/stubs/Translator/bin/Debug/TranslatorStandIn.exe"
+if [ ! -f "$TR_EXE" ] || [ "$ROOT/stubs/Translator/Translator.cs" -nt "$TR_EXE" ]; then
+  dotnet build "$ROOT/stubs/Translator/Translator.csproj" -nologo -v q -clp:NoSummary >/dev/null || true
+fi
+if [ -f "$TR_EXE" ]; then
+  nohup mono "$TR_EXE" "http://127.0.0.1:${TRANSLATOR_PORT:-8095}/" >"$RUN_DIR/logs/translator.out" 2>&1 &
+  echo $! > "$RUN_DIR/translator.pid"
+fi
 
 cat > "$RUN_DIR/nginx.conf" <<NGX
 worker_processes 1;

@@ -813,7 +813,29 @@ public class DettagliDatabase : MyWebForm
 
 	private void PAN_BACKUP_CellActivated(IDVariant ColIndex, IDVariant Cancel)
 	{
-// ** Event ColumnActivate (cell) not implemented **
+		// Joined as DettagliApplicazione joins its own backup grid (the first commit left this
+		// empty, so the three handlers below were unreachable).
+		if (ColIndex.intValue() == PFL_BACKUP_DETTAGLI)
+		{
+			IdxPanelActived = PAN_BACKUP.FrIndex;
+			IdxFieldActived = ColIndex.intValue();
+			DettagliBackup();
+			Cancel.set(IDVariant.TRUE);
+		}
+		if (ColIndex.intValue() == PFL_BACKUP_ELIMINA)
+		{
+			IdxPanelActived = PAN_BACKUP.FrIndex;
+			IdxFieldActived = ColIndex.intValue();
+			EliminaBackup();
+			Cancel.set(IDVariant.TRUE);
+		}
+		if (ColIndex.intValue() == PFL_BACKUP_BOTTELIMTUTT)
+		{
+			IdxPanelActived = PAN_BACKUP.FrIndex;
+			IdxFieldActived = ColIndex.intValue();
+			EliminaTuttiBackup();
+			Cancel.set(IDVariant.TRUE);
+		}
 	}
 
 	private void PAN_BACKUP_ValidateCell(IDVariant ColIndex, IDVariant CellModified, IDVariant Cancel, IDVariant FldWasModified, IDVariant RowWasModified, IDVariant IsInsert)
@@ -1194,18 +1216,20 @@ public class DettagliDatabase : MyWebForm
 		PAN_BACKUP.set_Header(2, PFL_BACKUP_DETTAGLI, "Dettagli");
 		PAN_BACKUP.set_ToolTip(2, PFL_BACKUP_DETTAGLI, "Mostra i dettagli del backup");
 		PAN_BACKUP.set_VisualStyle(2, PFL_BACKUP_DETTAGLI, 26);
-		PAN_BACKUP.SetFlags(2, PFL_BACKUP_DETTAGLI, 475138, -1);
+		// Activable (0x1000) as in DettagliApplicazione's backup grid; the first commit left the
+		// three buttons of this grid inert (see PAN_BACKUP_CellActivated).
+		PAN_BACKUP.SetFlags(2, PFL_BACKUP_DETTAGLI, 479234, -1);
 		PAN_BACKUP.SetRTCGuid(2, PFL_BACKUP_ELIMINA, "C454EA40-8F76-467F-8144-A79A694FDE18");
 		PAN_BACKUP.set_Header(2, PFL_BACKUP_ELIMINA, "Elimina");
 		PAN_BACKUP.set_ToolTip(2, PFL_BACKUP_ELIMINA, "Elimina il backup");
 		PAN_BACKUP.set_VisualStyle(2, PFL_BACKUP_ELIMINA, 26);
-		PAN_BACKUP.SetFlags(2, PFL_BACKUP_ELIMINA, 475138, -1);
+		PAN_BACKUP.SetFlags(2, PFL_BACKUP_ELIMINA, 479234, -1);
 		PAN_BACKUP.SetRTCGuid(2, PFL_BACKUP_BOTTELIMTUTT, "33682795-4156-4B6A-B419-FCAE7956368A");
 		PAN_BACKUP.set_Header(2, PFL_BACKUP_BOTTELIMTUTT, "Elimina Tutti");
 		PAN_BACKUP.set_ToolTip(2, PFL_BACKUP_BOTTELIMTUTT, "Premi questo tasto per eliminare tutti i job");
 		PAN_BACKUP.set_VisualStyle(2, PFL_BACKUP_BOTTELIMTUTT, 17);
 		PAN_BACKUP.SetImage(2, PFL_BACKUP_BOTTELIMTUTT, 0, "btn96_sm.gif", true);
-		PAN_BACKUP.SetFlags(2, PFL_BACKUP_BOTTELIMTUTT, 16908291, -1);
+		PAN_BACKUP.SetFlags(2, PFL_BACKUP_BOTTELIMTUTT, 16912387, -1);
 	}
 	// Initialize fields for panel PAN_BACKUP
 	private void PAN_BACKUP_InitFields()

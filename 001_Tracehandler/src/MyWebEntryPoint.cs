@@ -54,8 +54,8 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 		IwImdb = new MyImdbInit(this);
 		CmdObj = new MyCmdHandler(this);
 		RolObj = new MyRoles(this);
-		// ID Manager has no timer handler of its own (MyGlb.TIM_MAINTIMER has no code): an empty one.
-		TimerObj = new TimerHandler(this);
+		// The main timer (MyGlb.TIM_MAINTIMER); the RTC component below appends its timers to it.
+		TimerObj = new MyTimerHandler(this);
 		DocHelper = new DocumentHelper(this, IwImdb.IMDB);
 		LOGMANAGER = new LogManager(this, IwImdb.IMDB);
 		IDManagerRTCObject = new IDManagerRTC(this);
@@ -245,6 +245,14 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 		return m;
 	}
 
+	/// <summary>The user name the trace of this session reports (TRACE command): the signed-in user.</summary>
+	public override string TraceUserName()
+	{
+		if (CURRENTUSER != null && CURRENTUSER.getID().stringValue().Length > 0)
+			return CURRENTUSER.getUSERNAME().stringValue();
+		return base.TraceUserName();
+	}
+
 	/// <summary>The last error of a document's save or load ("" when none).</summary>
 	public IDVariant GetDocError(IDDocument Doc)
 	{
@@ -341,6 +349,105 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 	public void OnPanelCommand(IDPanel SrcObj, IDVariant Command, IDVariant Cancel, IDVariant UserOp)
 	{
 	}
+
+	/// <summary>The server session that Global.asax starts: the only one whose main timer acts.</summary>
+	public const string SERVER_SESSION = "ID Manager";
+
+	/// <summary>Ticks of the timers of no form (MyTimerHandler).</summary>
+	public override void TimerTickCB(int TimerIdx)
+	{
+		if (TimerIdx == MyGlb.TIM_MAINTIMER && SessionName == SERVER_SESSION)
+		{
+			EseguiJobProgrammati();
+			AggiornaTrace();
+		}
+	}
+
+	/// <summary>
+	/// Polls the trace of every application whose trace is on (TRACETYPE not "No") and whose
+	/// poll period TRACPOLLTIME (minutes) has passed since its trace.xml was last updated
+	/// (LASTUPDATIME; a job that installed an update sets it back to 1900 to force the next poll).
+	/// TrcManager.Update does the rest: merge, alert e-mails, APPDOWN after too many failed polls.
+	/// Returns how many applications were polled.
+	/// </summary>
+	public int AggiornaTrace()
+	{
+		int n = 0;
+		try
+		{
+			LoadROOT(new IDVariant(-1));
+			ArrayList apps = new ArrayList();
+			foreach (Application a in ROOTSYSTEM.APPLICATIONS.GetLoopCollection())
+				apps.Add(a);
+			foreach (Application a in apps)
+			{
+				if (a.Deleted || IDL.IsNull(a.getTRACETYPE()) || a.getTRACETYPE().equals(RTCObj.GetConst("F993557C-D076-4DC2-A5C2-65FF81203DBF", new IDVariant(0)), true))
+					continue;
+				if (IDL.IsNull(a.getTRACPOLLTIME()) || a.getTRACPOLLTIME().compareTo(new IDVariant(0), true) <= 0)
+					continue;
+				TrcManager tm = new TrcManager(this, IwImdb.IMDB);
+				tm.setIDAPPLICATIO(a.getID());
+				if (!tm.Load())
+					continue;
+				if (!IDL.IsNull(tm.getLASTUPDATIME()))
+				{
+					double minutes = IDL.ToFloat(IDL.Sub(IDL.Now(), tm.getLASTUPDATIME())).doubleValue() * 24 * 60;
+					if (minutes < a.getTRACPOLLTIME().doubleValue())
+						continue;
+				}
+				// Update starts its log (TRC_<guid>.txt) from the application ID already set here
+				tm.Update(a);
+				n++;
+			}
+		}
+		catch (Exception e)
+		{
+			ErrObj.ProcError("MyWebEntryPoint", "AggiornaTrace", e);
+		}
+		return n;
+	}
+
+	/// <summary>
+	/// Runs the jobs that are due: scheduled ("Programmato", 0) with EXECUTIOTIME now or past, in
+	/// order of EXECUTIOTIME. The data is read again first, as the browser sessions save it.
+	/// Returns how many jobs ran.
+	/// </summary>
+	public int EseguiJobProgrammati()
+	{
+		int n = 0;
+		try
+		{
+			LoadROOT(new IDVariant(-1));
+			IDVariant now = IDL.Now();
+			ArrayList due = new ArrayList();
+			foreach (Job j in ROOTSYSTEM.JOB.GetLoopCollection())
+			{
+				if (j.Deleted || IDL.IsNull(j.getEXECUTIOTIME()))
+					continue;
+				if (j.getSTATE().equals(RTCObj.GetConst("059F1F29-8CEC-446E-970F-0DB5DB20D85A", new IDVariant(0)), true) && j.getEXECUTIOTIME().compareTo(now, true) <= 0)
+					due.Add(j);
+			}
+			due.Sort(new JobTimeOrder());
+			foreach (Job j in due)
+			{
+				j.Execute();
+				n++;
+			}
+		}
+		catch (Exception e)
+		{
+			ErrObj.ProcError("MyWebEntryPoint", "EseguiJobProgrammati", e);
+		}
+		return n;
+	}
+
+	private class JobTimeOrder : IComparer
+	{
+		public int Compare(object a, object b)
+		{
+			return ((Job)a).getEXECUTIOTIME().compareTo(((Job)b).getEXECUTIOTIME(), true);
+		}
+	}
 	#endregion
 
 	#region Forms
@@ -360,7 +467,7 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 		else if (FormIdx == MyGlb.FRM_ELENCOEVENTI) f = new ElencoEventi();
 		else if (FormIdx == MyGlb.FRM_AGGIORAPPLIC) f = new AggiornaApplicazione();
 		else if (FormIdx == MyGlb.FRM_CONFIGDOMINI) f = new ConfigurazioneDominio();
-		// FRM_ELENCOUTENTI: the form is missing (see ElencoUtenti.cs).
+		else if (FormIdx == MyGlb.FRM_ELENCOUTENTI) f = new ElencoUtenti();
 		if (f != null)
 			f.SetMainFrm(this, IwImdb.IMDB);
 		return f;

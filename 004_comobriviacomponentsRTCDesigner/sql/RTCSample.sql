@@ -7,7 +7,7 @@ INSERT INTO RTC_Applications (RTC_Guid, RTC_Type, RTC_Sequence, RTC_Name, RTC_De
 INSERT INTO RTC_Forms (RTC_Guid, RTC_Application, RTC_Parent, RTC_Sequence, RTC_Type, RTC_Name, RTC_Description, RTC_Dim1, RTC_Dim2, RTC_Docking)
   VALUES ('F1000000-0000-0000-0000-000000000001', 'A1000000-0000-0000-0000-000000000001', 'A1000000-0000-0000-0000-000000000001', 1, 'F', 'Clienti', 'Anagrafica clienti', 800, 600, 0);
 INSERT INTO RTC_Panels (RTC_Guid, RTC_Application, RTC_Form, RTC_Parent, RTC_Sequence, RTC_Type, RTC_Name, RTC_Description, RTC_Width, RTC_Height)
-  VALUES ('B1000000-0000-0000-0000-000000000001', 'A1000000-0000-0000-0000-000000000001', 'F1000000-0000-0000-0000-000000000001', 'F1000000-0000-0000-0000-000000000001', 1, 'P', 'Clienti', 'Elenco clienti', 600, 400);
+  VALUES ('B1000000-0000-0000-0000-000000000001', 'A1000000-0000-0000-0000-000000000001', 'F1000000-0000-0000-0000-000000000001', 'F1000000-0000-0000-0000-000000000001', 1, 'P', 'Elenco clienti', 'Pannello dei clienti', 600, 400);
 INSERT INTO RTC_PanelFields (RTC_Guid, RTC_Application, RTC_Form, RTC_Frame, RTC_Parent, RTC_Sequence, RTC_Type, RTC_Name, RTC_Description, RTC_Visible, RTC_Enabled, RTC_InForm, RTC_InList, RTC_FormHeader, RTC_ListHeader, RTC_Length)
   VALUES ('C1000000-0000-0000-0000-000000000001', 'A1000000-0000-0000-0000-000000000001', 'F1000000-0000-0000-0000-000000000001', 'B1000000-0000-0000-0000-000000000001', 'B1000000-0000-0000-0000-000000000001', 1, 'F', 'Codice', 'Codice cliente', 'S', 'S', 'S', 'S', 'Codice', 'Codice', 10);
 INSERT INTO RTC_PanelFields (RTC_Guid, RTC_Application, RTC_Form, RTC_Frame, RTC_Parent, RTC_Sequence, RTC_Type, RTC_Name, RTC_Description, RTC_Visible, RTC_Enabled, RTC_InForm, RTC_InList, RTC_FormHeader, RTC_ListHeader, RTC_Length)

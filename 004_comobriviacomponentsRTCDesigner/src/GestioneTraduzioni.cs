@@ -24,6 +24,11 @@ namespace com.obrivia.components.RTCDesigner {
 		public static void ImdbInit(IMDBObj IMDB) {
 			Init_TBL_FRASI(IMDB);
 			Init_TBL_UTILIZZFRASI(IMDB);
+			FormImdbInit(IMDB);
+		}
+		// The form's own tables: the phrases (TBL_FRASI, TBL_UTILIZZFRASI) stay the component's
+		// ones, which DettaglioTraduzione edits too.
+		private static void FormImdbInit(IMDBObj IMDB) {
 			Init_PQRY_FRASI1(IMDB);
 			Init_PQRY_FRASI1_RS(IMDB);
 			Init_QRY_FRASI2(IMDB);
@@ -155,14 +160,14 @@ namespace com.obrivia.components.RTCDesigner {
 			// chained to it as master, so these tables don't clash with other forms.
 			IMDB = new IMDBObj();
 			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
-			ImdbInit(IMDB);
+			FormImdbInit(IMDB);
 			IMDB.SetMaster(w.IwImdb.IMDB);
 			base.SetMainFrm(w, i);
 		}
 		public override void SetSubMainFrm(com.obrivia.ids.WebEntryPoint w, IMDBObj i) {
 			IMDB = new IMDBObj();
 			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
-			ImdbInit(IMDB);
+			FormImdbInit(IMDB);
 			IMDB.SetMaster(w.IwImdb.IMDB);
 			base.SetSubMainFrm(w, i);
 		}
@@ -734,11 +739,13 @@ namespace com.obrivia.components.RTCDesigner {
 				    }
 				}
 				switch(IMDB.Value(IMDBDef1.TBL_TRANSLPARAME, IMDBDef1.FLD_TRANSLPARAME_TRANTRANPARA, 0).intValue()) {
+				// Google (1) answers HTML-escaped text; Microsoft (2) plain text, where only
+				// "\\u" escapes may be left.
 				case 1 :
-				    TestoTradotto = JSONDecode(TestoTradotto);
+				    TestoTradotto = HTMLDecode(TestoTradotto);
 				    break;
 				case 2 :
-				    TestoTradotto = HTMLDecode(TestoTradotto);
+				    TestoTradotto = JSONDecode(TestoTradotto);
 				    break;
 				}
 				return TestoTradotto;
@@ -800,7 +807,7 @@ namespace com.obrivia.components.RTCDesigner {
 				    IDMap Entities;
 				    Entities = new IDMap();
 				    Entities.set_Value(new IDVariant("&nbsp;"), new IDVariant(" "));
-				    Entities.set_Value(new IDVariant("&quot;"), new IDVariant("\\\""));
+				    Entities.set_Value(new IDVariant("&quot;"), new IDVariant("\""));
 				    Entities.set_Value(new IDVariant("&lt;"), new IDVariant("<"));
 				    Entities.set_Value(new IDVariant("&gt;"), new IDVariant(">"));
 				    Entities.set_Value(new IDVariant("&apos;"), new IDVariant("'"));
@@ -811,14 +818,14 @@ namespace com.obrivia.components.RTCDesigner {
 				    Entities.set_Value(new IDVariant("&igrave;"), new IDVariant("ì"));
 				    Entities.set_Value(new IDVariant("&ograve;"), new IDVariant("ò"));
 				    Entities.set_Value(new IDVariant("&ugrave;"), new IDVariant("ù"));
-				    Entities.set_Value(new IDVariant("&copy;"), new IDVariant("@"));
+				    Entities.set_Value(new IDVariant("&copy;"), new IDVariant("©"));
 				    Entities.set_Value(new IDVariant("&lsquo;"), new IDVariant("'"));
-				    Entities.set_Value(new IDVariant("&ldquo;"), new IDVariant("'"));
-				    Entities.set_Value(new IDVariant("&laquo;"), new IDVariant("'"));
+				    Entities.set_Value(new IDVariant("&ldquo;"), new IDVariant("\""));
+				    Entities.set_Value(new IDVariant("&laquo;"), new IDVariant("\""));
 				    Entities.set_Value(new IDVariant("&rsquo;"), new IDVariant("'"));
-				    Entities.set_Value(new IDVariant("&rdquo;"), new IDVariant("'"));
+				    Entities.set_Value(new IDVariant("&rdquo;"), new IDVariant("\""));
 				    Entities.set_Value(new IDVariant("&shy;"), new IDVariant(""));
-				    Entities.set_Value(new IDVariant("&raquo;"), new IDVariant("'"));
+				    Entities.set_Value(new IDVariant("&raquo;"), new IDVariant("\""));
 				    IDArray Keys;
 				    Keys = new IDArray();
 				    Keys = Entities.GetKeys();
@@ -1901,7 +1908,7 @@ namespace com.obrivia.components.RTCDesigner {
 				    if(LangTrans.equals(new IDVariant(), true)) {
 				        SALVOCCOSTRI_LANGINSEINTO();
 				    }
-				    SALVOCCOSTRI_UTILFRASUPDA(TestoTradotto, ObjectGuid);
+				    SALVOCCOSTRI_UTILFRASUPDA(TestoTradotto, ObjectGuid, StringIndex);
 				    return new IDVariant(MyGlb.SI).booleanValue();
 				} catch (Exception) {
 				    Stmt.Close();
@@ -1936,14 +1943,15 @@ namespace com.obrivia.components.RTCDesigner {
 
 		/// <summary>
 		/// Every occurrence of the object GUID is marked translated, so the next save of it uses
-		/// UPDATE instead of INSERT.
+		/// UPDATE instead of INSERT; the new text goes only to the occurrence of that string.
 		/// </summary>
-		private void SALVOCCOSTRI_UTILFRASUPDA(IDVariant TestoTradotto, IDVariant ObjectGuid) {
+		private void SALVOCCOSTRI_UTILFRASUPDA(IDVariant TestoTradotto, IDVariant ObjectGuid, IDVariant StringIndex) {
 			IMDB.TblMoveFirst(IMDBDef1.TBL_UTILIZZFRASI, 0);
 			while (!IMDB.Eof(IMDBDef1.TBL_UTILIZZFRASI, 0)) {
 				if (IMDB.Value(IMDBDef1.TBL_UTILIZZFRASI, IMDBDef1.FLD_UTILIZZFRASI_RTC_Guid, 0).equals(ObjectGuid, true)) {
 					IMDB.set_Value(IMDBDef1.TBL_UTILIZZFRASI, IMDBDef1.FLD_UTILIZZFRASI_TRANUTILRISO, 0, new IDVariant(MyGlb.SI));
-					IMDB.set_Value(IMDBDef1.TBL_UTILIZZFRASI, IMDBDef1.FLD_UTILIZZFRASI_TESTRAUTIRIS, 0, TestoTradotto);
+					if (IMDB.Value(IMDBDef1.TBL_UTILIZZFRASI, IMDBDef1.FLD_UTILIZZFRASI_STRINDUTIRIS, 0).equals(StringIndex, true))
+						IMDB.set_Value(IMDBDef1.TBL_UTILIZZFRASI, IMDBDef1.FLD_UTILIZZFRASI_TESTRAUTIRIS, 0, TestoTradotto);
 				}
 				IMDB.TblMoveNext(IMDBDef1.TBL_UTILIZZFRASI, 0);
 			}
@@ -1954,7 +1962,9 @@ namespace com.obrivia.components.RTCDesigner {
 			try {
 				IDArray Tables;
 				Tables = new IDArray();
-				Tables = ListaTabelleTraducibili();
+				// The language goes from every RTCU_ table CaricaLingueDefinite lists languages
+				// from, not only from the translatable ones, or it would stay in the list.
+				Tables = TabelleConLingua();
 				try {
 				    // All deletes share one transaction, so a failure on any table rolls the
 				    // others back and returns false.
@@ -1979,6 +1989,15 @@ namespace com.obrivia.components.RTCDesigner {
 				MainFrm.ErrObj.ProcError("GestioneTraduzioni", "RimuoviTraduzioniLingua", __exc);
 				return false;
 			}
+		}
+		/// <summary>The RTCU_ tables whose rows have a language (those of CaricaLingueDefinite).</summary>
+		private IDArray TabelleConLingua() {
+			IDArray ret = new IDArray();
+			foreach (string t in new string[] { "Applications", "CmdSets", "Commands", "Indicators", "VStyles", "Timers", "Enums", "Constants",
+				"ErrorMessages", "Forms", "Panels", "PanelFields", "PanelGroups", "Books", "TemplatePages", "Reports", "Sections", "RptBoxes",
+				"RptSpans", "Tabbeds", "Graphs", "ButtonBars", "Trees", "TreeItems", "SubForm" })
+				ret.add_Value(new IDVariant(t));
+			return ret;
 		}
 		private void RIMUTRADLING_LANGUADELETE(IDVariant Lingua) {
 			 Boolean Borna = false;

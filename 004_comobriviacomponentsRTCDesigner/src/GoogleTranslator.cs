@@ -246,6 +246,12 @@ namespace com.obrivia.components.RTCDesigner {
     #endregion
     
     /// <summary>
+    /// The service's address: web.config appSetting RTCDesigner.GoogleTranslateUrl (e.g. the local
+    /// stand-in of stubs/Translator), else Google's own.
+    /// </summary>
+    public static string ServiceUrl = MyWebEntryPoint.Setting("RTCDesigner.GoogleTranslateUrl", "https://translation.googleapis.com/language/translate/v2");
+
+    /// <summary>
     /// Sends one POST whose JSON body holds source, target and a one-element q array. The API key
     /// goes in the "key" option. Any exception is rethrown with a "Translate - " prefix and the
     /// original as inner exception.
@@ -253,7 +259,7 @@ namespace com.obrivia.components.RTCDesigner {
     public static IDVariant Translate(IDVariant TextToTranslate, IDVariant SourceLanguage, IDVariant TargetLanguage, MyWebEntryPoint MainFrm, IMDBObj IMDB) {
       try {
         IDVariant URL=null;
-        URL = new IDVariant(@"https://translation.googleapis.com/language/translate/v2");
+        URL = new IDVariant(ServiceUrl);
         IDMap Options=null;
         Options = new IDMap();
        Options.set_Value(new IDVariant(@"ID_TYPE"),new IDVariant(@"POST"));

@@ -445,6 +445,12 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 		}
 		
 		/// <summary>
+		/// The service's address: web.config appSetting RTCDesigner.MicrosoftTranslateUrl (e.g. the
+		/// local stand-in of stubs/Translator), else Microsoft's own.
+		/// </summary>
+		public static string ServiceUrl = MyWebEntryPoint.Setting("RTCDesigner.MicrosoftTranslateUrl", "https://api.cognitive.microsofttranslator.com/translate");
+
+		/// <summary>
 		/// Sends one text in a single POST and returns only the first translation; any failure
 		/// while building or sending the request is rethrown with a "Translate - " prefix.
 		/// </summary>
@@ -454,7 +460,7 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 			try
 			{
 				com.obrivia.IDVariant lvURL = null;
-				lvURL = new com.obrivia.IDVariant("https://api.cognitive.microsofttranslator.com/translate");
+				lvURL = new com.obrivia.IDVariant(ServiceUrl);
 
 				com.obrivia.doc.IDMap lvParams = null;
 				lvParams = new com.obrivia.doc.IDMap();

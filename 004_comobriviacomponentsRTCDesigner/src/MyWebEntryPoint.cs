@@ -45,6 +45,20 @@ namespace com.obrivia.components.RTCDesigner
 			get { return this; }
 		}
 
+		/// <summary>A web.config appSetting, or Default when it is missing or empty.</summary>
+		public static string Setting(string Key, string Default)
+		{
+			string v = null;
+			try
+			{
+				v = System.Configuration.ConfigurationManager.AppSettings[Key];
+			}
+			catch (Exception)
+			{
+			}
+			return string.IsNullOrEmpty(v) ? Default : v;
+		}
+
 		/// <summary>Offset of the component's form numbers (MyGlb.FRM_*), so that they differ from the host's.</summary>
 		public const int FORM_OFFSET = 100;
 

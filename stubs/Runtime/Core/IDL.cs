@@ -392,7 +392,8 @@ namespace com.obrivia
 
 		// ---- HTTP ----
 		// HttpRequest(app, url, options): options' ID_TYPE (GET/POST; POST when there are parameters),
-		// ID_BODY (raw body), ID_BODYTYPE (its content type), ID_HEADERS (an IDMap), ID_RESPONSETYPE;
+		// ID_BODY (raw body), ID_BODYTYPE (its content type), ID_HEADERS (an IDMap, or an IDArray of
+		// "Name:value" strings), ID_RESPONSETYPE;
 		// other keys are parameters: form-encoded body of a POST without ID_BODY, else the query string.
 		// Returns the response text; an HTTP error status throws with the status and the response text.
 		public static IDVariant HttpRequest(object mainFrm, object url, com.obrivia.doc.IDMap options)
@@ -411,7 +412,19 @@ namespace com.obrivia
 						case "ID_TYPE": method = S(val).ToUpperInvariant(); break;
 						case "ID_BODY": body = S(val); break;
 						case "ID_BODYTYPE": bodyType = S(val); break;
-						case "ID_HEADERS": headers = val as com.obrivia.doc.IDMap; break;
+						case "ID_HEADERS":
+							headers = val as com.obrivia.doc.IDMap;
+							// an IDArray of "Name:value" strings (the translator's form)
+							if (val is IDArray)
+							{
+								headers = new com.obrivia.doc.IDMap();
+								foreach (object h in ((IDArray)val).Items)
+								{
+									string hs = S(h); int c = hs.IndexOf(':');
+									if (c > 0) headers.set_Value(hs.Substring(0, c).Trim(), new IDVariant(hs.Substring(c + 1).Trim()));
+								}
+							}
+							break;
 						case "ID_RESPONSETYPE": case "ID_TIMEOUT": break;
 						default:
 							if (pars.Length > 0) pars.Append('&');

@@ -19,7 +19,10 @@ namespace com.obrivia
 		public const int DATE = 6;
 		public const int TIME = 7;
 		public const int DATETIME = 8;
-		public const int CURRENCY = 9;
+		public const int CURRENCY = 4;
+		// 9 is Text (long strings), as the project's own data-type lists number it (PanelField's
+		// DataType domain: Currency 4, Character 5, Text 9, Document 10)
+		public const int TEXT = 9;
 		public const int BLOB = 10;
 		public const int BOOLEAN = 11;
 		public const int ID = 12;
@@ -33,7 +36,7 @@ namespace com.obrivia
 		public const int VAR_WSTR = 5;
 		public const int VAR_WMEMO = 5;
 
-		public enum DataType { INTEGER = 1, FLOAT = 4, STRING = 5, DATE = 6, TIME = 7, DATETIME = 8, CURRENCY = 9, BLOB = 10, BOOLEAN = 11, ID = 12 }
+		public enum DataType { INTEGER = 1, FLOAT = 4, STRING = 5, DATE = 6, TIME = 7, DATETIME = 8, CURRENCY = 4, TEXT = 9, BLOB = 10, BOOLEAN = 11, ID = 12 }
 
 		public static IDVariant TRUE { get { return new IDVariant(-1); } }
 		public static IDVariant FALSE { get { return new IDVariant(0); } }

@@ -14,7 +14,9 @@ namespace com.obrivia
 	{
 		public List<string> Names = new List<string>();
 		public List<object[]> Rows = new List<object[]>();
-		int cur;
+		// A new rowset stands before its first row: readers either MoveFirst, or MoveNext once
+		// onto the first row (the component's code: "if (!RS.EOF()) RS.MoveNext()").
+		int cur = -1;
 
 		public IDCachedRowSet() { }
 
@@ -35,7 +37,7 @@ namespace com.obrivia
 
 		public void AddRow(params object[] vals) { Rows.Add(vals); }
 
-		public bool EOF() { return cur >= Rows.Count; }
+		public bool EOF() { return Rows.Count == 0 || cur >= Rows.Count; }
 		public bool BOF() { return cur < 0 || Rows.Count == 0; }
 		public void MoveFirst() { cur = 0; }
 		public void MoveNext() { if (cur < Rows.Count) cur++; }

@@ -99,6 +99,15 @@ namespace com.obrivia.doc
         {
             if (Doc == null)
                 return;
+            // a free list filled while loading (004's Panel.GetPanelFields) only lists documents
+            // that belong to another document's collection: they stay there
+            if (Loading && parentDoc == null && Doc.parentColl != null && Doc.parentColl != this && Doc.parentColl.parentDoc != null)
+            {
+                docs.Remove(Doc);
+                int at = Before == null ? -1 : docs.IndexOf(Before);
+                docs.Insert(at < 0 ? docs.Count : at, Doc);
+                return;
+            }
             if (Before == null || !docs.Contains(Before))
             {
                 Add(Doc);
@@ -443,7 +452,7 @@ namespace com.obrivia.doc
         public void SaveToDB(int Level, bool NoEvents)
         {
             foreach (IDDocument d in docs.ToArray())
-                if (d.IsModified() || d.Inserted || d.Deleted)
+                if (d.TreeModified() || d.Deleted)
                     d.SaveToDB(Level, NoEvents);
             PurgeDeleted();
         }

@@ -86,7 +86,12 @@ namespace com.obrivia.doc
             {
                 DOMDColl cmd = md.GetColl(i);
                 IDCollection c = GetCollByIndex(i);
-                if (cmd == null || c == null || cmd.Transient)
+                if (cmd == null || c == null)
+                    continue;
+                // a transient collection is not part of this document's storage, but documents
+                // loaded into it from their own tables are saved too (004's RTCU_* rows under
+                // the RTC_* objects)
+                if (cmd.Transient && !HoldsTableRows(c))
                     continue;
                 foreach (IDDocument d in c.GetLoopCollection())
                     if (d.TreeModified())
@@ -97,6 +102,14 @@ namespace com.obrivia.doc
                         }
             }
             return true;
+        }
+
+        private static bool HoldsTableRows(IDCollection c)
+        {
+            foreach (IDDocument d in c.GetLoopCollection())
+                if (d.IsTableMapped())
+                    return true;
+            return false;
         }
 
         /// <summary>True if this document or anything below it is new, changed or deleted.</summary>
@@ -148,11 +161,17 @@ namespace com.obrivia.doc
                 IDCollection c = GetCollByIndex(i);
                 DOMDColl cmd = md.GetColl(i);
                 if (c != null && cmd != null && !cmd.Transient)
-                    LoadCollectionBE(c, true, Depth - 1);
+                    LoadChildCollection(c, true, Depth - 1);
             }
         }
 
-        /// <summary>Loads a child collection: BeforeLoadCollection may fill it and set Skip; then AfterLoad.</summary>
+        /// <summary>
+        /// Loads into Collection the rows that this document selects: it is the filter (its
+        /// non-null values, see QueryInto). The rows are added after what Collection holds, as a
+        /// collection may be filled by several kinds of documents (Form.LoadFrames). First the
+        /// document's BeforeLoadCollection(parent of Collection, Collection, Skip) runs: it may
+        /// link the filter to the parent and load by itself (the doc helper), setting Skip.
+        /// </summary>
         public void LoadCollectionBE(IDCollection Collection)
         {
             LoadCollectionBE(Collection, false, 0);
@@ -167,28 +186,41 @@ namespace com.obrivia.doc
         {
             if (Collection == null)
                 return;
-            if (Collection.Loaded() && !Reload)
-                return;
-            DOMDColl cmd = Collection.GetCollMD();
-            IDDocument probe = null;
-            if (cmd != null && !string.IsNullOrEmpty(cmd.ChildrenName))
-                probe = TryCreate(cmd.ChildrenName);
             IDVariant skip = new IDVariant(0);
-            if (probe != null)
-            {
-                probe.SetParent(this);
-                probe.BeforeLoadCollection(this, Collection, skip);
-            }
-            else
-                BeforeLoadCollection(this, Collection, skip);
-            if (!skip.booleanValue() && probe != null)
+            BeforeLoadCollection(Collection.ParentDoc, Collection, skip);
+            if (!skip.booleanValue())
+                LoadCollectionDirect(Collection, Depth);
+            Collection.SetLoaded(true);
+        }
+
+        /// <summary>
+        /// Loads a child collection of this document that is not loaded yet (a tree opening the
+        /// node): a new document of the collection's class is the filter, linked to this one by
+        /// its BeforeLoadCollection or by the collection's keys.
+        /// </summary>
+        internal void LoadChildCollection(IDCollection Collection)
+        {
+            LoadChildCollection(Collection, false, 0);
+        }
+
+        internal void LoadChildCollection(IDCollection Collection, bool Reload, int Depth)
+        {
+            if (Collection == null || (Collection.Loaded() && !Reload))
+                return;
+            if (Reload)
+                Collection.Clear();
+            DOMDColl cmd = Collection.GetCollMD();
+            IDDocument probe = cmd != null && !string.IsNullOrEmpty(cmd.ChildrenName) ? TryCreate(cmd.ChildrenName) : null;
+            Collection.SetLoaded(true);
+            if (probe == null || probe.GetDBObj(false) == null)
+                return;
+            IDVariant skip = new IDVariant(0);
+            probe.BeforeLoadCollection(this, Collection, skip);
+            if (!skip.booleanValue())
             {
                 LinkToParent(probe, this, cmd);
                 probe.LoadCollectionDirect(Collection, Depth);
             }
-            Collection.SetLoaded(true);
-            IDArray loadedColls = new IDArray();
-            AfterLoad(new IDVariant(0), loadedColls);
         }
 
         /// <summary>
@@ -204,6 +236,12 @@ namespace com.obrivia.doc
         {
             if (Collection == null)
                 return;
+            // a collection of this document: its documents are loaded (Application.OnExpand)
+            if (Collection.ParentDoc == this)
+            {
+                LoadChildCollection(Collection, true, Depth);
+                return;
+            }
             if (IsTableMapped())
                 QueryInto(Collection, Depth);
             Collection.SetLoaded(true);

@@ -1,6 +1,7 @@
 // Stand-in for the runtime: written from the project's callers only (see README).
 // Documents mapped to a table (metadata DBCode = table, DOMDProp.DBCode = column; 004's
 // RTC_*/RTCU_* documents): SQL built from the metadata, every value passed as a parameter.
+// A filter document's value "!" selects empty columns, "a;b" any of the values.
 // Key columns: the properties flagged PK, else those named in the "_PK" check query of the
 // metadata (~~!Name~~=~~Name~~). The connection comes from GetDBObj(true) (the documents
 // override it) through IDConnection.getConnection(), an ADO.NET connection.
@@ -239,8 +240,29 @@ namespace com.obrivia.doc
                     if (DocValues.IsNull(v))
                         continue;
                     sb.Append(n == 0 ? " WHERE " : " AND ");
-                    sb.Append(md.GetProp(i).DBCode).Append(" = @w").Append(n);
-                    AddParam(cmd, "@w" + n, v, md.GetProp(i));
+                    string sv = v.stringValue();
+                    if (sv == "!")
+                    {
+                        // "!" selects the rows where the column is empty
+                        sb.Append(md.GetProp(i).DBCode).Append(" IS NULL");
+                    }
+                    else if (sv.IndexOf(';') > 0 && !md.GetProp(i).IsNumber())
+                    {
+                        // "a;b;c" selects any of the values
+                        string[] parts = sv.Split(';');
+                        sb.Append(md.GetProp(i).DBCode).Append(" IN (");
+                        for (int k = 0; k < parts.Length; k++)
+                        {
+                            sb.Append(k > 0 ? ", " : "").Append("@w").Append(n).Append('_').Append(k);
+                            AddParam(cmd, "@w" + n + "_" + k, new IDVariant(parts[k]), md.GetProp(i));
+                        }
+                        sb.Append(")");
+                    }
+                    else
+                    {
+                        sb.Append(md.GetProp(i).DBCode).Append(" = @w").Append(n);
+                        AddParam(cmd, "@w" + n, v, md.GetProp(i));
+                    }
                     n++;
                 }
                 IDVariant extra = new IDVariant("");
@@ -261,9 +283,12 @@ namespace com.obrivia.doc
                     }
                 }
             }
-            Collection.Clear();
+            // added after what the collection holds (see LoadCollectionBE)
             foreach (IDDocument d in found)
+            {
                 Collection.Add(d);
+                d.AfterLoad(new IDVariant(0), new IDArray());
+            }
             if (Depth > 0)
                 foreach (IDDocument d in found)
                     d.LoadFromDBChildren(Depth);
@@ -277,7 +302,7 @@ namespace com.obrivia.doc
                 IDCollection c = GetCollByIndex(i);
                 DOMDColl cmd = md.GetColl(i);
                 if (c != null && cmd != null && !cmd.Transient)
-                    LoadCollectionBE(c, true, Depth - 1);
+                    LoadChildCollection(c, true, Depth - 1);
             }
         }
 

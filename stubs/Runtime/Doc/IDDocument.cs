@@ -421,7 +421,8 @@ namespace com.obrivia.doc
                     return i;
                 if (ByDBCode && Eq(p.DBCode, Name))
                     return i;
-                if (ByUIName && Eq(p.UIName, Name))
+                // 004's Properties finds its panel fields' codes (the properties' tags) with only this flag
+                if (ByUIName && (Eq(p.UIName, Name) || Eq(p.ObjTag, Name)))
                     return i;
             }
             return 0;

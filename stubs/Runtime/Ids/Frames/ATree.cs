@@ -58,6 +58,13 @@ namespace com.obrivia.ids
         public void DOExpand(IDDocument doc, bool expand)
         {
             if (doc == null) return;
+            if (expand && !expanded.Contains(doc))
+            {
+                // opening a node loads what is below it: the document's OnExpand (004's Form
+                // loads its frames) and its collections not loaded yet (from their tables)
+                Fire(delegate { doc.OnExpand(); });
+                foreach (IDCollection c in Children(doc)) Fire(delegate { doc.LoadChildCollection(c); });
+            }
             if (expand) expanded.Add(doc); else expanded.Remove(doc);
         }
 
@@ -115,6 +122,9 @@ namespace com.obrivia.ids
             for (int i = 1; i <= n; i++)
             {
                 IDCollection c = null;
+                // metadata that marks some collections visible hides the others (004's RTCU_* lists)
+                DOMDColl cmd = md.GetColl(i);
+                if (cmd != null && !cmd.Visible) continue;
                 try { c = d.GetCollByIndex(i); } catch (Exception) { }
                 if (c != null) l.Add(c);
             }

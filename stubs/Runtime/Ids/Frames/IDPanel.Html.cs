@@ -18,6 +18,7 @@ namespace com.obrivia.ids
         {
             if (!Visible || !FirstRender(sb)) return;
             if (IsDocPanel) { RefreshRows(); PruneOriginals(); }
+            RefreshLookups();
             int n = RowCount();
             if (pos > n) pos = n;
             if (pos == 0 && n > 0) pos = 1;
@@ -182,6 +183,24 @@ namespace com.obrivia.ids
         private void RenderCell(StringBuilder sb, IDPanelField f, int row, string title)
         {
             IDVariant v = GetCell(row, f);
+            if (f.DataType == DT_BLOB)
+            {
+                RenderBlob(sb, f, row, title);
+                return;
+            }
+            if (f.Activator > 0 && f.IsBound)
+            {
+                // a data field with an activator (SetFieldActivator): its value, then the
+                // activator's button, whose click activates the field
+                int flags = f.Flags;
+                f.Activator = -f.Activator;
+                f.Flags &= ~IDCol.FLF_ACTIVABLE;
+                try { RenderCell(sb, f, row, title); }
+                finally { f.Activator = -f.Activator; f.Flags = flags; }
+                sb.Append(' ');
+                RenderButton(sb, f, row, "&#8230;", title);
+                return;
+            }
             if (f.IsActivable)
             {
                 string label = f.ValueName(v);
@@ -209,7 +228,7 @@ namespace com.obrivia.ids
                     if (!found) sb.Append("<option value=\"").Append(Attr(cur)).Append("\" selected>").Append(Enc(cur)).Append("</option>");
                     sb.Append("</select>");
                 }
-                else if (!listLayout && (f.DataType == 9 || f.MaxLength > 255))
+                else if (!listLayout && (f.DataType == 9 || f.MaxLength > 255) && !IsPassword(f))
                 {
                     sb.Append("<textarea name=\"").Append(name).Append("\" rows=\"3\" cols=\"50\"").Append(title).Append(autofocus).Append(">").Append(Enc(Format(f, v))).Append("</textarea>");
                 }
@@ -275,7 +294,7 @@ namespace com.obrivia.ids
 
         private static bool IsPassword(IDPanelField f)
         {
-            return f.Code.ToUpperInvariant().Contains("PASSW") || f.Code.ToUpperInvariant().Contains("PWD");
+            return f.Code.ToUpperInvariant().Contains("PASS") || f.Code.ToUpperInvariant().Contains("PWD");
         }
 
         private static string Color(int c)
@@ -297,6 +316,8 @@ namespace com.obrivia.ids
             {
                 if (it.Value.stringValue() == s) return new IDVariant(it.Value);
             }
+            // an emptied input is null, as the runtime's panels give it (filters test IsNull)
+            if (s.Length == 0) return new IDVariant();
             switch (f.DataType)
             {
                 case 1: case 2: case 3: case 4: case 6: case 7: case 8: case 11:
@@ -363,7 +384,12 @@ namespace com.obrivia.ids
                     List<KeyValuePair<IDPanelField, IDVariant>> l = olds[row];
                     for (int i = l.Count - 1; i >= 0; i--) SetCell(row, l[i].Key, l[i].Value);
                 }
-                else kept++;
+                else
+                {
+                    kept++;
+                    // a row of an in-memory table is updated as it is typed (AfterCommit below)
+                    if (IsImdbPanel && Form != null) Fire(delegate { Form.AfterUpdate(this); });
+                }
             }
             // rows of an in-memory table are written as they are typed: they commit at once
             if (IsImdbPanel && kept > 0 && Form != null)
@@ -377,6 +403,7 @@ namespace com.obrivia.ids
                 string b = click.Substring(0, click.Length - 2);
                 click = b + ":" + form[p + b + ".x"] + ":" + form[p + b + ".y"];
             }
+            ApplyFiles(n);
             if (click != null) ApplyClick(click, n);
         }
 

@@ -48,6 +48,7 @@ namespace com.obrivia.ids
         public string ActivatorImage = "";
         public IDVariant UnboundValue = new IDVariant();
         public List<IDPanelValueItem> ValueList = new List<IDPanelValueItem>();
+        public string LookupSql = "";  // SetQuery(field, 1, ...): the choices, read from the database
 
         public bool IsVisible { get { return (Flags & IDCol.FLF_VISIBLE) != 0; } }
         public bool IsActivable { get { return (Flags & IDCol.FLF_ACTIVABLE) != 0 || Activator > 0; } }

@@ -536,6 +536,7 @@ namespace com.obrivia.ids
         {
             IDPanelQuery q = Qry(query);
             q.Collection = coll;
+            q.FromMaster = false;
             q.Document = null;
             q.Flag = flag;
             RefreshRows();
@@ -549,6 +550,7 @@ namespace com.obrivia.ids
             IDPanelQuery q = Qry(query);
             q.Document = doc;
             q.Collection = null;
+            q.FromMaster = false;
             q.Flag = flag;
             originals.Clear();
             RefreshRows();
@@ -557,13 +559,42 @@ namespace com.obrivia.ids
             UpdateCurrentRowTable();
         }
 
+        // A field's lookup queries: what 1 is the list of choices (first column the value, second
+        // the text shown), read from the database given to SetQueryDB when the panel renders.
         public void SetQuery(int idx, int what, StringBuilder sql, int type, string value)
         {
+            if (what == 1 && sql != null) Fld(idx).LookupSql = sql.ToString();
         }
 
         public void SetQueryDB(int query, object db, int flags)
         {
             Qry(query).DB = db;
+            lookupDB = db;
+        }
+
+        private object lookupDB;
+
+        // refills the value lists of the fields that have a lookup list query
+        internal void RefreshLookups()
+        {
+            IDConnection c = lookupDB as IDConnection;
+            if (c == null) return;
+            foreach (IDPanelField f in fields)
+            {
+                if (f.LookupSql == "") continue;
+                try
+                {
+                    IDConnection db = (!c.IsOpen() && c.Parent != null) ? c.Parent.DBO() : c;
+                    IDCachedRowSet rs = db.OpenRS(f.LookupSql);
+                    f.ValueList.Clear();
+                    for (rs.MoveFirst(); !rs.EOF(); rs.MoveNext())
+                        f.ValueList.Add(new IDPanelValueItem { Value = rs.Get(1), Name = rs.Get(rs.GetNumFields() > 1 ? 2 : 1).stringValue() ?? "" });
+                    rs.Close();
+                }
+                catch (Exception)
+                {
+                }
+            }
         }
 
         internal IDPanelQuery MainQuery
@@ -576,6 +607,7 @@ namespace com.obrivia.ids
             get
             {
                 IDPanelQuery q = MainQuery;
+                if (q != null) FollowMaster(q);
                 return q != null && (q.Collection != null || q.Document != null);
             }
         }
@@ -937,6 +969,13 @@ namespace com.obrivia.ids
                 }
             }
             originals.Clear();
+            // a panel on one document undoes every change since it was loaded or saved, also the
+            // ones the form's code made (e.g. passwords decrypted for editing)
+            IDPanelQuery mq = MainQuery;
+            if (mq != null && mq.Document != null && mq.Document.IsModified() && !mq.Document.Deleted)
+            {
+                try { mq.Document.RestoreOriginal(); } catch (Exception ex) { Log(ex); }
+            }
             if (IsDocPanel) RefreshRows();
             UpdateCurrentRowTable();
             if (status == STATUS_UPDATED || status == STATUS_NEW) SetStatus(STATUS_DATA);

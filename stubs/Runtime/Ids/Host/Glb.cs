@@ -53,7 +53,8 @@ namespace com.obrivia.ids
             Directory.CreateDirectory(dir);
             string path = dir + "/blob_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + "_" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".zip";
             File.WriteAllBytes(path, data);
-            if (w != null) w.AddTempFile(path);
+            // kept after the session ends: an update job scheduled on it runs later, in the
+            // server session
             return new IDVariant(path);
         }
 

@@ -19,6 +19,7 @@ namespace com.obrivia.ids
             public string SessionID = "";
             public string UserName = "";
             public DateTime StartTime = DateTime.Now;
+            public DateTime StatsStart = DateTime.Now;   // since the last RESSTAT (requests per minute)
             public DateTime LastUITime = DateTime.Now;
             public DateTime IdleSince = DateTime.Now;
             public DateTime RequestStart;
@@ -78,6 +79,16 @@ namespace com.obrivia.ids
                 s.RequestStart = DateTime.Now;
                 s.Running = true;
                 s.Wep = new WeakReference(wep);
+                // the session's debug trace (DTT) gets a line for each request
+                try
+                {
+                    HttpContext c = HttpContext.Current;
+                    if (wep != null && wep.DTTObj != null && c != null && c.Request != null)
+                        wep.DTTObj.SetRequestName(c.Request.HttpMethod + " " + c.Request.RawUrl, c.Request.UserAgent ?? "", 0);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 
@@ -134,7 +145,7 @@ namespace com.obrivia.ids
                 s.TotalTime = 0;
                 s.TotalTime2 = 0;
                 s.Errors.Clear();
-                s.StartTime = DateTime.Now;
+                s.StatsStart = DateTime.Now;
                 return true;
             }
         }
@@ -199,7 +210,7 @@ namespace com.obrivia.ids
                     if (!full && s.Errors.Count == 0 && !s.Ended) continue;
                     double avg = s.NumReq > 0 ? s.TotalTime / s.NumReq : 0;
                     double sigma = s.NumReq > 0 ? Math.Sqrt(Math.Max(0, s.TotalTime2 / s.NumReq - avg * avg)) : 0;
-                    double minutes = Math.Max((DateTime.Now - s.StartTime).TotalMinutes, 1.0 / 60);
+                    double minutes = Math.Max((DateTime.Now - s.StatsStart).TotalMinutes, 1.0 / 60);
                     int status = s.Ended ? 2 : (s.Running ? 1 : 0);
                     sb.Append("<SESSION ID=\"").Append(A(s.SessionID)).Append("\" SessionID=\"").Append(A(s.SessionID))
                       .Append("\" StartTime=\"").Append(Xml(s.StartTime)).Append("\" LastUITime=\"").Append(Xml(s.LastUITime))

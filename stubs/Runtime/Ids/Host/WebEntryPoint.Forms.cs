@@ -91,7 +91,8 @@ namespace com.obrivia.ids
             if (!Form.Loaded)
             {
                 Form.OpenAs = OpenAs;
-                if (Form.Host == null) Form.Init(this, true, false);
+                // a form made with new X(MainFrm, IMDB) has its host but no Init yet
+                if (!Form.Inited) Form.Init(this, true, false);
                 OpenNewForm(Form, Caller ?? ActiveForm());
             }
             BringToFront(Form);

@@ -122,6 +122,16 @@ namespace com.obrivia.ids
             }
             bool hasOwn = false;
             foreach (string k in own.AllKeys) if (k != "seq") { hasOwn = true; break; }
+            // an uploaded file (blob field) is a value of the request too
+            try
+            {
+                if (!hasOwn && Request != null)
+                    foreach (string k in Request.Files.AllKeys)
+                        if (Request.Files[k] != null && !string.IsNullOrEmpty(Request.Files[k].FileName)) { hasOwn = true; break; }
+            }
+            catch (Exception)
+            {
+            }
             if (hasOwn)
             {
                 currentPost = own;

@@ -325,7 +325,11 @@ namespace com.obrivia.ids
         // page shows a link to it.
         public void OpenDebugWindow(int type, string file, string title)
         {
-            RedirectTo = new IDVariant(file);
+            // a file under the site's folder is opened by its URL, relative to the site
+            string f = (file ?? "").Replace('\\', '/');
+            string root = (RealPath ?? "").Replace('\\', '/').TrimEnd('/') + "/";
+            if (root.Length > 1 && f.StartsWith(root, StringComparison.OrdinalIgnoreCase)) f = f.Substring(root.Length);
+            RedirectTo = new IDVariant(f);
             RedirectNewWindow = true;
             RedirectFeatures = new IDVariant(title ?? "");
         }
@@ -491,6 +495,9 @@ namespace com.obrivia.ids
         public bool TruePopup = false;
         public bool UseCollapsableFrames = false;
         public int HtmlConstraints = 0;
+        // The application's language code (the RTC language its texts are shown in); empty for
+        // the language it was built in. The RTC translator reads it by reflection.
+        public string LANGUAGE = "";
     }
 
     // What a component knows of the application that hosts it (CompOwner).

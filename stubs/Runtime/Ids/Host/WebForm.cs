@@ -56,6 +56,7 @@ namespace com.obrivia.ids
         // host state
         internal WebEntryPoint Host;
         internal WebForm Caller;          // the form that opened this one (modal/popup result goes back there)
+        internal bool Inited;             // Init has run (the generated Init calls the base one)
         internal bool IsSubForm;
         internal bool IsMulti;
         internal bool Loaded;
@@ -101,6 +102,7 @@ namespace com.obrivia.ids
 
         public virtual void Init(WebEntryPoint w, bool flMulti, bool flSubForm)
         {
+            Inited = true;
             Host = w;
             IsMulti = flMulti;
             IsSubForm = flSubForm;
@@ -312,24 +314,38 @@ namespace com.obrivia.ids
             }
         }
 
+        // The values typed in every frame are applied before the frame that holds the click (a
+        // button of one panel acts on what was typed in the others).
         internal void ApplyPost(NameValueCollection form)
         {
             if (Frames == null) return;
-            for (int i = 1; i < Frames.Length; i++) ApplyFrame(Frames[i], form);
+            ArrayList contents = new ArrayList();
+            for (int i = 1; i < Frames.Length; i++) CollectFrame(Frames[i], contents);
+            foreach (bool clicked in new bool[] { false, true })
+                foreach (WebFrame c in contents)
+                    if (HasClick(c, form) == clicked && c.Visible) c.ApplyPost(form);
         }
 
-        private void ApplyFrame(AFrame fr, NameValueCollection form)
+        private void CollectFrame(AFrame fr, ArrayList contents)
         {
             if (fr == null) return;
             if (fr.Content != null)
             {
-                if (fr.Content.Visible) fr.Content.ApplyPost(form);
+                if (!contents.Contains(fr.Content)) contents.Add(fr.Content);
             }
             else
             {
-                ApplyFrame(fr.ChildFrame1, form);
-                ApplyFrame(fr.ChildFrame2, form);
+                CollectFrame(fr.ChildFrame1, contents);
+                CollectFrame(fr.ChildFrame2, contents);
             }
+        }
+
+        private static bool HasClick(WebFrame c, NameValueCollection form)
+        {
+            string p = c.Prefix;
+            foreach (string k in form.AllKeys)
+                if (k != null && k.StartsWith(p, StringComparison.Ordinal) && !k.Substring(p.Length).StartsWith("v", StringComparison.Ordinal)) return true;
+            return false;
         }
 
         internal bool IsModal()

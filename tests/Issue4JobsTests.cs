@@ -1,0 +1,314 @@
+// Issue 4: application details, databases, updates, jobs and backups, the COM commands and the
+// main timer, run through 001's own classes as MyWebEntryPoint joins them (pages through
+// HandleRequest as in Issue2/Issue3, COM requests through WebEntryPoint.HandleComRequest).
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using System.Web;
+using com.obrivia;
+using com.obrivia.doc;
+using com.obrivia.ids;
+using Xunit;
+
+static class Site4
+{
+	public const string Guid1 = "11111111-2222-3333-4444-555555555555";
+
+	// An application administrator (role 2, may create applications) linked to one application
+	// ("Gestionale", type TEST) that has a SQLite database with one backup.
+	public static string New(string url = "http://127.0.0.1:1/Gestionale/Gestionale.aspx")
+	{
+		MyWebEntryPoint w = TestApp.New();
+		Application a = Browser3.App(w, "Gestionale");
+		a.setINDEID(new IDVariant(GUID.GUID2DocID(Guid1)));
+		a.setINSTTYPE(new IDVariant("TEST"));
+		a.setINSTPASS(new IDVariant("zip"));
+		a.setURL(new IDVariant(url));
+		a.setPATH(new IDVariant(w.RealPath + "/app/"));
+		Database d = new Database(w, w.IwImdb.IMDB);
+		d.Init();
+		d.setID(MDOInit.GetNewDocID());
+		d.setNAME(new IDVariant("Dati"));
+		d.setTYPE(new IDVariant(65536));
+		d.setCONNECSTRING(new IDVariant("Data Source=$DB/dati.db"));
+		a.DATABASE.Add(d);
+		Backup b = new Backup(w, w.IwImdb.IMDB);
+		b.Init();
+		b.setNUMBER(new IDVariant(1));
+		b.setZIPPATH(new IDVariant(w.RealPath + "/BACKUP/b1.zip"));
+		d.BACKUP.Add(b);
+		User u = Browser3.AddUser(w, "mario@example.it", MyWebEntryPoint.ROLE_ADMIN, -1);
+		ApplicationUser au = new ApplicationUser(w, w.IwImdb.IMDB);
+		au.Init();
+		au.setIDAPPLICAZIO(a.getID());
+		u.APPLICAUSERS.Add(au);
+		w.SaveROOT();
+		Directory.CreateDirectory(w.RealPath + "/app/DB");
+		return w.RealPath;
+	}
+
+	/// <summary>Signed in as mario, the details of "Gestionale" open.</summary>
+	public static string Details(string site, out MyWebEntryPoint w)
+	{
+		string page = Browser3.SignIn(site, "mario@example.it", out w);
+		return Browser3.Click(w, page, "Dettagli");
+	}
+
+	// a one-message SMTP server that returns what it was sent
+	public static string Smtp(TcpListener l)
+	{
+		using (TcpClient c = l.AcceptTcpClient())
+		using (NetworkStream s = c.GetStream())
+		using (StreamReader r = new StreamReader(s))
+		using (StreamWriter o = new StreamWriter(s) { AutoFlush = true, NewLine = "\r\n" })
+		{
+			StringBuilder all = new StringBuilder();
+			o.WriteLine("220 sink");
+			string line;
+			bool data = false;
+			while ((line = r.ReadLine()) != null)
+			{
+				all.AppendLine(line);
+				if (data) { if (line == ".") { data = false; o.WriteLine("250 ok"); } continue; }
+				string cmd = line.Length >= 4 ? line.Substring(0, 4).ToUpperInvariant() : line;
+				if (cmd == "DATA") { data = true; o.WriteLine("354 go"); }
+				else if (cmd == "QUIT") { o.WriteLine("221 bye"); break; }
+				else o.WriteLine("250 ok");
+			}
+			return all.ToString();
+		}
+	}
+}
+
+public class ApplicationDetailsTests
+{
+	[Fact]
+	public void NewApplicationIsCheckedThenSavedAndLinkedToItsAdministrator()
+	{
+		string site = Site4.New();
+		MyWebEntryPoint w;
+		string page = Browser3.SignIn(site, "mario@example.it", out w);
+		page = Browser3.Click(w, page, "Aggiungi");
+		string values = "F5_1_v2_1=Nuova&F5_1_v9_1=" + Site4.Guid1 + "&F5_1_v10_1=TEST&F5_1_v19_1=zip&";
+		// the same In.de object and type as Gestionale: refused
+		page = Browser3.Click(w, page, "Conferma", 1, values);
+		Assert.Contains("ha lo stesso GUID", Browser3.Text(page));
+		page = Browser3.Click(w, page, "Conferma", 1, values.Replace("v10_1=TEST", "v10_1=PROD"));
+		Assert.Contains("Nuova", page);
+
+		RootSystem rs = Browser3.Reload(site);
+		Application n = rs.APPLICATIONS.GetLoopCollection().Cast<Application>().Single(a => a.getNAME().stringValue() == "Nuova");
+		Assert.NotEqual("", n.getID().stringValue());
+		User u = rs.USERS.GetLoopCollection().Cast<User>().Single();
+		Assert.Contains(u.APPLICAUSERS.GetLoopCollection().Cast<ApplicationUser>(), l => l.getIDAPPLICAZIO().stringValue() == n.getID().stringValue());
+	}
+
+	[Fact]
+	public void DuplicaAsksTheTypeAndCopiesTheDatabases()
+	{
+		string site = Site4.New();
+		MyWebEntryPoint w;
+		Browser3.SignIn(site, "mario@example.it", out w);
+		w.CURRENTUSER.setROLE(new IDVariant(MyWebEntryPoint.ROLE_SYSADMIN));   // Duplica is for domain administrators
+		string page = Browser3.Click(w, BrowserRequest.Send(w), "Dettagli");
+		page = Browser3.Click(w, page, "Duplica");
+		page = Browser3.Answer(w, page, "ok", "TEST");
+		Assert.Contains("Il tipo indicato è già presente", Browser3.Text(page));
+		page = Browser3.Answer(w, Browser3.Click(w, Browser3.Answer(w, page, "ok"), "Duplica"), "ok", "PROD");
+		Assert.Contains("L'applicazione è stata duplicata", Browser3.Text(page));
+
+		Application copy = Browser3.Reload(site).APPLICATIONS.GetLoopCollection().Cast<Application>().Single(a => a.getINSTTYPE().stringValue() == "PROD");
+		Assert.Equal("Gestionale PROD", copy.getNAME().stringValue());
+		Assert.EndsWith("/app_PROD/", copy.getPATH().stringValue());
+		Assert.Equal("Dati", TestApp.First<Database>(copy.DATABASE).getNAME().stringValue());
+	}
+
+	[Fact]
+	public void SessionButtonsAskTheApplication()
+	{
+		// the managed application: a listener that hands each COM request to the runtime's answer
+		HttpListener l = new HttpListener();
+		int port = FreePort();
+		l.Prefixes.Add("http://127.0.0.1:" + port + "/");
+		l.Start();
+		Task.Run(() =>
+		{
+			while (l.IsListening)
+			{
+				HttpListenerContext c;
+				try { c = l.GetContext(); } catch (Exception) { return; }
+				string body = new StreamReader(c.Request.InputStream).ReadToEnd();
+				StringWriter answer = new StringWriter();
+				HttpContext ctx = new HttpContext(new BrowserRequest("", body, answer));
+				WebEntryPoint.HandleComRequest(ctx);
+				ctx.Response.Flush();
+				byte[] b = Encoding.UTF8.GetBytes(answer.ToString());
+				c.Response.OutputStream.Write(b, 0, b.Length);
+				c.Response.Close();
+			}
+		});
+		try
+		{
+			MyWebEntryPoint w;
+			string page = Site4.Details(Site4.New("http://127.0.0.1:" + port + "/App/App.aspx"), out w);
+			page = Browser3.Click(w, page, "Aggiorna");
+			string cell = page.Substring(page.IndexOf("Numero Sessioni</th>"));
+			Assert.Matches("^[^\n]*>\\d+</span>", cell);
+
+			page = Site4.Details(Site4.New(), out w);   // nobody answers at its URL
+			page = Browser3.Click(w, page, "Aggiorna");
+			Assert.Contains("L'applicazione non ha risposto", Browser3.Text(page));
+		}
+		finally
+		{
+			l.Stop();
+		}
+	}
+
+	static int FreePort()
+	{
+		TcpListener t = new TcpListener(IPAddress.Loopback, 0);
+		t.Start();
+		int p = ((IPEndPoint)t.LocalEndpoint).Port;
+		t.Stop();
+		return p;
+	}
+
+	[Fact]
+	public void ComCommandsAreAnsweredOnlyWhenTheyDecrypt()
+	{
+		string old = WebEntryPoint.ComPassword;
+		WebEntryPoint.ComPassword = "pwd";
+		try
+		{
+			Assert.Equal("OK", Com(new SimpleCrypter().Encrypt("pwd", "SHUT13122026 235900")));
+			Assert.Equal(new DateTime(2026, 12, 13, 23, 59, 0), WebEntryPoint.ShutDownTime);
+			Assert.Equal("OK", Com("SHUTUNDO"));
+			Assert.Equal(DateTime.MinValue, WebEntryPoint.ShutDownTime);
+			Assert.Equal("", Com(new SimpleCrypter().Encrypt("other", "NUMSES")));   // wrong password
+		}
+		finally
+		{
+			WebEntryPoint.ComPassword = old;
+		}
+	}
+
+	static string Com(string message)
+	{
+		StringWriter answer = new StringWriter();
+		HttpContext ctx = new HttpContext(new BrowserRequest("", "$$Message$$=" + HttpUtility.UrlEncode(message) + "&ID_RESPONSETYPE=TEXT", answer));
+		WebEntryPoint.HandleComRequest(ctx);
+		ctx.Response.Flush();
+		return answer.ToString();
+	}
+}
+
+public class DatabaseDetailsTests
+{
+	[Fact]
+	public void VerifyConnectionThenDeleteABackupFromTheGrid()
+	{
+		string site = Site4.New();
+		MyWebEntryPoint w;
+		string page = Site4.Details(site, out w);
+		page = Browser3.Click(w, page, "Dettagli");   // the database
+		page = Browser3.Click(w, page, "Verifica connessione");
+		Assert.Contains("Connessione avvenuta con successo", Browser3.Text(page));
+		page = Browser3.Click(w, Browser3.Answer(w, page, "ok"), "Elimina");   // the backup's row
+		Assert.Contains("Sei sicuro di voler eliminare il backup 1?", Browser3.Text(page));
+		Browser3.Answer(w, page, "yes");
+		Database d = TestApp.First<Database>(TestApp.First<Application>(Browser3.Reload(site).APPLICATIONS).DATABASE);
+		Assert.Equal(0, d.BACKUP.Count());
+	}
+
+	[Fact]
+	public void CheckConnectionGivesTheDriversError()
+	{
+		MyWebEntryPoint w = TestApp.New();
+		Database d = new Database(w, w.IwImdb.IMDB);
+		d.Init();
+		d.setTYPE(new IDVariant(65536));
+		d.setCONNECSTRING(new IDVariant("Data Source=" + w.RealPath + "/missing/x.db"));
+		Assert.NotEqual("", d.CheckConnection().stringValue());
+	}
+}
+
+public class JobTests
+{
+	[Theory]
+	[InlineData(0, 0)]    // install day today: today
+	[InlineData(-1, 6)]   // install day yesterday: next week
+	public void UpdateIsScheduledOnTheNextInstallDay(int dayFromToday, int daysLater)
+	{
+		MyWebEntryPoint w = TestApp.New(Site4.New());
+		w.LoadROOT(new IDVariant(-1));
+		Application a = TestApp.First<Application>(w.ROOTSYSTEM.APPLICATIONS);
+		a.setINSTALLDAY(new IDVariant(((int)DateTime.Today.DayOfWeek + dayFromToday + 7) % 7));
+		a.setINSTALLTIME(new IDVariant("06:30:00", IDVariant.TIME));
+		Job j = a.UpdateApp(new IDVariant("/tmp/upd.zip"), new IDVariant(0), new IDVariant(0));
+		Assert.Equal(DateTime.Today.AddDays(daysLater).AddHours(6.5), j.getEXECUTIOTIME().dateValue());
+		Assert.Equal(0, j.getSTATE().intValue());
+		Assert.Contains("FILEZIP=\"/tmp/upd.zip\"", j.getPARAMETERS().stringValue());
+	}
+
+	[Fact]
+	public void RestoreQueuesAJobUnlessTheArchiveIsGone()
+	{
+		MyWebEntryPoint w = TestApp.New(Site4.New());
+		w.LoadROOT(new IDVariant(-1));
+		Database d = TestApp.First<Database>(TestApp.First<Application>(w.ROOTSYSTEM.APPLICATIONS).DATABASE);
+		Backup b = TestApp.First<Backup>(d.BACKUP);
+		b.Restore();
+		Assert.Contains("non esiste più", w.AlertMessage.stringValue());
+		Assert.Equal(0, w.ROOTSYSTEM.JOB.Count());
+
+		Directory.CreateDirectory(w.RealPath + "/BACKUP");
+		File.WriteAllText(b.getZIPPATH().stringValue(), "zip");
+		b.Restore();
+		Job j = TestApp.First<Job>(w.ROOTSYSTEM.JOB);
+		Assert.Equal(0, j.getSTATE().intValue());
+		Assert.Contains("DBID=\"" + GUID.DocID2GUID(d.getID().stringValue()) + "\"", j.getPARAMETERS().stringValue());
+		Assert.Contains("WAITSESS=\"0\"", j.getPARAMETERS().stringValue());
+	}
+
+	[Fact]
+	public void MainTimerRunsDueJobsInTheServerSessionOnly()
+	{
+		TcpListener sink = new TcpListener(IPAddress.Loopback, 0);
+		sink.Start();
+		Task<string> mail = Task.Run(() => Site4.Smtp(sink));
+		MyWebEntryPoint w = TestApp.New(Site4.New());
+		w.LoadROOT(new IDVariant(-1));
+		w.ROOTSYSTEM.setEMAILSERVNAM(new IDVariant("127.0.0.1"));
+		w.ROOTSYSTEM.setEMAILPORT(new IDVariant(((IPEndPoint)sink.LocalEndpoint).Port));
+		Application a = TestApp.First<Application>(w.ROOTSYSTEM.APPLICATIONS);
+		a.setSENDMAILJOB(new IDVariant(-1));
+		a.setTRACEEMAIL(new IDVariant("ops@example.it"));
+		Job due = a.UpdateApp(new IDVariant(w.RealPath + "/upd.zip"), new IDVariant(-1), new IDVariant(0));
+		Job later = a.UpdateApp(new IDVariant(w.RealPath + "/upd.zip"), new IDVariant(0), new IDVariant(0));
+		later.setEXECUTIOTIME(new IDVariant(DateTime.Now.AddDays(1)));
+		w.SaveROOT();
+
+		// the main timer is the host's timer 1; the RTC component's timers come after it
+		Assert.Equal("MAINTIMER", w.TimerObj.Timers[MyGlb.TIM_MAINTIMER].Code);
+		Assert.Contains(w.TimerObj.Timers, t => t != null && t.Code == "TIMERTRADUZI" && t.Index > MyGlb.TIM_MAINTIMER);
+
+		w.TimerTickCB(MyGlb.TIM_MAINTIMER);   // a browser session: nothing runs
+		Assert.Equal(0, w.ROOTSYSTEM.JOB.GetLoopCollection().Cast<Job>().Count(j => j.getSTATE().intValue() != 0));
+
+		w.SessionName = MyWebEntryPoint.SERVER_SESSION;
+		w.TimerTickCB(MyGlb.TIM_MAINTIMER);
+		Job[] jobs = Browser3.Reload(w.RealPath).JOB.GetLoopCollection().Cast<Job>().OrderBy(j => j.getNUMBER().intValue()).ToArray();
+		Assert.Equal(2, jobs[0].getSTATE().intValue());    // Eseguito
+		Assert.Equal(0, jobs[0].getRESULT().intValue());   // FALLITO: the package can't be opened
+		Assert.Contains("Errore durante l'esecuzione del JOB", File.ReadAllText(jobs[0].getLOGFILE().stringValue()));
+		Assert.Equal(0, jobs[1].getSTATE().intValue());    // not due yet
+		Assert.True(mail.Wait(10000));
+		Assert.Contains("Gestionale: Job 1 FALLITO", mail.Result);
+		sink.Stop();
+	}
+}
