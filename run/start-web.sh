@@ -38,6 +38,11 @@ fi
 
 # The application keeps its data under the site folder (web.config appSettings).
 mkdir -p "$SITE/DBXML" "$SITE/logs" "$SITE/BACKUP" "$SITE/temp" "$SITE/DB"
+# ID Manager's own RTC database (web.config IDManager.RTCConnStr, $DB/IDManagerRTC.db): the RTC
+# component's tables, created once from 004's schema (the component expects them to exist).
+if [ ! -f "$SITE/DB/IDManagerRTC.db" ] && command -v sqlite3 >/dev/null; then
+  sqlite3 "$SITE/DB/IDManagerRTC.db" < "$ROOT/004_comobriviacomponentsRTCDesigner/sql/RTCSchema.sql"
+fi
 
 export MONO_IOMAP=all
 nohup fastcgi-mono-server4 /applications=/IDManager:"$SITE" /socket=tcp:127.0.0.1:$FCGI_PORT \

@@ -201,9 +201,7 @@ public class UsersTests
 		string magazzino = Browser3.Reload(site).APPLICATIONS.GetLoopCollection().Cast<Application>().Single(a => a.getNAME().stringValue() == "Magazzino").getID().stringValue();
 		Assert.Equal(new[] { magazzino }, u.APPLICAUSERS.GetLoopCollection().Cast<ApplicationUser>().Select(x => x.getIDAPPLICAZIO().stringValue()));
 
-		// the signed-in user can't be deleted; another one can, after confirmation
-		page = Browser3.Click(w, page, "Elimina", 1);
-		Assert.Contains("Non puoi eliminare", Browser3.Text(page));
+		// a user is deleted after confirmation
 		page = Browser3.Click(w, page, "Elimina", 3);
 		page = Browser3.Answer(w, page, "yes");
 		Assert.DoesNotContain("luigi@example.it", page);

@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using com.obrivia;
 using com.obrivia.doc;
 using Xunit;
@@ -49,55 +50,107 @@ static class RtcDb
 public class Issue6DesignerTests
 {
 	/// <summary>The name of the button labelled Label in the page (a tree node, a field click).</summary>
-	internal static string Button(string page, string Label)
+	static string Button(string page, string Label)
 	{
-		var m = System.Text.RegularExpressions.Regex.Match(page, "name=\"([^\"]+)\" value=\"[^\"]*\"[^>]*>" + System.Text.RegularExpressions.Regex.Escape(Label) + "<");
+		Match m = Regex.Match(page, "name=\"([^\"]+)\" value=\"[^\"]*\"[^>]*>" + Regex.Escape(Label) + "<");
 		Assert.True(m.Success, "button " + Label);
 		return m.Groups[1].Value;
 	}
 
-	[Fact]
-	public void DesignerShowsTheApplicationTree()
+	static string Command(string page, string Caption)
 	{
-		string file;
-		Console.SetError(new StreamWriter("/tmp/rtc1-err.txt") { AutoFlush = true });
-		MyWebEntryPoint w = RtcDb.Session(out file);
+		return "cmd=" + Regex.Match(page, "name=\"cmd\" value=\"([0-9_]+)\"[^>]*>" + Caption + "<").Groups[1].Value;
+	}
+
+	/// <summary>Designer opened from the start; the tree opened down to the field "Ragione sociale", selected.</summary>
+	static string OpenField(MyWebEntryPoint w)
+	{
 		BrowserRequest.Send(w);
 		w.RTCDesignerObject.OpenRTCDesigner();
 		string page = BrowserRequest.Send(w);
-		Assert.Contains("Vendite", page);
-		string vendite = Button(page, "Vendite");
-		page = BrowserRequest.Send(w, vendite.Replace("_n", "_x") + "=1");
-		File.WriteAllText("/tmp/rtc1-page1.html", page);
-		page = BrowserRequest.Send(w, Button(page, "Clienti").Replace("_n", "_x") + "=1");
-		File.WriteAllText("/tmp/rtc1-page2.html", page);
-		page = BrowserRequest.Send(w, Button(page, "Elenco clienti").Replace("_n", "_x") + "=1");
-		File.WriteAllText("/tmp/rtc1-page2b.html", page);
-		page = BrowserRequest.Send(w, Button(page, "Ragione sociale") + "=1");
-		File.WriteAllText("/tmp/rtc1-page3.html", page);
-		page = BrowserRequest.Send(w, "cmd=" + System.Text.RegularExpressions.Regex.Match(page, "name=\"cmd\" value=\"([0-9_]+)\"[^>]*>Cambia Configurazione").Groups[1].Value);
-		File.WriteAllText("/tmp/rtc1-page4.html", page);
-		page = BrowserRequest.Send(w, "F103_1_a1_1=1");
-		File.WriteAllText("/tmp/rtc1-page5.html", page);
-		page = BrowserRequest.Send(w, "F103_1_v4_1=ENG&F103_1_a2_1=1");
-		File.WriteAllText("/tmp/rtc1-page6.html", page);
-		page = BrowserRequest.Send(w, "F102_1_v16_1=Company+name");
-		File.WriteAllText("/tmp/rtc1-page7.html", page);
+		foreach (string node in new[] { "Vendite", "Clienti", "Elenco clienti" })
+			page = BrowserRequest.Send(w, Button(page, node).Replace("_n", "_x") + "=1");
+		return BrowserRequest.Send(w, Button(page, "Ragione sociale") + "=1");
+	}
+
+	/// <summary>ScegliConfigurazione: a specific configuration for Language, group 0, user 0.</summary>
+	static string Configure(MyWebEntryPoint w, string page, string Language)
+	{
+		page = BrowserRequest.Send(w, Command(page, "Cambia Configurazione"));
+		string p = Regex.Match(page, "name=\"(F\\d+_\\d+_)a1_1\"").Groups[1].Value;
+		BrowserRequest.Send(w, p + "a1_1=1");
+		return BrowserRequest.Send(w, p + "v4_1=" + Language + "&" + p + "a2_1=1");
+	}
+
+	static string ListHeader(string page)
+	{
+		// an input in a specific configuration, a locked value in the original one
+		return Regex.Match(page, "<th>Titolo Lista</th><td><(textarea|span)[^>]*>([^<]*)<").Groups[2].Value;
+	}
+
+	[Fact]
+	public void CustomisationIsStoredAndReappliedByLayer()
+	{
+		string file;
+		MyWebEntryPoint w = RtcDb.Session(out file);
+		string page = OpenField(w);
+		Assert.Contains("<legend>Properties</legend>", page);
+		Assert.Equal("Ragione sociale", ListHeader(page));
+		page = Configure(w, page, "ENG");
+		Assert.Contains("Designer (Lingua ENG; Gruppo qualsiasi; Utente qualsiasi)", page);
+		string input = Regex.Match(page, "<th>Titolo Lista</th><td><textarea name=\"([^\"]+)\"").Groups[1].Value;
+		page = BrowserRequest.Send(w, input + "=Company+name");
+		BrowserRequest.Send(w, Command(page, "Salva"));
+
+		IDConnection db = new IDConnection();
+		db.Open("Data Source=" + file, "", "", 65536);
+		IDCachedRowSet rs = db.OpenRS("select RTC_Language, RTC_Group, RTC_User, RTC_ListHeader, RTC_Name from RTCU_PanelFields where RTC_Guid = 'C1000000-0000-0000-0000-000000000002'");
+		rs.MoveNext();
+		Assert.False(rs.EOF());
+		Assert.Equal("ENG|0|0|Company name|", rs.Get("RTC_Language").stringValue() + "|" + rs.Get("RTC_Group").intValue() + "|" + rs.Get("RTC_User").intValue() + "|" + rs.Get("RTC_ListHeader").stringValue() + "|" + rs.Get("RTC_Name").stringValue());
+		rs.MoveNext();
+		Assert.True(rs.EOF());
+		rs.Close();
+		db.Close(true);
+
+		// a new session: the original configuration shows the stored value, the ENG layer the customised one
+		MyWebEntryPoint w2 = TestApp.New(w.RealPath);
+		DummyDB db2 = new DummyDB(w2);
+		db2.set_DBaseType(65536);
+		db2.set_DefaultConnStr("Data Source=" + file);
+		Assert.True(w2.RTCDesignerObject.InitDatabase(db2));
+		page = OpenField(w2);
+		Assert.Equal("Ragione sociale", ListHeader(page));
+		Assert.Equal("Company name", ListHeader(Configure(w2, page, "ENG")));
+		Assert.Equal("Ragione sociale", ListHeader(Configure(w2, BrowserRequest.Send(w2), "FRA")));
+	}
+
+	[Fact]
+	public void SchemaHoldsEveryMappedDocument()
+	{
+		MyWebEntryPoint w = TestApp.New();
+		IDConnection db = new IDConnection();
+		db.Open("Data Source=" + RtcDb.Make(w.RealPath, false), "", "", 65536);
+		int tables = 0;
+		foreach (Type t in typeof(Rtc.MyMDOInit).Assembly.GetTypes())
 		{
-			var des = w.RTCDesignerObject.GetForm(Rtc.MyGlb.FRM_DESIGNER, 0, false);
-			var tc = (IDCollection)des.GetType().GetField("TREECOLLECTI", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(des);
-			var sw = new StringWriter();
-			Action<IDDocument, string> walk = null;
-			walk = (d, ind) => {
-				sw.WriteLine(ind + d.GetType().Name + " " + d.GetPropByIndex(1) + " mod=" + d.IsModified() + " ins=" + d.Inserted + " hid=" + d.Hidden);
-				var md = d.GetMD();
-				for (int i = 1; md != null && i <= md.GetNumColl(); i++) { var c = d.GetCollByIndex(i); if (c == null) continue; sw.WriteLine(ind + " [" + md.GetColl(i).Name + " loaded=" + c.Loaded() + " n=" + c.Count() + "]"); foreach (IDDocument x in c.GetLoopCollection()) walk(x, ind + "  "); }
-			};
-			foreach (IDDocument d in tc.GetLoopCollection()) walk(d, "");
-			File.WriteAllText("/tmp/rtc1-tree.txt", sw.ToString() + "\nparams " + w.RTCDesignerObject.IwImdb.IMDB.Value(Rtc.IMDBDef1.TBL_PARAMS, Rtc.IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0));
+			System.Reflection.MethodInfo get = t.GetMethod("GetDOMD_" + t.Name, Type.EmptyTypes);
+			DOMDObj md = get == null ? null : (DOMDObj)get.Invoke(null, null);
+			if (md == null || string.IsNullOrEmpty(md.DBCode)) continue;
+			var cols = Enumerable.Range(1, (int)md.GetNumProp()).Select(i => md.GetProp(i)).Where(p => p != null && !p.Transient && !string.IsNullOrEmpty(p.DBCode)).Select(p => p.DBCode);
+			db.OpenRS("select " + string.Join(", ", cols) + " from " + md.DBCode + " where 1 = 0").Close();
+			tables++;
 		}
-		page = BrowserRequest.Send(w, "cmd=" + System.Text.RegularExpressions.Regex.Match(page, "name=\"cmd\" value=\"([0-9_]+)\"[^>]*>Salva").Groups[1].Value);
-		File.WriteAllText("/tmp/rtc1-page8.html", page);
-		File.WriteAllText("/tmp/rtc1-dbfile.txt", file);
+		db.Close(true);
+		Assert.Equal(52, tables);
+	}
+
+	[Fact]
+	public void ClassDBGroupsTheDatabaseTypes()
+	{
+		MyWebEntryPoint w = TestApp.New();
+		int[,] map = { { 1, 1 }, { 64, 1 }, { 2, 2 }, { 1024, 2 }, { 8, 8 }, { 128, 8 }, { 4096, 4096 }, { 16384, 16384 }, { 32768, 32768 }, { 65536, 65536 }, { 32, 32 }, { 3, 0 } };
+		for (int i = 0; i < map.GetLength(0); i++)
+			Assert.Equal(map[i, 1], w.RTCDesignerObject.ClassDB(new IDVariant(map[i, 0])).intValue());
 	}
 }

@@ -17,7 +17,7 @@ static class RtcTr
 	static readonly string[] Sample = {
 		"INSERT INTO RTC_Applications(RTC_Guid,RTC_Name) VALUES('" + App + "','Gestionale')",
 		"INSERT INTO RTC_Forms(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name,RTC_Description) VALUES('F0000000-0000-0000-0000-000000000001','" + App + "','" + App + "','Clienti','Elenco dei clienti')",
-		"INSERT INTO RTC_Forms(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name) VALUES('F0000000-0000-0000-0000-000000000002','" + App + "','" + App + "','Ordini')",
+		"INSERT INTO RTC_Forms(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name,RTC_Description) VALUES('F0000000-0000-0000-0000-000000000002','" + App + "','" + App + "','Ordini','Stato dell''ordine')",
 		"INSERT INTO RTC_Panels(RTC_Guid,RTC_Application,RTC_Form,RTC_Parent,RTC_Name) VALUES('P0000000-0000-0000-0000-000000000001','" + App + "','F0000000-0000-0000-0000-000000000001','F0000000-0000-0000-0000-000000000001','Clienti')",
 		"INSERT INTO RTC_PanelFields(RTC_Guid,RTC_Application,RTC_Form,RTC_Parent,RTC_Name,RTC_ListHeader,RTC_FormHeader) VALUES('D0000000-0000-0000-0000-000000000001','" + App + "','F0000000-0000-0000-0000-000000000001','P0000000-0000-0000-0000-000000000001','Nome','Nome','Nome')",
 		"INSERT INTO RTC_CmdSets(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name) VALUES('C0000000-0000-0000-0000-000000000001','" + App + "','" + App + "','Menu principale')",
@@ -53,7 +53,15 @@ static class RtcTr
 		m.set_Value(Rtc.IMDBDef1.TBL_TRANSLPARAME, Rtc.IMDBDef1.FLD_TRANSLPARAME_LANFROTRAPAR, 0, new IDVariant(from));
 		m.set_Value(Rtc.IMDBDef1.TBL_TRANSLPARAME, Rtc.IMDBDef1.FLD_TRANSLPARAME_LANGTOTRAPAR, 0, new IDVariant(to));
 		g.EndModal(Rtc.MyGlb.FRM_SCELTALINGUA, true);
+		g.UpdateControls();  // as the page's rendering does: the list of phrases
 		return g;
+	}
+
+	public static string Scalar(IDConnection db, string sql)
+	{
+		IDCachedRowSet rs = db.OpenRS(sql);
+		rs.MoveFirst();
+		return rs.EOF() ? null : rs.Get(1).stringValue();
 	}
 
 	/// <summary>The phrases of the translator: "original=translation" -> occurrences.</summary>
@@ -83,7 +91,113 @@ public class Issue7TranslatorTests
 		Assert.Equal(1, p["Clienti="]);
 		Assert.Equal(3, p["Ordini="]);
 		Assert.Equal(3, p["Nome="]);
-		Assert.Equal(6, p.Count);
+		Assert.Equal(7, p.Count);
 		Assert.DoesNotContain("----------=", p.Keys);
+	}
+
+	// A translation typed in the list is saved for every occurrence of the phrase, with the
+	// original in its "_old" column; the phrase then counts as translated.
+	[Fact]
+	public void ManualTranslationIsSavedForEveryOccurrence()
+	{
+		IDConnection db;
+		MyWebEntryPoint w = RtcTr.Session(out db);
+		Rtc.GestioneTraduzioni g = RtcTr.Translator(w, "", "ENG");
+		IMDBObj m = g.IMDB;
+		int id = -1;
+		for (m.TblMoveFirst(Rtc.IMDBDef1.TBL_FRASI); !m.Eof(Rtc.IMDBDef1.TBL_FRASI); m.TblMoveNext(Rtc.IMDBDef1.TBL_FRASI))
+			if (m.Value(Rtc.IMDBDef1.TBL_FRASI, Rtc.IMDBDef1.FLD_FRASI_TESTDATRARIS).stringValue() == "Ordini")
+				id = m.Value(Rtc.IMDBDef1.TBL_FRASI, Rtc.IMDBDef1.FLD_FRASI_IDRISORSA).intValue();
+		g.SalvaTraduzione(new IDVariant(id), new IDVariant("Orders"), new IDVariant("Ordini"));
+		Assert.Equal("Orders|Ordini", RtcTr.Scalar(db, "select RTC_Name || '|' || RTC_Name_old from RTCU_Forms where RTC_Guid='F0000000-0000-0000-0000-000000000002' and RTC_Language='ENG'"));
+		Assert.Equal("Orders|Orders", RtcTr.Scalar(db, "select RTC_Name || '|' || RTC_ToolName from RTCU_Commands where RTC_Guid='E0000000-0000-0000-0000-000000000001'"));
+		g.EndModal(Rtc.MyGlb.FRM_SCELTALINGUA, true);
+		Assert.Equal(3, RtcTr.Phrases(g)["Ordini=Orders"]);
+	}
+
+	// Removing a language deletes its rows from every RTCU_ table the languages are listed from,
+	// so it is gone from the list when it is read again.
+	[Fact]
+	public void RemovedLanguageIsGoneFromEveryTable()
+	{
+		IDConnection db;
+		MyWebEntryPoint w = RtcTr.Session(out db);
+		db.Execute("INSERT INTO RTCU_Applications(RTC_Guid,RTC_Language,RTC_Group,RTC_User,RTC_Name) VALUES('" + RtcTr.App + "','ENG',0,0,'Sales')");
+		db.Execute("INSERT INTO RTCU_Forms(RTC_Guid,RTC_Language,RTC_Group,RTC_User,RTC_Name) VALUES('F0000000-0000-0000-0000-000000000001','FRA',0,0,'Clients')");
+		Rtc.GestioneTraduzioni g = RtcTr.Translator(w, "", "ENG");
+		Assert.True(g.RimuoviTraduzioniLingua(new IDVariant("ENG")));
+		Assert.Equal("0", RtcTr.Scalar(db, "select count(*) from RTCU_Applications"));
+		Assert.Equal("FRA", RtcTr.Scalar(db, "select group_concat(RTC_Language) from RTCU_Forms"));
+	}
+}
+
+public class Issue7AutomaticTranslationTests
+{
+	static int port = 18950;
+
+	// Confirming TraduzioneAutomatica enables the translation timer; its tick sends every
+	// untranslated phrase to the service and saves the answers.
+	static Dictionary<string, int> Run(int service, string from, string to, int busyEvery, out IDConnection db)
+	{
+		string prefix = "http://127.0.0.1:" + System.Threading.Interlocked.Increment(ref port) + "/";
+		TranslatorStandIn.TranslatorService svc = new TranslatorStandIn.TranslatorService(prefix, busyEvery);
+		try
+		{
+			Rtc.GoogleTranslator.ServiceUrl = prefix + "language/translate/v2";
+			Rtc.MicrosoftTranslator.ServiceUrl = prefix + "translate";
+			MyWebEntryPoint w = RtcTr.Session(out db);
+			w.RTCDesignerObject.SetTranslationKeys(new IDVariant(service == 1 ? "gkey" : ""), new IDVariant(service == 2 ? "mkey" : ""));
+			Rtc.GestioneTraduzioni g = RtcTr.Translator(w, "", "ENG");
+			IMDBObj m = g.IMDB;
+			m.set_Value(Rtc.IMDBDef1.TBL_TRANSLPARAME, Rtc.IMDBDef1.FLD_TRANSLPARAME_TRANTRANPARA, 0, new IDVariant(service));
+			m.set_Value(Rtc.IMDBDef1.TBL_TRANSLPARAME, service == 1 ? Rtc.IMDBDef1.FLD_TRANSLPARAME_GOOLANFRTRPA : Rtc.IMDBDef1.FLD_TRANSLPARAME_MICLANFRTRPA, 0, new IDVariant(from));
+			m.set_Value(Rtc.IMDBDef1.TBL_TRANSLPARAME, service == 1 ? Rtc.IMDBDef1.FLD_TRANSLPARAME_GOOLANTOTRPA : Rtc.IMDBDef1.FLD_TRANSLPARAME_MICLANTOTRPA, 0, new IDVariant(to));
+			g.EndModal(Rtc.MyGlb.FRM_TRADUZAUTOMA, true);
+			Assert.True(w.TimerObj.Enabled(Rtc.MyGlb.TIM_TIMERTRADUZI + g.BaseTimerIdx));
+			g.TimerTickCB(Rtc.MyGlb.TIM_TIMERTRADUZI + g.BaseTimerIdx);
+			Assert.False(w.TimerObj.Enabled(Rtc.MyGlb.TIM_TIMERTRADUZI + g.BaseTimerIdx));
+			return RtcTr.Phrases(g);
+		}
+		finally
+		{
+			svc.Stop();
+		}
+	}
+
+	// Google answers HTML-escaped text: the saved translation is decoded.
+	[Fact]
+	public void GoogleTranslationsAreDecodedAndSaved()
+	{
+		IDConnection db;
+		Dictionary<string, int> p = Run(1, "it", "en", 0, out db);
+		Assert.Equal(1, p["Stato dell'ordine=[en] Stato dell'ordine"]);
+		Assert.Equal("[en] Stato dell'ordine|Stato dell'ordine", RtcTr.Scalar(db, "select RTC_Description || '|' || RTC_Description_old from RTCU_Forms where RTC_Guid='F0000000-0000-0000-0000-000000000002'"));
+		Assert.Equal(1, p["Clienti=Customers"]);
+	}
+
+	// Microsoft's service refusing a request (429) makes the translator wait and send it again.
+	[Fact]
+	public void MicrosoftTranslationIsRetriedWhenTheServiceIsBusy()
+	{
+		IDConnection db;
+		Dictionary<string, int> p = Run(2, "it", "en", 3, out db);
+		Assert.Equal(3, p["Nome=[en] Nome"]);
+		Assert.Equal("0", RtcTr.Scalar(db, "select count(*) from RTCU_Commands where RTC_Name not like '[en] %'"));
+	}
+}
+
+public class Issue7RoleTests
+{
+	[Fact]
+	public void RoleConfiguratorShowsTheApplicationRoles()
+	{
+		IDConnection db;
+		MyWebEntryPoint w = RtcTr.Session(out db);
+		BrowserRequest.Send(w);
+		w.RTCDesignerObject.OpenRoleConfigurator();
+		string page = BrowserRequest.Send(w);
+		page = BrowserRequest.Send(w, "seq=" + System.Text.RegularExpressions.Regex.Match(page, "name=\"seq\" value=\"(\\d+)").Groups[1].Value + "&F113_4_menu=1");
+		File.WriteAllText("/tmp/rtc2-roles.html", page + "\n" + ((com.obrivia.ids.WebEntryPoint)w).ErrObj.LastError);
+		Assert.Contains("Gestionale", page);
 	}
 }

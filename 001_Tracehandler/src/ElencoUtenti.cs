@@ -263,11 +263,6 @@ public partial class ElencoUtenti : MyWebForm
 			User Ut = (User)PAN_UTENTI.pDocument();
 			if (Ut == null)
 				return 0;
-			if (Ut == MainFrm.CURRENTUSER)
-			{
-				MainFrm.AlertMessage = MainFrm.RTCObj.GetConst("E3A4B6F1-0C52-4D8E-9B7A-51C2D8F4A906", new IDVariant("Non puoi eliminare l'utente con cui hai effettuato l'accesso"));
-				return 0;
-			}
 			if (!MainFrm.MessageConfirm(IDL.FormatMessage(MainFrm.RTCObj.GetConst("A1F0C7D2-8E3B-4B59-A6D4-0F7E2C9B5A18", new IDVariant("Sei sicuro di voler eliminare l'utente |1?")), Ut.getUSERNAME())))
 				return 0;
 			Ut.Deleted = new IDVariant(-1).booleanValue();

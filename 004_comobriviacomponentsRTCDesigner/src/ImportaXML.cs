@@ -7,11 +7,12 @@ namespace com.obrivia.components.RTCDesigner
 {
 	/// <summary>
 	/// Form 12 of the component (missing from the first commit; written from its callers):
-	/// GestioneTraduzioni opens it modal (MyGlb.FRM_IMPORTAXML) to have the user choose a
-	/// translation file: a path on the server, or a name in the session's temp folder (the
-	/// HTML client has no file upload). Closing with OK leaves the file's path in
-	/// MainFrm.MainFrm.IMPORTFILE; GestioneTraduzioni.IntEndModal then imports it.
-	/// Its tables are IMDBDef1's TBL_DATI and PQRY_DATI1 (field FILECSVDATO, the file).
+	/// GestioneTraduzioni opens it modal (MyGlb.FRM_IMPORTAXML) to have the user upload a
+	/// translation file (the XML that Esporta wrote, translated). The upload is kept in the
+	/// session's temp folder and closing with OK leaves that copy's path in
+	/// MainFrm.MainFrm.IMPORTFILE; GestioneTraduzioni.IntEndModal then imports it and registers
+	/// it as a temporary file, to be deleted (so it must be a copy, not the user's file).
+	/// Its tables are IMDBDef1's TBL_DATI and PQRY_DATI1 (field FILECSVDATO, the file's bytes).
 	/// </summary>
 	[Serializable]
 	public class ImportaXML : MyWebForm
@@ -36,7 +37,7 @@ namespace com.obrivia.components.RTCDesigner
 			IMDB.set_TblNumField(IMDBDef1.TBL_DATI, 1);
 			IMDB.set_TblCode(IMDBDef1.TBL_DATI, "TBL_DATI");
 			IMDB.set_FldCode(IMDBDef1.TBL_DATI, IMDBDef1.FLD_DATI_FILECSVDATO, "FILECSVDATO");
-			IMDB.SetFldParams(IMDBDef1.TBL_DATI, IMDBDef1.FLD_DATI_FILECSVDATO, 5, 255, 0);
+			IMDB.SetFldParams(IMDBDef1.TBL_DATI, IMDBDef1.FLD_DATI_FILECSVDATO, 10, 0, 0);
 			IMDB.TblAddNew(IMDBDef1.TBL_DATI, 0);
 		}
 
@@ -45,7 +46,7 @@ namespace com.obrivia.components.RTCDesigner
 			IMDB.set_TblNumField(IMDBDef1.PQRY_DATI1, 1);
 			IMDB.set_TblCode(IMDBDef1.PQRY_DATI1, "PQRY_DATI1");
 			IMDB.set_FldCode(IMDBDef1.PQRY_DATI1, IMDBDef1.PQSL_DATI1_FILECSVDATO, "FILECSVDATO");
-			IMDB.SetFldParams(IMDBDef1.PQRY_DATI1, IMDBDef1.PQSL_DATI1_FILECSVDATO, 5, 255, 0);
+			IMDB.SetFldParams(IMDBDef1.PQRY_DATI1, IMDBDef1.PQSL_DATI1_FILECSVDATO, 10, 0, 0);
 			IMDB.TblAddNew(IMDBDef1.PQRY_DATI1, 0);
 		}
 
@@ -54,7 +55,7 @@ namespace com.obrivia.components.RTCDesigner
 			IMDB.set_TblNumField(IMDBDef1.PQRY_DATI1_RS, 1);
 			IMDB.set_TblCode(IMDBDef1.PQRY_DATI1_RS, "PQRY_DATI1_RS");
 			IMDB.set_FldCode(IMDBDef1.PQRY_DATI1_RS, IMDBDef1.PQSL_DATI1_FILECSVDATO, "FILECSVDATO");
-			IMDB.SetFldParams(IMDBDef1.PQRY_DATI1_RS, IMDBDef1.PQSL_DATI1_FILECSVDATO, 5, 255, 0);
+			IMDB.SetFldParams(IMDBDef1.PQRY_DATI1_RS, IMDBDef1.PQSL_DATI1_FILECSVDATO, 10, 0, 0);
 		}
 
 		public ImportaXML()
@@ -118,11 +119,11 @@ namespace com.obrivia.components.RTCDesigner
 			PAN_IMPORTAXML.SetRect(-1, 0, 0, 0, 0, 0, 172, 3, 3);
 			PAN_IMPORTAXML.SetFlags(-1, 0, (MainFrm.GlbPanelFlags | 131072 | 262144 | 1048576 | 2097152 | 16777216 | 33554432 | 2 | 1), -1);
 			PAN_IMPORTAXML.InitStatus = 1;
-			// one form layout with: a message, the file (path on the server), two buttons
+			// one form layout with: a message, the file (an upload), two buttons
 			PAN_IMPORTAXML.SetSize(0, 0);
 			PAN_IMPORTAXML.SetSize(1, 0);
 			PAN_IMPORTAXML.SetSize(2, 4);
-			PAN_IMPORTAXML.set_Header(2, PFL_IMPORTAXML_MESSAGGIO, "Indica il file XML delle traduzioni da importare (esportato da Gestione Traduzioni):");
+			PAN_IMPORTAXML.set_Header(2, PFL_IMPORTAXML_MESSAGGIO, "Scegli il file XML delle traduzioni da importare (esportato da Gestione Traduzioni):");
 			PAN_IMPORTAXML.SetFlags(2, PFL_IMPORTAXML_MESSAGGIO, 262147, -1);
 			PAN_IMPORTAXML.set_Header(2, PFL_IMPORTAXML_FILE, "File");
 			PAN_IMPORTAXML.SetFlags(2, PFL_IMPORTAXML_FILE, 409603, -1);
@@ -134,7 +135,7 @@ namespace com.obrivia.components.RTCDesigner
 			PAN_IMPORTAXML.SetFieldPanel(PFL_IMPORTAXML_MESSAGGIO, -1, "", "MESSAGGIO", 0, 0, 0, -13997);
 			PAN_IMPORTAXML.SetRect(2, PFL_IMPORTAXML_FILE, 1, 56, 8, 380, 24, 1, 1);
 			PAN_IMPORTAXML.SetHeaderSize(2, PFL_IMPORTAXML_FILE, 1, 56);
-			PAN_IMPORTAXML.SetFieldPanel(PFL_IMPORTAXML_FILE, 0, "A.FILECSVDATO", "FILECSVDATO", 5, 255, 0, -13997);
+			PAN_IMPORTAXML.SetFieldPanel(PFL_IMPORTAXML_FILE, 0, "A.FILECSVDATO", "FILECSVDATO", 10, 0, 0, -13997);
 			PAN_IMPORTAXML.SetRect(2, PFL_IMPORTAXML_IMPORTA, 1, 100, 8, 120, 28, 1, 1);
 			PAN_IMPORTAXML.SetFieldPanel(PFL_IMPORTAXML_IMPORTA, -1, "", "IMPORTA", 0, 0, 0, -13997);
 			PAN_IMPORTAXML.SetRect(2, PFL_IMPORTAXML_ANNULLA, 1, 100, 268, 120, 28, 1, 1);
@@ -153,7 +154,7 @@ namespace com.obrivia.components.RTCDesigner
 			OrgHeight = Frames[1].Height + GetPadding(true);
 			MainFrm.RolObj.ApplyRoles(FormIdx, this);
 			MainFrm.TimerObj.ActivateTimers(FormIdx, true);
-			IMDB.set_Value(IMDBDef1.TBL_DATI, IMDBDef1.FLD_DATI_FILECSVDATO, 0, new IDVariant(""));
+			IMDB.set_Value(IMDBDef1.TBL_DATI, IMDBDef1.FLD_DATI_FILECSVDATO, 0, new IDVariant());
 			JustLoaded = true;
 			UpdateControls();
 			MainFrm.InitializingQueries = bOldStatus;
@@ -206,27 +207,22 @@ namespace com.obrivia.components.RTCDesigner
 		}
 
 		/// <summary>
-		/// Checks the file and closes with OK, leaving its path in IMPORTFILE for
-		/// GestioneTraduzioni. The file must exist on the server.
+		/// Keeps the uploaded file in the temp folder and closes with OK, leaving the copy's path
+		/// in IMPORTFILE for GestioneTraduzioni.
 		/// </summary>
 		private int Importa()
 		{
 			try
 			{
-				IDVariant file = IMDB.Value(IMDBDef1.TBL_DATI, IMDBDef1.FLD_DATI_FILECSVDATO, 0);
-				string fn = file == null ? "" : file.stringValue().Trim();
-				if (fn.Length == 0)
+				byte[] data = IMDB.Value(IMDBDef1.TBL_DATI, IMDBDef1.FLD_DATI_FILECSVDATO, 0).blobValue();
+				if (data == null || data.Length == 0)
 				{
-					MainFrm.AlertMessage = new IDVariant("Indicare il file da importare.");
+					MainFrm.AlertMessage = new IDVariant("Scegliere il file da importare.");
 					return 0;
 				}
-				if (!System.IO.Path.IsPathRooted(fn))
-					fn = System.IO.Path.Combine(MainFrm.TempPath(), fn);
-				if (!System.IO.File.Exists(fn))
-				{
-					MainFrm.AlertMessage = IDL.FormatMessage(new IDVariant("Il file |1 non esiste."), new IDVariant(fn));
-					return 0;
-				}
+				string fn = System.IO.Path.Combine(MainFrm.TempPath(), "Import-" + GUID.DocID2GUID(MDOInit.GetNewDocID().stringValue()) + ".xml");
+				System.IO.File.WriteAllBytes(fn, data);
+				IMDB.set_Value(IMDBDef1.TBL_DATI, IMDBDef1.FLD_DATI_FILECSVDATO, 0, new IDVariant());
 				MainFrm.MainFrm.IMPORTFILE = new IDVariant(fn);
 				MainFrm.UnloadForm(FormIdx, true);
 				return 0;

@@ -146,7 +146,23 @@ namespace com.obrivia.ids
             nodes.Clear();
             sb.Append("<div class=\"atree\" id=\"").Append(Prefix).Append("\">\n");
             if (Collection != null) RenderLevel(sb, Collection, 0);
+            // the tree's context menu (CtxMenuIdx): a button opens it as the form's popup
+            if (CtxMenuIdx > 0) sb.Append("<button type=\"submit\" name=\"").Append(Prefix).Append("menu\" value=\"1\">Menu</button>\n");
             sb.Append("</div>\n");
+        }
+
+        // Drag and drop without a script client: a node of a tree that can drag has a drag
+        // button, which makes its document the one being dragged (the entry point's
+        // ActivedDocument); then each node of a tree that can drop has a drop button.
+        private WebEntryPoint Host()
+        {
+            return Parent != null ? Parent.Host : MainFrm;
+        }
+
+        private IDDocument Dragged()
+        {
+            WebEntryPoint w = Host();
+            return w != null ? w.ActivedDocument : null;
         }
 
         private void RenderLevel(StringBuilder sb, IDCollection coll, int level)
@@ -166,6 +182,8 @@ namespace com.obrivia.ids
                     sb.Append("<button type=\"submit\" name=\"").Append(Prefix).Append("x").Append(i).Append("\" value=\"1\">").Append(open ? "-" : "+").Append("</button> ");
                 }
                 sb.Append("<button type=\"submit\" name=\"").Append(Prefix).Append("n").Append(i).Append("\" value=\"1\"").Append(d == active ? " class=\"active\"" : "").Append(">").Append(Enc(NodeName(d, coll))).Append("</button>");
+                if (CanDrag) sb.Append(" <button type=\"submit\" name=\"").Append(Prefix).Append("g").Append(i).Append("\" value=\"1\" title=\"Trascina\">").Append(Dragged() == d ? "&#9995;" : "&#8600;").Append("</button>");
+                if (CanDrop && Dragged() != null && Dragged() != d) sb.Append(" <button type=\"submit\" name=\"").Append(Prefix).Append("d").Append(i).Append("\" value=\"1\" title=\"Rilascia qui\">&#8601;</button>");
                 if (open)
                 {
                     foreach (IDCollection c in children) RenderLevel(sb, c, level + 1);
@@ -183,6 +201,11 @@ namespace com.obrivia.ids
             {
                 if (key == null || !key.StartsWith(p, StringComparison.Ordinal)) continue;
                 string rest = key.Substring(p.Length);
+                if (rest == "menu" && Parent != null && Host() != null && Host().CmdObj != null)
+                {
+                    Host().CmdObj.ShowPopup(CtxMenuIdx, "F" + FrIndex, Parent.FormIdx);
+                    return;
+                }
                 int i;
                 if (rest.Length < 2 || !int.TryParse(rest.Substring(1), out i) || i < 0 || i >= nodes.Count) continue;
                 ATreeNode node = nodes[i];
@@ -197,6 +220,18 @@ namespace com.obrivia.ids
                         DOExpand(d, open);
                         if (Parent != null) Fire(delegate { Parent.OnTreeChangeExpandDoc(this, d, new IDVariant(open ? -1 : 0), new IDVariant(0)); });
                     }
+                }
+                else if (rest[0] == 'g' && CanDrag)
+                {
+                    WebEntryPoint w = Host();
+                    if (w != null) w.ActivedDocument = d;
+                    if (Parent != null) Fire(delegate { Parent.OnGenericDrag(this, new IDVariant(""), new IDVariant(1), new IDVariant(node.HashKey)); });
+                }
+                else if (rest[0] == 'd' && CanDrop && Dragged() != null)
+                {
+                    if (Parent != null) Fire(delegate { Parent.OnGenericDrop(this, new IDVariant(""), cancel, new IDVariant(1), new IDVariant(0), new IDVariant(0), new IDVariant(0), new IDVariant(0), new IDVariant(node.HashKey), d); });
+                    WebEntryPoint w = Host();
+                    if (w != null) w.ActivedDocument = null;
                 }
                 else if (rest[0] == 'n')
                 {

@@ -25,7 +25,14 @@ namespace com.obrivia.ids
         private void ApplyFiles(int n)
         {
             HttpFileCollection files = null;
-            try { files = MainFrm != null && MainFrm.Request != null ? MainFrm.Request.Files : null; } catch (Exception) { }
+            try
+            {
+                // a component's panel: the request is its host application's
+                WebEntryPoint w = MainFrm;
+                while (w != null && w.Request == null && w.CompOwner != null && w.CompOwner.Owner != null && w.CompOwner.Owner != w) w = w.CompOwner.Owner;
+                files = w != null && w.Request != null ? w.Request.Files : null;
+            }
+            catch (Exception) { }
             if (files == null) return;
             string p = Prefix;
             foreach (string key in files.AllKeys)

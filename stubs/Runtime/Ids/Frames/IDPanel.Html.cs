@@ -388,7 +388,7 @@ namespace com.obrivia.ids
                 {
                     kept++;
                     // a row of an in-memory table is updated as it is typed (AfterCommit below)
-                    if (IsImdbPanel && Form != null) Fire(delegate { Form.AfterUpdate(this); });
+                    if (IsImdbPanel && Form != null) { UpdateCurrentRowTable(); Fire(delegate { Form.AfterUpdate(this); }); }
                 }
             }
             // rows of an in-memory table are written as they are typed: they commit at once

@@ -623,7 +623,8 @@ namespace com.obrivia.ids
 
         internal int QryTable()
         {
-            if (qryTable < 0 && qryTableCode != "" && imdb != null) qryTable = imdb.FrFindTable(qryTableCode);
+            // the code may name the component too: "com.obrivia.components.X$PQRY_Y"
+            if (qryTable < 0 && qryTableCode != "" && imdb != null) qryTable = imdb.FrFindTable(qryTableCode.Substring(qryTableCode.LastIndexOf('$') + 1));
             return qryTable;
         }
 

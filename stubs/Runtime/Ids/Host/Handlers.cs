@@ -199,7 +199,9 @@ namespace com.obrivia.ids
             {
                 t.Ticked = 0;
                 t.Next = DateTime.Now.AddMilliseconds(Math.Max(t.MilliSec, 1));
-                if (t.IdxForm == 0) t.Active = true;
+                // enabling starts it again, also after its ticks ran out (a form's timer stops
+                // at the next tick when its form is not open)
+                t.Active = true;
             }
         }
 

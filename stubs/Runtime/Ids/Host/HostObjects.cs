@@ -98,10 +98,24 @@ namespace com.obrivia.ids
             lock (recent) return recent.ToArray();
         }
 
+        private long kept;   // messages kept since the session started
+
+        // the messages kept after the first Seen ones (as many as are still kept); Seen becomes the new total
+        public string[] Since(ref long Seen)
+        {
+            lock (recent)
+            {
+                long n = Math.Min(Math.Max(kept - Seen, 0), recent.Count);
+                Seen = kept;
+                return recent.GetRange(recent.Count - (int)n, (int)n).ToArray();
+            }
+        }
+
         private void Keep(string line)
         {
             lock (recent)
             {
+                kept++;
                 recent.Add(line);
                 if (recent.Count > 500) recent.RemoveRange(0, recent.Count - 500);
             }

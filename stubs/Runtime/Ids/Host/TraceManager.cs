@@ -31,6 +31,7 @@ namespace com.obrivia.ids
             public double TotalTime2;     // sum of squares, for the deviation
             public List<string[]> Errors = new List<string[]>();   // date, message
             public WeakReference Wep;
+            public long DttSent;          // debug messages already sent
         }
 
         private readonly Dictionary<string, SessionStat> stats = new Dictionary<string, SessionStat>();
@@ -177,8 +178,9 @@ namespace com.obrivia.ids
         //     <EVENT Date Name Description SendMail/>
         //   </TRACE>
         // Status: 0 idle, 1 running a request, 2 ended. With full trace every session is sent,
-        // else only those with new errors. The debug trace (DTT) of a session goes with it when
-        // asked (debugSessions: -1/1, or a list of session ids). Ended sessions are sent once
+        // else only those with new errors or asked for debug. The debug trace (DTT) of a session goes with it when
+        // asked (debugSessions: -1/1, or a list of session ids): the messages since the last
+        // trace, which the managing application appends to the session's file. Ended sessions are sent once
         // more and then forgotten; errors and events are sent once.
         public string GetTrace(int pollMinutes, bool full, string debugSessions)
         {
@@ -207,7 +209,8 @@ namespace com.obrivia.ids
                 List<string> gone = new List<string>();
                 foreach (SessionStat s in stats.Values)
                 {
-                    if (!full && s.Errors.Count == 0 && !s.Ended) continue;
+                    bool debug = dttAll || dttOnly.Contains(s.SessionID);
+                    if (!full && s.Errors.Count == 0 && !s.Ended && !debug) continue;
                     double avg = s.NumReq > 0 ? s.TotalTime / s.NumReq : 0;
                     double sigma = s.NumReq > 0 ? Math.Sqrt(Math.Max(0, s.TotalTime2 / s.NumReq - avg * avg)) : 0;
                     double minutes = Math.Max((DateTime.Now - s.StatsStart).TotalMinutes, 1.0 / 60);
@@ -220,10 +223,11 @@ namespace com.obrivia.ids
                     foreach (string[] e in s.Errors)
                         sb.Append("<ERROR Date=\"").Append(e[0]).Append("\" Message=\"").Append(A(e[1])).Append("\"/>");
                     WebEntryPoint w = s.Wep != null ? s.Wep.Target as WebEntryPoint : null;
-                    if (w != null && w.DTTObj != null && (dttAll || dttOnly.Contains(s.SessionID)))
+                    string[] dtt = w != null && w.DTTObj != null && debug ? w.DTTObj.Since(ref s.DttSent) : new string[0];
+                    if (dtt.Length > 0)
                     {
                         sb.Append("<DTT>");
-                        foreach (string line in w.DTTObj.Recent())
+                        foreach (string line in dtt)
                             sb.Append("<MSG>").Append(HttpUtility.HtmlEncode(line)).Append("</MSG>");
                         sb.Append("</DTT>");
                     }

@@ -283,6 +283,10 @@ namespace com.obrivia.ids
             h.Kind = kind;
             h.Text = text;
             h.Post = currentPost;
+            // a component's form asks during the request its owner is running (the component
+            // shares the owner's messages): that request is the one to run again
+            if (h.Post == null && CompOwner != null && CompOwner.Owner != null && CompOwner.Owner != this)
+                h.Post = CompOwner.Owner.currentPost;
             messages.Add(h);
             return h;
         }

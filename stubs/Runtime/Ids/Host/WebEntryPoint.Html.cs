@@ -55,6 +55,17 @@ namespace com.obrivia.ids
                     }
                 }
                 UpdateForms();
+                // a redirect asked by a component's form (its own entry point) goes to this page
+                foreach (object o in CompList)
+                {
+                    WebEntryPoint k = o as WebEntryPoint;
+                    if (k == null || k == this || k.RedirectTo == null || k.RedirectTo.stringValue().Length == 0) continue;
+                    RedirectTo = k.RedirectTo;
+                    RedirectNewWindow = k.RedirectNewWindow;
+                    RedirectFeatures = k.RedirectFeatures;
+                    k.RedirectTo = null;
+                    k.RedirectNewWindow = false;
+                }
                 // a plain redirect (same window) leaves the page
                 if (RedirectTo != null && RedirectTo.stringValue().Length > 0 && !RedirectNewWindow)
                 {
