@@ -152,10 +152,14 @@ public class Issue7AutomaticTranslationTests
 			m.set_Value(Rtc.IMDBDef1.TBL_TRANSLPARAME, Rtc.IMDBDef1.FLD_TRANSLPARAME_TRANTRANPARA, 0, new IDVariant(service));
 			m.set_Value(Rtc.IMDBDef1.TBL_TRANSLPARAME, service == 1 ? Rtc.IMDBDef1.FLD_TRANSLPARAME_GOOLANFRTRPA : Rtc.IMDBDef1.FLD_TRANSLPARAME_MICLANFRTRPA, 0, new IDVariant(from));
 			m.set_Value(Rtc.IMDBDef1.TBL_TRANSLPARAME, service == 1 ? Rtc.IMDBDef1.FLD_TRANSLPARAME_GOOLANTOTRPA : Rtc.IMDBDef1.FLD_TRANSLPARAME_MICLANTOTRPA, 0, new IDVariant(to));
-			g.EndModal(Rtc.MyGlb.FRM_TRADUZAUTOMA, true);
-			Assert.True(w.TimerObj.Enabled(Rtc.MyGlb.TIM_TIMERTRADUZI + g.BaseTimerIdx));
-			g.TimerTickCB(Rtc.MyGlb.TIM_TIMERTRADUZI + g.BaseTimerIdx);
-			Assert.False(w.TimerObj.Enabled(Rtc.MyGlb.TIM_TIMERTRADUZI + g.BaseTimerIdx));
+			// the session's timers tick under its lock (the server session's thread too)
+			lock (w)
+			{
+				g.EndModal(Rtc.MyGlb.FRM_TRADUZAUTOMA, true);
+				Assert.True(w.TimerObj.Enabled(Rtc.MyGlb.TIM_TIMERTRADUZI + g.BaseTimerIdx));
+				g.TimerTickCB(Rtc.MyGlb.TIM_TIMERTRADUZI + g.BaseTimerIdx);
+				Assert.False(w.TimerObj.Enabled(Rtc.MyGlb.TIM_TIMERTRADUZI + g.BaseTimerIdx));
+			}
 			return RtcTr.Phrases(g);
 		}
 		finally
@@ -188,16 +192,28 @@ public class Issue7AutomaticTranslationTests
 
 public class Issue7RoleTests
 {
+	static string Post(MyWebEntryPoint w, string page, string form)
+	{
+		return BrowserRequest.Send(w, "seq=" + System.Text.RegularExpressions.Regex.Match(page, "name=\"seq\" value=\"(\\d+)").Groups[1].Value + "&" + form);
+	}
+
+	// The application's roles are shown when the configurator opens; from the roles tree's menu
+	// a child role is added, its name asked by an input box.
 	[Fact]
-	public void RoleConfiguratorShowsTheApplicationRoles()
+	public void RoleIsAddedFromTheRolesTreeMenu()
 	{
 		IDConnection db;
 		MyWebEntryPoint w = RtcTr.Session(out db);
+		db.Execute("INSERT INTO RTC_Roles(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name,RTC_Value) VALUES('R0000000-0000-0000-0000-000000000001','" + RtcTr.App + "','" + RtcTr.App + "','Amministratori','1')");
 		BrowserRequest.Send(w);
 		w.RTCDesignerObject.OpenRoleConfigurator();
 		string page = BrowserRequest.Send(w);
-		page = BrowserRequest.Send(w, "seq=" + System.Text.RegularExpressions.Regex.Match(page, "name=\"seq\" value=\"(\\d+)").Groups[1].Value + "&F113_4_menu=1");
-		File.WriteAllText("/tmp/rtc2-roles.html", page + "\n" + ((com.obrivia.ids.WebEntryPoint)w).ErrObj.LastError);
-		Assert.Contains("Gestionale", page);
+		page = Post(w, page, "F113_4_n0=1");
+		page = Post(w, page, "F113_4_menu=1");
+		page = Post(w, page, "cmd=3_17");
+		string msg = System.Text.RegularExpressions.Regex.Match(page, "name=\"msg_input_(\\d+)\"").Groups[1].Value;
+		page = Post(w, page, "msg_input_" + msg + "=Operatori&msg_ok=" + msg);
+		// the child role takes the next value below its parent
+		Assert.Contains(">Operatori (2)<", page);
 	}
 }

@@ -50,8 +50,13 @@ namespace com.obrivia.ids
             return active;
         }
 
+        // activates a document as a click on its node does: the form's OnActivateDoc first
+        // (ConfigurazioneRuoli: "the first one is still activated so the roles tree is never empty")
         public void DOActivate(IDDocument doc)
         {
+            IDVariant cancel = new IDVariant(0);
+            if (doc != null && doc != active && Parent != null) Fire(delegate { Parent.OnTreeActivateDoc(this, doc, cancel); });
+            if (cancel.booleanValue()) return;
             active = doc;
         }
 

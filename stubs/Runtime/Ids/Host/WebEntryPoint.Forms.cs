@@ -295,6 +295,8 @@ namespace com.obrivia.ids
         // yes, the request that asked is run again and this time the answer is "yes".
         public bool MessageConfirm(IDVariant Message)
         {
+            // a component asks through the application that hosts it (its page, its answers)
+            if (CompOwner != null && CompOwner.Owner != null && CompOwner.Owner != this) return CompOwner.Owner.MessageConfirm(Message);
             string s = Message == null ? "" : Message.stringValue();
             bool ans;
             if (confirmAnswers.TryGetValue(s, out ans))
@@ -310,6 +312,7 @@ namespace com.obrivia.ids
         // asked is run again with the value the user typed.
         public IDVariant InputBox(IDVariant Message)
         {
+            if (CompOwner != null && CompOwner.Owner != null && CompOwner.Owner != this) return CompOwner.Owner.InputBox(Message);
             string s = Message == null ? "" : Message.stringValue();
             string ans;
             if (inputAnswers.TryGetValue(s, out ans))
