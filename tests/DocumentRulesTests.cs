@@ -21,12 +21,52 @@ static class TestApp
 	{
 		return c.GetLoopCollection().Cast<T>().First();
 	}
+
+	public const string Pwd = "Segreta.1";
+
+	public static Application App(MyWebEntryPoint w, string name)
+	{
+		Application a = new Application(w, w.IwImdb.IMDB);
+		a.Init();
+		a.setID(MDOInit.GetNewDocID());
+		a.setNAME(new IDVariant(name));
+		w.ROOTSYSTEM.APPLICATIONS.Add(a);
+		return a;
+	}
+
+	/// <summary>A user with password Pwd; app: an application he may handle (null for none).</summary>
+	public static User AddUser(MyWebEntryPoint w, string name, int role, int canCreate, Application app = null)
+	{
+		User u = new User(w, w.IwImdb.IMDB);
+		u.Init();
+		w.ROOTSYSTEM.USERS.Add(u);
+		u.setUSERNAME(new IDVariant(name));
+		u.setNAME(new IDVariant("Nome"));
+		u.setLASTNAME(new IDVariant("Cognome"));
+		u.setPASSWORD(new IDVariant(new SimpleCrypter().Encrypt("<ENCRYPTION_KEY>", Pwd)));
+		u.setROLE(new IDVariant(role));
+		u.setCANCREATEAPP(new IDVariant(canCreate));
+		if (app != null)
+		{
+			ApplicationUser au = new ApplicationUser(w, w.IwImdb.IMDB);
+			au.Init();
+			au.setIDAPPLICAZIO(app.getID());
+			u.APPLICAUSERS.Add(au);
+		}
+		return u;
+	}
+
+	/// <summary>The data as a new session loads it from the site.</summary>
+	public static RootSystem Reload(string site)
+	{
+		MyWebEntryPoint w = New(site);
+		w.LoadROOT(new IDVariant(-1));
+		return w.ROOTSYSTEM;
+	}
 }
 
 public class RootSystemXmlTests
 {
-	const string Pwd = "Segreta.1";
-
 	// The data a session saves: domain settings, an application, a user with its application links, a job.
 	static Application Fill(MyWebEntryPoint w, DateTime jobTime)
 	{
@@ -34,23 +74,9 @@ public class RootSystemXmlTests
 		rs.setEMAILSERVNAM(new IDVariant("smtp.example.it"));
 		rs.setEMAILPORT(new IDVariant(587));
 
-		Application a = new Application(w, w.IwImdb.IMDB);
-		a.Init();
-		a.setID(MDOInit.GetNewDocID());
-		a.setNAME(new IDVariant("Gestionale <prova> & \"test\""));
+		Application a = TestApp.App(w, "Gestionale <prova> & \"test\"");
 		a.setINSTALLDAY(new IDVariant(1));
-		rs.APPLICATIONS.Add(a);
-
-		User u = new User(w, w.IwImdb.IMDB);
-		u.Init();
-		rs.USERS.Add(u);
-		u.setUSERNAME(new IDVariant("mario@example.it"));
-		u.setPASSWORD(new IDVariant(new SimpleCrypter().Encrypt("<ENCRYPTION_KEY>", Pwd)));
-		u.setROLE(new IDVariant(MyWebEntryPoint.ROLE_ADMIN));
-		ApplicationUser au = new ApplicationUser(w, w.IwImdb.IMDB);
-		au.Init();
-		au.setIDAPPLICAZIO(a.getID());
-		u.APPLICAUSERS.Add(au);
+		User u = TestApp.AddUser(w, "mario@example.it", MyWebEntryPoint.ROLE_ADMIN, 0, a);
 		// an application deselected in DettagliUtente: flagged Deleted, it must not come back
 		ApplicationUser gone = new ApplicationUser(w, w.IwImdb.IMDB);
 		gone.Init();
@@ -100,7 +126,7 @@ public class RootSystemXmlTests
 		// the stored (encrypted) password still signs the user in, and only with the right password
 		w2.CercaPersona(new IDVariant("mario@example.it"), new IDVariant("wrong"));
 		Assert.Null(w2.CURRENTUSER);
-		w2.CercaPersona(new IDVariant("mario@example.it"), new IDVariant(Pwd));
+		w2.CercaPersona(new IDVariant("mario@example.it"), new IDVariant(TestApp.Pwd));
 		Assert.Same(u2, w2.CURRENTUSER);
 	}
 

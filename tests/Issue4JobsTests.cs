@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading.Tasks;
 using System.Web;
 using com.obrivia;
@@ -23,7 +22,7 @@ static class Site4
 	public static string New(string url = "http://127.0.0.1:1/Gestionale/Gestionale.aspx")
 	{
 		MyWebEntryPoint w = TestApp.New();
-		Application a = Browser3.App(w, "Gestionale");
+		Application a = TestApp.App(w, "Gestionale");
 		a.setINDEID(new IDVariant(GUID.GUID2DocID(Guid1)));
 		a.setINSTTYPE(new IDVariant("TEST"));
 		a.setINSTPASS(new IDVariant("zip"));
@@ -41,11 +40,7 @@ static class Site4
 		b.setNUMBER(new IDVariant(1));
 		b.setZIPPATH(new IDVariant(w.RealPath + "/BACKUP/b1.zip"));
 		d.BACKUP.Add(b);
-		User u = Browser3.AddUser(w, "mario@example.it", MyWebEntryPoint.ROLE_ADMIN, -1);
-		ApplicationUser au = new ApplicationUser(w, w.IwImdb.IMDB);
-		au.Init();
-		au.setIDAPPLICAZIO(a.getID());
-		u.APPLICAUSERS.Add(au);
+		TestApp.AddUser(w, "mario@example.it", MyWebEntryPoint.ROLE_ADMIN, -1, a);
 		w.SaveROOT();
 		Directory.CreateDirectory(w.RealPath + "/app/DB");
 		return w.RealPath;
@@ -54,33 +49,8 @@ static class Site4
 	/// <summary>Signed in as mario, the details of "Gestionale" open.</summary>
 	public static string Details(string site, out MyWebEntryPoint w)
 	{
-		string page = Browser3.SignIn(site, "mario@example.it", out w);
-		return Browser3.Click(w, page, "Dettagli");
-	}
-
-	// a one-message SMTP server that returns what it was sent
-	public static string Smtp(TcpListener l)
-	{
-		using (TcpClient c = l.AcceptTcpClient())
-		using (NetworkStream s = c.GetStream())
-		using (StreamReader r = new StreamReader(s))
-		using (StreamWriter o = new StreamWriter(s) { AutoFlush = true, NewLine = "\r\n" })
-		{
-			StringBuilder all = new StringBuilder();
-			o.WriteLine("220 sink");
-			string line;
-			bool data = false;
-			while ((line = r.ReadLine()) != null)
-			{
-				all.AppendLine(line);
-				if (data) { if (line == ".") { data = false; o.WriteLine("250 ok"); } continue; }
-				string cmd = line.Length >= 4 ? line.Substring(0, 4).ToUpperInvariant() : line;
-				if (cmd == "DATA") { data = true; o.WriteLine("354 go"); }
-				else if (cmd == "QUIT") { o.WriteLine("221 bye"); break; }
-				else o.WriteLine("250 ok");
-			}
-			return all.ToString();
-		}
+		string page = BrowserRequest.SignIn(site, "mario@example.it", out w);
+		return BrowserRequest.Click(w, page, "Dettagli");
 	}
 }
 
@@ -91,16 +61,16 @@ public class ApplicationDetailsTests
 	{
 		string site = Site4.New();
 		MyWebEntryPoint w;
-		string page = Browser3.SignIn(site, "mario@example.it", out w);
-		page = Browser3.Click(w, page, "Aggiungi");
+		string page = BrowserRequest.SignIn(site, "mario@example.it", out w);
+		page = BrowserRequest.Click(w, page, "Aggiungi");
 		string values = "F5_1_v2_1=Nuova&F5_1_v9_1=" + Site4.Guid1 + "&F5_1_v10_1=TEST&F5_1_v19_1=zip&";
 		// the same In.de object and type as Gestionale: refused
-		page = Browser3.Click(w, page, "Conferma", 1, values);
-		Assert.Contains("ha lo stesso GUID", Browser3.Text(page));
-		page = Browser3.Click(w, page, "Conferma", 1, values.Replace("v10_1=TEST", "v10_1=PROD"));
+		page = BrowserRequest.Click(w, page, "Conferma", 1, values);
+		Assert.Contains("ha lo stesso GUID", BrowserRequest.Text(page));
+		page = BrowserRequest.Click(w, page, "Conferma", 1, values.Replace("v10_1=TEST", "v10_1=PROD"));
 		Assert.Contains("Nuova", page);
 
-		RootSystem rs = Browser3.Reload(site);
+		RootSystem rs = TestApp.Reload(site);
 		Application n = rs.APPLICATIONS.GetLoopCollection().Cast<Application>().Single(a => a.getNAME().stringValue() == "Nuova");
 		Assert.NotEqual("", n.getID().stringValue());
 		User u = rs.USERS.GetLoopCollection().Cast<User>().Single();
@@ -112,16 +82,16 @@ public class ApplicationDetailsTests
 	{
 		string site = Site4.New();
 		MyWebEntryPoint w;
-		Browser3.SignIn(site, "mario@example.it", out w);
+		BrowserRequest.SignIn(site, "mario@example.it", out w);
 		w.CURRENTUSER.setROLE(new IDVariant(MyWebEntryPoint.ROLE_SYSADMIN));   // Duplica is for domain administrators
-		string page = Browser3.Click(w, BrowserRequest.Send(w), "Dettagli");
-		page = Browser3.Click(w, page, "Duplica");
-		page = Browser3.Answer(w, page, "ok", "TEST");
-		Assert.Contains("Il tipo indicato è già presente", Browser3.Text(page));
-		page = Browser3.Answer(w, Browser3.Click(w, Browser3.Answer(w, page, "ok"), "Duplica"), "ok", "PROD");
-		Assert.Contains("L'applicazione è stata duplicata", Browser3.Text(page));
+		string page = BrowserRequest.Click(w, BrowserRequest.Send(w), "Dettagli");
+		page = BrowserRequest.Click(w, page, "Duplica");
+		page = BrowserRequest.Answer(w, page, "ok", "TEST");
+		Assert.Contains("Il tipo indicato è già presente", BrowserRequest.Text(page));
+		page = BrowserRequest.Answer(w, BrowserRequest.Click(w, BrowserRequest.Answer(w, page, "ok"), "Duplica"), "ok", "PROD");
+		Assert.Contains("L'applicazione è stata duplicata", BrowserRequest.Text(page));
 
-		Application copy = Browser3.Reload(site).APPLICATIONS.GetLoopCollection().Cast<Application>().Single(a => a.getINSTTYPE().stringValue() == "PROD");
+		Application copy = TestApp.Reload(site).APPLICATIONS.GetLoopCollection().Cast<Application>().Single(a => a.getINSTTYPE().stringValue() == "PROD");
 		Assert.Equal("Gestionale PROD", copy.getNAME().stringValue());
 		Assert.EndsWith("/app_PROD/", copy.getPATH().stringValue());
 		Assert.Equal("Dati", TestApp.First<Database>(copy.DATABASE).getNAME().stringValue());
@@ -130,52 +100,25 @@ public class ApplicationDetailsTests
 	[Fact]
 	public void SessionButtonsAskTheApplication()
 	{
-		// the managed application: a listener that hands each COM request to the runtime's answer
-		HttpListener l = new HttpListener();
-		int port = FreePort();
-		l.Prefixes.Add("http://127.0.0.1:" + port + "/");
-		l.Start();
-		Task.Run(() =>
-		{
-			while (l.IsListening)
-			{
-				HttpListenerContext c;
-				try { c = l.GetContext(); } catch (Exception) { return; }
-				string body = new StreamReader(c.Request.InputStream).ReadToEnd();
-				StringWriter answer = new StringWriter();
-				HttpContext ctx = new HttpContext(new BrowserRequest("", body, answer));
-				WebEntryPoint.HandleComRequest(ctx);
-				ctx.Response.Flush();
-				byte[] b = Encoding.UTF8.GetBytes(answer.ToString());
-				c.Response.OutputStream.Write(b, 0, b.Length);
-				c.Response.Close();
-			}
-		});
+		// the managed application: its COM page answered by the runtime
+		HttpListener l;
+		string url = BrowserRequest.ServeCom(out l);
 		try
 		{
 			MyWebEntryPoint w;
-			string page = Site4.Details(Site4.New("http://127.0.0.1:" + port + "/App/App.aspx"), out w);
-			page = Browser3.Click(w, page, "Aggiorna");
+			string page = Site4.Details(Site4.New(url), out w);
+			page = BrowserRequest.Click(w, page, "Aggiorna");
 			string cell = page.Substring(page.IndexOf("Numero Sessioni</th>"));
 			Assert.Matches("^[^\n]*>\\d+</span>", cell);
 
 			page = Site4.Details(Site4.New(), out w);   // nobody answers at its URL
-			page = Browser3.Click(w, page, "Aggiorna");
-			Assert.Contains("L'applicazione non ha risposto", Browser3.Text(page));
+			page = BrowserRequest.Click(w, page, "Aggiorna");
+			Assert.Contains("L'applicazione non ha risposto", BrowserRequest.Text(page));
 		}
 		finally
 		{
 			l.Stop();
 		}
-	}
-
-	static int FreePort()
-	{
-		TcpListener t = new TcpListener(IPAddress.Loopback, 0);
-		t.Start();
-		int p = ((IPEndPoint)t.LocalEndpoint).Port;
-		t.Stop();
-		return p;
 	}
 
 	[Fact]
@@ -199,11 +142,7 @@ public class ApplicationDetailsTests
 
 	static string Com(string message)
 	{
-		StringWriter answer = new StringWriter();
-		HttpContext ctx = new HttpContext(new BrowserRequest("", "$$Message$$=" + HttpUtility.UrlEncode(message) + "&ID_RESPONSETYPE=TEXT", answer));
-		WebEntryPoint.HandleComRequest(ctx);
-		ctx.Response.Flush();
-		return answer.ToString();
+		return BrowserRequest.Com("$$Message$$=" + HttpUtility.UrlEncode(message) + "&ID_RESPONSETYPE=TEXT");
 	}
 }
 
@@ -215,14 +154,30 @@ public class DatabaseDetailsTests
 		string site = Site4.New();
 		MyWebEntryPoint w;
 		string page = Site4.Details(site, out w);
-		page = Browser3.Click(w, page, "Dettagli");   // the database
-		page = Browser3.Click(w, page, "Verifica connessione");
-		Assert.Contains("Connessione avvenuta con successo", Browser3.Text(page));
-		page = Browser3.Click(w, Browser3.Answer(w, page, "ok"), "Elimina");   // the backup's row
-		Assert.Contains("Sei sicuro di voler eliminare il backup 1?", Browser3.Text(page));
-		Browser3.Answer(w, page, "yes");
-		Database d = TestApp.First<Database>(TestApp.First<Application>(Browser3.Reload(site).APPLICATIONS).DATABASE);
+		page = BrowserRequest.Click(w, page, "Dettagli");   // the database
+		page = BrowserRequest.Click(w, page, "Verifica connessione");
+		Assert.Contains("Connessione avvenuta con successo", BrowserRequest.Text(page));
+		page = BrowserRequest.Click(w, BrowserRequest.Answer(w, page, "ok"), "Elimina");   // the backup's row
+		Assert.Contains("Sei sicuro di voler eliminare il backup 1?", BrowserRequest.Text(page));
+		BrowserRequest.Answer(w, page, "yes");
+		Database d = TestApp.First<Database>(TestApp.First<Application>(TestApp.Reload(site).APPLICATIONS).DATABASE);
 		Assert.Equal(0, d.BACKUP.Count());
+	}
+
+	// a job not run yet has no log to go to; the backup's details open as their own form
+	[Fact]
+	public void JobAndBackupDetailsShowTheirRecord()
+	{
+		MyWebEntryPoint w;
+		BrowserRequest.SignIn(Site4.New(), "mario@example.it", out w);
+		TestApp.First<Application>(w.ROOTSYSTEM.APPLICATIONS).UpdateApp(new IDVariant("/tmp/upd.zip"), new IDVariant(0), new IDVariant(0));
+		string page = BrowserRequest.Click(w, BrowserRequest.Send(w), "Dettagli");
+		string job = BrowserRequest.Click(w, page, "Dettagli", 2);
+		Assert.Contains("<legend>Dettagli Job", job);
+		Assert.DoesNotContain("name=\"F" + MyGlb.FRM_DETTAGLIJOB + "_1_a10_1\"", job);   // "Vai al log"
+		page = BrowserRequest.Click(w, BrowserRequest.Click(w, job, "Torna indietro"), "Dettagli");
+		page = BrowserRequest.Click(w, page, "Dettagli");   // the backup's row
+		Assert.Contains("class=\"form active\" id=\"form" + MyGlb.FRM_DETTAGBACKUP + "\"", page);
 	}
 
 	[Fact]
@@ -280,7 +235,7 @@ public class JobTests
 	{
 		TcpListener sink = new TcpListener(IPAddress.Loopback, 0);
 		sink.Start();
-		Task<string> mail = Task.Run(() => Site4.Smtp(sink));
+		Task<string> mail = Task.Run(() => BrowserRequest.Smtp(sink));
 		MyWebEntryPoint w = TestApp.New(Site4.New());
 		w.LoadROOT(new IDVariant(-1));
 		w.ROOTSYSTEM.setEMAILSERVNAM(new IDVariant("127.0.0.1"));
@@ -302,7 +257,7 @@ public class JobTests
 
 		w.SessionName = MyWebEntryPoint.SERVER_SESSION;
 		w.TimerTickCB(MyGlb.TIM_MAINTIMER);
-		Job[] jobs = Browser3.Reload(w.RealPath).JOB.GetLoopCollection().Cast<Job>().OrderBy(j => j.getNUMBER().intValue()).ToArray();
+		Job[] jobs = TestApp.Reload(w.RealPath).JOB.GetLoopCollection().Cast<Job>().OrderBy(j => j.getNUMBER().intValue()).ToArray();
 		Assert.Equal(2, jobs[0].getSTATE().intValue());    // Eseguito
 		Assert.Equal(0, jobs[0].getRESULT().intValue());   // FALLITO: the package can't be opened
 		Assert.Contains("Errore durante l'esecuzione del JOB", File.ReadAllText(jobs[0].getLOGFILE().stringValue()));

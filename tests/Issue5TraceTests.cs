@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.SessionState;
@@ -19,41 +18,22 @@ using Xunit;
 /// <summary>A traced application: its COM page on a local port, its trace manager and sessions.</summary>
 class Traced : IDisposable
 {
-	readonly HttpListener l = new HttpListener();
+	readonly HttpListener l;
 	public readonly string Url;
 	public TraceManager TM;
 	readonly List<string> ids = new List<string>();
 
 	public Traced()
 	{
-		int port = FreePort();
-		Url = "http://127.0.0.1:" + port + "/App/App.aspx";
-		l.Prefixes.Add("http://127.0.0.1:" + port + "/");
-		l.Start();
+		Url = BrowserRequest.ServeCom(out l);
 		Restart();
-		Task.Run(() =>
-		{
-			while (l.IsListening)
-			{
-				HttpListenerContext c;
-				try { c = l.GetContext(); } catch (Exception) { return; }
-				string body = new StreamReader(c.Request.InputStream).ReadToEnd();
-				StringWriter answer = new StringWriter();
-				HttpContext ctx = new HttpContext(new BrowserRequest("", body, answer));
-				WebEntryPoint.HandleComRequest(ctx);
-				ctx.Response.Flush();
-				byte[] b = Encoding.UTF8.GetBytes(answer.ToString());
-				c.Response.OutputStream.Write(b, 0, b.Length);
-				c.Response.Close();
-			}
-		});
 	}
 
 	/// <summary>A session of the traced application with one request, signed in as user; error: an error it met.</summary>
 	public MyWebEntryPoint Session(string id, string user, string error = null)
 	{
 		MyWebEntryPoint w = TestApp.New();
-		w.CURRENTUSER = Browser3.AddUser(w, user, MyWebEntryPoint.ROLE_ADMIN, 0);
+		w.CURRENTUSER = TestApp.AddUser(w, user, MyWebEntryPoint.ROLE_ADMIN, 0);
 		w.CURRENTUSER.setID(new IDVariant(id));
 		HttpContext ctx = new HttpContext(new BrowserRequest("", null, new StringWriter()));
 		SessionStateUtility.AddHttpSessionStateToContext(ctx, new HttpSessionStateContainer(id, new SessionStateItemCollection(),
@@ -82,20 +62,11 @@ class Traced : IDisposable
 		lock (WebEntryPoint.Sessions) foreach (string id in ids) WebEntryPoint.Sessions.Remove(id);
 	}
 
-	public static int FreePort()
-	{
-		TcpListener t = new TcpListener(IPAddress.Loopback, 0);
-		t.Start();
-		int p = ((IPEndPoint)t.LocalEndpoint).Port;
-		t.Stop();
-		return p;
-	}
-
 	/// <summary>ID Manager's data: the application "Gestionale" at url with its trace on (full), mails to smtpPort.</summary>
 	public static string Site(string url, int appDown = 0, int smtpPort = 0, string debugSessions = "")
 	{
 		MyWebEntryPoint w = TestApp.New();
-		Application a = Browser3.App(w, "Gestionale");
+		Application a = TestApp.App(w, "Gestionale");
 		a.setINDEID(new IDVariant(GUID.GUID2DocID("5A1E7C3D-1111-2222-3333-444455556666")));
 		a.setURL(new IDVariant(url));
 		a.setTRACETYPE(new IDVariant(2));
@@ -108,7 +79,7 @@ class Traced : IDisposable
 			w.ROOTSYSTEM.setEMAILSERVNAM(new IDVariant("127.0.0.1"));
 			w.ROOTSYSTEM.setEMAILPORT(new IDVariant(smtpPort));
 		}
-		Browser3.AddUser(w, "admin@example.it", MyWebEntryPoint.ROLE_SYSADMIN, -1);
+		TestApp.AddUser(w, "admin@example.it", MyWebEntryPoint.ROLE_SYSADMIN, -1);
 		w.SaveROOT();
 		return w.RealPath;
 	}
@@ -143,16 +114,9 @@ class Traced : IDisposable
 	/// <summary>Signed in as the administrator, the sessions of "Gestionale" open.</summary>
 	public static string Sessions(string site, out MyWebEntryPoint w)
 	{
-		string page = Browser3.SignIn(site, "admin@example.it", out w);
-		page = Browser3.Click(w, page, "Dettagli");
-		return Browser3.Click(w, page, "Mostra sessioni");
-	}
-
-	/// <summary>The text of the active form.</summary>
-	public static string Active(string page)
-	{
-		int a = page.LastIndexOf("class=\"form active");
-		return Browser3.Text(a < 0 ? page : page.Substring(a));
+		string page = BrowserRequest.SignIn(site, "admin@example.it", out w);
+		page = BrowserRequest.Click(w, page, "Dettagli");
+		return BrowserRequest.Click(w, page, "Mostra sessioni");
 	}
 }
 
@@ -169,7 +133,7 @@ public class TraceFormsTests
 			string site = Traced.Site(app.Url);
 			MyWebEntryPoint w;
 			string page = Traced.Sessions(site, out w);
-			string list = Traced.Active(page);
+			string list = BrowserRequest.Active(page);
 			Assert.Contains("anna@example.it", list);
 			Assert.Contains("luca@example.it", list);
 			Assert.Contains("Numero sessioni: <b>2 Idle, 0 Running, 0 Dead</b>", list);
@@ -177,15 +141,15 @@ public class TraceFormsTests
 			Assert.True(File.Exists(site + "/DBXML/Trace/5A1E7C3D-1111-2222-3333-444455556666/trace.xml"));
 
 			string p = System.Text.RegularExpressions.Regex.Match(page, "name=\"(F\\d+_\\d+_)v0_1\"").Groups[1].Value;
-			list = Traced.Active(BrowserRequest.Send(w, p + "v0_1=LUCA"));
+			list = BrowserRequest.Active(BrowserRequest.Send(w, p + "v0_1=LUCA"));
 			Assert.Contains("luca@example.it", list);
 			Assert.DoesNotContain("anna@example.it", list);
-			list = Traced.Active(BrowserRequest.Send(w, p + "v0_1=&" + p + "v5_1=-1"));
+			list = BrowserRequest.Active(BrowserRequest.Send(w, p + "v0_1=&" + p + "v5_1=-1"));
 			Assert.Contains("anna@example.it", list);
 			Assert.DoesNotContain("luca@example.it", list);
-			list = Traced.Active(BrowserRequest.Send(w, p + "v5_1=&" + p + "v6_1=2"));
+			list = BrowserRequest.Active(BrowserRequest.Send(w, p + "v5_1=&" + p + "v6_1=2"));
 			Assert.Contains("0 Idle, 0 Running, 0 Dead", list);
-			list = Traced.Active(BrowserRequest.Send(w, p + "v6_1=&" + p + "v2_1=" + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd")));
+			list = BrowserRequest.Active(BrowserRequest.Send(w, p + "v6_1=&" + p + "v2_1=" + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd")));
 			Assert.DoesNotContain("anna@example.it", list);
 		}
 	}
@@ -199,23 +163,23 @@ public class TraceFormsTests
 			string site = Traced.Site(app.Url, 0, 0, "S-ANNA");
 			MyWebEntryPoint w;
 			string page = Traced.Sessions(site, out w);
-			page = Browser3.Click(w, page, "Dettagli");
-			Assert.Contains("Divisione per zero", Traced.Active(page));
-			page = Browser3.Click(w, page, "Dettagli");   // the error
-			Assert.Contains("Form.Click: Divisione per zero", Browser3.Text(page));
+			page = BrowserRequest.Click(w, page, "Dettagli");
+			Assert.Contains("Divisione per zero", BrowserRequest.Active(page));
+			page = BrowserRequest.Click(w, page, "Dettagli");   // the error
+			Assert.Contains("Form.Click: Divisione per zero", BrowserRequest.Text(page));
 
-			page = Browser3.Click(w, Browser3.Answer(w, page, "ok"), "Invia Msg");
-			page = Browser3.Answer(w, page, "ok", "Riavvio alle 18");
-			Assert.Contains("Messaggio inviato", Browser3.Text(page));
+			page = BrowserRequest.Click(w, BrowserRequest.Answer(w, page, "ok"), "Invia Msg");
+			page = BrowserRequest.Answer(w, page, "ok", "Riavvio alle 18");
+			Assert.Contains("Messaggio inviato", BrowserRequest.Text(page));
 			Assert.Contains("<p>Riavvio alle 18</p>", BrowserRequest.Send(anna));
 
-			page = Browser3.Click(w, Browser3.Answer(w, page, "ok"), "Reset");
-			Assert.Contains("Statistiche resettate", Browser3.Text(page));
+			page = BrowserRequest.Click(w, BrowserRequest.Answer(w, page, "ok"), "Reset");
+			Assert.Contains("Statistiche resettate", BrowserRequest.Text(page));
 			MyWebEntryPoint server = Traced.Server(site);
 			Assert.Equal(0, Traced.Find(Traced.Poll(server), "S-ANNA").getNumReq().intValue());
 
 			// the debug trace came with the session (TRACESESSION): a copy in temp/, linked from the page
-			page = Browser3.Click(w, Browser3.Answer(w, page, "ok"), "Apri Debug");
+			page = BrowserRequest.Click(w, BrowserRequest.Answer(w, page, "ok"), "Apri Debug");
 			string link = System.Text.RegularExpressions.Regex.Match(page, "href=\"(temp/DTT\\d+\\.xml)\"").Groups[1].Value;
 			Assert.NotEqual("", link);
 			string dtt = File.ReadAllText(site + "/" + link);
@@ -223,12 +187,12 @@ public class TraceFormsTests
 			Assert.Contains("<Session StartTime=", dtt);
 			Assert.Contains("Divisione per zero", dtt);
 
-			page = Browser3.Click(w, page, "Termina");
-			page = Browser3.Answer(w, page, "yes");
-			Assert.Contains("Sessione terminata", Browser3.Text(page));
+			page = BrowserRequest.Click(w, page, "Termina");
+			page = BrowserRequest.Answer(w, page, "yes");
+			Assert.Contains("Sessione terminata", BrowserRequest.Text(page));
 			Assert.False(WebEntryPoint.Sessions.Contains("S-ANNA"));
-			page = Browser3.Click(w, Browser3.Answer(w, page, "ok"), "Ricarica");
-			Assert.Contains("Dead", Traced.Active(page));
+			page = BrowserRequest.Click(w, BrowserRequest.Answer(w, page, "ok"), "Ricarica");
+			Assert.Contains("Dead", BrowserRequest.Active(page));
 		}
 	}
 
@@ -241,17 +205,17 @@ public class TraceFormsTests
 			string site = Traced.Site(app.Url);
 			MyWebEntryPoint w;
 			string page = Traced.Sessions(site, out w);
-			page = Browser3.Click(w, page, "Mostra");
-			Assert.Contains("APPRESTART", Traced.Active(page));
-			Assert.Contains("DISKFULL", Traced.Active(page));
-			page = Browser3.Click(w, page, "Dettagli", 2);
+			page = BrowserRequest.Click(w, page, "Mostra");
+			Assert.Contains("APPRESTART", BrowserRequest.Active(page));
+			Assert.Contains("DISKFULL", BrowserRequest.Active(page));
+			page = BrowserRequest.Click(w, page, "Dettagli", 2);
 			Assert.Contains("<p>Disco quasi pieno</p>", page);
-			page = Browser3.Click(w, Browser3.Answer(w, page, "ok"), "Elimina", 2);
-			page = Browser3.Answer(w, page, "yes");
-			Assert.DoesNotContain("DISKFULL", Traced.Active(page));
-			page = Browser3.Click(w, page, "Ricarica");
-			Assert.DoesNotContain("DISKFULL", Traced.Active(page));
-			Assert.Contains("APPRESTART", Traced.Active(page));
+			page = BrowserRequest.Click(w, BrowserRequest.Answer(w, page, "ok"), "Elimina", 2);
+			page = BrowserRequest.Answer(w, page, "yes");
+			Assert.DoesNotContain("DISKFULL", BrowserRequest.Active(page));
+			page = BrowserRequest.Click(w, page, "Ricarica");
+			Assert.DoesNotContain("DISKFULL", BrowserRequest.Active(page));
+			Assert.Contains("APPRESTART", BrowserRequest.Active(page));
 			TrcManager stored = Traced.Poll(Traced.Server(site));
 			Assert.Equal(new[] { "APPRESTART" }, stored.TraceEvents.GetLoopCollection().Cast<TrcEvent>().Select(e => e.getName().stringValue()));
 		}
@@ -264,7 +228,7 @@ public class TraceRulesTests
 	// one mail, caught while poll runs
 	static string Mail(TcpListener sink, Action poll)
 	{
-		Task<string> got = Task.Run(() => Site4.Smtp(sink));
+		Task<string> got = Task.Run(() => BrowserRequest.Smtp(sink));
 		poll();
 		Assert.True(got.Wait(20000), "no mail");
 		return got.Result;
@@ -309,7 +273,7 @@ public class TraceRulesTests
 	{
 		TcpListener sink = new TcpListener(IPAddress.Loopback, 0);
 		sink.Start();
-		string site = Traced.Site("http://127.0.0.1:" + Traced.FreePort() + "/App/App.aspx", 2, ((IPEndPoint)sink.LocalEndpoint).Port);
+		string site = Traced.Site("http://127.0.0.1:" + BrowserRequest.FreePort() + "/App/App.aspx", 2, ((IPEndPoint)sink.LocalEndpoint).Port);
 		MyWebEntryPoint server = Traced.Server(site);
 		Assert.Equal(1, Traced.Poll(server).getCOMERRORS().intValue());
 		Assert.Equal(2, Traced.Poll(server).getCOMERRORS().intValue());
@@ -366,7 +330,7 @@ public class TraceRulesTests
 		{
 			string site = Traced.Site(app.Url);
 			MyWebEntryPoint w = Traced.Server(site);
-			Application off = Browser3.App(w, "Senza trace");
+			Application off = TestApp.App(w, "Senza trace");
 			off.setURL(new IDVariant(app.Url));
 			off.setTRACETYPE(new IDVariant(0));
 			off.setTRACPOLLTIME(new IDVariant(1));

@@ -74,7 +74,7 @@ public class Issue6DesignerTests
 	}
 
 	/// <summary>ScegliConfigurazione: a specific configuration for Language, group 0, user 0.</summary>
-	static string Configure(MyWebEntryPoint w, string page, string Language)
+	internal static string Configure(MyWebEntryPoint w, string page, string Language)
 	{
 		page = BrowserRequest.Send(w, Command(page, "Cambia Configurazione"));
 		string p = Regex.Match(page, "name=\"(F\\d+_\\d+_)a1_1\"").Groups[1].Value;
@@ -123,6 +123,63 @@ public class Issue6DesignerTests
 		Assert.Equal("Ragione sociale", ListHeader(page));
 		Assert.Equal("Company name", ListHeader(Configure(w2, page, "ENG")));
 		Assert.Equal("Ragione sociale", ListHeader(Configure(w2, BrowserRequest.Send(w2), "FRA")));
+	}
+
+	static string Prop(string page, string Header)
+	{
+		Match m = Regex.Match(page, "<th>" + Header + "</th><td><(?:input[^>]*value=\"([^\"]*)\"|textarea[^>]*>([^<]*)<)");
+		return m.Groups[1].Value + m.Groups[2].Value;
+	}
+
+	static string Rows(string file)
+	{
+		IDConnection db = new IDConnection();
+		db.Open("Data Source=" + file, "", "", 65536);
+		IDCachedRowSet rs = db.OpenRS("select RTC_Language, RTC_Group, RTC_User, RTC_Name, RTC_Description from RTCU_VStyles order by RTC_Language, RTC_Group, RTC_User");
+		string s = "";
+		for (rs.MoveNext(); !rs.EOF(); rs.MoveNext())
+			s += rs.Get("RTC_Language").stringValue() + "|" + rs.Get("RTC_Group").intValue() + "|" + rs.Get("RTC_User").intValue() + "|" + rs.Get("RTC_Name").stringValue() + "|" + rs.Get("RTC_Description").stringValue() + ";";
+		rs.Close();
+		db.Close(true);
+		return s;
+	}
+
+	// Layers go from "any" to the chosen language, group and user; switching to them records
+	// nothing, an edit is recorded under the chosen key only (a new row with just that value).
+	// A field's Properties list Yes/No as two values.
+	[Fact]
+	public void LayersApplyInOrderAndOnlyAnEditIsRecordedUnderTheChosenKey()
+	{
+		string file;
+		MyWebEntryPoint w = RtcDb.Session(out file);
+		IDConnection db = new IDConnection();
+		db.Open("Data Source=" + file, "", "", 65536);
+		foreach (string row in new[] { "'.', 0, 0, 'Any', 'tutti'", "'ENG', 0, 0, 'Eng', NULL", "'.', 2, 0, 'Group2', NULL", "'ENG', 2, 0, NULL, 'eng-2'", "'FRA', 2, 7, 'Fra', 'fra'" })
+			db.Execute("insert into RTCU_VStyles(RTC_Guid, RTC_Language, RTC_Group, RTC_User, RTC_Name, RTC_Description) values('2CBA05B6-623A-11D4-BDF0-301B4CC10101', " + row + ")");
+		db.Close(true);
+		string before = Rows(file);
+		BrowserRequest.Send(w);
+		w.RTCDesignerObject.OpenRTCDesigner();
+		string page = BrowserRequest.Send(w);
+		page = BrowserRequest.Send(w, Button(page, "Default") + "=1");
+		page = BrowserRequest.Send(w, Command(page, "Cambia Configurazione"));
+		string p = Regex.Match(page, "name=\"(F\\d+_\\d+_)a1_1\"").Groups[1].Value;
+		BrowserRequest.Send(w, p + "a1_1=1");
+		page = BrowserRequest.Send(w, p + "v4_1=ENG&" + p + "v6_1=2&" + p + "v8_1=7&" + p + "a2_1=1");
+		Assert.Contains("Designer (Lingua ENG; Gruppo 2; Utente 7)", page);
+		Assert.Equal("Group2|eng-2", Prop(page, "Nome") + "|" + Prop(page, "Descrizione"));
+		BrowserRequest.Send(w, Command(page, "Salva"));
+		Assert.Equal(before, Rows(file));
+
+		string input = Regex.Match(page, "<th>Descrizione</th><td><textarea name=\"([^\"]+)\"").Groups[1].Value;
+		page = BrowserRequest.Send(w, input + "=mine");
+		page = BrowserRequest.Send(w, Command(page, "Salva"));
+		Assert.Equal(before.Replace("ENG|2|0||eng-2;", "ENG|2|0||eng-2;ENG|2|7||mine;"), Rows(file));
+
+		MyWebEntryPoint w2 = RtcDb.Session(out file);
+		page = Configure(w2, OpenField(w2), ".");
+		string list = Regex.Match(page, "<th>Visibile</th><td><select[^>]*>(.*?)</select>").Groups[1].Value;
+		Assert.Equal(new[] { "Y", "N" }, Regex.Matches(list, "value=\"([^\"]+)\"").Cast<Match>().Select(m => m.Groups[1].Value));
 	}
 
 	[Fact]

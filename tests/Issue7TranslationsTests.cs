@@ -131,6 +131,90 @@ public class Issue7TranslatorTests
 	}
 }
 
+/// <summary>A POST of the browser with a file: multipart/form-data, as the page's form sends it.</summary>
+class UploadRequest : System.Web.Hosting.SimpleWorkerRequest
+{
+	const string Boundary = "----idmanagerupload";
+	readonly byte[] body;
+
+	UploadRequest(byte[] Body, TextWriter output) : base("/IDManager", AppDomain.CurrentDomain.BaseDirectory, "IDManager.aspx", "", output)
+	{
+		body = Body;
+	}
+
+	public override string GetHttpVerbName() { return "POST"; }
+	public override byte[] GetPreloadedEntityBody() { return body; }
+	public override bool IsEntireEntityBodyIsPreloaded() { return true; }
+	public override string GetKnownRequestHeader(int index)
+	{
+		if (index == HeaderContentType) return "multipart/form-data; boundary=" + Boundary;
+		if (index == HeaderContentLength) return body.Length.ToString();
+		return base.GetKnownRequestHeader(index);
+	}
+
+	/// <summary>Posts the fields (name, value pairs) and the file File in input Input; the page comes back.</summary>
+	public static string Send(MyWebEntryPoint w, string Input, string FileName, byte[] File, params string[] Fields)
+	{
+		MemoryStream ms = new MemoryStream();
+		System.Text.Encoding enc = System.Text.Encoding.UTF8;
+		for (int i = 0; i + 1 < Fields.Length; i += 2)
+		{
+			byte[] b = enc.GetBytes("--" + Boundary + "\r\nContent-Disposition: form-data; name=\"" + Fields[i] + "\"\r\n\r\n" + Fields[i + 1] + "\r\n");
+			ms.Write(b, 0, b.Length);
+		}
+		byte[] h = enc.GetBytes("--" + Boundary + "\r\nContent-Disposition: form-data; name=\"" + Input + "\"; filename=\"" + FileName + "\"\r\nContent-Type: text/xml\r\n\r\n");
+		ms.Write(h, 0, h.Length);
+		ms.Write(File, 0, File.Length);
+		byte[] t = enc.GetBytes("\r\n--" + Boundary + "--\r\n");
+		ms.Write(t, 0, t.Length);
+		StringWriter page = new StringWriter();
+		System.Web.HttpContext ctx = new System.Web.HttpContext(new UploadRequest(ms.ToArray(), page));
+		w.HandleRequest(ctx.Request, ctx.Response);
+		ctx.Response.Flush();
+		return page.ToString();
+	}
+}
+
+public class Issue7ImportTests
+{
+	static string Seq(string page)
+	{
+		return System.Text.RegularExpressions.Regex.Match(page, "name=\"seq\" value=\"(\\d+)").Groups[1].Value;
+	}
+
+	static string Button(string page, string Label)
+	{
+		System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(page, "name=\"([^\"]+)\" value=\"[^\"]*\"[^>]*>" + System.Text.RegularExpressions.Regex.Escape(Label) + "<");
+		Assert.True(m.Success, "button " + Label);
+		return m.Groups[1].Value;
+	}
+
+	// The phrases exported grouped from GestioneTraduzioni, translated in the file and imported
+	// back through ImportaXML's upload, are saved for every occurrence; the uploaded copy is
+	// then a temporary file, to be deleted.
+	[Fact]
+	public void ExportedPhrasesTranslatedInTheFileAreImported()
+	{
+		IDConnection db;
+		MyWebEntryPoint w = RtcTr.Session(out db);
+		BrowserRequest.Send(w);
+		RtcTr.Translator(w, "", "ENG");
+		string page = BrowserRequest.Send(w);
+		System.IO.File.WriteAllText("/tmp/imp1.html", page);
+		page = BrowserRequest.Send(w, "seq=" + Seq(page) + "&" + Button(page, "Esporta") + "=1");
+		page = BrowserRequest.Send(w, "seq=" + Seq(page) + "&cmd=" + System.Text.RegularExpressions.Regex.Match(page, "name=\"cmd\" value=\"([0-9_]+)\"[^>]*>XML raggruppato<").Groups[1].Value);
+		System.IO.File.WriteAllText("/tmp/imp2.html", page);
+		string file = Path.Combine(w.RTCDesignerObject.TempPath(), System.Text.RegularExpressions.Regex.Match(page, "temp/(Translation-[-0-9A-F]+\\.xml)").Groups[1].Value);
+		string xml = File.ReadAllText(file).Replace("<forTranslation>Ordini</forTranslation>", "<forTranslation>Orders</forTranslation>");
+		page = BrowserRequest.Send(w, "seq=" + Seq(page) + "&" + Button(page, "Importa") + "=1");
+		string input = System.Text.RegularExpressions.Regex.Match(page, "type=\"file\" name=\"([^\"]+)\"").Groups[1].Value;
+		page = UploadRequest.Send(w, input, "traduzioni.xml", System.Text.Encoding.UTF8.GetBytes(xml), "seq", Seq(page), Button(page, "Importa"), "1");
+		System.IO.File.WriteAllText("/tmp/imp3.html", page);
+		Assert.Equal("Orders|Ordini", RtcTr.Scalar(db, "select group_concat(RTC_Name || '|' || RTC_Name_old) from RTCU_Forms where RTC_Guid='F0000000-0000-0000-0000-000000000002' and RTC_Language='ENG'"));
+		Assert.Equal("Orders", RtcTr.Scalar(db, "select RTC_ToolName from RTCU_Commands where RTC_Guid='E0000000-0000-0000-0000-000000000001'"));
+	}
+}
+
 public class Issue7AutomaticTranslationTests
 {
 	static int port = 18950;
@@ -197,23 +281,69 @@ public class Issue7RoleTests
 		return BrowserRequest.Send(w, "seq=" + System.Text.RegularExpressions.Regex.Match(page, "name=\"seq\" value=\"(\\d+)").Groups[1].Value + "&" + form);
 	}
 
-	// The application's roles are shown when the configurator opens; from the roles tree's menu
-	// a child role is added, its name asked by an input box.
-	[Fact]
-	public void RoleIsAddedFromTheRolesTreeMenu()
+	/// <summary>A command of the roles tree's menu on the role at node Node, with the input box answered.</summary>
+	static string Menu(MyWebEntryPoint w, string page, int Node, string Caption, string Answer)
 	{
-		IDConnection db;
-		MyWebEntryPoint w = RtcTr.Session(out db);
-		db.Execute("INSERT INTO RTC_Roles(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name,RTC_Value) VALUES('R0000000-0000-0000-0000-000000000001','" + RtcTr.App + "','" + RtcTr.App + "','Amministratori','1')");
+		page = Post(w, page, "F113_4_n" + Node + "=1");
+		page = Post(w, page, "F113_4_menu=1");
+		page = Post(w, page, "cmd=" + System.Text.RegularExpressions.Regex.Match(page, "name=\"cmd\" value=\"([0-9_]+)\"[^>]*>" + Caption + "<").Groups[1].Value);
+		string msg = System.Text.RegularExpressions.Regex.Match(page, "name=\"msg_input_(\\d+)\"").Groups[1].Value;
+		return Post(w, page, "msg_input_" + msg + "=" + Answer + "&msg_ok=" + msg);
+	}
+
+	static string Open(out MyWebEntryPoint w, out IDConnection db, params string[] Roles)
+	{
+		w = RtcTr.Session(out db);
+		db.Execute("UPDATE RTC_CmdSets SET RTC_Form = RTC_Application");
+		db.Execute("UPDATE RTC_Commands SET RTC_Form = RTC_Application");
+		for (int i = 0; i < Roles.Length; i++)
+			db.Execute("INSERT INTO RTC_Roles(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name,RTC_Value) VALUES('R000000" + i + "-0000-0000-0000-000000000001','" + RtcTr.App + "','" + RtcTr.App + "','" + Roles[i] + "')");
 		BrowserRequest.Send(w);
 		w.RTCDesignerObject.OpenRoleConfigurator();
-		string page = BrowserRequest.Send(w);
-		page = Post(w, page, "F113_4_n0=1");
-		page = Post(w, page, "F113_4_menu=1");
-		page = Post(w, page, "cmd=3_17");
-		string msg = System.Text.RegularExpressions.Regex.Match(page, "name=\"msg_input_(\\d+)\"").Groups[1].Value;
-		page = Post(w, page, "msg_input_" + msg + "=Operatori&msg_ok=" + msg);
-		// the child role takes the next value below its parent
+		return BrowserRequest.Send(w);
+	}
+
+	// From the roles tree's menu a child role is added (its name asked by an input box) and
+	// saved; a command dragged from the application's tree onto it is saved as its restriction,
+	// which the application's tree shows once the role is selected, as it shows the menus'
+	// initial state switched by the toolbar.
+	[Fact]
+	public void RolesAndRestrictionsAreSaved()
+	{
+		MyWebEntryPoint w;
+		IDConnection db;
+		string page = Open(out w, out db, "Amministratori','1");
+		page = Menu(w, page, 0, "Aggiungi ruolo figlio", "Operatori");
 		Assert.Contains(">Operatori (2)<", page);
+		string guid = RtcTr.Scalar(db, "select RTC_Guid from RTC_Roles where RTC_Name='Operatori' and RTC_Parent='R0000000-0000-0000-0000-000000000001' and RTC_Value='2' and RTC_Type='U'");
+		Assert.NotNull(guid);
+
+		page = Post(w, page, "F113_4_n1=1");  // selects the role
+		page = Post(w, page, "F113_2_x1=1");  // opens "Menu principale"
+		page = Post(w, page, "F113_2_g2=1");  // drags its command "Ordini"
+		page = Post(w, page, "F113_4_d1=1");  // drops it on "Operatori"
+		Assert.Equal(guid + "|E0000000-0000-0000-0000-000000000001|1|1000", RtcTr.Scalar(db, "select RTC_Parent||'|'||RTC_Object||'|'||RTC_ItemType||'|'||RTC_Sequence from RTC_RoleItems"));
+		Assert.Contains("<span style=\";color:gray\">Ordini</span>", page);
+
+		page = Post(w, page, "cmd=2_21");
+		Assert.Contains(">Menu disabilitati<", page);
+		Assert.Contains("<span style=\"text-decoration:line-through;color:gray\">Menu principale</span>", page);
+	}
+
+	// A new role takes the value after the highest one stored for the application; a value
+	// given by hand that is higher raises the next one.
+	[Fact]
+	public void RoleValuesFollowTheHighest()
+	{
+		MyWebEntryPoint w;
+		IDConnection db;
+		string page = Open(out w, out db, "Amministratori','1", "Ospiti','5");
+		page = Menu(w, page, 0, "Aggiungi ruolo fratello", "Operatori");
+		Assert.Equal("6", RtcTr.Scalar(db, "select RTC_Value from RTC_Roles where RTC_Name='Operatori' and RTC_Parent='" + RtcTr.App + "'"));
+		page = Menu(w, page, 1, "Modifica valore", "10");
+		Assert.Equal("10", RtcTr.Scalar(db, "select RTC_Value from RTC_Roles where RTC_Name='Ospiti'"));
+		page = Menu(w, page, 0, "Aggiungi ruolo figlio", "Lettori");
+		Assert.Contains(">Lettori (11)<", page);
+		Assert.Equal("11", RtcTr.Scalar(db, "select RTC_Value from RTC_Roles where RTC_Name='Lettori'"));
 	}
 }

@@ -35,8 +35,7 @@ public class Issue8ColorPickerTests
 		BrowserRequest.Send(w);
 		Rtc.MyWebEntryPoint rtc = w.RTCDesignerObject;
 		rtc.OpenRTCDesigner();
-		rtc.IwImdb.IMDB.set_Value(Rtc.IMDBDef1.TBL_PARAMS, Rtc.IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0, new IDVariant(0));
-		page = BrowserRequest.Send(w);
+		page = Issue6DesignerTests.Configure(w, BrowserRequest.Send(w), ".");
 		string node = Regex.Match(page, "name=\"(F\\d+_\\d+_n\\d+)\"[^>]*>[^<]*(<[^>]*>)*Default").Groups[1].Value;
 		Post(w, ref page, node + "=1");
 		WebForm props = rtc.GetForm(Rtc.MyGlb.FRM_PROPERTIES, 0, false);

@@ -110,7 +110,7 @@ public class DettagliBackup : MyWebForm
     {
         MainFrm = ((MyWebEntryPoint)(w));
         base.Init(w, flMulti, flSubForm);
-        this.FormIdx = 739;
+        this.FormIdx = MyGlb.FRM_DETTAGBACKUP;
         if (flMulti == true)
         {
             MainFrm.AddMultipleForm(this, flSubForm);

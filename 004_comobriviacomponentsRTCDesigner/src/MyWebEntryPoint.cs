@@ -74,6 +74,10 @@ namespace com.obrivia.components.RTCDesigner
 			CompNameSpace = "com.obrivia.components.RTCDesigner";
 			if (Owner != null && !Owner.CompList.Contains(this))
 				Owner.CompList.Add(this);
+			// The first component made in the process shifts the MyGlb and IMDBDef1 numbers (static,
+			// once): sessions made at the same time must not do it twice, so they join one by one.
+			lock (JoinLock)
+			{
 			IwImdb = new MyImdbInit(this);
 			// The handlers are built with the form numbers before the shift: AppendTo moves
 			// their forms by iFrmOffs (once per process, like ShiftFrmConst below).
@@ -96,10 +100,13 @@ namespace com.obrivia.components.RTCDesigner
 			MyGlb.ShiftFrmConst(FORM_OFFSET, this);
 			// no roles of its own: the host's roles object keeps the user's role
 			RolObj = Owner != null && Owner.RolObj != null ? Owner.RolObj : new Roles(this);
+			ColorPickerCompObject = new com.obrivia.components.ColorPickerComp.MyWebEntryPoint(this);
+			}
 			DocHelper = new RTCDocHelper(this, IwImdb.IMDB);
 			RTCDBObject = new RTCDB(this);
-			ColorPickerCompObject = new com.obrivia.components.ColorPickerComp.MyWebEntryPoint(this);
 		}
+
+		private static readonly object JoinLock = new object();
 
 		#region Procedures called by the host
 		/// <summary>

@@ -1,6 +1,8 @@
 // Stand-in for the com.obrivia runtime (the original can't be had): StringTokenizer, written from its callers.
-// Splits a string at any of the delimiter characters (default: blanks); a third argument gives the
-// quote characters inside which delimiters do not split (the quotes stay in the token).
+// Splits a string at any of the delimiter characters; a third argument gives the quote characters
+// inside which delimiters do not split (the quotes stay in the token). With the string alone it reads
+// a list as the designer's domains are written, "Yes","Y","No","N": split at commas, double quotes
+// group, and a token's enclosing quotes are dropped (Yes, Y, No, N).
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -15,7 +17,15 @@ namespace com.obrivia
 
 		public StringTokenizer() { }
 
-		public void setString(IDVariant s) { setString(s, new IDVariant(" \t\r\n"), new IDVariant("")); }
+		public void setString(IDVariant s)
+		{
+			setString(s, new IDVariant(","), new IDVariant("\""));
+			for (int i = 0; i < tokens.Count; i++)
+			{
+				string t = tokens[i];
+				if (t.Length >= 2 && t[0] == '"' && t[t.Length - 1] == '"') tokens[i] = t.Substring(1, t.Length - 2);
+			}
+		}
 		public void setString(IDVariant s, IDVariant delims) { setString(s, delims, new IDVariant("")); }
 		public void setString(IDVariant s, IDVariant delims, IDVariant quotes)
 		{

@@ -207,10 +207,11 @@ namespace com.obrivia.doc
             }
         }
 
+        /// <summary>True if a document of the list, or anything below it, is new, changed or deleted (what SaveToDB would write).</summary>
         public bool IsModified()
         {
             foreach (IDDocument d in docs)
-                if (d.IsModified() || d.Inserted)
+                if (d.TreeModified())
                     return true;
             return false;
         }

@@ -271,8 +271,10 @@ namespace com.obrivia.doc
         /// <summary>
         /// Sets property Idx. A real change marks the document modified, notes the property in
         /// the open transaction and fires OnChangingProperty (the handler may normalise the value
-        /// through the setters, or set Cancel to restore the old value). A change made outside
-        /// BeginTrans/EndTrans is a transaction of its own, so OnEndTrans follows it.
+        /// through the setters, or set Cancel to restore the old value). Only a transaction
+        /// (BeginTrans/EndTrans, as the code and the panels open one for a user's edit) ends with
+        /// OnEndTrans: a setter called by code outside one fires no OnEndTrans (e.g. the designer's
+        /// filter documents, or ConfigureDocForParameters copying a layer into a document).
         /// With NoEvents the value is only stored.
         /// </summary>
         public void ChangePropDirect(int Idx, IDVariant NewValue, bool NoEvents)
@@ -291,10 +293,8 @@ namespace com.obrivia.doc
             if (NoEvents)
                 return;
 
-            bool ownTrans = transLevel == 0 && !firingEndTrans;
-            if (ownTrans)
-                BeginTrans();
-            transModified[Idx] = true;
+            if (transLevel > 0 || firingEndTrans)
+                transModified[Idx] = true;
             updated = true;
             NoteChanged();
             if (!firingChanging)
@@ -312,8 +312,6 @@ namespace com.obrivia.doc
                     firingChanging = false;
                 }
             }
-            if (ownTrans)
-                EndTrans();
         }
 
         private void NoteChanged()

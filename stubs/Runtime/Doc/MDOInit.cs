@@ -32,11 +32,12 @@ namespace com.obrivia.doc
             Doc.InitValues();
         }
 
-        /// <summary>Completes Init(): fires the document's OnInit event.</summary>
+        /// <summary>Completes Init(): fires the document's OnInit event. An initialised document is a new one: saving it inserts its row.</summary>
         public static void Init(IDDocument Doc)
         {
             if (Doc == null)
                 return;
+            Doc.Inserted = true;
             Doc.FireOnInit();
         }
 

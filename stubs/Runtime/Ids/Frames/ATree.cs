@@ -105,6 +105,16 @@ namespace com.obrivia.ids
             if (Parent != null) Fire(delegate { Parent.OnTreeActivateDoc(this, d, cancel); });
             if (cancel.booleanValue()) return;
             active = d;
+            if (SelectMulti)
+            {
+                // a tree that selects many nodes: the click toggles the node's selection (one
+                // change event, which may cancel), then the final event of the selection
+                bool sel = !d.Selected();
+                d.SetSelected(sel);
+                IDVariant c = new IDVariant(0);
+                if (Parent != null) Fire(delegate { Parent.OnTreeChangeSelDoc(this, d, new IDVariant(sel ? -1 : 0), c, new IDVariant(0)); });
+                if (c.booleanValue()) { d.SetSelected(!sel); return; }
+            }
             if (Parent != null) Fire(delegate { Parent.OnTreeChangeSelDoc(this, d, new IDVariant(-1), new IDVariant(0), new IDVariant(-1)); });
         }
 
@@ -134,6 +144,22 @@ namespace com.obrivia.ids
                 if (c != null) l.Add(c);
             }
             return l;
+        }
+
+        // Names that documents give (OnGetName) may style themselves with <span style='...'>
+        // (004 shows role rights so) or start with an icon <img src='...'/>: those tags stay
+        // markup, everything else is shown as text.
+        private static readonly System.Text.RegularExpressions.Regex Tags = new System.Text.RegularExpressions.Regex(
+            "&lt;span style=&#39;([^&<>]*)&#39;&gt;|&lt;/span&gt;|&lt;img src=&#39;([^&<>]*)&#39;( style=&#39;[^&<>]*&#39;)?/&gt;");
+
+        internal static string Markup(string s)
+        {
+            return Tags.Replace(Enc(s), delegate (System.Text.RegularExpressions.Match m)
+            {
+                if (m.Value.StartsWith("&lt;/")) return "</span>";
+                if (m.Groups[1].Success) return "<span style=\"" + m.Groups[1].Value + "\">";
+                return "<img src=\"" + m.Groups[2].Value + "\" alt=\"\">";
+            });
         }
 
         private string NodeName(IDDocument d, IDCollection coll)
@@ -186,7 +212,7 @@ namespace com.obrivia.ids
                 {
                     sb.Append("<button type=\"submit\" name=\"").Append(Prefix).Append("x").Append(i).Append("\" value=\"1\">").Append(open ? "-" : "+").Append("</button> ");
                 }
-                sb.Append("<button type=\"submit\" name=\"").Append(Prefix).Append("n").Append(i).Append("\" value=\"1\"").Append(d == active ? " class=\"active\"" : "").Append(">").Append(Enc(NodeName(d, coll))).Append("</button>");
+                sb.Append("<button type=\"submit\" name=\"").Append(Prefix).Append("n").Append(i).Append("\" value=\"1\"").Append(d == active ? " class=\"active\"" : "").Append(">").Append(SelectMulti && d.Selected() ? "&#10003; " : "").Append(Markup(NodeName(d, coll))).Append("</button>");
                 if (CanDrag) sb.Append(" <button type=\"submit\" name=\"").Append(Prefix).Append("g").Append(i).Append("\" value=\"1\" title=\"Trascina\">").Append(Dragged() == d ? "&#9995;" : "&#8600;").Append("</button>");
                 if (CanDrop && Dragged() != null && Dragged() != d) sb.Append(" <button type=\"submit\" name=\"").Append(Prefix).Append("d").Append(i).Append("\" value=\"1\" title=\"Rilascia qui\">&#8601;</button>");
                 if (open)

@@ -397,6 +397,9 @@ namespace com.obrivia.ids
                 IDVariant done = new IDVariant(kept), errs = new IDVariant(0);
                 Fire(delegate { Form.AfterCommit(this, done, errs); });
             }
+            // a panel of documents whose commit command is switched off (004's ConfigurazioneRuoli)
+            // has no other way to save: its rows are saved as they are typed
+            if (IsDocPanel && kept > 0 && !CommandEnabled(CMD_COMMIT)) Commit();
             // an image input posts <name>.x and <name>.y: the click carries both
             if (click != null && click.StartsWith("m", StringComparison.Ordinal) && (click.EndsWith(".x", StringComparison.Ordinal) || click.EndsWith(".y", StringComparison.Ordinal)))
             {

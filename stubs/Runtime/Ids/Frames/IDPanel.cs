@@ -124,7 +124,9 @@ namespace com.obrivia.ids
 
         internal bool CanEdit()
         {
-            return !Locked() && (panelFlags == 0 || (panelFlags & PNF_CANUPDATE) != 0 || status == STATUS_NEW);
+            // flags that give neither layout nor rights (only the named RTC_FORM_PANELSFLAGS
+            // options, 004's ConfigurazioneRuoli) leave the panel editable, as no flags do
+            return !Locked() && ((panelFlags & (PNF_FORM | PNF_LIST | PNF_CANUPDATE)) == 0 || (panelFlags & PNF_CANUPDATE) != 0 || status == STATUS_NEW);
         }
 
         // ---- fields, groups, queries ---------------------------------------------------------
@@ -557,6 +559,9 @@ namespace com.obrivia.ids
             SetPos(RowCount() > 0 ? 1 : 0, false);
             if (status == STATUS_QBE || status == STATUS_UPDATED) SetStatus(STATUS_DATA);
             UpdateCurrentRowTable();
+            // the panel shows another record (or the same one reloaded): the forms set the
+            // record's buttons in OnChangeRow (DettagliJob's "Vai al log", DettagliDatabase...)
+            if (Form != null) Fire(delegate { Form.OnChangeRow(this); });
         }
 
         // A field's lookup queries: what 1 is the list of choices (first column the value, second
@@ -821,7 +826,16 @@ namespace com.obrivia.ids
                     originals[d] = orig;
                 }
                 if (!orig.ContainsKey(pi)) orig[pi] = new IDVariant(d.GetPropByIndex(pi) ?? new IDVariant());
-                d.SetPropByIndex(pi, value);
+                // a user's edit is a transaction of the document: OnEndTrans follows it
+                d.BeginTrans();
+                try
+                {
+                    d.SetPropByIndex(pi, value);
+                }
+                finally
+                {
+                    d.EndTrans();
+                }
             }
             else if (IsImdbPanel)
             {

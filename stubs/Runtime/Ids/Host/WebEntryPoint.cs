@@ -292,9 +292,12 @@ namespace com.obrivia.ids
             return UserAgentString ?? "";
         }
 
+        /// <summary>The folder of the session's temporary files (made when missing: callers write into it).</summary>
         public string TempPath()
         {
-            return RealPath + "/temp";
+            string dir = RealPath + "/temp";
+            try { System.IO.Directory.CreateDirectory(dir); } catch (Exception) { }
+            return dir;
         }
 
         public void AddTempFile(string path)

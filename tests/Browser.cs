@@ -1,0 +1,162 @@
+// The tests' one browser: requests go through MyWebEntryPoint.HandleRequest as IDHttpHandler sends
+// them (the page is the HTML a browser gets, a POST carries its inputs), COM requests through
+// WebEntryPoint.HandleComRequest; and the small servers the jobs talk to (a managed application's
+// COM page, an SMTP server).
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Hosting;
+using com.obrivia.ids;
+using Xunit;
+
+/// <summary>A request of the browser: GET, or POST with form fields.</summary>
+class BrowserRequest : SimpleWorkerRequest
+{
+	readonly byte[] body;
+
+	public BrowserRequest(string query, string form, TextWriter output)
+		: base("/IDManager", AppDomain.CurrentDomain.BaseDirectory, "IDManager.aspx", query, output)
+	{
+		body = form == null ? null : Encoding.UTF8.GetBytes(form);
+	}
+
+	public override string GetHttpVerbName() { return body == null ? "GET" : "POST"; }
+	public override byte[] GetPreloadedEntityBody() { return body; }
+	public override bool IsEntireEntityBodyIsPreloaded() { return true; }
+	public override string GetKnownRequestHeader(int index)
+	{
+		if (body != null && index == HeaderContentType) return "application/x-www-form-urlencoded";
+		if (body != null && index == HeaderContentLength) return body.Length.ToString();
+		return base.GetKnownRequestHeader(index);
+	}
+
+	/// <summary>Sends the request to the session and gives back the page.</summary>
+	public static string Send(MyWebEntryPoint w, string form = null)
+	{
+		StringWriter page = new StringWriter();
+		HttpContext ctx = new HttpContext(new BrowserRequest("", form, page));
+		w.HandleRequest(ctx.Request, ctx.Response);
+		ctx.Response.Flush();
+		return page.ToString();
+	}
+
+	/// <summary>The input-name prefix of the first panel in the page (F<form>_<frame>_).</summary>
+	public static string Panel(string page)
+	{
+		return Regex.Match(page, "name=\"(F\\d+_\\d+_)v").Groups[1].Value;
+	}
+
+	/// <summary>A new session on the site, after Accedi with user and pwd: the page it shows.</summary>
+	public static string SignIn(string site, string user, out MyWebEntryPoint w, string pwd = TestApp.Pwd)
+	{
+		w = TestApp.New(site);
+		string login = Send(w);
+		Assert.Contains("Accedi", login);
+		string p = Panel(login);
+		return Send(w, p + "v3_1=" + HttpUtility.UrlEncode(user) + "&" + p + "v4_1=" + HttpUtility.UrlEncode(pwd) + "&" + p + "a6_1=1");
+	}
+
+	/// <summary>The name of the n-th button (1-based) labelled label in the active form, null when there is none.</summary>
+	public static string Button(string page, string label, int n = 1)
+	{
+		int active = page.LastIndexOf("class=\"form active");
+		MatchCollection m = Regex.Matches(active < 0 ? page : page.Substring(active), "<button type=\"submit\" name=\"([^\"]+)\" value=\"1\"[^>]*>" + Regex.Escape(label) + "</button>");
+		return m.Count >= n ? m[n - 1].Groups[1].Value : null;
+	}
+
+	public static string Click(MyWebEntryPoint w, string page, string label, int n = 1, string values = "")
+	{
+		string b = Button(page, label, n);
+		Assert.True(b != null, "no button " + label);
+		return Send(w, values + b + "=1");
+	}
+
+	/// <summary>Answers the pending question with answer ("yes", "no", "ok") and, for an InputBox, a value.</summary>
+	public static string Answer(MyWebEntryPoint w, string page, string answer, string input = null)
+	{
+		string id = Regex.Match(page, "name=\"msg_(?:yes|ok)\" value=\"(\\d+)\"").Groups[1].Value;
+		return Send(w, "msg_" + answer + "=" + id + (input == null ? "" : "&msg_input_" + id + "=" + HttpUtility.UrlEncode(input)));
+	}
+
+	public static string Text(string page)
+	{
+		return HttpUtility.HtmlDecode(page);
+	}
+
+	/// <summary>The text of the active form.</summary>
+	public static string Active(string page)
+	{
+		int a = page.LastIndexOf("class=\"form active");
+		return Text(a < 0 ? page : page.Substring(a));
+	}
+
+	/// <summary>The answer of the runtime to a COM request with this body.</summary>
+	public static string Com(string body)
+	{
+		StringWriter answer = new StringWriter();
+		HttpContext ctx = new HttpContext(new BrowserRequest("", body, answer));
+		WebEntryPoint.HandleComRequest(ctx);
+		ctx.Response.Flush();
+		return answer.ToString();
+	}
+
+	/// <summary>A managed application's COM page on a free local port: its URL; stop l when done.</summary>
+	public static string ServeCom(out HttpListener l)
+	{
+		int port = FreePort();
+		HttpListener listener = l = new HttpListener();
+		l.Prefixes.Add("http://127.0.0.1:" + port + "/");
+		l.Start();
+		Task.Run(() =>
+		{
+			while (listener.IsListening)
+			{
+				HttpListenerContext c;
+				try { c = listener.GetContext(); } catch (Exception) { return; }
+				byte[] b = Encoding.UTF8.GetBytes(Com(new StreamReader(c.Request.InputStream).ReadToEnd()));
+				c.Response.OutputStream.Write(b, 0, b.Length);
+				c.Response.Close();
+			}
+		});
+		return "http://127.0.0.1:" + port + "/App/App.aspx";
+	}
+
+	public static int FreePort()
+	{
+		TcpListener t = new TcpListener(IPAddress.Loopback, 0);
+		t.Start();
+		int p = ((IPEndPoint)t.LocalEndpoint).Port;
+		t.Stop();
+		return p;
+	}
+
+	/// <summary>A one-message SMTP server: answers every command, returns what it was sent.</summary>
+	public static string Smtp(TcpListener l)
+	{
+		using (TcpClient c = l.AcceptTcpClient())
+		using (NetworkStream s = c.GetStream())
+		using (StreamReader r = new StreamReader(s))
+		using (StreamWriter o = new StreamWriter(s) { AutoFlush = true, NewLine = "\r\n" })
+		{
+			StringBuilder all = new StringBuilder();
+			o.WriteLine("220 sink");
+			string line;
+			bool data = false;
+			while ((line = r.ReadLine()) != null)
+			{
+				all.AppendLine(line);
+				if (data) { if (line == ".") { data = false; o.WriteLine("250 ok"); } continue; }
+				string cmd = line.Length >= 4 ? line.Substring(0, 4).ToUpperInvariant() : line;
+				if (cmd == "DATA") { data = true; o.WriteLine("354 go"); }
+				else if (cmd == "QUIT") { o.WriteLine("221 bye"); break; }
+				else o.WriteLine("250 ok");
+			}
+			return all.ToString();
+		}
+	}
+}
