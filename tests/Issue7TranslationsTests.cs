@@ -177,12 +177,12 @@ class UploadRequest : System.Web.Hosting.SimpleWorkerRequest
 
 public class Issue7ImportTests
 {
-	static string Seq(string page)
+	internal static string Seq(string page)
 	{
 		return System.Text.RegularExpressions.Regex.Match(page, "name=\"seq\" value=\"(\\d+)").Groups[1].Value;
 	}
 
-	static string Button(string page, string Label)
+	internal static string Button(string page, string Label)
 	{
 		System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(page, "name=\"([^\"]+)\" value=\"[^\"]*\"[^>]*>" + System.Text.RegularExpressions.Regex.Escape(Label) + "<");
 		Assert.True(m.Success, "button " + Label);
@@ -200,18 +200,46 @@ public class Issue7ImportTests
 		BrowserRequest.Send(w);
 		RtcTr.Translator(w, "", "ENG");
 		string page = BrowserRequest.Send(w);
-		System.IO.File.WriteAllText("/tmp/imp1.html", page);
 		page = BrowserRequest.Send(w, "seq=" + Seq(page) + "&" + Button(page, "Esporta") + "=1");
 		page = BrowserRequest.Send(w, "seq=" + Seq(page) + "&cmd=" + System.Text.RegularExpressions.Regex.Match(page, "name=\"cmd\" value=\"([0-9_]+)\"[^>]*>XML raggruppato<").Groups[1].Value);
-		System.IO.File.WriteAllText("/tmp/imp2.html", page);
 		string file = Path.Combine(w.RTCDesignerObject.TempPath(), System.Text.RegularExpressions.Regex.Match(page, "temp/(Translation-[-0-9A-F]+\\.xml)").Groups[1].Value);
 		string xml = File.ReadAllText(file).Replace("<forTranslation>Ordini</forTranslation>", "<forTranslation>Orders</forTranslation>");
 		page = BrowserRequest.Send(w, "seq=" + Seq(page) + "&" + Button(page, "Importa") + "=1");
 		string input = System.Text.RegularExpressions.Regex.Match(page, "type=\"file\" name=\"([^\"]+)\"").Groups[1].Value;
 		page = UploadRequest.Send(w, input, "traduzioni.xml", System.Text.Encoding.UTF8.GetBytes(xml), "seq", Seq(page), Button(page, "Importa"), "1");
-		System.IO.File.WriteAllText("/tmp/imp3.html", page);
 		Assert.Equal("Orders|Ordini", RtcTr.Scalar(db, "select group_concat(RTC_Name || '|' || RTC_Name_old) from RTCU_Forms where RTC_Guid='F0000000-0000-0000-0000-000000000002' and RTC_Language='ENG'"));
 		Assert.Equal("Orders", RtcTr.Scalar(db, "select RTC_ToolName from RTCU_Commands where RTC_Guid='E0000000-0000-0000-0000-000000000001'"));
+	}
+}
+
+public class Issue7DetailTests
+{
+	static string Text(string page)
+	{
+		return System.Text.RegularExpressions.Regex.Match(page, "Testo da tradurre</th><td><span class=\"pvalue\">([^<]*)<").Groups[1].Value;
+	}
+
+	// DettaglioTraduzione, opened on a phrase of the list, steps to the next and the previous
+	// phrase of GestioneTraduzioni's list; it stops at the first.
+	[Fact]
+	public void DetailStepsThroughThePhrases()
+	{
+		IDConnection db;
+		MyWebEntryPoint w = RtcTr.Session(out db);
+		BrowserRequest.Send(w);
+		RtcTr.Translator(w, "", "ENG");
+		string page = BrowserRequest.Send(w);
+		page = BrowserRequest.Send(w, "seq=" + Issue7ImportTests.Seq(page) + "&F108_1_a5_1=1");
+		System.IO.File.WriteAllText("/tmp/det1.html", page);
+		string first = Text(page);
+		Assert.NotEqual("", first);
+		page = BrowserRequest.Send(w, "seq=" + Issue7ImportTests.Seq(page) + "&" + Issue7ImportTests.Button(page, "Successiva") + "=1");
+		string second = Text(page);
+		Assert.NotEqual(first, second);
+		page = BrowserRequest.Send(w, "seq=" + Issue7ImportTests.Seq(page) + "&" + Issue7ImportTests.Button(page, "Precedente") + "=1");
+		Assert.Equal(first, Text(page));
+		page = BrowserRequest.Send(w, "seq=" + Issue7ImportTests.Seq(page) + "&" + Issue7ImportTests.Button(page, "Precedente") + "=1");
+		Assert.Equal(first, Text(page));
 	}
 }
 

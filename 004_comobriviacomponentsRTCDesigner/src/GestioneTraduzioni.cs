@@ -464,6 +464,9 @@ namespace com.obrivia.components.RTCDesigner {
 				} else if (LookupForm.equals(new IDVariant((long) MyGlb.FRM_SCELTALINGUA))) {
 					if (Result.booleanValue()) {
 						CaricaDati();
+						// the list's rowset is rebuilt from the phrases just loaded, so that
+						// AggiornaContesto counts them (untranslated ones offer the automatic translation)
+						GESTIOTRADUZ_FRASI1();
 					    AggiornaContesto();
 					}
 				} else if (LookupForm.equals(new IDVariant((long) MyGlb.FRM_IMPORTAXML))) {

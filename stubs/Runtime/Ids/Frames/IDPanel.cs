@@ -701,10 +701,12 @@ namespace com.obrivia.ids
             return pos;
         }
 
+        // the form's code moving the row: OnChangeRow follows, as when the user moves it
+        // (004's DettaglioTraduzione steps through GestioneTraduzioni's phrases so)
         public void set_ActualPosition(bool absolute, int value)
         {
             if (IsDocPanel) RefreshRows();
-            SetPos(value, false);
+            SetPos(value, true);
         }
 
         // moves the current row; fires OnChangeRow when asked to and the row changes

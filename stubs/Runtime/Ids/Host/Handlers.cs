@@ -235,7 +235,10 @@ namespace com.obrivia.ids
                 {
                     WebForm f = MainFrm.LoadedForm(t.IdxForm);
                     if (f == null) { t.Active = false; continue; }
+                    WebForm prevEvent = WebEntryPoint.eventForm;
+                    WebEntryPoint.eventForm = f;
                     try { f.TimerTickCB(t.Index); } catch (Exception ex) { MainFrm.ErrObj.ProcError(f.GetType().Name, "TimerTickCB", ex); }
+                    finally { WebEntryPoint.eventForm = prevEvent; }
                 }
                 else
                 {

@@ -180,7 +180,22 @@ namespace com.obrivia.ids
         // to the form that opened it through EndModal(FormIdx, Result).
         public void UnloadForm(int FormIdx, bool Result)
         {
-            UnloadForm(LoadedForm(FormIdx), Result, false);
+            UnloadForm(FormToUnload(FormIdx), Result, false);
+        }
+
+        // The form whose event the request is running (a frame's post, a command, a timer tick).
+        [ThreadStatic] internal static WebForm eventForm;
+
+        // Forms shown with ShowMultipleForm can share a number. The number means the form that
+        // runs the event when it has that number (a form closing itself); otherwise the instance
+        // opened first (AddMultipleForm keeps that order), e.g. the old window that a new one of
+        // the same number has just replaced (Designer.AggiornaProperties).
+        private WebForm FormToUnload(int idx)
+        {
+            if (eventForm != null && eventForm.Loaded && eventForm.FormIdx == idx) return eventForm;
+            foreach (WebForm f in multiForms)
+                if (f.Loaded && f.FormIdx == idx) return f;
+            return LoadedForm(idx);
         }
 
         internal bool UnloadForm(WebForm f, bool result, bool force)

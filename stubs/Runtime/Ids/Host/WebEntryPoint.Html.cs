@@ -180,6 +180,8 @@ namespace com.obrivia.ids
             {
                 if (!f.Loaded) continue;
                 if (modal != null && f != modal) continue;
+                WebForm prevEvent = eventForm;
+                eventForm = f;
                 try
                 {
                     f.ApplyPost(form);
@@ -187,6 +189,10 @@ namespace com.obrivia.ids
                 catch (Exception ex)
                 {
                     ErrObj.ProcError(f.GetType().Name, "ApplyPost", ex);
+                }
+                finally
+                {
+                    eventForm = prevEvent;
                 }
             }
             string cmd = form["cmd"];
@@ -216,6 +222,8 @@ namespace com.obrivia.ids
             if (target == null && set != null && set.IdxForm > 0) target = LoadedForm(set.IdxForm);
             if (target == null && c.IdxForm > 0) target = LoadedForm(c.IdxForm);
             if (target != null) target.PopupCmdSet = 0;
+            WebForm prevEvent = eventForm;
+            eventForm = target ?? ActiveForm();
             try
             {
                 if (target != null)
@@ -234,6 +242,10 @@ namespace com.obrivia.ids
             catch (Exception ex)
             {
                 ErrObj.ProcError(target != null ? target.GetType().Name : "WebEntryPoint", "CmdClickCB", ex);
+            }
+            finally
+            {
+                eventForm = prevEvent;
             }
         }
 
