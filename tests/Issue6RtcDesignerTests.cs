@@ -65,12 +65,7 @@ public class Issue6DesignerTests
 	/// <summary>Designer opened from the start; the tree opened down to the field "Ragione sociale", selected.</summary>
 	static string OpenField(MyWebEntryPoint w)
 	{
-		BrowserRequest.Send(w);
-		w.RTCDesignerObject.OpenRTCDesigner();
-		string page = BrowserRequest.Send(w);
-		foreach (string node in new[] { "Vendite", "Clienti", "Elenco clienti" })
-			page = BrowserRequest.Send(w, Button(page, node).Replace("_n", "_x") + "=1");
-		return BrowserRequest.Send(w, Button(page, "Ragione sociale") + "=1");
+		return OpenNode(w, "Vendite", "Clienti", "Elenco clienti", "Ragione sociale");
 	}
 
 	/// <summary>ScegliConfigurazione: a specific configuration for Language, group 0, user 0.</summary>
@@ -180,6 +175,122 @@ public class Issue6DesignerTests
 		page = Configure(w2, OpenField(w2), ".");
 		string list = Regex.Match(page, "<th>Visibile</th><td><select[^>]*>(.*?)</select>").Groups[1].Value;
 		Assert.Equal(new[] { "Y", "N" }, Regex.Matches(list, "value=\"([^\"]+)\"").Cast<Match>().Select(m => m.Groups[1].Value));
+	}
+
+	// Another kind of object replaces the Properties window: the old one (same form number) goes.
+	[Fact]
+	public void PropertiesFollowAnotherKindOfObject()
+	{
+		string file;
+		MyWebEntryPoint w = RtcDb.Session(out file);
+		BrowserRequest.Send(w);
+		w.RTCDesignerObject.OpenRTCDesigner();
+		string page = BrowserRequest.Send(w, Button(BrowserRequest.Send(w), "Default") + "=1");
+		Assert.Contains("<th>Nome</th>", page);
+		foreach (string node in new[] { "Vendite", "Clienti", "Elenco clienti" })
+			page = BrowserRequest.Send(w, Button(page, node).Replace("_n", "_x") + "=1");
+		page = BrowserRequest.Send(w, Button(page, "Ragione sociale") + "=1");
+		Assert.Single(Regex.Matches(page, "<legend>Properties</legend>").Cast<Match>());
+		Assert.Equal("Ragione sociale", ListHeader(page));
+	}
+
+	// Annulla puts the values loaded with the tree back; Svuota Configurazione deletes the rows of
+	// the chosen language/group/user only.
+	[Fact]
+	public void UndoRestoresAndClearDeletesOnlyTheChosenLayer()
+	{
+		string file;
+		MyWebEntryPoint w = RtcDb.Session(out file);
+		IDConnection db = new IDConnection();
+		db.Open("Data Source=" + file, "", "", 65536);
+		foreach (string row in new[] { "'ENG', 0, 0, NULL, 'eng'", "'FRA', 0, 0, NULL, 'fra'" })
+			db.Execute("insert into RTCU_VStyles(RTC_Guid, RTC_Language, RTC_Group, RTC_User, RTC_Name, RTC_Description) values('2CBA05B6-623A-11D4-BDF0-301B4CC10101', " + row + ")");
+		db.Close(true);
+		BrowserRequest.Send(w);
+		w.RTCDesignerObject.OpenRTCDesigner();
+		string page = BrowserRequest.Send(w, Button(BrowserRequest.Send(w), "Default") + "=1");
+		page = Configure(w, page, "ENG");
+		Assert.Equal("eng", Prop(page, "Descrizione"));
+		string input = Regex.Match(page, "<th>Descrizione</th><td><textarea name=\"([^\"]+)\"").Groups[1].Value;
+		page = BrowserRequest.Send(w, input + "=mine");
+		Assert.Equal("mine", Prop(page, "Descrizione"));
+		page = BrowserRequest.Send(w, Command(page, "Annulla"));
+		Assert.Equal("eng", Prop(page, "Descrizione"));
+		BrowserRequest.Send(w, Command(page, "Salva"));
+		Assert.Equal("ENG|0|0||eng;FRA|0|0||fra;", Rows(file));
+
+		page = BrowserRequest.Send(w, Command(page, "Svuota Configurazione"));
+		Assert.Equal("FRA|0|0||fra;", Rows(file));
+	}
+
+	/// <summary>The Designer opened from the start, with the tree opened along Path and its last node selected.</summary>
+	static string OpenNode(MyWebEntryPoint w, params string[] Path)
+	{
+		BrowserRequest.Send(w);
+		w.RTCDesignerObject.OpenRTCDesigner();
+		string page = BrowserRequest.Send(w);
+		for (int i = 0; i < Path.Length - 1; i++)
+			page = BrowserRequest.Send(w, Button(page, Path[i]).Replace("_n", "_x") + "=1");
+		return BrowserRequest.Send(w, Button(page, Path[Path.Length - 1]) + "=1");
+	}
+
+	/// <summary>A value of the RTCU row that customises the object Guid for ENG.</summary>
+	static string Eng(string file, string Table, string Guid, string Column)
+	{
+		IDConnection db = new IDConnection();
+		db.Open("Data Source=" + file, "", "", 65536);
+		IDCachedRowSet rs = db.OpenRS("select " + Column + " from " + Table + " where RTC_Guid = '" + Guid + "' and RTC_Language = 'ENG'");
+		rs.MoveNext();
+		string v = rs.EOF() ? "(none)" : rs.Get(Column).stringValue();
+		rs.Close();
+		db.Close(true);
+		return v;
+	}
+
+	// The Panel Editor draws the panel's fields as boxes of its book: a click on one shows that
+	// field's Properties; in a specific configuration a box moved (x;y;w;h in mm) is stored in pixels.
+	[Fact]
+	public void PanelEditorSelectsAndMovesAField()
+	{
+		string file;
+		MyWebEntryPoint w = RtcDb.Session(out file);
+		string page = OpenNode(w, "Vendite", "Clienti", "Elenco clienti");
+		Assert.Contains("<legend>Panel Editor</legend>", page);
+		page = BrowserRequest.Send(w, Regex.Match(page, "name=\"(F\\d+_\\d+_k[0-9_]+)\" value=\"1\">Ragione sociale<").Groups[1].Value + "=1");
+		Assert.Equal("Ragione sociale", Regex.Match(page, "<th>Titolo Lista</th><td><span[^>]*>([^<]*)<").Groups[1].Value);
+		page = Configure(w, page, "ENG");
+		page = BrowserRequest.Send(w, Regex.Match(page, ">Ragione sociale</button><input name=\"([^\"]+)\"").Groups[1].Value + "=30;0;20;5.29");
+		BrowserRequest.Send(w, Command(page, "Salva"));
+		Assert.Equal("113", Eng(file, "RTCU_PanelFields", "C1000000-0000-0000-0000-000000000002", "RTC_Pos1"));
+	}
+
+	// The Mastro Editor draws the master page's boxes (millimetres from hundredths); a box moved
+	// in a specific configuration is stored in hundredths, an unchanged size is not.
+	[Fact]
+	public void MastroEditorMovesABox()
+	{
+		string file;
+		MyWebEntryPoint w = RtcDb.Session(out file);
+		string page = Configure(w, OpenNode(w, "Vendite", "Clienti", "Stampa clienti", "Pagina A4"), "ENG");
+		page = BrowserRequest.Send(w, Button(page, "Pagina A4") + "=1");
+		Match box = Regex.Match(page, ">Elenco clienti</button><input name=\"([^\"]+)\" value=\"([^\"]+)\"");
+		Assert.Equal("10;10;190;20", box.Groups[2].Value);
+		page = BrowserRequest.Send(w, box.Groups[1].Value + "=20;15;100;20");
+		BrowserRequest.Send(w, Command(page, "Salva"));
+		string g = "B4000000-0000-0000-0000-000000000001";
+		Assert.Equal("2000|1500|10000|", Eng(file, "RTCU_RptBoxes", g, "RTC_Box1") + "|" + Eng(file, "RTCU_RptBoxes", g, "RTC_Box2") + "|" + Eng(file, "RTCU_RptBoxes", g, "RTC_Box3") + "|" + Eng(file, "RTCU_RptBoxes", g, "RTC_Box4"));
+	}
+
+	// The Report Editor lists the report's sections and their boxes with the spans' text.
+	[Fact]
+	public void ReportEditorListsSectionsAndBoxes()
+	{
+		string file;
+		MyWebEntryPoint w = RtcDb.Session(out file);
+		string page = OpenNode(w, "Vendite", "Clienti", "Stampa clienti", "Elenco");
+		string list = Regex.Match(page, "<legend>Designer.*?<table class=\"plist\"[^>]*>(.*?)</table>", RegexOptions.Singleline).Groups[1].Value;
+		Assert.Contains("<th>Testo</th>", list);
+		Assert.Equal(new[] { "Dettaglio", "Ragione sociale" }, Regex.Matches(list, "<tr[^>]*><td><button[^>]*>[^<]*</button></td><td><span class=\"pvalue\">([^<]*)<").Cast<Match>().Select(m => m.Groups[1].Value));
 	}
 
 	[Fact]

@@ -197,6 +197,8 @@ public class Issue7ImportTests
 	{
 		IDConnection db;
 		MyWebEntryPoint w = RtcTr.Session(out db);
+		// as IDHttpHandler makes the session: the component is made during the first request
+		w.RTCDesignerObject.Request = new System.Web.HttpRequest("", "http://127.0.0.1/IDManager/IDManager.aspx", "");
 		BrowserRequest.Send(w);
 		RtcTr.Translator(w, "", "ENG");
 		string page = BrowserRequest.Send(w);
@@ -216,7 +218,8 @@ public class Issue7DetailTests
 {
 	static string Text(string page)
 	{
-		return System.Text.RegularExpressions.Regex.Match(page, "Testo da tradurre</th><td><span class=\"pvalue\">([^<]*)<").Groups[1].Value;
+		System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(page, "Testo da tradurre</th><td><span class=\"pvalue\">([^<]*)<.*?<textarea name=\"F111_1_v5_1\"[^>]*>([^<]*)<", System.Text.RegularExpressions.RegexOptions.Singleline);
+		return m.Success ? m.Groups[1].Value + "=" + m.Groups[2].Value : "";
 	}
 
 	// DettaglioTraduzione, opened on a phrase of the list, steps to the next and the previous
@@ -230,7 +233,6 @@ public class Issue7DetailTests
 		RtcTr.Translator(w, "", "ENG");
 		string page = BrowserRequest.Send(w);
 		page = BrowserRequest.Send(w, "seq=" + Issue7ImportTests.Seq(page) + "&F108_1_a5_1=1");
-		System.IO.File.WriteAllText("/tmp/det1.html", page);
 		string first = Text(page);
 		Assert.NotEqual("", first);
 		page = BrowserRequest.Send(w, "seq=" + Issue7ImportTests.Seq(page) + "&" + Issue7ImportTests.Button(page, "Successiva") + "=1");
@@ -352,6 +354,10 @@ public class Issue7RoleTests
 		page = Post(w, page, "F113_4_d1=1");  // drops it on "Operatori"
 		Assert.Equal(guid + "|E0000000-0000-0000-0000-000000000001|1|1000", RtcTr.Scalar(db, "select RTC_Parent||'|'||RTC_Object||'|'||RTC_ItemType||'|'||RTC_Sequence from RTC_RoleItems"));
 		Assert.Contains("<span style=\";color:gray\">Ordini</span>", page);
+		// the restriction's rights, edited in "Limitazioni", are saved as typed
+		page = Post(w, page, "F113_5_v4_1=Y");
+		Assert.Equal("Y", RtcTr.Scalar(db, "select RTC_Visible from RTC_RoleItems"));
+		Assert.Contains(">Ordini</button>", page);
 
 		page = Post(w, page, "cmd=2_21");
 		Assert.Contains(">Menu disabilitati<", page);

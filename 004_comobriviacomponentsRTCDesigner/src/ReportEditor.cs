@@ -200,7 +200,7 @@ namespace com.obrivia.components.RTCDesigner
 			for (int k = 0; k < 8; k++)
 			{
 				PAN_REPORTBOXES.set_Header(2, k, cols[k, 0]);
-				PAN_REPORTBOXES.SetFlags(2, k, 262147, -1);
+				PAN_REPORTBOXES.SetFlags(2, k, 327683, -1);   // enabled, visible, in the list
 				PAN_REPORTBOXES.SetFieldPanel(k, 0, cols[k, 2], cols[k, 1], k == 0 ? 9 : 1, k == 0 ? 1000 : 10, 0, -13997);
 				PAN_REPORTBOXES.SetFieldPrimaryIndex(k, src[k]);
 			}

@@ -192,7 +192,7 @@ namespace com.obrivia.doc
                     RemoveDoc(d);
         }
 
-        /// <summary>Puts every document back to its original values and drops the new ones.</summary>
+        /// <summary>Puts every document, and everything below it, back to its original values and drops the new ones.</summary>
         public void RestoreOriginal()
         {
             foreach (IDDocument d in docs.ToArray())
@@ -204,6 +204,13 @@ namespace com.obrivia.doc
                 }
                 d.Deleted = false;
                 d.RestoreOriginal();
+                DOMDObj md = d.GetMD();
+                for (int i = 1; md != null && i <= md.GetNumColl(); i++)
+                {
+                    IDCollection c = d.GetCollByIndex(i);
+                    if (c != null && c != this)
+                        c.RestoreOriginal();
+                }
             }
         }
 

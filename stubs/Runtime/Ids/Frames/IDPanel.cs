@@ -730,10 +730,14 @@ namespace com.obrivia.ids
         {
             if (IsDocPanel) RefreshRows();
             int n = RowCount();
+            int old = pos;
             if (pos > n) pos = n;
             if (pos == 0 && n > 0) pos = 1;
             if (IsImdbPanel && pos > 0) imdb.FrSetCursor(MainQuery.RsTable, pos - 1);
             UpdateCurrentRowTable();
+            // the rows that came or went moved the current row (e.g. the first row of a list
+            // just filled): OnChangeRow, as for any other move
+            if (pos != old && Form != null) Fire(delegate { Form.OnChangeRow(this); });
         }
 
         // ---- values --------------------------------------------------------------------------

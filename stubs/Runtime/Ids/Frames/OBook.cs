@@ -1,5 +1,5 @@
 // Stand-in for the com.obrivia runtime (written from the project's callers only):
-// OBook (report book) and AGraph (chart): they keep their values and render a placeholder.
+// OBook (report book; drawn by OBook.Render.cs) and AGraph (chart: keeps its values, renders a placeholder).
 using System.Text;
 using com.obrivia.idre;
 
@@ -21,11 +21,7 @@ namespace com.obrivia.ids
             masksReady = true;
         }
 
-        internal override void RenderHtml(StringBuilder sb)
-        {
-            if (!Visible || !FirstRender(sb)) return;
-            sb.Append("<div class=\"obook\" id=\"").Append(Prefix).Append("\">").Append(Enc(Code)).Append("</div>\n");
-        }
+        // RenderHtml and ApplyPost: OBook.Render.cs
     }
 
     public partial class AGraph : WebFrame

@@ -19,6 +19,13 @@ namespace com.obrivia.ids
             {
                 Request = req;
                 Response = resp;
+                // the components hosted here (004's entry point) serve this request too: their
+                // panels read its uploaded files (ImportaXML), not the request they were made in
+                foreach (object o in CompList)
+                {
+                    WebEntryPoint k = o as WebEntryPoint;
+                    if (k != null && k != this) { k.Request = req; k.Response = resp; }
+                }
                 settings.Clear();
                 LastRequest = DateTime.Now;
                 try
