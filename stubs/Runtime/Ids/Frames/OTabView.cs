@@ -30,6 +30,7 @@ namespace com.obrivia.ids
         public void AddSubForm(WebForm form)
         {
             if (form != null && !pages.Contains(form)) pages.Add(form);
+            if (form != null) form.DockedIn = this;
         }
 
         // 1-based page of the sub-form, -1 when it is not a page
@@ -47,6 +48,11 @@ namespace com.obrivia.ids
         public void SelectTab(int idx, bool value)
         {
             selected = idx;
+        }
+
+        internal WebForm SelectedPage()
+        {
+            return selected >= 1 && selected <= pages.Count ? pages[selected - 1] : null;
         }
 
         public int SelectedTab()
@@ -75,6 +81,7 @@ namespace com.obrivia.ids
                 {
                     if (f != null && f.Content != null) f.Content.RenderHtml(sb);
                 }
+                if (page.Host != null) page.Host.RenderFormCommands(sb, page);
             }
             sb.Append("</div>\n");
         }

@@ -187,6 +187,9 @@ namespace com.obrivia.ids
             {
                 if (!f.Loaded) continue;
                 if (modal != null && f != modal) continue;
+                // a tab view's page takes the post only while it is the page shown (the others
+                // hold the same input names)
+                if (f.DockedIn != null && f.DockedIn.SelectedPage() != f) continue;
                 WebForm prevEvent = eventForm;
                 eventForm = f;
                 try
@@ -266,6 +269,8 @@ namespace com.obrivia.ids
         {
             StringBuilder sb = new StringBuilder();
             WebForm active = ActiveForm();
+            // a tab view's page is drawn inside its tab view, in the form that holds it
+            if (active != null && active.DockedIn != null && active.DockedIn.Parent != null) active = active.DockedIn.Parent;
             string title = active != null ? System.Text.RegularExpressions.Regex.Replace(active.Title(), "<[^>]*>", "") : "";
             sb.Append("<!DOCTYPE html>\n<html><head><meta charset=\"utf-8\"><title>").Append(E(title)).Append("</title>\n");
             sb.Append("<style>body{font-family:sans-serif;font-size:14px;margin:8px}fieldset.form{margin:8px 0;border:1px solid #999}")
@@ -286,7 +291,7 @@ namespace com.obrivia.ids
             for (int i = openForms.Count - 1; i >= 0; i--)
             {
                 WebForm f = openForms[i];
-                if (f == active || !f.Loaded || !f.Visible) continue;
+                if (f == active || !f.Loaded || !f.Visible || f.DockedIn != null) continue;
                 f.RenderHtml(sb, false);
             }
             sb.Append("</form>\n</body></html>\n");

@@ -58,6 +58,7 @@ namespace com.obrivia.ids
         internal WebForm Caller;          // the form that opened this one (modal/popup result goes back there)
         internal bool Inited;             // Init has run (the generated Init calls the base one)
         internal bool IsSubForm;
+        internal OTabView DockedIn;       // a page of this tab view: drawn and posted there, not on its own
         internal bool IsMulti;
         internal bool Loaded;
         internal int PopupCmdSet;         // command set opened as a popup menu on this form (0 = none)
