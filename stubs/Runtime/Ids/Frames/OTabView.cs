@@ -77,11 +77,14 @@ namespace com.obrivia.ids
             WebForm page = selected >= 1 && selected <= pages.Count ? pages[selected - 1] : null;
             if (page != null && page.Frames != null)
             {
+                // the page with its caption and commands (it is not drawn as a form of its own)
+                sb.Append("<fieldset class=\"tabpage\"><legend>").Append(Enc(System.Text.RegularExpressions.Regex.Replace(page.Title(), "<[^>]*>", ""))).Append("</legend>\n");
                 foreach (AFrame f in page.Frames)
                 {
                     if (f != null && f.Content != null) f.Content.RenderHtml(sb);
                 }
                 if (page.Host != null) page.Host.RenderFormCommands(sb, page);
+                sb.Append("</fieldset>\n");
             }
             sb.Append("</div>\n");
         }
