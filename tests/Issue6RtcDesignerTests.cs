@@ -214,12 +214,17 @@ public class Issue6DesignerTests
 		string input = Regex.Match(page, "<th>Descrizione</th><td><textarea name=\"([^\"]+)\"").Groups[1].Value;
 		page = BrowserRequest.Send(w, input + "=mine");
 		Assert.Equal("mine", Prop(page, "Descrizione"));
-		page = BrowserRequest.Send(w, Command(page, "Annulla"));
+		page = BrowserRequest.Answer(w, BrowserRequest.Send(w, Command(page, "Annulla")), "yes");
 		Assert.Equal("eng", Prop(page, "Descrizione"));
 		BrowserRequest.Send(w, Command(page, "Salva"));
 		Assert.Equal("ENG|0|0||eng;FRA|0|0||fra;", Rows(file));
 
+		// a command that requires confirmation fires on "yes" only
 		page = BrowserRequest.Send(w, Command(page, "Svuota Configurazione"));
+		Assert.Contains("Svuota Configurazione", Regex.Match(page, "<p>[^<]*</p>\\s*<button type=\"submit\" name=\"msg_yes\"").Value);
+		BrowserRequest.Answer(w, page, "no");
+		Assert.Equal("ENG|0|0||eng;FRA|0|0||fra;", Rows(file));
+		page = BrowserRequest.Answer(w, BrowserRequest.Send(w, Command(page, "Svuota Configurazione")), "yes");
 		Assert.Equal("FRA|0|0||fra;", Rows(file));
 	}
 

@@ -226,6 +226,9 @@ namespace com.obrivia.ids
             ACommand set = CmdObj.CmdSet(setIdx);
             ACommand c = CmdObj.Cmd(cmdIdx);
             if (c == null || !c.Enabled || !c.Visible) return;
+            // a command that requires confirmation asks first (MessageConfirm: on "yes" the
+            // request runs again and the command fires)
+            if (c.RequireConfirmation && !MessageConfirm(new IDVariant("Confermi il comando \"" + c.Caption + "\"?"))) return;
             WebForm target = null;
             foreach (WebForm f in openForms)
                 if (f.Loaded && f.PopupCmdSet == setIdx) target = f;
