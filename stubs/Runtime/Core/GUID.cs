@@ -14,8 +14,6 @@ namespace com.obrivia
 		const int Len = 20;
 
 		// a new document ID (20 characters)
-		public static string NewDocID() { return GUID2DocID(Guid.NewGuid().ToString()); }
-		public static string NewGUID() { return Guid.NewGuid().ToString().ToUpperInvariant(); }
 
 		public static string GUID2DocID(string guid)
 		{

@@ -61,7 +61,6 @@ namespace com.obrivia
 			if (d == 0) return new IDVariant();
 			return new IDVariant(a.longValue() % d);
 		}
-		public static IDVariant Neg(object x) { IDVariant a = V(x); if (a.v is long) return new IDVariant(-(long)a.v); return new IDVariant(-a.dblValue()); }
 		public static IDVariant Abs(object x) { IDVariant a = V(x); if (a.v is long) return new IDVariant(Math.Abs((long)a.v)); return new IDVariant(Math.Abs(a.dblValue())); }
 		public static IDVariant Round(object x, object digits)
 		{
@@ -108,7 +107,6 @@ namespace com.obrivia
 			return new IDVariant(a.dblValue());
 		}
 		public static IDVariant ToString(object o) { IDVariant a = V(o); return new IDVariant(a.stringValue()); }
-		public static IDVariant ToDate(object o) { DateTime d; IDVariant a = V(o); return a.TryDate(out d) ? new IDVariant(d) : IDVariant.TypedNull(IDVariant.DATETIME); }
 
 		// ---- strings (1-based positions) ----
 		static string S(object o) { return V(o).stringValue(); }
@@ -138,7 +136,6 @@ namespace com.obrivia
 			if (st + l > s.Length) l = s.Length - st;
 			return new IDVariant(s.Substring(st, l));
 		}
-		public static IDVariant Mid(object o, object start, object len) { return SubStr(o, start, len); }
 		public static IDVariant Find(object o, object what) { return Find(o, what, new IDVariant(1)); }
 		public static IDVariant Find(object o, object what, object start)
 		{
@@ -172,7 +169,6 @@ namespace com.obrivia
 		}
 		public static IDVariant Trim(object o) { return Trim(o, true, true); }
 		public static IDVariant CHR(object code) { return new IDVariant(((char)V(code).intValue()).ToString()); }
-		public static IDVariant ASC(object s) { string t = S(s); return new IDVariant(t.Length == 0 ? 0 : (int)t[0]); }
 		public static IDVariant Space(object n) { return new IDVariant(new string(' ', Math.Max(0, V(n).intValue()))); }
 
 		// FormatMessage(msg, p1, p2...) replaces |1, |2... with the parameters
@@ -256,12 +252,7 @@ namespace com.obrivia
 		public static IDVariant Now() { return new IDVariant(DateTime.Now); }
 		public static IDVariant Today() { IDVariant r = new IDVariant(DateTime.Today); r.vt = IDVariant.DATE; return r; }
 		public static IDVariant WeekDay(object o) { DateTime d; if (!V(o).TryDate(out d)) return new IDVariant(); return new IDVariant((int)d.DayOfWeek + 1); }
-		public static IDVariant Year(object o) { DateTime d; return V(o).TryDate(out d) ? new IDVariant(d.Year) : new IDVariant(); }
-		public static IDVariant Month(object o) { DateTime d; return V(o).TryDate(out d) ? new IDVariant(d.Month) : new IDVariant(); }
 		public static IDVariant Day(object o) { DateTime d; return V(o).TryDate(out d) ? new IDVariant(d.Day) : new IDVariant(); }
-		public static IDVariant Hour(object o) { DateTime d; return V(o).TryDate(out d) ? new IDVariant(d.Hour) : new IDVariant(); }
-		public static IDVariant Minute(object o) { DateTime d; return V(o).TryDate(out d) ? new IDVariant(d.Minute) : new IDVariant(); }
-		public static IDVariant Second(object o) { DateTime d; return V(o).TryDate(out d) ? new IDVariant(d.Second) : new IDVariant(); }
 
 		public static void Sleep(int ms) { System.Threading.Thread.Sleep(Math.Max(0, ms)); }
 

@@ -22,9 +22,6 @@ namespace com.obrivia
 		public string Body = "";
 		public string HTMLBody = "";
 		public List<string> ToAddresses = new List<string>();
-		public List<string> CCAddresses = new List<string>();
-		public List<string> BCCAddresses = new List<string>();
-		public List<string> Attachments = new List<string>();
 
 		public IDMailer() { }
 
@@ -34,10 +31,6 @@ namespace com.obrivia
 			foreach (string s in a.Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)) if (s.Trim().Length > 0) l.Add(s.Trim());
 		}
 		public void AddToAddress(string a) { AddList(ToAddresses, a); }
-		public void AddCCAddress(string a) { AddList(CCAddresses, a); }
-		public void AddBCCAddress(string a) { AddList(BCCAddresses, a); }
-		public void AddAttachment(string path) { if (!string.IsNullOrEmpty(path)) Attachments.Add(path); }
-		public void ClearAddresses() { ToAddresses.Clear(); CCAddresses.Clear(); BCCAddresses.Clear(); }
 
 		public void SendMail()
 		{
@@ -49,8 +42,6 @@ namespace com.obrivia
 			{
 				m.From = string.IsNullOrEmpty(FromName) ? new MailAddress(from) : new MailAddress(from, FromName);
 				foreach (string a in ToAddresses) m.To.Add(a);
-				foreach (string a in CCAddresses) m.CC.Add(a);
-				foreach (string a in BCCAddresses) m.Bcc.Add(a);
 				m.Subject = Subject ?? "";
 				if (!string.IsNullOrEmpty(HTMLBody))
 				{
@@ -58,7 +49,6 @@ namespace com.obrivia
 					if (!string.IsNullOrEmpty(Body)) m.AlternateViews.Add(AlternateView.CreateAlternateViewFromString(Body, null, "text/plain"));
 				}
 				else m.Body = Body ?? "";
-				foreach (string f in Attachments) m.Attachments.Add(new Attachment(f));
 				using (SmtpClient c = new SmtpClient(SMTPServer, SMTPPort > 0 ? SMTPPort : 25))
 				{
 					c.EnableSsl = SMTPSSL;

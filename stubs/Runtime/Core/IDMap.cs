@@ -38,7 +38,6 @@ namespace com.obrivia.doc
 		public void Clear() { keys.Clear(); map.Clear(); }
 		public long Size() { return keys.Count; }
 		public IDArray GetKeys() { IDArray a = new IDArray(); foreach (string k in keys) a.add_Value(new IDVariant(k)); return a; }
-		public IDArray GetValues() { IDArray a = new IDArray(); foreach (string k in keys) { object o = map[k]; if (o is IDVariant) a.add_Value((IDVariant)o); else a.add_Object(o); } return a; }
 
 		// for the runtime: the keys in order and the raw entry
 		internal List<string> KeyList() { return new List<string>(keys); }

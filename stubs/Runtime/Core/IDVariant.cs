@@ -111,10 +111,7 @@ namespace com.obrivia
 		public static IDVariant TypedNull(int type) { IDVariant r = new IDVariant(); r.vt = type; return r; }
 		public bool isNull() { return v == null; }
 		public bool IsNull() { return v == null; }
-		public int getType() { return vt; }
 
-		public bool IsNumeric() { return v is long || v is double; }
-		public bool IsString() { return v is string; }
 		public bool IsDate() { return v is DateTime; }
 
 		// ---- reading ----
@@ -268,7 +265,6 @@ namespace com.obrivia
 		public bool eq(object o) { return compareTo(o as IDVariant ?? new IDVariant(o), true) == 0; }
 		public bool ne(object o) { return !eq(o); }
 		public bool gt(object o) { return compareTo(o as IDVariant ?? new IDVariant(o), true) > 0; }
-		public bool ge(object o) { return compareTo(o as IDVariant ?? new IDVariant(o), true) >= 0; }
 		public bool lt(object o) { return compareTo(o as IDVariant ?? new IDVariant(o), true) < 0; }
 		public bool le(object o) { return compareTo(o as IDVariant ?? new IDVariant(o), true) <= 0; }
 

@@ -68,7 +68,6 @@ namespace com.obrivia
 		// ---- layout ----
 		public int DBSize() { return Math.Max(dbSize, tables.Count); }
 		public void set_DBSize(int n) { dbSize = n; while (tables.Count < n) tables.Add(null); }
-		public IMDBObj GetMaster() { return master; }
 		public void SetMaster(IMDBObj m) { master = (m == this) ? null : m; }
 
 		// the table with that index: this IMDB's own if it defines it, else the master's, else a new own one
@@ -88,24 +87,17 @@ namespace com.obrivia
 			if (tables[t] == null) tables[t] = new Table { Index = t };
 			return tables[t];
 		}
-		public bool HasTable(int t) { return Find(t) != null; }
 
 		public void set_TblNumField(int t, int n) { Table tb = Make(t); if (n > 0) tb.Fld(n - 1); if (tb.Fields.Count > n) tb.Fields.RemoveRange(n, tb.Fields.Count - n); }
 		public void set_TblNumField(int t, int inst, int n) { set_TblNumField(t, n); }
 		public int get_TblNumField(int t) { Table tb = Find(t); return tb == null ? 0 : tb.Fields.Count; }
-		public int TblNumField(int t) { return get_TblNumField(t); }
 		public void set_TblCode(int t, string code) { Make(t).Code = code ?? ""; }
-		public string get_TblCode(int t) { Table tb = Find(t); return tb == null ? "" : tb.Code; }
 		public void set_FldCode(int t, int f, string code) { Make(t).Fld(f).Code = code ?? ""; }
-		public string get_FldCode(int t, int f) { Table tb = Find(t); return (tb == null || f >= tb.Fields.Count) ? "" : tb.Fields[f].Code; }
 		public void SetFldParams(int t, int f, int type, int maxLen, int scale)
 		{
 			Field fd = Make(t).Fld(f);
 			fd.Type = type; fd.MaxLen = maxLen; fd.Scale = scale;
 		}
-		public int get_FldType(int t, int f) { Table tb = Find(t); return (tb == null || f >= tb.Fields.Count) ? IDVariant.STRING : tb.Fields[f].Type; }
-		public int get_FldMaxLen(int t, int f) { Table tb = Find(t); return (tb == null || f >= tb.Fields.Count) ? 0 : tb.Fields[f].MaxLen; }
-		public int get_FldScale(int t, int f) { Table tb = Find(t); return (tb == null || f >= tb.Fields.Count) ? 0 : tb.Fields[f].Scale; }
 		public int FindTable(string code) { for (int i = 0; i < DBSize(); i++) { Table tb = Find(i); if (tb != null && string.Equals(tb.Code, code, StringComparison.OrdinalIgnoreCase)) return i; } return -1; }
 		public int FindField(int t, string code) { Table tb = Find(t); if (tb == null) return -1; for (int i = 0; i < tb.Fields.Count; i++) if (string.Equals(tb.Fields[i].Code, code, StringComparison.OrdinalIgnoreCase)) return i; return -1; }
 
@@ -153,16 +145,11 @@ namespace com.obrivia
 		public void TblMoveFirst(int t, int inst) { Tbl(t).Cur = 0; }
 		public void TblMoveNext(int t) { Table tb = Tbl(t); if (tb.Cur < tb.Rows.Count) tb.Cur++; }
 		public void TblMoveNext(int t, int inst) { TblMoveNext(t); }
-		public void TblMovePrev(int t, int inst) { Table tb = Tbl(t); if (tb.Cur > 0) tb.Cur--; }
-		public void TblMoveLast(int t, int inst) { Table tb = Tbl(t); tb.Cur = Math.Max(0, tb.Rows.Count - 1); }
 		public void TblGoto(int t, int row) { Table tb = Tbl(t); tb.Cur = Math.Max(0, Math.Min(row, tb.Rows.Count)); }
-		public int TblCurRow(int t) { Table tb = Find(t); return tb == null ? 0 : tb.Cur; }
 		public bool Eof(int t) { Table tb = Find(t); return tb == null || tb.Cur >= tb.Rows.Count || tb.Cur < 0; }
 		public bool Eof(int t, int inst) { return Eof(t); }
 
 		public bool TblModified(int t, int inst) { Table tb = Find(t); return tb != null && tb.Modified; }
-		public void TblResetModified(int t) { Table tb = Find(t); if (tb != null) tb.Modified = false; }
-		public void SetTblModified(int t, bool m) { Tbl(t).Modified = m; }
 		public void ResetAllModified() { ResetAllModified(-1); }
 		public void ResetAllModified(int inst)
 		{
@@ -219,12 +206,6 @@ namespace com.obrivia
 			Table tb = Tbl(t);
 			if (tb.CurRow() == null) TblAddNew(t, inst);
 			SetCell(tb, tb.CurRow(), f, val);
-		}
-		public void set_ValueAt(int t, int f, int row, IDVariant val)
-		{
-			Table tb = Tbl(t);
-			if (row < 0 || row >= tb.Rows.Count) return;
-			SetCell(tb, tb.Rows[row], f, val);
 		}
 		void SetCell(Table tb, Row r, int f, IDVariant val)
 		{

@@ -28,10 +28,7 @@ namespace com.obrivia
 			File.Delete(p);
 		}
 		public static void MkDir(IDVariant path) { Directory.CreateDirectory(P(path)); }
-		public static void RmDir(IDVariant path) { Directory.Delete(P(path)); }
-		public static void FileCopy(IDVariant src, IDVariant dst) { File.Copy(P(src), P(dst), true); }
 		public static void Name(IDVariant src, IDVariant dst) { string s = P(src), d = P(dst); if (Directory.Exists(s)) Directory.Move(s, d); else File.Move(s, d); }
-		public static IDVariant FileLen(IDVariant path) { return new IDVariant(new FileInfo(P(path)).Length); }
 		public static IDVariant FileDateTime(IDVariant path)
 		{
 			string p = P(path);

@@ -38,10 +38,8 @@ namespace com.obrivia
 		public void AddRow(params object[] vals) { Rows.Add(vals); }
 
 		public bool EOF() { return Rows.Count == 0 || cur >= Rows.Count; }
-		public bool BOF() { return cur < 0 || Rows.Count == 0; }
 		public void MoveFirst() { cur = 0; }
 		public void MoveNext() { if (cur < Rows.Count) cur++; }
-		public void MoveLast() { cur = Math.Max(0, Rows.Count - 1); }
 		public long RecordCount() { return Rows.Count; }
 		public int GetNumFields() { return Names.Count; }
 		public string GetName(int col) { return (col >= 1 && col <= Names.Count) ? Names[col - 1] : ""; }

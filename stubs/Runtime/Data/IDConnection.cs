@@ -151,7 +151,6 @@ namespace com.obrivia
 
 		// ---- commands ----
 		public void ClearSubstitutions() { substitutions.Clear(); }
-		public void AddSubstitution(string from, string to) { substitutions[from] = to; }
 		string Subst(string sql)
 		{
 			foreach (KeyValuePair<string, string> kv in substitutions) sql = sql.Replace(kv.Key, kv.Value);
@@ -172,11 +171,6 @@ namespace com.obrivia
 		{
 			using (DbCommand c = NewCommand(sql)) c.ExecuteNonQuery();
 		}
-		public int ExecuteCount(string sql)
-		{
-			using (DbCommand c = NewCommand(sql)) return c.ExecuteNonQuery();
-		}
-
 		public IDCachedRowSet OpenRS(string sql)
 		{
 			using (DbCommand c = NewCommand(sql))

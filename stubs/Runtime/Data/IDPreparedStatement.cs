@@ -14,7 +14,6 @@ namespace com.obrivia.ids
 
 		public void SetCommand(string cmd) { Command = cmd ?? ""; }
 		public void AddParameter(IDVariant v) { Parameters.Add(new IDVariant(v)); }
-		public void ClearParameters() { Parameters.Clear(); }
 		public void Close() { Parameters.Clear(); }
 	}
 }

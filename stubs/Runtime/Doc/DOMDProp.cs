@@ -15,7 +15,6 @@ namespace com.obrivia.doc
         public const int DATETIME = 8;
         public const int MEMO = 9;
         public const int BOOLEAN = 11;
-        public const int CHAR = 12;
 
         public int Index;
         public string ObjTag;

@@ -37,12 +37,6 @@ namespace com.obrivia.doc
             get { return parentDoc; }
         }
 
-        /// <summary>Index of this collection in the owner's metadata (0 for a free one).</summary>
-        public int ParentIndex
-        {
-            get { return parentIndex; }
-        }
-
         internal void SetParentDoc(IDDocument Doc, int Index)
         {
             parentDoc = Doc;

@@ -27,11 +27,7 @@ namespace com.obrivia.ids
     // Panel status values (IDPanel.Status())
     public partial class PanelState
     {
-        public const int PNL_QBE = 1;
-        public const int PNL_DATA = 2;
         public const int PNL_NEW = 2;
-        public const int PNL_UPDATED = 3;
-        public const int PNL_INSERT = 4;
     }
 
     // Panel command codes (IDPanel.PanelCommand)
@@ -92,7 +88,6 @@ namespace com.obrivia.ids
         public const int FLF_VISIBLE = 0x2;
         public const int FLF_ACTIVABLE = 0x1000;
         public const int FLF_INLIST = 0x10000;
-        public const int FLF_BUTTON = 0x1000000;
 
         public const int CLMF_READONLY = 0x2 | 0x20000 | 0x40000;
         public const int CLMF_NOSPELL = 0x4000;

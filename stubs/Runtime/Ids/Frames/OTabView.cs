@@ -55,11 +55,6 @@ namespace com.obrivia.ids
             return selected >= 1 && selected <= pages.Count ? pages[selected - 1] : null;
         }
 
-        public int SelectedTab()
-        {
-            return selected;
-        }
-
         internal override void RenderHtml(StringBuilder sb)
         {
             if (!Visible || !FirstRender(sb)) return;

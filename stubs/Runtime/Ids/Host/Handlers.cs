@@ -79,12 +79,6 @@ namespace com.obrivia.ids
             if (c != null) c.Visible = value;
         }
 
-        public void set_CmdEnabled(int idx, bool value)
-        {
-            ACommand c = Cmd(idx);
-            if (c != null) c.Enabled = value;
-        }
-
         public void set_CmdCaption(int idx, string value)
         {
             ACommand c = Cmd(idx);
@@ -95,12 +89,6 @@ namespace com.obrivia.ids
         {
             ACommand c = Cmd(idx);
             if (c != null) c.ToolTip = value ?? "";
-        }
-
-        public void set_CmdSetVisible(int idx, bool value)
-        {
-            ACommand c = CmdSet(idx);
-            if (c != null) c.Visible = value;
         }
 
         // Whether a frame shows a toolbar in its caption: only the sets bound to that form
@@ -208,11 +196,6 @@ namespace com.obrivia.ids
         public bool Enabled(int TimerIdx)
         {
             return TimerIdx > 0 && TimerIdx < Timers.Length && Timers[TimerIdx] != null && Timers[TimerIdx].Enabled;
-        }
-
-        public void set_Interval(int TimerIdx, int ms)
-        {
-            if (TimerIdx > 0 && TimerIdx < Timers.Length && Timers[TimerIdx] != null) Timers[TimerIdx].MilliSec = ms;
         }
 
         internal void StopAll()

@@ -92,12 +92,6 @@ namespace com.obrivia.ids
 
         private readonly System.Collections.Generic.List<string> recent = new System.Collections.Generic.List<string>();
 
-        // the last messages of the session (sent with the trace when its debug is asked)
-        public string[] Recent()
-        {
-            lock (recent) return recent.ToArray();
-        }
-
         private long kept;   // messages kept since the session started
 
         // the messages kept after the first Seen ones (as many as are still kept); Seen becomes the new total
