@@ -155,14 +155,7 @@ namespace com.obrivia.doc
             Inserted = false;
             if (Depth <= 0)
                 return;
-            DOMDObj md = GetMD();
-            for (int i = 1; i <= md.GetNumColl(); i++)
-            {
-                IDCollection c = GetCollByIndex(i);
-                DOMDColl cmd = md.GetColl(i);
-                if (c != null && cmd != null && !cmd.Transient)
-                    LoadChildCollection(c, true, Depth - 1);
-            }
+            LoadFromDBChildren(Depth);
         }
 
         /// <summary>
