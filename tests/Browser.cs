@@ -69,6 +69,26 @@ class BrowserRequest : SimpleWorkerRequest
 		return m.Count >= n ? m[n - 1].Groups[1].Value : null;
 	}
 
+	/// <summary>The page's request number, which a post carries back.</summary>
+	public static string Seq(string page)
+	{
+		return Regex.Match(page, "name=\"seq\" value=\"(\\d+)\"").Groups[1].Value;
+	}
+
+	/// <summary>The name of the button or input labelled Label anywhere in the page (a tree node, a field click).</summary>
+	public static string Named(string page, string Label)
+	{
+		Match m = Regex.Match(page, "name=\"([^\"]+)\" value=\"[^\"]*\"[^>]*>" + Regex.Escape(Label) + "<");
+		Assert.True(m.Success, "button " + Label);
+		return m.Groups[1].Value;
+	}
+
+	/// <summary>The post that fires the command with this caption.</summary>
+	public static string Command(string page, string Caption)
+	{
+		return "cmd=" + Regex.Match(page, "name=\"cmd\" value=\"([0-9_]+)\"[^>]*>" + Caption + "<").Groups[1].Value;
+	}
+
 	public static string Click(MyWebEntryPoint w, string page, string label, int n = 1, string values = "")
 	{
 		string b = Button(page, label, n);

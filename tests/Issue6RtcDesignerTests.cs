@@ -49,19 +49,6 @@ static class RtcDb
 
 public class Issue6DesignerTests
 {
-	/// <summary>The name of the button labelled Label in the page (a tree node, a field click).</summary>
-	static string Button(string page, string Label)
-	{
-		Match m = Regex.Match(page, "name=\"([^\"]+)\" value=\"[^\"]*\"[^>]*>" + Regex.Escape(Label) + "<");
-		Assert.True(m.Success, "button " + Label);
-		return m.Groups[1].Value;
-	}
-
-	static string Command(string page, string Caption)
-	{
-		return "cmd=" + Regex.Match(page, "name=\"cmd\" value=\"([0-9_]+)\"[^>]*>" + Caption + "<").Groups[1].Value;
-	}
-
 	/// <summary>Designer opened from the start; the tree opened down to the field "Ragione sociale", selected.</summary>
 	static string OpenField(MyWebEntryPoint w)
 	{
@@ -71,7 +58,7 @@ public class Issue6DesignerTests
 	/// <summary>ScegliConfigurazione: a specific configuration for Language, group 0, user 0.</summary>
 	internal static string Configure(MyWebEntryPoint w, string page, string Language)
 	{
-		page = BrowserRequest.Send(w, Command(page, "Cambia Configurazione"));
+		page = BrowserRequest.Send(w, BrowserRequest.Command(page, "Cambia Configurazione"));
 		string p = Regex.Match(page, "name=\"(F\\d+_\\d+_)a1_1\"").Groups[1].Value;
 		BrowserRequest.Send(w, p + "a1_1=1");
 		return BrowserRequest.Send(w, p + "v4_1=" + Language + "&" + p + "a2_1=1");
@@ -95,7 +82,7 @@ public class Issue6DesignerTests
 		Assert.Contains("Designer (Lingua ENG; Gruppo qualsiasi; Utente qualsiasi)", page);
 		string input = Regex.Match(page, "<th>Titolo Lista</th><td><textarea name=\"([^\"]+)\"").Groups[1].Value;
 		page = BrowserRequest.Send(w, input + "=Company+name");
-		BrowserRequest.Send(w, Command(page, "Salva"));
+		BrowserRequest.Send(w, BrowserRequest.Command(page, "Salva"));
 
 		IDConnection db = new IDConnection();
 		db.Open("Data Source=" + file, "", "", 65536);
@@ -156,19 +143,19 @@ public class Issue6DesignerTests
 		BrowserRequest.Send(w);
 		w.RTCDesignerObject.OpenRTCDesigner();
 		string page = BrowserRequest.Send(w);
-		page = BrowserRequest.Send(w, Button(page, "Default") + "=1");
-		page = BrowserRequest.Send(w, Command(page, "Cambia Configurazione"));
+		page = BrowserRequest.Send(w, BrowserRequest.Named(page, "Default") + "=1");
+		page = BrowserRequest.Send(w, BrowserRequest.Command(page, "Cambia Configurazione"));
 		string p = Regex.Match(page, "name=\"(F\\d+_\\d+_)a1_1\"").Groups[1].Value;
 		BrowserRequest.Send(w, p + "a1_1=1");
 		page = BrowserRequest.Send(w, p + "v4_1=ENG&" + p + "v6_1=2&" + p + "v8_1=7&" + p + "a2_1=1");
 		Assert.Contains("Designer (Lingua ENG; Gruppo 2; Utente 7)", page);
 		Assert.Equal("Group2|eng-2", Prop(page, "Nome") + "|" + Prop(page, "Descrizione"));
-		BrowserRequest.Send(w, Command(page, "Salva"));
+		BrowserRequest.Send(w, BrowserRequest.Command(page, "Salva"));
 		Assert.Equal(before, Rows(file));
 
 		string input = Regex.Match(page, "<th>Descrizione</th><td><textarea name=\"([^\"]+)\"").Groups[1].Value;
 		page = BrowserRequest.Send(w, input + "=mine");
-		page = BrowserRequest.Send(w, Command(page, "Salva"));
+		page = BrowserRequest.Send(w, BrowserRequest.Command(page, "Salva"));
 		Assert.Equal(before.Replace("ENG|2|0||eng-2;", "ENG|2|0||eng-2;ENG|2|7||mine;"), Rows(file));
 
 		MyWebEntryPoint w2 = RtcDb.Session(out file);
@@ -185,11 +172,11 @@ public class Issue6DesignerTests
 		MyWebEntryPoint w = RtcDb.Session(out file);
 		BrowserRequest.Send(w);
 		w.RTCDesignerObject.OpenRTCDesigner();
-		string page = BrowserRequest.Send(w, Button(BrowserRequest.Send(w), "Default") + "=1");
+		string page = BrowserRequest.Send(w, BrowserRequest.Named(BrowserRequest.Send(w), "Default") + "=1");
 		Assert.Contains("<th>Nome</th>", page);
 		foreach (string node in new[] { "Vendite", "Clienti", "Elenco clienti" })
-			page = BrowserRequest.Send(w, Button(page, node).Replace("_n", "_x") + "=1");
-		page = BrowserRequest.Send(w, Button(page, "Ragione sociale") + "=1");
+			page = BrowserRequest.Send(w, BrowserRequest.Named(page, node).Replace("_n", "_x") + "=1");
+		page = BrowserRequest.Send(w, BrowserRequest.Named(page, "Ragione sociale") + "=1");
 		Assert.Single(Regex.Matches(page, "<legend>Properties</legend>").Cast<Match>());
 		Assert.Equal("Ragione sociale", ListHeader(page));
 	}
@@ -208,23 +195,23 @@ public class Issue6DesignerTests
 		db.Close(true);
 		BrowserRequest.Send(w);
 		w.RTCDesignerObject.OpenRTCDesigner();
-		string page = BrowserRequest.Send(w, Button(BrowserRequest.Send(w), "Default") + "=1");
+		string page = BrowserRequest.Send(w, BrowserRequest.Named(BrowserRequest.Send(w), "Default") + "=1");
 		page = Configure(w, page, "ENG");
 		Assert.Equal("eng", Prop(page, "Descrizione"));
 		string input = Regex.Match(page, "<th>Descrizione</th><td><textarea name=\"([^\"]+)\"").Groups[1].Value;
 		page = BrowserRequest.Send(w, input + "=mine");
 		Assert.Equal("mine", Prop(page, "Descrizione"));
-		page = BrowserRequest.Answer(w, BrowserRequest.Send(w, Command(page, "Annulla")), "yes");
+		page = BrowserRequest.Answer(w, BrowserRequest.Send(w, BrowserRequest.Command(page, "Annulla")), "yes");
 		Assert.Equal("eng", Prop(page, "Descrizione"));
-		BrowserRequest.Send(w, Command(page, "Salva"));
+		BrowserRequest.Send(w, BrowserRequest.Command(page, "Salva"));
 		Assert.Equal("ENG|0|0||eng;FRA|0|0||fra;", Rows(file));
 
 		// a command that requires confirmation fires on "yes" only
-		page = BrowserRequest.Send(w, Command(page, "Svuota Configurazione"));
+		page = BrowserRequest.Send(w, BrowserRequest.Command(page, "Svuota Configurazione"));
 		Assert.Contains("Svuota Configurazione", Regex.Match(page, "<p>[^<]*</p>\\s*<button type=\"submit\" name=\"msg_yes\"").Value);
 		BrowserRequest.Answer(w, page, "no");
 		Assert.Equal("ENG|0|0||eng;FRA|0|0||fra;", Rows(file));
-		page = BrowserRequest.Answer(w, BrowserRequest.Send(w, Command(page, "Svuota Configurazione")), "yes");
+		page = BrowserRequest.Answer(w, BrowserRequest.Send(w, BrowserRequest.Command(page, "Svuota Configurazione")), "yes");
 		Assert.Equal("FRA|0|0||fra;", Rows(file));
 	}
 
@@ -235,8 +222,8 @@ public class Issue6DesignerTests
 		w.RTCDesignerObject.OpenRTCDesigner();
 		string page = BrowserRequest.Send(w);
 		for (int i = 0; i < Path.Length - 1; i++)
-			page = BrowserRequest.Send(w, Button(page, Path[i]).Replace("_n", "_x") + "=1");
-		return BrowserRequest.Send(w, Button(page, Path[Path.Length - 1]) + "=1");
+			page = BrowserRequest.Send(w, BrowserRequest.Named(page, Path[i]).Replace("_n", "_x") + "=1");
+		return BrowserRequest.Send(w, BrowserRequest.Named(page, Path[Path.Length - 1]) + "=1");
 	}
 
 	/// <summary>A value of the RTCU row that customises the object Guid for ENG.</summary>
@@ -265,7 +252,7 @@ public class Issue6DesignerTests
 		Assert.Equal("Ragione sociale", Regex.Match(page, "<th>Titolo Lista</th><td><span[^>]*>([^<]*)<").Groups[1].Value);
 		page = Configure(w, page, "ENG");
 		page = BrowserRequest.Send(w, Regex.Match(page, ">Ragione sociale</button><input name=\"([^\"]+)\"").Groups[1].Value + "=30;0;20;5.29");
-		BrowserRequest.Send(w, Command(page, "Salva"));
+		BrowserRequest.Send(w, BrowserRequest.Command(page, "Salva"));
 		Assert.Equal("113", Eng(file, "RTCU_PanelFields", "C1000000-0000-0000-0000-000000000002", "RTC_Pos1"));
 	}
 
@@ -277,11 +264,11 @@ public class Issue6DesignerTests
 		string file;
 		MyWebEntryPoint w = RtcDb.Session(out file);
 		string page = Configure(w, OpenNode(w, "Vendite", "Clienti", "Stampa clienti", "Pagina A4"), "ENG");
-		page = BrowserRequest.Send(w, Button(page, "Pagina A4") + "=1");
+		page = BrowserRequest.Send(w, BrowserRequest.Named(page, "Pagina A4") + "=1");
 		Match box = Regex.Match(page, ">Elenco clienti</button><input name=\"([^\"]+)\" value=\"([^\"]+)\"");
 		Assert.Equal("10;10;190;20", box.Groups[2].Value);
 		page = BrowserRequest.Send(w, box.Groups[1].Value + "=20;15;100;20");
-		BrowserRequest.Send(w, Command(page, "Salva"));
+		BrowserRequest.Send(w, BrowserRequest.Command(page, "Salva"));
 		string g = "B4000000-0000-0000-0000-000000000001";
 		Assert.Equal("2000|1500|10000|", Eng(file, "RTCU_RptBoxes", g, "RTC_Box1") + "|" + Eng(file, "RTCU_RptBoxes", g, "RTC_Box2") + "|" + Eng(file, "RTCU_RptBoxes", g, "RTC_Box3") + "|" + Eng(file, "RTCU_RptBoxes", g, "RTC_Box4"));
 	}

@@ -177,18 +177,6 @@ class UploadRequest : System.Web.Hosting.SimpleWorkerRequest
 
 public class Issue7ImportTests
 {
-	internal static string Seq(string page)
-	{
-		return System.Text.RegularExpressions.Regex.Match(page, "name=\"seq\" value=\"(\\d+)").Groups[1].Value;
-	}
-
-	internal static string Button(string page, string Label)
-	{
-		System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(page, "name=\"([^\"]+)\" value=\"[^\"]*\"[^>]*>" + System.Text.RegularExpressions.Regex.Escape(Label) + "<");
-		Assert.True(m.Success, "button " + Label);
-		return m.Groups[1].Value;
-	}
-
 	// The phrases exported grouped from GestioneTraduzioni, translated in the file and imported
 	// back through ImportaXML's upload, are saved for every occurrence; the uploaded copy is
 	// then a temporary file, to be deleted.
@@ -202,13 +190,13 @@ public class Issue7ImportTests
 		BrowserRequest.Send(w);
 		RtcTr.Translator(w, "", "ENG");
 		string page = BrowserRequest.Send(w);
-		page = BrowserRequest.Send(w, "seq=" + Seq(page) + "&" + Button(page, "Esporta") + "=1");
-		page = BrowserRequest.Send(w, "seq=" + Seq(page) + "&cmd=" + System.Text.RegularExpressions.Regex.Match(page, "name=\"cmd\" value=\"([0-9_]+)\"[^>]*>XML raggruppato<").Groups[1].Value);
+		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Esporta") + "=1");
+		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Command(page, "XML raggruppato"));
 		string file = Path.Combine(w.RTCDesignerObject.TempPath(), System.Text.RegularExpressions.Regex.Match(page, "temp/(Translation-[-0-9A-F]+\\.xml)").Groups[1].Value);
 		string xml = File.ReadAllText(file).Replace("<forTranslation>Ordini</forTranslation>", "<forTranslation>Orders</forTranslation>");
-		page = BrowserRequest.Send(w, "seq=" + Seq(page) + "&" + Button(page, "Importa") + "=1");
+		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Importa") + "=1");
 		string input = System.Text.RegularExpressions.Regex.Match(page, "type=\"file\" name=\"([^\"]+)\"").Groups[1].Value;
-		page = UploadRequest.Send(w, input, "traduzioni.xml", System.Text.Encoding.UTF8.GetBytes(xml), "seq", Seq(page), Button(page, "Importa"), "1");
+		page = UploadRequest.Send(w, input, "traduzioni.xml", System.Text.Encoding.UTF8.GetBytes(xml), "seq", BrowserRequest.Seq(page), BrowserRequest.Named(page, "Importa"), "1");
 		Assert.Equal("Orders|Ordini", RtcTr.Scalar(db, "select group_concat(RTC_Name || '|' || RTC_Name_old) from RTCU_Forms where RTC_Guid='F0000000-0000-0000-0000-000000000002' and RTC_Language='ENG'"));
 		Assert.Equal("Orders", RtcTr.Scalar(db, "select RTC_ToolName from RTCU_Commands where RTC_Guid='E0000000-0000-0000-0000-000000000001'"));
 	}
@@ -232,15 +220,15 @@ public class Issue7DetailTests
 		BrowserRequest.Send(w);
 		RtcTr.Translator(w, "", "ENG");
 		string page = BrowserRequest.Send(w);
-		page = BrowserRequest.Send(w, "seq=" + Issue7ImportTests.Seq(page) + "&F108_1_a5_1=1");
+		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&F108_1_a5_1=1");
 		string first = Text(page);
 		Assert.NotEqual("", first);
-		page = BrowserRequest.Send(w, "seq=" + Issue7ImportTests.Seq(page) + "&" + Issue7ImportTests.Button(page, "Successiva") + "=1");
+		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Successiva") + "=1");
 		string second = Text(page);
 		Assert.NotEqual(first, second);
-		page = BrowserRequest.Send(w, "seq=" + Issue7ImportTests.Seq(page) + "&" + Issue7ImportTests.Button(page, "Precedente") + "=1");
+		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Precedente") + "=1");
 		Assert.Equal(first, Text(page));
-		page = BrowserRequest.Send(w, "seq=" + Issue7ImportTests.Seq(page) + "&" + Issue7ImportTests.Button(page, "Precedente") + "=1");
+		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Precedente") + "=1");
 		Assert.Equal(first, Text(page));
 	}
 }
@@ -308,7 +296,7 @@ public class Issue7RoleTests
 {
 	static string Post(MyWebEntryPoint w, string page, string form)
 	{
-		return BrowserRequest.Send(w, "seq=" + System.Text.RegularExpressions.Regex.Match(page, "name=\"seq\" value=\"(\\d+)").Groups[1].Value + "&" + form);
+		return BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + form);
 	}
 
 	/// <summary>A command of the roles tree's menu on the role at node Node, with the input box answered.</summary>
@@ -316,7 +304,7 @@ public class Issue7RoleTests
 	{
 		page = Post(w, page, "F113_4_n" + Node + "=1");
 		page = Post(w, page, "F113_4_menu=1");
-		page = Post(w, page, "cmd=" + System.Text.RegularExpressions.Regex.Match(page, "name=\"cmd\" value=\"([0-9_]+)\"[^>]*>" + Caption + "<").Groups[1].Value);
+		page = Post(w, page, BrowserRequest.Command(page, Caption));
 		string msg = System.Text.RegularExpressions.Regex.Match(page, "name=\"msg_input_(\\d+)\"").Groups[1].Value;
 		return Post(w, page, "msg_input_" + msg + "=" + Answer + "&msg_ok=" + msg);
 	}

@@ -10,14 +10,9 @@ using Cp = com.obrivia.components.ColorPickerComp;
 
 public class Issue8ColorPickerTests
 {
-	static string Seq(string page)
-	{
-		return Regex.Match(page, "name=\"seq\" value=\"(\\d+)\"").Groups[1].Value;
-	}
-
 	static string Post(MyWebEntryPoint w, ref string page, string form)
 	{
-		page = BrowserRequest.Send(w, "seq=" + Seq(page) + "&" + form);
+		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + form);
 		return page;
 	}
 
