@@ -58,7 +58,7 @@ public partial class ConfigurazioneDominio :MyWebForm
         MainFrm.ROOTSYSTEM.setWEBSERVEPASS(MainFrm.ROOTSYSTEM.GetWebPassword());
         // After a failed save the passwords are decrypted back, so the fields show plain text
         // again and a retry encrypts them only once.
-        MainFrm.ROOTSYSTEM.setEMAILPASSWOR(MainFrm.ROOTSYSTEM.GetSMTPPassword());
+        MainFrm.ROOTSYSTEM.setEMAILPASSWOR(new IDVariant(crypter.Decrypt(new IDVariant("CRYPT_KEY_PLACEHOLDER").stringValue(), MainFrm.ROOTSYSTEM.getEMAILPASSWOR().stringValue())));
         
       }
 //}}

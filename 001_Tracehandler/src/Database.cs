@@ -998,7 +998,7 @@ public class Database : com.obrivia.doc.IDDocument
 			while(!oRS.EOF()) 
 			{
 				com.obrivia.IDVariant iTable = null;
-				iTable = oRS.Get(new com.obrivia.IDVariant(3).intValue());
+				iTable = oRS.Get(new com.obrivia.IDVariant(9).intValue());
 				// Only the first row of each run of rows with the same referencing table causes a
 				// drop; later consecutive rows for that table are skipped.
 				if(iTable.compareTo(sOldTable,true) != 0)
@@ -1011,7 +1011,7 @@ public class Database : com.obrivia.doc.IDDocument
 						iTable = com.obrivia.IDL.Add(com.obrivia.IDL.Add(new com.obrivia.IDVariant("["),iTable),new com.obrivia.IDVariant("]"));
 					} 
 					com.obrivia.IDVariant iConstraint = null;
-					iConstraint = oRS.Get(new com.obrivia.IDVariant(2).intValue());
+					iConstraint = oRS.Get(new com.obrivia.IDVariant(17).intValue());
 					if(com.obrivia.IDL.Find(iConstraint,new com.obrivia.IDVariant(" ")).compareTo(new com.obrivia.IDVariant(0),true) > 0)
 					{
 						iConstraint = com.obrivia.IDL.Add(com.obrivia.IDL.Add(new com.obrivia.IDVariant("["),iConstraint),new com.obrivia.IDVariant("]"));
@@ -1019,11 +1019,11 @@ public class Database : com.obrivia.doc.IDDocument
 					com.obrivia.IDVariant sCmdConstraint = new com.obrivia.IDVariant(0,5);
 					if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(32768),true))
 					{
-						sCmdConstraint = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("alter table |1 drop foreign key |2"),iConstraint,iTable);
+						sCmdConstraint = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("alter table |1 drop foreign key |2"),iTable,iConstraint);
 					}
 					else
 					{
-						sCmdConstraint = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("alter table |1 drop constraint |2"),iConstraint,iTable);
+						sCmdConstraint = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("alter table |1 drop constraint |2"),iTable,iConstraint);
 					} 
 					try
 					{

@@ -339,9 +339,7 @@ public partial class DettagliApplicazione : MyWebForm
         PAN_APPLICATION.set_VisualStyle(2, PFL_APPLICATION_TRACESESSION, PFL_APPLICATION_PIATTAFORMA);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_TRACESESSION, 475139, -1);
         PAN_APPLICATION.SetRTCGuid(2, PFL_APPLICATION_ETICHEBACKUP, "EED56B2C-6466-4967-8578-023B02668E24");
-        // The backup label reuses the header text "Job". Only the field index distinguishes it
-        // from the Job label above.
-        PAN_APPLICATION.set_Header(2, PFL_APPLICATION_ETICHEBACKUP, "Job");
+        PAN_APPLICATION.set_Header(2, PFL_APPLICATION_ETICHEBACKUP, "Backup");
         PAN_APPLICATION.set_VisualStyle(2, PFL_APPLICATION_ETICHEBACKUP, 6);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_ETICHEBACKUP, 262147, -1);
         PAN_APPLICATION.SetRTCGuid(2, PFL_APPLICATION_PREBATCH, "B342E3BD-E10F-45AB-A1DE-A58FAF561CF6");
@@ -353,7 +351,7 @@ public partial class DettagliApplicazione : MyWebForm
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_PREBATCH, 475139, -1);
         PAN_APPLICATION.SetRTCGuid(2, PFL_APPLICATION_POSTBATCH, "79465177-B802-468E-BFBC-41BBAD6EB013");
         PAN_APPLICATION.set_Header(2, PFL_APPLICATION_POSTBATCH, "Post Batch");
-        PAN_APPLICATION.set_ToolTip(2, PFL_APPLICATION_POSTBATCH, "Istruzioni BATCH da eseguire prima della pubblicazione. Se specificato IDManager eseguirà le istruzioni qui contenute DOPO aver completato la procedura di pubblicazione");
+        PAN_APPLICATION.set_ToolTip(2, PFL_APPLICATION_POSTBATCH, "Istruzioni BATCH da eseguire dopo la pubblicazione. Se specificato IDManager eseguirà le istruzioni qui contenute DOPO aver completato la procedura di pubblicazione");
         PAN_APPLICATION.set_VisualStyle(2, PFL_APPLICATION_POSTBATCH, PFL_APPLICATION_PIATTAFORMA);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_POSTBATCH, 475139, -1);
         // The closing navigation buttons (Torna indietro, Ricarica, Conferma) share the button

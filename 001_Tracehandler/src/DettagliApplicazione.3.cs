@@ -142,8 +142,8 @@ public partial class DettagliApplicazione : MyWebForm
 			PAN_DATABASE.SetValueListItem(1, new com.obrivia.IDVariant(16L), "Sql Server 7", "Identifica un database di tipo SQL Server 7", "", -1);
 			PAN_DATABASE.SetValueListItem(1, new com.obrivia.IDVariant(128L), "Sql Server 2000", "Identifica un database di tipo SQL Server 2000", "", -1);
 			PAN_DATABASE.SetValueListItem(1, new com.obrivia.IDVariant(256L), "Sql Server 2005/2008", "Identifica un database di tipo SQL Server 2005", "", -1);
-			PAN_DATABASE.SetValueListItem(1, new com.obrivia.IDVariant(2L), "Oracle 7", "Identifica un database di tipo Oracle 8", "", -1);
-			PAN_DATABASE.SetValueListItem(1, new com.obrivia.IDVariant(4L), "Oracle 8", "Identifica un database di tipo Oracle 7", "", -1);
+			PAN_DATABASE.SetValueListItem(1, new com.obrivia.IDVariant(2L), "Oracle 7", "Identifica un database di tipo Oracle 7", "", -1);
+			PAN_DATABASE.SetValueListItem(1, new com.obrivia.IDVariant(4L), "Oracle 8", "Identifica un database di tipo Oracle 8", "", -1);
 			PAN_DATABASE.SetValueListItem(1, new com.obrivia.IDVariant(512L), "Oracle 9", "Identifica un database di tipo Oracle 9", "", -1);
 			PAN_DATABASE.SetValueListItem(1, new com.obrivia.IDVariant(1024L), "Oracle 10", "Identifica un database di tipo Oracle 10", "", -1);
 			PAN_DATABASE.SetValueListItem(1, new com.obrivia.IDVariant(2048L), "Oracle 11", "Identifica un database di tipo Oracle 11", "", -1);

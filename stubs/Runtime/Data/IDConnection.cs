@@ -224,21 +224,10 @@ namespace com.obrivia
 		public IDCachedRowSet GetTableFK(string catalog, string table)
 		{
 			IDCachedRowSet rs = new IDCachedRowSet();
-			rs.Names.AddRange(new[] { "PKTABLE_NAME", "FK_NAME", "FKTABLE_NAME", "FKCOLUMN_NAME", "PKCOLUMN_NAME" });
-			if (IsSqlite(DBType))
-			{
-				IDCachedRowSet tabs = OpenRS("select name from sqlite_master where type = 'table' and name not like 'sqlite_%'");
-				for (tabs.MoveFirst(); !tabs.EOF(); tabs.MoveNext())
-				{
-					string t = tabs.Get(1).stringValue();
-					IDCachedRowSet fk = OpenRS("PRAGMA foreign_key_list(\"" + t.Replace("\"", "\"\"") + "\")");
-					for (fk.MoveFirst(); !fk.EOF(); fk.MoveNext())
-						if (string.Equals(fk.Get("table").stringValue(), table, StringComparison.OrdinalIgnoreCase))
-							rs.AddRow(table, "FK_" + t + "_" + fk.Get("id").stringValue(), t, fk.Get("from").stringValue(), fk.Get("to").stringValue());
-				}
-				return rs;
-			}
-			IDCachedRowSet r = OpenRS("select kcu2.table_name, rc.constraint_name, kcu.table_name, kcu.column_name, kcu2.column_name " +
+			// the columns of a foreign-key schema rowset: the referencing table is the 9th, the key's name the 17th
+			rs.Names.AddRange(new[] { "PK_TABLE_CATALOG", "PK_TABLE_SCHEMA", "PK_TABLE_NAME", "PK_COLUMN_NAME", "PK_COLUMN_GUID", "PK_COLUMN_PROPID",
+				"FK_TABLE_CATALOG", "FK_TABLE_SCHEMA", "FK_TABLE_NAME", "FK_COLUMN_NAME", "FK_COLUMN_GUID", "FK_COLUMN_PROPID", "ORDINAL", "UPDATE_RULE", "DELETE_RULE", "PK_NAME", "FK_NAME" });
+			IDCachedRowSet r = OpenRS("select null, null, kcu2.table_name, kcu2.column_name, null, null, null, null, kcu.table_name, kcu.column_name, null, null, null, null, null, null, rc.constraint_name " +
 				"from information_schema.referential_constraints rc " +
 				"join information_schema.key_column_usage kcu on kcu.constraint_name = rc.constraint_name and kcu.constraint_schema = rc.constraint_schema " +
 				"join information_schema.key_column_usage kcu2 on kcu2.constraint_name = rc.unique_constraint_name and kcu2.constraint_schema = rc.unique_constraint_schema and kcu2.ordinal_position = kcu.ordinal_position " +
