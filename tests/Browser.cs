@@ -3,6 +3,8 @@
 // WebEntryPoint.HandleComRequest; and the small servers the jobs talk to (a managed application's
 // COM page, an SMTP server).
 using System;
+using System.Collections.Specialized;
+using System.Runtime.CompilerServices;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -35,14 +37,43 @@ class BrowserRequest : SimpleWorkerRequest
 		return base.GetKnownRequestHeader(index);
 	}
 
-	/// <summary>Sends the request to the session and gives back the page.</summary>
+	static readonly ConditionalWeakTable<MyWebEntryPoint, string> shown = new ConditionalWeakTable<MyWebEntryPoint, string>();
+
+	/// <summary>Sends the request to the session and gives back the page. A POST carries every input
+	/// of the page the session showed last, as a browser posts it, with the fields of form in place.</summary>
 	public static string Send(MyWebEntryPoint w, string form = null)
 	{
+		string last;
+		if (form != null && shown.TryGetValue(w, out last)) form = Post(last, form);
 		StringWriter page = new StringWriter();
 		HttpContext ctx = new HttpContext(new BrowserRequest("", form, page));
 		w.HandleRequest(ctx.Request, ctx.Response);
 		ctx.Response.Flush();
+		shown.Remove(w);
+		shown.Add(w, page.ToString());
 		return page.ToString();
+	}
+
+	/// <summary>The inputs of page (text, password, hidden, selected options, text areas) with the fields of form in place.</summary>
+	static string Post(string page, string form)
+	{
+		NameValueCollection all = new NameValueCollection();
+		foreach (Match m in Regex.Matches(page, "<input type=\"(?:text|password|hidden)\" name=\"([^\"]+)\" value=\"([^\"]*)\"|<textarea name=\"([^\"]+)\"[^>]*>(.*?)</textarea>|<select name=\"([^\"]+)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+		{
+			if (m.Groups[1].Success) all[HttpUtility.HtmlDecode(m.Groups[1].Value)] = HttpUtility.HtmlDecode(m.Groups[2].Value);
+			else if (m.Groups[3].Success) all[HttpUtility.HtmlDecode(m.Groups[3].Value)] = HttpUtility.HtmlDecode(m.Groups[4].Value);
+			else
+			{
+				Match o = Regex.Match(m.Groups[6].Value, "<option value=\"([^\"]*)\" selected>");
+				if (!o.Success) o = Regex.Match(m.Groups[6].Value, "<option value=\"([^\"]*)\"");
+				all[HttpUtility.HtmlDecode(m.Groups[5].Value)] = o.Success ? HttpUtility.HtmlDecode(o.Groups[1].Value) : "";
+			}
+		}
+		NameValueCollection own = HttpUtility.ParseQueryString(form);
+		foreach (string k in own.AllKeys) if (k != null) all[k] = own[k];
+		StringBuilder sb = new StringBuilder();
+		foreach (string k in all.AllKeys) sb.Append(sb.Length > 0 ? "&" : "").Append(HttpUtility.UrlEncode(k)).Append('=').Append(HttpUtility.UrlEncode(all[k]));
+		return sb.ToString();
 	}
 
 	/// <summary>The input-name prefix of the first panel in the page (F<form>_<frame>_).</summary>
