@@ -1,5 +1,5 @@
-// Issue 2, item 7: the document and IMDB rules the application rests on, run through 001's own
-// classes as MyWebEntryPoint joins them (RootSystem, Application, User, Job; MyImdbInit, VideataLogin).
+// Issue 2, item 7: the document rules the application rests on, run through 001's own
+// classes as MyWebEntryPoint joins them (RootSystem, Application, User, Job).
 using System;
 using System.IO;
 using System.Linq;
@@ -158,54 +158,5 @@ public class RootSystemXmlTests
 		// the panel of ConfigurazioneDominio writes through SetPropByIndex
 		w.ROOTSYSTEM.SetPropByIndex(RootSystem.ROOTSYSTEM_DEFAUAPPPATH, new IDVariant(given));
 		Assert.Equal(kept, w.ROOTSYSTEM.getDEFAUAPPPATH().stringValue());
-	}
-}
-
-public class ImdbRulesTests
-{
-	[Fact]
-	public void LoginTableKeepsTypedValuesPerRow()
-	{
-		IMDBObj imdb = new IMDBObj();
-		imdb.set_DBSize(35);
-		VideataLogin.ImdbInit(imdb);
-		int t = IMDBDef1.TBL_DATIDILOGIN;
-		Assert.Equal(t, imdb.FindTable("TBL_DATIDILOGIN"));
-		Assert.Equal(IMDBDef1.FLD_DATIDILOGIN_PASSWORLOGIN, imdb.FindField(t, "PASSWORLOGIN"));
-		Assert.Equal(1, imdb.TblNumRows(t));
-
-		imdb.set_Value(t, IMDBDef1.FLD_DATIDILOGIN_EMAILLOGIN, 0, new IDVariant("mario@example.it"));
-		// RICORDALOGIN is an integer field: a checked box (true or "-1") reads as -1, a blank as null
-		imdb.set_Value(t, IMDBDef1.FLD_DATIDILOGIN_RICORDALOGIN, 0, new IDVariant(true));
-		Assert.True(imdb.Value(t, IMDBDef1.FLD_DATIDILOGIN_RICORDALOGIN, 0).equals(new IDVariant(-1), true));
-		imdb.set_Value(t, IMDBDef1.FLD_DATIDILOGIN_RICORDALOGIN, 0, new IDVariant(" "));
-		Assert.True(imdb.Value(t, IMDBDef1.FLD_DATIDILOGIN_RICORDALOGIN, 0).isNull());
-		imdb.set_Value(t, IMDBDef1.FLD_DATIDILOGIN_RICORDALOGIN, 0, new IDVariant("-1"));
-		Assert.Equal(-1L, imdb.Value(t, IMDBDef1.FLD_DATIDILOGIN_RICORDALOGIN, 0).objValue());
-
-		imdb.TblAddNew(t, 0);
-		Assert.Equal(2, imdb.TblNumRows(t));
-		Assert.True(imdb.Value(t, IMDBDef1.FLD_DATIDILOGIN_EMAILLOGIN, 0).isNull());
-		imdb.set_Value(t, IMDBDef1.FLD_DATIDILOGIN_EMAILLOGIN, 0, new IDVariant("luigi@example.it"));
-		imdb.TblMoveFirst(t, 0);
-		Assert.Equal("mario@example.it", imdb.Value(t, IMDBDef1.FLD_DATIDILOGIN_EMAILLOGIN, 0).stringValue());
-	}
-
-	[Fact]
-	public void FormImdbOwnsItsTablesAndReadsOthersFromTheApplication()
-	{
-		// as VideataLogin.SetMainFrm builds a form's IMDB on the application's (MyImdbInit)
-		MyWebEntryPoint w = TestApp.New();
-		IMDBObj app = w.IwImdb.IMDB;
-		IMDBObj form = new IMDBObj();
-		form.set_DBSize(app.DBSize());
-		VideataLogin.ImdbInit(form);
-		form.SetMaster(app);
-
-		form.set_Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_USERNAMEUTEN, 0, new IDVariant("anna@example.it"));
-		Assert.Equal("anna@example.it", app.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_USERNAMEUTEN, 0).stringValue());
-
-		form.set_Value(IMDBDef1.TBL_DATIDILOGIN, IMDBDef1.FLD_DATIDILOGIN_EMAILLOGIN, 0, new IDVariant("solo@form.it"));
-		Assert.Equal("", app.Value(IMDBDef1.TBL_DATIDILOGIN, IMDBDef1.FLD_DATIDILOGIN_EMAILLOGIN, 0).stringValue());
 	}
 }

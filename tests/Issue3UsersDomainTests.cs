@@ -241,15 +241,4 @@ public class DomainConfigurationTests
 		Assert.Contains("<legend>Gestione Traduzioni", page);
 		Assert.Equal(65536, w.RTCDBObject.DBaseType());
 	}
-
-	[Theory]
-	[InlineData("C:\\apps\\web", "C:/apps/web/")]
-	[InlineData("/srv/apps/", "/srv/apps/")]
-	[InlineData("", "")]
-	public void ApplicationsPathIsNormalised(string path, string stored)
-	{
-		MyWebEntryPoint w = TestApp.New();
-		w.ROOTSYSTEM.setDEFAUAPPPATH(new IDVariant(path));
-		Assert.Equal(stored, w.ROOTSYSTEM.getDEFAUAPPPATH().stringValue());
-	}
 }

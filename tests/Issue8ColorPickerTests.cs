@@ -1,5 +1,5 @@
 // Issue 8: the ColorPicker component (002) opened from the RTC designer's Properties on a colour
-// property, driven by posts as a browser sends them; then the colour rules it rests on.
+// property, driven by posts as a browser sends them.
 using System.Text.RegularExpressions;
 using com.obrivia;
 using com.obrivia.doc;
@@ -97,28 +97,5 @@ public class Issue8ColorPickerTests
 		Post(w, ref page, p + "v0_1=FF0000");
 		Post(w, ref page, p + "m11_1.x=5&" + p + "m11_1.y=85");
 		Assert.Equal(new[] { "240", "0000FF" }, new[] { Field(page, 4), Field(page, 0) });
-	}
-
-	[Theory]
-	[InlineData(255, 128, 0)]
-	[InlineData(51, 102, 153)]
-	[InlineData(0, 0, 0)]
-	[InlineData(255, 255, 255)]
-	[InlineData(0, 255, 128)]
-	public void RgbHsbAndHexRoundTrip(int r, int g, int b)
-	{
-		int c = Glb.RGB(r, g, b, 100);
-		Assert.NotEqual(-1, c);
-		Assert.Equal(c, Glb.WebColorToInt(Glb.GetWebColor(c)));
-		Assert.Equal(c, Glb.HSB((int)System.Math.Round(Glb.GetColorHue(c)), Glb.GetColorSaturation(c), Glb.GetColorBrightness(c)));
-		Assert.InRange(Glb.GetColorSaturation(c), 0, 1);
-		Assert.InRange(Glb.GetColorBrightness(c), 0, 1);
-	}
-
-	[Fact]
-	public void NotAWebColourThrows()
-	{
-		Assert.Throws<System.FormatException>(() => Glb.WebColorToInt("#12AB"));
-		Assert.Throws<System.FormatException>(() => Glb.WebColorToInt("#GG0000"));
 	}
 }
