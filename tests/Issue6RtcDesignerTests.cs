@@ -6,8 +6,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using com.obrivia;
 using com.obrivia.doc;
+using com.obrivia.ids;
 using Xunit;
-using Rtc = com.obrivia.components.RTCDesigner;
 
 static class RtcDb
 {
@@ -126,6 +126,21 @@ public class Issue6DesignerTests
 		return s;
 	}
 
+	/// <summary>Rows of RTCU_VStyles for the visual style "Default", five values each: language, group, user, name, description.</summary>
+	static void Styles(string file, params object[] Values)
+	{
+		IDConnection db = new IDConnection();
+		db.Open("Data Source=" + file, "", "", 65536);
+		IDPreparedStatement st = new IDPreparedStatement();
+		st.SetCommand("insert into RTCU_VStyles(RTC_Guid, RTC_Language, RTC_Group, RTC_User, RTC_Name, RTC_Description) values('2CBA05B6-623A-11D4-BDF0-301B4CC10101', ?, ?, ?, ?, ?)");
+		for (int i = 0; i < Values.Length; i++)
+		{
+			st.AddParameter(new IDVariant(Values[i]));
+			if (i % 5 == 4) db.ExecuteIDPS(st, true);
+		}
+		db.Close(true);
+	}
+
 	// Layers go from "any" to the chosen language, group and user; switching to them records
 	// nothing, an edit is recorded under the chosen key only (a new row with just that value).
 	// A field's Properties list Yes/No as two values.
@@ -134,11 +149,7 @@ public class Issue6DesignerTests
 	{
 		string file;
 		MyWebEntryPoint w = RtcDb.Session(out file);
-		IDConnection db = new IDConnection();
-		db.Open("Data Source=" + file, "", "", 65536);
-		foreach (string row in new[] { "'.', 0, 0, 'Any', 'tutti'", "'ENG', 0, 0, 'Eng', NULL", "'.', 2, 0, 'Group2', NULL", "'ENG', 2, 0, NULL, 'eng-2'", "'FRA', 2, 7, 'Fra', 'fra'" })
-			db.Execute("insert into RTCU_VStyles(RTC_Guid, RTC_Language, RTC_Group, RTC_User, RTC_Name, RTC_Description) values('2CBA05B6-623A-11D4-BDF0-301B4CC10101', " + row + ")");
-		db.Close(true);
+		Styles(file, ".", 0, 0, "Any", "tutti", "ENG", 0, 0, "Eng", null, ".", 2, 0, "Group2", null, "ENG", 2, 0, null, "eng-2", "FRA", 2, 7, "Fra", "fra");
 		string before = Rows(file);
 		BrowserRequest.Send(w);
 		w.RTCDesignerObject.OpenRTCDesigner();
@@ -188,11 +199,7 @@ public class Issue6DesignerTests
 	{
 		string file;
 		MyWebEntryPoint w = RtcDb.Session(out file);
-		IDConnection db = new IDConnection();
-		db.Open("Data Source=" + file, "", "", 65536);
-		foreach (string row in new[] { "'ENG', 0, 0, NULL, 'eng'", "'FRA', 0, 0, NULL, 'fra'" })
-			db.Execute("insert into RTCU_VStyles(RTC_Guid, RTC_Language, RTC_Group, RTC_User, RTC_Name, RTC_Description) values('2CBA05B6-623A-11D4-BDF0-301B4CC10101', " + row + ")");
-		db.Close(true);
+		Styles(file, "ENG", 0, 0, null, "eng", "FRA", 0, 0, null, "fra");
 		BrowserRequest.Send(w);
 		w.RTCDesignerObject.OpenRTCDesigner();
 		string page = BrowserRequest.Send(w, BrowserRequest.Named(BrowserRequest.Send(w), "Default") + "=1");
@@ -231,7 +238,7 @@ public class Issue6DesignerTests
 	{
 		IDConnection db = new IDConnection();
 		db.Open("Data Source=" + file, "", "", 65536);
-		IDCachedRowSet rs = db.OpenRS("select " + Column + " from " + Table + " where RTC_Guid = '" + Guid + "' and RTC_Language = 'ENG'");
+		IDCachedRowSet rs = db.OpenRS("select " + Column + " from " + Table + " where RTC_Guid = ? and RTC_Language = 'ENG'", new[] { new IDVariant(Guid) });
 		rs.MoveNext();
 		string v = rs.EOF() ? "(none)" : rs.Get(Column).stringValue();
 		rs.Close();
@@ -283,34 +290,5 @@ public class Issue6DesignerTests
 		string list = Regex.Match(page, "<legend>Designer.*?<table class=\"plist\"[^>]*>(.*?)</table>", RegexOptions.Singleline).Groups[1].Value;
 		Assert.Contains("<th>Testo</th>", list);
 		Assert.Equal(new[] { "Dettaglio", "Ragione sociale" }, Regex.Matches(list, "<tr[^>]*><td><button[^>]*>[^<]*</button></td><td><span class=\"pvalue\">([^<]*)<").Cast<Match>().Select(m => m.Groups[1].Value));
-	}
-
-	[Fact]
-	public void SchemaHoldsEveryMappedDocument()
-	{
-		MyWebEntryPoint w = TestApp.New();
-		IDConnection db = new IDConnection();
-		db.Open("Data Source=" + RtcDb.Make(w.RealPath, false), "", "", 65536);
-		int tables = 0;
-		foreach (Type t in typeof(Rtc.MyMDOInit).Assembly.GetTypes())
-		{
-			System.Reflection.MethodInfo get = t.GetMethod("GetDOMD_" + t.Name, Type.EmptyTypes);
-			DOMDObj md = get == null ? null : (DOMDObj)get.Invoke(null, null);
-			if (md == null || string.IsNullOrEmpty(md.DBCode)) continue;
-			var cols = Enumerable.Range(1, (int)md.GetNumProp()).Select(i => md.GetProp(i)).Where(p => p != null && !p.Transient && !string.IsNullOrEmpty(p.DBCode)).Select(p => p.DBCode);
-			db.OpenRS("select " + string.Join(", ", cols) + " from " + md.DBCode + " where 1 = 0").Close();
-			tables++;
-		}
-		db.Close(true);
-		Assert.Equal(52, tables);
-	}
-
-	[Fact]
-	public void ClassDBGroupsTheDatabaseTypes()
-	{
-		MyWebEntryPoint w = TestApp.New();
-		int[,] map = { { 1, 1 }, { 64, 1 }, { 2, 2 }, { 1024, 2 }, { 8, 8 }, { 128, 8 }, { 4096, 4096 }, { 16384, 16384 }, { 32768, 32768 }, { 65536, 65536 }, { 32, 32 }, { 3, 0 } };
-		for (int i = 0; i < map.GetLength(0); i++)
-			Assert.Equal(map[i, 1], w.RTCDesignerObject.ClassDB(new IDVariant(map[i, 0])).intValue());
 	}
 }

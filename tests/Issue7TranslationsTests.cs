@@ -57,9 +57,9 @@ static class RtcTr
 		return g;
 	}
 
-	public static string Scalar(IDConnection db, string sql)
+	public static string Scalar(IDConnection db, string sql, params IDVariant[] Pars)
 	{
-		IDCachedRowSet rs = db.OpenRS(sql);
+		IDCachedRowSet rs = db.OpenRS(sql, Pars);
 		rs.MoveFirst();
 		return rs.EOF() ? null : rs.Get(1).stringValue();
 	}
@@ -309,13 +309,20 @@ public class Issue7RoleTests
 		return Post(w, page, "msg_input_" + msg + "=" + Answer + "&msg_ok=" + msg);
 	}
 
+	/// <summary>The role configurator on a new RTC database with the roles Roles (name and value each) under the application.</summary>
 	static string Open(out MyWebEntryPoint w, out IDConnection db, params string[] Roles)
 	{
 		w = RtcTr.Session(out db);
 		db.Execute("UPDATE RTC_CmdSets SET RTC_Form = RTC_Application");
 		db.Execute("UPDATE RTC_Commands SET RTC_Form = RTC_Application");
-		for (int i = 0; i < Roles.Length; i++)
-			db.Execute("INSERT INTO RTC_Roles(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name,RTC_Value) VALUES('R000000" + i + "-0000-0000-0000-000000000001','" + RtcTr.App + "','" + RtcTr.App + "','" + Roles[i] + "')");
+		IDPreparedStatement st = new IDPreparedStatement();
+		st.SetCommand("INSERT INTO RTC_Roles(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name,RTC_Value) VALUES(?,?,?,?,?)");
+		for (int i = 0; i < Roles.Length; i += 2)
+		{
+			foreach (string v in new[] { "R000000" + i / 2 + "-0000-0000-0000-000000000001", RtcTr.App, RtcTr.App, Roles[i], Roles[i + 1] })
+				st.AddParameter(new IDVariant(v));
+			db.ExecuteIDPS(st, true);
+		}
 		BrowserRequest.Send(w);
 		w.RTCDesignerObject.OpenRoleConfigurator();
 		return BrowserRequest.Send(w);
@@ -330,7 +337,7 @@ public class Issue7RoleTests
 	{
 		MyWebEntryPoint w;
 		IDConnection db;
-		string page = Open(out w, out db, "Amministratori','1");
+		string page = Open(out w, out db, "Amministratori", "1");
 		page = Menu(w, page, 0, "Aggiungi ruolo figlio", "Operatori");
 		Assert.Contains(">Operatori (2)<", page);
 		string guid = RtcTr.Scalar(db, "select RTC_Guid from RTC_Roles where RTC_Name='Operatori' and RTC_Parent='R0000000-0000-0000-0000-000000000001' and RTC_Value='2' and RTC_Type='U'");
@@ -359,9 +366,9 @@ public class Issue7RoleTests
 	{
 		MyWebEntryPoint w;
 		IDConnection db;
-		string page = Open(out w, out db, "Amministratori','1", "Ospiti','5");
+		string page = Open(out w, out db, "Amministratori", "1", "Ospiti", "5");
 		page = Menu(w, page, 0, "Aggiungi ruolo fratello", "Operatori");
-		Assert.Equal("6", RtcTr.Scalar(db, "select RTC_Value from RTC_Roles where RTC_Name='Operatori' and RTC_Parent='" + RtcTr.App + "'"));
+		Assert.Equal("6", RtcTr.Scalar(db, "select RTC_Value from RTC_Roles where RTC_Name='Operatori' and RTC_Parent=?", new IDVariant(RtcTr.App)));
 		page = Menu(w, page, 1, "Modifica valore", "10");
 		Assert.Equal("10", RtcTr.Scalar(db, "select RTC_Value from RTC_Roles where RTC_Name='Ospiti'"));
 		page = Menu(w, page, 0, "Aggiungi ruolo figlio", "Lettori");
