@@ -1,7 +1,7 @@
 // The tests' one browser: requests go through MyWebEntryPoint.HandleRequest as IDHttpHandler sends
 // them (the page is the HTML a browser gets, a POST carries its inputs), COM requests through
-// WebEntryPoint.HandleComRequest; and the small servers the jobs talk to (a managed application's
-// COM page, an SMTP server).
+// IDHttpHandlerCOM as the web server hands them over; and the small servers the jobs talk to
+// (a managed application's COM page, an SMTP server).
 using System;
 using System.Collections.Specialized;
 using System.Runtime.CompilerServices;
@@ -13,7 +13,6 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Hosting;
-using com.obrivia.ids;
 using Xunit;
 
 /// <summary>A request of the browser: GET, or POST with form fields.</summary>
@@ -146,12 +145,12 @@ class BrowserRequest : SimpleWorkerRequest
 		return Text(a < 0 ? page : page.Substring(a));
 	}
 
-	/// <summary>The answer of the runtime to a COM request with this body.</summary>
+	/// <summary>The answer of the COM page's handler to a COM request with this body.</summary>
 	public static string Com(string body)
 	{
 		StringWriter answer = new StringWriter();
 		HttpContext ctx = new HttpContext(new BrowserRequest("", body, answer));
-		WebEntryPoint.HandleComRequest(ctx);
+		new com.obrivia.components.RTCDesigner.IDHttpHandlerCOM().ProcessRequest(ctx);
 		ctx.Response.Flush();
 		return answer.ToString();
 	}

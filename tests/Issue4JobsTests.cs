@@ -1,13 +1,12 @@
 // Issue 4: application details, databases, updates, jobs and backups, the COM commands and the
 // main timer, run through 001's own classes as MyWebEntryPoint joins them (pages through
-// HandleRequest as in Issue2/Issue3, COM requests through WebEntryPoint.HandleComRequest).
+// HandleRequest as in Issue2/Issue3, COM commands sent by Application.SendCommand to a COM page).
 using System;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
-using System.Web;
 using com.obrivia;
 using com.obrivia.doc;
 using com.obrivia.ids;
@@ -64,7 +63,7 @@ public class ApplicationDetailsTests
 		string page = BrowserRequest.SignIn(site, "mario@example.it", out w);
 		page = BrowserRequest.Click(w, page, "Aggiungi");
 		string values = "F5_1_v2_1=Nuova&F5_1_v9_1=" + Site4.Guid1 + "&F5_1_v10_1=TEST&F5_1_v19_1=zip&";
-		// the same In.de object and type as Gestionale: refused
+		// the same object (GUID) and type as Gestionale: refused
 		page = BrowserRequest.Click(w, page, "Conferma", 1, values);
 		Assert.Contains("ha lo stesso GUID", BrowserRequest.Text(page));
 		page = BrowserRequest.Click(w, page, "Conferma", 1, values.Replace("v10_1=TEST", "v10_1=PROD"));
@@ -121,28 +120,30 @@ public class ApplicationDetailsTests
 		}
 	}
 
+	// the commands of an update job go encrypted with the application's COM password
 	[Fact]
 	public void ComCommandsAreAnsweredOnlyWhenTheyDecrypt()
 	{
+		HttpListener l;
+		Application a = TestApp.App(TestApp.New(), "Gestionale");
+		a.setURL(new IDVariant(BrowserRequest.ServeCom(out l)));
+		a.setCOMPASS(new IDVariant("pwd"));
 		string old = WebEntryPoint.ComPassword;
 		WebEntryPoint.ComPassword = "pwd";
 		try
 		{
-			Assert.Equal("OK", Com(new SimpleCrypter().Encrypt("pwd", "SHUT13122026 235900")));
+			Assert.Equal("OK", a.SendCommand(new IDVariant("SHUT13122026 235900"), new IDVariant("")).stringValue());
 			Assert.Equal(new DateTime(2026, 12, 13, 23, 59, 0), WebEntryPoint.ShutDownTime);
-			Assert.Equal("OK", Com("SHUTUNDO"));
+			Assert.Equal("OK", a.SendCommand(new IDVariant("SHUTUNDO"), new IDVariant("")).stringValue());
 			Assert.Equal(DateTime.MinValue, WebEntryPoint.ShutDownTime);
-			Assert.Equal("", Com(new SimpleCrypter().Encrypt("other", "NUMSES")));   // wrong password
+			a.setCOMPASS(new IDVariant("other"));   // wrong password
+			Assert.Equal("", a.SendCommand(new IDVariant("NUMSES"), new IDVariant("")).stringValue());
 		}
 		finally
 		{
 			WebEntryPoint.ComPassword = old;
+			l.Stop();
 		}
-	}
-
-	static string Com(string message)
-	{
-		return BrowserRequest.Com("$$Message$$=" + HttpUtility.UrlEncode(message) + "&ID_RESPONSETYPE=TEXT");
 	}
 }
 
@@ -170,7 +171,7 @@ public class DatabaseDetailsTests
 	{
 		MyWebEntryPoint w;
 		BrowserRequest.SignIn(Site4.New(), "mario@example.it", out w);
-		TestApp.First<Application>(w.ROOTSYSTEM.APPLICATIONS).UpdateApp(new IDVariant("/tmp/upd.zip"), new IDVariant(0), new IDVariant(0));
+		TestApp.First<Application>(w.ROOTSYSTEM.APPLICATIONS).UpdateApp(new IDVariant(w.RealPath + "/upd.zip"), new IDVariant(0), new IDVariant(0));
 		string page = BrowserRequest.Click(w, BrowserRequest.Send(w), "Dettagli");
 		string job = BrowserRequest.Click(w, page, "Dettagli", 2);
 		Assert.Contains("<legend>Dettagli Job", job);
@@ -204,10 +205,10 @@ public class JobTests
 		Application a = TestApp.First<Application>(w.ROOTSYSTEM.APPLICATIONS);
 		a.setINSTALLDAY(new IDVariant(((int)DateTime.Today.DayOfWeek + dayFromToday + 7) % 7));
 		a.setINSTALLTIME(new IDVariant("06:30:00", IDVariant.TIME));
-		Job j = a.UpdateApp(new IDVariant("/tmp/upd.zip"), new IDVariant(0), new IDVariant(0));
+		Job j = a.UpdateApp(new IDVariant(w.RealPath + "/upd.zip"), new IDVariant(0), new IDVariant(0));
 		Assert.Equal(DateTime.Today.AddDays(daysLater).AddHours(6.5), j.getEXECUTIOTIME().dateValue());
 		Assert.Equal(0, j.getSTATE().intValue());
-		Assert.Contains("FILEZIP=\"/tmp/upd.zip\"", j.getPARAMETERS().stringValue());
+		Assert.Contains("FILEZIP=\"" + w.RealPath + "/upd.zip\"", j.getPARAMETERS().stringValue());
 	}
 
 	[Fact]
