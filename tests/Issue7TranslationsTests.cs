@@ -15,14 +15,14 @@ static class RtcTr
 	// An application with a form, a panel with two fields, a menu with commands (one of them a
 	// separator), an error message; an English layer with one current and one stale translation.
 	static readonly string[] Sample = {
-		"INSERT INTO RTC_Applications(RTC_Guid,RTC_Name) VALUES('" + App + "','Gestionale')",
-		"INSERT INTO RTC_Forms(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name,RTC_Description) VALUES('F0000000-0000-0000-0000-000000000001','" + App + "','" + App + "','Clienti','Elenco dei clienti')",
-		"INSERT INTO RTC_Forms(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name,RTC_Description) VALUES('F0000000-0000-0000-0000-000000000002','" + App + "','" + App + "','Ordini','Stato dell''ordine')",
-		"INSERT INTO RTC_Panels(RTC_Guid,RTC_Application,RTC_Form,RTC_Parent,RTC_Name) VALUES('P0000000-0000-0000-0000-000000000001','" + App + "','F0000000-0000-0000-0000-000000000001','F0000000-0000-0000-0000-000000000001','Clienti')",
-		"INSERT INTO RTC_PanelFields(RTC_Guid,RTC_Application,RTC_Form,RTC_Parent,RTC_Name,RTC_ListHeader,RTC_FormHeader) VALUES('D0000000-0000-0000-0000-000000000001','" + App + "','F0000000-0000-0000-0000-000000000001','P0000000-0000-0000-0000-000000000001','Nome','Nome','Nome')",
-		"INSERT INTO RTC_CmdSets(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name) VALUES('C0000000-0000-0000-0000-000000000001','" + App + "','" + App + "','Menu principale')",
-		"INSERT INTO RTC_Commands(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name,RTC_ToolName) VALUES('E0000000-0000-0000-0000-000000000001','" + App + "','C0000000-0000-0000-0000-000000000001','Ordini','Ordini')",
-		"INSERT INTO RTC_Commands(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name) VALUES('E0000000-0000-0000-0000-000000000003','" + App + "','C0000000-0000-0000-0000-000000000001','----------')",
+		"INSERT INTO RTC_Applications(RTC_Guid,RTC_Name) VALUES('A0000000-0000-0000-0000-000000000001','Gestionale')",
+		"INSERT INTO RTC_Forms(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name,RTC_Description) VALUES('F0000000-0000-0000-0000-000000000001','A0000000-0000-0000-0000-000000000001','A0000000-0000-0000-0000-000000000001','Clienti','Elenco dei clienti')",
+		"INSERT INTO RTC_Forms(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name,RTC_Description) VALUES('F0000000-0000-0000-0000-000000000002','A0000000-0000-0000-0000-000000000001','A0000000-0000-0000-0000-000000000001','Ordini','Stato dell''ordine')",
+		"INSERT INTO RTC_Panels(RTC_Guid,RTC_Application,RTC_Form,RTC_Parent,RTC_Name) VALUES('P0000000-0000-0000-0000-000000000001','A0000000-0000-0000-0000-000000000001','F0000000-0000-0000-0000-000000000001','F0000000-0000-0000-0000-000000000001','Clienti')",
+		"INSERT INTO RTC_PanelFields(RTC_Guid,RTC_Application,RTC_Form,RTC_Parent,RTC_Name,RTC_ListHeader,RTC_FormHeader) VALUES('D0000000-0000-0000-0000-000000000001','A0000000-0000-0000-0000-000000000001','F0000000-0000-0000-0000-000000000001','P0000000-0000-0000-0000-000000000001','Nome','Nome','Nome')",
+		"INSERT INTO RTC_CmdSets(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name) VALUES('C0000000-0000-0000-0000-000000000001','A0000000-0000-0000-0000-000000000001','A0000000-0000-0000-0000-000000000001','Menu principale')",
+		"INSERT INTO RTC_Commands(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name,RTC_ToolName) VALUES('E0000000-0000-0000-0000-000000000001','A0000000-0000-0000-0000-000000000001','C0000000-0000-0000-0000-000000000001','Ordini','Ordini')",
+		"INSERT INTO RTC_Commands(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name) VALUES('E0000000-0000-0000-0000-000000000003','A0000000-0000-0000-0000-000000000001','C0000000-0000-0000-0000-000000000001','----------')",
 		"INSERT INTO RTCU_Forms(RTC_Guid,RTC_Language,RTC_Group,RTC_User,RTC_Name,RTC_Name_old) VALUES('F0000000-0000-0000-0000-000000000001','ENG',0,0,'Customers','Clienti')",
 		"INSERT INTO RTCU_Forms(RTC_Guid,RTC_Language,RTC_Group,RTC_User,RTC_Name,RTC_Name_old) VALUES('F0000000-0000-0000-0000-000000000002','ENG',0,0,'Orders','Ordini vecchi')",
 	};
@@ -122,7 +122,7 @@ public class Issue7TranslatorTests
 	{
 		IDConnection db;
 		MyWebEntryPoint w = RtcTr.Session(out db);
-		db.Execute("INSERT INTO RTCU_Applications(RTC_Guid,RTC_Language,RTC_Group,RTC_User,RTC_Name) VALUES('" + RtcTr.App + "','ENG',0,0,'Sales')");
+		db.Execute("INSERT INTO RTCU_Applications(RTC_Guid,RTC_Language,RTC_Group,RTC_User,RTC_Name) VALUES('A0000000-0000-0000-0000-000000000001','ENG',0,0,'Sales')");
 		db.Execute("INSERT INTO RTCU_Forms(RTC_Guid,RTC_Language,RTC_Group,RTC_User,RTC_Name) VALUES('F0000000-0000-0000-0000-000000000001','FRA',0,0,'Clients')");
 		Rtc.GestioneTraduzioni g = RtcTr.Translator(w, "", "ENG");
 		Assert.True(g.RimuoviTraduzioniLingua(new IDVariant("ENG")));
