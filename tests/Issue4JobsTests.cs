@@ -90,6 +90,8 @@ public class ApplicationDetailsTests
 		Assert.Contains("Il tipo indicato è già presente", BrowserRequest.Text(page));
 		page = BrowserRequest.Answer(w, BrowserRequest.Click(w, BrowserRequest.Answer(w, page, "ok"), "Duplica"), "ok", "PROD");
 		Assert.Contains("L'applicazione è stata duplicata", BrowserRequest.Text(page));
+		Assert.Contains("value=\"Gestionale PROD\"", page);   // the form shows the copy; Conferma saves it
+		Assert.DoesNotContain("ha lo stesso GUID", BrowserRequest.Text(BrowserRequest.Click(w, page, "Conferma")));
 
 		Application copy = TestApp.Reload(site).APPLICATIONS.GetLoopCollection().Cast<Application>().Single(a => a.getINSTTYPE().stringValue() == "PROD");
 		Assert.Equal("Gestionale PROD", copy.getNAME().stringValue());
@@ -164,7 +166,8 @@ public class DatabaseDetailsTests
 		Assert.Equal(0, d.BACKUP.Count());
 	}
 
-	// a job not run yet has no log to go to; the backup's details open as their own form
+	// a job not run yet has no log to go to, Esegui → Sì shows it run (its page posts back its XML
+	// parameters); the backup's details open as their own form
 	[Fact]
 	public void JobAndBackupDetailsShowTheirRecord()
 	{
@@ -175,6 +178,8 @@ public class DatabaseDetailsTests
 		string job = BrowserRequest.Click(w, page, "Dettagli", 2);
 		Assert.Contains("<legend>Dettagli Job", job);
 		Assert.DoesNotContain("name=\"F" + MyGlb.FRM_DETTAGLIJOB + "_1_a10_1\"", job);   // "Vai al log"
+		job = BrowserRequest.Answer(w, BrowserRequest.Click(w, job, "Esegui"), "yes");
+		Assert.Contains("<option value=\"2\" selected>Eseguito", job);
 		page = BrowserRequest.Click(w, BrowserRequest.Click(w, job, "Torna indietro"), "Dettagli");
 		page = BrowserRequest.Click(w, page, "Dettagli");   // the backup's row
 		Assert.Contains("class=\"form active\" id=\"form" + MyGlb.FRM_DETTAGBACKUP + "\"", page);

@@ -2,7 +2,8 @@
 // WebEntryPoint.HandleRequest, the session's page. A GET renders the open forms as one
 // plain HTML page (no script client); a POST first answers the pending messages, then
 // goes to the forms' frames (changed values, at most one click), then fires a command
-// (cmd=<set>_<index>) or a form button (front/close), then the page is rendered again.
+// (cmd=<set>_<index>) or a form button (front/close); an answer yes/OK then runs the request
+// that asked again; then the page is rendered again.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -41,9 +42,11 @@ namespace com.obrivia.ids
                 TickTimers();
                 if (string.Equals(req.HttpMethod, "POST", StringComparison.OrdinalIgnoreCase))
                 {
+                    // the page posts back the values it showed (a job's XML parameters too):
+                    // they are read as they come, without request validation
                     try
                     {
-                        ProcessPost(req.Form);
+                        ProcessPost(req.Unvalidated.Form);
                     }
                     catch (Exception ex)
                     {
@@ -130,14 +133,6 @@ namespace com.obrivia.ids
         {
             NameValueCollection own = CopyPost(form);
             NameValueCollection replay = AnswerMessages(form);
-            if (replay != null)
-            {
-                // a fresh copy: frames apply a given request only once
-                replay = new NameValueCollection(replay);
-                // the user said yes / typed a value: the request that asked runs again
-                currentPost = replay;
-                try { RoutePost(replay); } finally { currentPost = null; ClearAnswers(); }
-            }
             bool hasOwn = false;
             foreach (string k in own.AllKeys) if (k != "seq") { hasOwn = true; break; }
             // an uploaded file (blob field) is a value of the request too
@@ -150,10 +145,24 @@ namespace com.obrivia.ids
             catch (Exception)
             {
             }
-            if (hasOwn)
+            try
             {
+                // the request's own values first: when it answers a question they are the inputs of
+                // the page that asked, and what the request that asked does comes after them
                 currentPost = own;
-                try { RoutePost(own); } finally { currentPost = null; ClearAnswers(); }
+                if (hasOwn) RoutePost(own);
+                // the user said yes / typed a value: the request that asked runs again (a fresh
+                // copy: frames apply a given request only once)
+                if (replay != null)
+                {
+                    currentPost = new NameValueCollection(replay);
+                    RoutePost(currentPost);
+                }
+            }
+            finally
+            {
+                currentPost = null;
+                ClearAnswers();
             }
         }
 
