@@ -813,7 +813,7 @@ public class DettagliDatabase : MyWebForm
 
 	private void PAN_BACKUP_CellActivated(IDVariant ColIndex, IDVariant Cancel)
 	{
-		// The backup grid's buttons, joined as in DettagliApplicazione.
+		// A click on Dettagli, Elimina or Elimina Tutti in the backup grid runs that button's procedure.
 		if (ColIndex.intValue() == PFL_BACKUP_DETTAGLI)
 		{
 			IdxPanelActived = PAN_BACKUP.FrIndex;
@@ -1215,7 +1215,7 @@ public class DettagliDatabase : MyWebForm
 		PAN_BACKUP.set_Header(2, PFL_BACKUP_DETTAGLI, "Dettagli");
 		PAN_BACKUP.set_ToolTip(2, PFL_BACKUP_DETTAGLI, "Mostra i dettagli del backup");
 		PAN_BACKUP.set_VisualStyle(2, PFL_BACKUP_DETTAGLI, 26);
-		// Activable (0x1000) as in DettagliApplicazione's backup grid (see PAN_BACKUP_CellActivated).
+		// Activable (0x1000): a click reaches PAN_BACKUP_CellActivated.
 		PAN_BACKUP.SetFlags(2, PFL_BACKUP_DETTAGLI, 479234, -1);
 		PAN_BACKUP.SetRTCGuid(2, PFL_BACKUP_ELIMINA, "C454EA40-8F76-467F-8144-A79A694FDE18");
 		PAN_BACKUP.set_Header(2, PFL_BACKUP_ELIMINA, "Elimina");

@@ -6,10 +6,8 @@ using com.obrivia.idre;
 
 /// <summary>
 /// List of the users (form FRM_ELENCOUTENTI, opened by ElencoApplicazioni's "Gestisci Utenti").
-/// The form is missing from the first commit; it is written as the other list forms are, from
-/// what its callers and the IMDB definitions imply: panel PAN_UTENTI on the query PQRY_USER
-/// (IMDBDef1) bound to ROOTSYSTEM.USERS, showing name, last name, user name, "can create apps"
-/// and role, with Dettagli (DettagliUtente on that user) and Elimina (domain administrators only)
+/// Panel PAN_UTENTI on the query PQRY_USER (IMDBDef1) bound to ROOTSYSTEM.USERS, showing name,
+/// last name, user name, "can create apps" and role, with Dettagli (DettagliUtente on that user) and Elimina (domain administrators only)
 /// on each row, Aggiungi (DettagliUtente on a new user, domain administrators only) and Indietro.
 /// </summary>
 [Serializable]
@@ -253,8 +251,8 @@ public partial class ElencoUtenti : MyWebForm
 	}
 
 	/// <summary>
-	/// Deletes the user of the current row after confirmation (not the signed-in one); its
-	/// application links go with it. A failed save reloads the data.
+	/// Deletes the user of the current row after confirmation; its application links go with
+	/// it. A failed save reloads the data.
 	/// </summary>
 	private int EliminaUtente()
 	{

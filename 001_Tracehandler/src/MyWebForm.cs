@@ -3,9 +3,8 @@ using com.obrivia;
 using com.obrivia.ids;
 
 /// <summary>
-/// Base of all ID Manager forms (part 001). Written from its callers: the forms use only what
-/// they inherit from the runtime's WebForm, so this class adds nothing of its own; it exists so
-/// that the application's forms share one base, as the generated code expects.
+/// Base of all ID Manager forms (part 001). It adds nothing to the runtime's WebForm; the
+/// application's forms share it as their one base.
 /// </summary>
 [Serializable]
 public class MyWebForm : com.obrivia.ids.WebForm

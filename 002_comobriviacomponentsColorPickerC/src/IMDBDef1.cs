@@ -3,10 +3,9 @@ using System;
 namespace com.obrivia.components.ColorPickerComp
 {
 	/// <summary>
-	/// In-memory database numbers of the ColorPicker component (part 002). Missing from the first
-	/// commit; written from its callers (ColorPicker.Init_TBL_PARAMETRI, Init_PQRY_PARAMETRI1,
-	/// COLORPICKER_PARAMETRI1). Tables, queries and recordsets share one running sequence (0 is
-	/// the temporary recordset); fields restart at 0 inside their owner. The query's fields
+	/// In-memory database numbers of the ColorPicker component (part 002), used by
+	/// ColorPicker.Init_TBL_PARAMETRI, Init_PQRY_PARAMETRI1 and COLORPICKER_PARAMETRI1. Tables,
+	/// queries and recordsets share one running sequence (0 is the temporary recordset); fields restart at 0 inside their owner. The query's fields
 	/// (PQSL_) follow the order in which COLORPICKER_PARAMETRI1 links them (positions 0-7).
 	/// </summary>
 	public class IMDBDef1

@@ -4,8 +4,8 @@ using com.obrivia.ids;
 namespace com.obrivia.components.ColorPickerComp
 {
 	/// <summary>
-	/// Shared numbers of the ColorPicker component (part 002). Missing from the first commit;
-	/// written from its callers: ColorPicker.Init and 004's Properties use FRM_COLORPICKER. The
+	/// Shared numbers of the ColorPicker component (part 002): ColorPicker.Init and 004's
+	/// Properties use FRM_COLORPICKER. The
 	/// component has no commands, timers or visual styles of its own.
 	/// </summary>
 	public class MyGlb : Glb

@@ -5,9 +5,8 @@ using com.obrivia.ids;
 namespace com.obrivia.components.ColorPickerComp
 {
 	/// <summary>
-	/// The ColorPicker component's entry point (part 002). Missing from the first commit; written
-	/// from its callers: ColorPicker (MainFrm: AddMultipleForm, InitializingQueries,
-	/// VisualStyleList, GlbPanelFlags, CmdObj, RolObj, TimerObj, DTTObj, ErrObj, GetFormByIndex,
+	/// The ColorPicker component's entry point (part 002), used by ColorPicker (MainFrm:
+	/// AddMultipleForm, InitializingQueries, VisualStyleList, GlbPanelFlags, CmdObj, RolObj, TimerObj, DTTObj, ErrObj, GetFormByIndex,
 	/// GetLiveForms, all inherited) and the application that hosts it (004's Properties calls
 	/// Show and GetForm with MyGlb.FRM_COLORPICKER on the object it keeps as ColorPickerCompObject).
 	/// The host creates it with itself as owner: the dialog opens on the owner's page, and its

@@ -37,9 +37,7 @@ namespace IDManager {
         /// </summary>
         public IDInstaller() {
             InitializeComponent();
-            // The arguments after the executable, joined by spaces. (Mend: skipping the length of a
-            // quoted executable path in Environment.CommandLine threw, or cut the "-" off "-CREATE",
-            // when the path was not quoted, as under Mono.)
+            // The arguments after the executable, joined by spaces; with no arguments it is empty.
             string[] Args = Environment.GetCommandLineArgs();
             string CLine = String.Join(" ", Args, 1, Args.Length - 1).Trim();
 
@@ -219,8 +217,8 @@ namespace IDManager {
                 MessageBox.Show(ex.Message);
             }
 
-            // The temp folder is removed whether packaging succeeded or failed. (Mend: Refresh, as
-            // Exists was cached before the folder was created and so missed it on a first run.)
+            // The temp folder is removed whether packaging succeeded or failed. Refresh re-reads
+            // Exists, which was read before the folder was created.
             TempDir.Refresh();
             if (TempDir.Exists)
                 TempDir.Delete(true);
@@ -285,8 +283,8 @@ namespace IDManager {
         /// must check for null.
         /// </summary>
         private static Microsoft.Win32.RegistryKey _openSubKey(Microsoft.Win32.RegistryKey parentKey, string subKeyName, bool writable, RegWow64Options options) {
-            // Mend: Mono keeps the registry in files, with no native handle and no 64-bit view, so
-            // the key is opened directly there.
+            // Mono keeps the registry in files, with no native handle and no 64-bit view, so there
+            // the key is opened directly.
             if (Type.GetType("Mono.Runtime") != null) return parentKey == null ? null : parentKey.OpenSubKey(subKeyName, writable);
             if (parentKey == null || _getRegistryKeyHandle(parentKey) == IntPtr.Zero) return null;
 

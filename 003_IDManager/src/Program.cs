@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace IDManager {
     /// <summary>
-    /// Entry point of the installer (the first commit has none): shows the IDInstaller window.
+    /// Entry point of the installer: shows the IDInstaller window.
     /// </summary>
     static class Program {
         [STAThread]

@@ -6,7 +6,7 @@ using com.obrivia.ids;
 namespace com.obrivia.components.RTCDesigner
 {
 	/// <summary>
-	/// Form 12 of the component (missing from the first commit; written from its callers):
+	/// Form 12 of the component:
 	/// GestioneTraduzioni opens it modal (MyGlb.FRM_IMPORTAXML) to have the user upload a
 	/// translation file (the XML that Esporta wrote, translated). The upload is kept in the
 	/// session's temp folder and closing with OK leaves that copy's path in
