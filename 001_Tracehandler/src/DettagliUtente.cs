@@ -212,8 +212,6 @@ public class DettagliUtente : MyWebForm {
 		PAN_APPLICUTENTE.SetHeaderSize(-1, 0, 0, 40);
 		PAN_APPLICUTENTE.SetFlags(-1, 0, MainFrm.GlbPanelFlags | 131072 | 524288 | 2097152 | 16777216 | 33554432 | 1, -1);
 		PAN_APPLICUTENTE.InitStatus = 1;
-		// Hidden at design time (its panel flags lack the visible bit 2); ApriPer shows it.
-		PAN_APPLICUTENTE.Visible = false;
 		PAN_APPLICUTENTE_Init();
 		PAN_APPLICUTENTE_InitFields();
 		PAN_APPLICUTENTE_InitQueries();

@@ -1772,6 +1772,16 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 				IMDB.TblMoveFirst(IMDBDef1.TBL_UTILIZZFRASI, 0);
 		}
+		// The RTCU_ tables whose rows have a language.
+		private static readonly IDVariant[] TableNames = new IDVariant[] {
+			new IDVariant("Applications"), new IDVariant("CmdSets"), new IDVariant("Commands"), new IDVariant("Indicators"),
+			new IDVariant("VStyles"), new IDVariant("Timers"), new IDVariant("Enums"), new IDVariant("Constants"),
+			new IDVariant("ErrorMessages"), new IDVariant("Forms"), new IDVariant("Panels"), new IDVariant("PanelFields"),
+			new IDVariant("PanelGroups"), new IDVariant("Books"), new IDVariant("TemplatePages"), new IDVariant("Reports"),
+			new IDVariant("Sections"), new IDVariant("RptBoxes"), new IDVariant("RptSpans"), new IDVariant("Tabbeds"),
+			new IDVariant("Graphs"), new IDVariant("ButtonBars"), new IDVariant("Trees"), new IDVariant("TreeItems"),
+			new IDVariant("SubForm")
+		};
 		/// <summary>
 		/// UNION (not UNION ALL) gives each language defined in any RTCU_ table just once.
 		/// </summary>
@@ -1779,15 +1789,6 @@ namespace com.obrivia.components.RTCDesigner {
 			StringBuilder sb = new StringBuilder();
 			try {
 				IDMap Tables;
-				IDVariant[] TableNames = new IDVariant[] {
-					new IDVariant("Applications"), new IDVariant("CmdSets"), new IDVariant("Commands"), new IDVariant("Indicators"),
-					new IDVariant("VStyles"), new IDVariant("Timers"), new IDVariant("Enums"), new IDVariant("Constants"),
-					new IDVariant("ErrorMessages"), new IDVariant("Forms"), new IDVariant("Panels"), new IDVariant("PanelFields"),
-					new IDVariant("PanelGroups"), new IDVariant("Books"), new IDVariant("TemplatePages"), new IDVariant("Reports"),
-					new IDVariant("Sections"), new IDVariant("RptBoxes"), new IDVariant("RptSpans"), new IDVariant("Tabbeds"),
-					new IDVariant("Graphs"), new IDVariant("ButtonBars"), new IDVariant("Trees"), new IDVariant("TreeItems"),
-					new IDVariant("SubForm")
-				};
 				IDVariant[] TableLabels = new IDVariant[] {
 					new IDVariant("Application"), new IDVariant("Command Set"), new IDVariant("Command"), new IDVariant("Indicator"),
 					new IDVariant("Visual Style"), new IDVariant("Timer"), new IDVariant("Enum"), new IDVariant("Constant"),
@@ -1993,13 +1994,10 @@ namespace com.obrivia.components.RTCDesigner {
 				return false;
 			}
 		}
-		/// <summary>The RTCU_ tables whose rows have a language (those of CaricaLingueDefinite).</summary>
 		private IDArray TabelleConLingua() {
 			IDArray ret = new IDArray();
-			foreach (string t in new string[] { "Applications", "CmdSets", "Commands", "Indicators", "VStyles", "Timers", "Enums", "Constants",
-				"ErrorMessages", "Forms", "Panels", "PanelFields", "PanelGroups", "Books", "TemplatePages", "Reports", "Sections", "RptBoxes",
-				"RptSpans", "Tabbeds", "Graphs", "ButtonBars", "Trees", "TreeItems", "SubForm" })
-				ret.add_Value(new IDVariant(t));
+			foreach (IDVariant t in TableNames)
+				ret.add_Value(t);
 			return ret;
 		}
 		private void RIMUTRADLING_LANGUADELETE(IDVariant Lingua) {

@@ -21,9 +21,6 @@ namespace com.obrivia.components.RTCDesigner
 			Timers[MyGlb.TIM_TIMERTRADUZI].Code = "TIMERTRADUZI";
 			Timers[MyGlb.TIM_TIMERTRADUZI].NumTicks = 1;
 			Timers[MyGlb.TIM_TIMERTRADUZI].MilliSec = 50;
-			// Off until GestioneTraduzioni enables it when TraduzioneAutomatica is confirmed; its
-			// tick (TimerTraduzione) turns it off again and translates.
-			Timers[MyGlb.TIM_TIMERTRADUZI].Enabled = false;
 		}
 
 		public override void AppendTo(TimerHandler Dst)

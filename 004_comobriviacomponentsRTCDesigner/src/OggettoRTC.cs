@@ -510,11 +510,6 @@ namespace com.obrivia.components.RTCDesigner
                 // Verifica se deve aggiornare la configurazione
                 if  (IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(-1), true))
                     return;
-                // RTCUOBJEORIG is created only by ConfigureDocForParameters. A document it has
-                // not run for (the filter document of a collection being loaded) has no layer to
-                // record into, so nothing is recorded.
-                if (RTCUOBJEORIG == null)
-                    return;
                 // Carica la collection delle configurazioni
                 IDCollection RTCUCol = null;
                 RTCUCol = GetRTCUCollection(new IDVariant(""));
@@ -522,6 +517,8 @@ namespace com.obrivia.components.RTCDesigner
                     return;
                     // Ottiene l'indice delle proprietà rilevanti
                 IDVariant RTCUGuid = null;
+                // This relies on RTCUOBJEORIG, which only ConfigureDocForParameters creates. If
+                // that has not run, the exception is caught and logged, and nothing is recorded.
                 RTCUGuid = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Guid").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
                 IDVariant RTCULanguage = null;
                 RTCULanguage = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Language").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));

@@ -374,6 +374,8 @@ namespace com.obrivia.ids
             {
                 panelFlags = mask == -1 ? value : (panelFlags & ~mask) | (value & mask);
                 listLayout = (panelFlags & PNF_LIST) != 0;
+                // bit 2: the panel is shown
+                if ((mask & 2) != 0) Visible = (panelFlags & 2) != 0;
             }
         }
 

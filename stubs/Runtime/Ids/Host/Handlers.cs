@@ -138,7 +138,7 @@ namespace com.obrivia.ids
         public int Index;
         public int MilliSec = 1000;
         public int NumTicks;          // 0: ticks until it is stopped; n > 0: stops after n ticks
-        public bool Enabled = true;
+        public bool Enabled;          // off until set_Enabled (or its handler) turns it on
         internal bool Active;
         internal int Ticked;
         internal DateTime Next = DateTime.MaxValue;
