@@ -5,8 +5,6 @@ using com.obrivia;
 /// ID Manager's own RTC database (DummyDB.cs and ConfigurazioneDominio_5.cs use it through
 /// MainFrm.IDManagerRTCObject): a database module like DummyDB, on SQLite (type 65536), whose
 /// connection string comes from web.config (IDManager.RTCConnStr; "$DB" is the site's DB folder).
-/// Missing from the first commit; written from its callers (DefaultUserId/DefaultPassword/
-/// DefaultConnStr).
 /// </summary>
 [Serializable()]
 public class IDManagerRTC : DummyDB
@@ -15,7 +13,7 @@ public class IDManagerRTC : DummyDB
 	{
 		vDefaultUserId = "";
 		vDefaultPassword = "";
-		vDefaultConnStr = MyWebEntryPoint.Setting("IDManager.RTCConnStr", "Data Source=$DB/IDManagerRTC.db");
+		vDefaultConnStr = com.obrivia.components.RTCDesigner.MyWebEntryPoint.Setting("IDManager.RTCConnStr", "Data Source=$DB/IDManagerRTC.db");
 		DBType = 65536;
 		DB.DBType = DBType;
 		DBName = "IDManagerRTC";

@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using System.Configuration;
+using RTC = com.obrivia.components.RTCDesigner;
 using System.IO;
 using System.Web;
 using com.obrivia;
@@ -10,9 +10,8 @@ using com.obrivia.ids;
 /// <summary>
 /// The ID Manager application's entry point (part 001), one per browser session (Session["WEP"],
 /// created by IDHttpHandler) plus the server session "ID Manager" that Global.asax starts.
-/// Missing from the first commit; written from its callers: the application's globals
-/// (ROOTSYSTEM, CURRENTUSER, LOGMANAGER, ERRORNUMBER, ERRORMESSAG1, the RTC objects), its
-/// procedures (LoadROOT, SaveROOT, CercaPersona, UserName, InitMailer, GetDocError, ...), its
+/// It holds the application's globals (ROOTSYSTEM, CURRENTUSER, LOGMANAGER, ERRORNUMBER,
+/// ERRORMESSAG1, the RTC objects), its procedures (LoadROOT, SaveROOT, CercaPersona, UserName, InitMailer, GetDocError, ...), its
 /// events (InitApp, OnPanelCommand) and the form factory by MyGlb.FRM_* index.
 /// </summary>
 [Serializable]
@@ -50,7 +49,7 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 	public MyWebEntryPoint(HttpContext Context) : base(Context)
 	{
 		myParams = new MyParams();
-		myParams.IDManagerVersion = Setting("IDManager.Version", "1.0");
+		myParams.IDManagerVersion = RTC.MyWebEntryPoint.Setting("IDManager.Version", "1.0");
 		IwImdb = new MyImdbInit(this);
 		CmdObj = new MyCmdHandler(this);
 		RolObj = new MyRoles(this);
@@ -78,24 +77,10 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 	}
 
 	#region Settings
-	/// <summary>A web.config appSetting, or Default when it is missing or empty.</summary>
-	public static string Setting(string Key, string Default)
-	{
-		string v = null;
-		try
-		{
-			v = ConfigurationManager.AppSettings[Key];
-		}
-		catch (Exception)
-		{
-		}
-		return string.IsNullOrEmpty(v) ? Default : v;
-	}
-
 	/// <summary>A folder from the settings: absolute as given, else under the site's folder; ends with "/".</summary>
 	public string SiteFolder(string Key, string Default)
 	{
-		string f = Setting(Key, Default).Replace('\\', '/');
+		string f = RTC.MyWebEntryPoint.Setting(Key, Default).Replace('\\', '/');
 		if (!Path.IsPathRooted(f))
 			f = RealPath.Replace('\\', '/').TrimEnd('/') + "/" + f;
 		if (!f.EndsWith("/"))
@@ -106,7 +91,7 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 	/// <summary>The file that holds the RootSystem document.</summary>
 	public string RootFileName()
 	{
-		return SiteFolder("IDManager.DataFolder", "DBXML/") + Setting("IDManager.RootFile", "RootSystem.xml");
+		return SiteFolder("IDManager.DataFolder", "DBXML/") + RTC.MyWebEntryPoint.Setting("IDManager.RootFile", "RootSystem.xml");
 	}
 	#endregion
 
@@ -213,29 +198,20 @@ public class MyWebEntryPoint : com.obrivia.ids.WebEntryPoint
 		return GetSetting(new IDVariant("IDManager"), new IDVariant("username"));
 	}
 
-	/// <summary>A mailer set up with the domain's SMTP settings (RootSystem), web.config filling the gaps.</summary>
+	/// <summary>A mailer set up with the domain's SMTP settings (RootSystem); the sender comes from web.config.</summary>
 	public IDMailer InitMailer()
 	{
 		IDMailer m = new IDMailer();
 		try
 		{
 			m.SMTPServer = ROOTSYSTEM.getEMAILSERVNAM().stringValue();
-			if (m.SMTPServer.Length == 0)
-				m.SMTPServer = Setting("IDManager.SmtpServer", "");
 			int port = ROOTSYSTEM.getEMAILPORT().intValue();
-			if (port <= 0)
-				int.TryParse(Setting("IDManager.SmtpPort", "25"), out port);
 			m.SMTPPort = port > 0 ? port : 25;
 			m.SMTPUser = ROOTSYSTEM.getEMAILUSERNAM().stringValue();
 			m.SMTPPassword = ROOTSYSTEM.GetSMTPPassword().stringValue();
-			if (m.SMTPUser.Length == 0)
-			{
-				m.SMTPUser = Setting("IDManager.SmtpUser", "");
-				m.SMTPPassword = Setting("IDManager.SmtpPassword", "");
-			}
 			// EMAILSECURE: 0 none, -1 SSL/TLS, -2 STARTTLS; System.Net.Mail knows one switch for both.
 			m.SMTPSSL = ROOTSYSTEM.getEMAILSECURE().intValue() != 0;
-			m.FromAddress = Setting("IDManager.SmtpFrom", "");
+			m.FromAddress = RTC.MyWebEntryPoint.Setting("IDManager.SmtpFrom", "");
 			m.FromName = "ID Manager";
 		}
 		catch (Exception e)

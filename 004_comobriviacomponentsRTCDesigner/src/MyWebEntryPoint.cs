@@ -7,9 +7,8 @@ using com.obrivia.ids;
 namespace com.obrivia.components.RTCDesigner
 {
 	/// <summary>
-	/// The RTC Designer component's entry point (part 004). Missing from the first commit; written
-	/// from its callers: the component's forms and documents (globals read through
-	/// MainFrm.MainFrm, RTCDBObject, DocHelper, GetParentApplication, ClassDB, OpenConnection,
+	/// The RTC Designer component's entry point (part 004), used by the component's forms and
+	/// documents (globals read through MainFrm.MainFrm, RTCDBObject, DocHelper, GetParentApplication, ClassDB, OpenConnection,
 	/// ColorPickerCompObject) and the host application, which holds it as RTCDesignerObject and
 	/// calls SetApplication, InitDatabase, ClassDB, SetTranslationKeys, OpenRTCDesigner,
 	/// OpenTranslator and OpenRoleConfigurator.
@@ -78,29 +77,29 @@ namespace com.obrivia.components.RTCDesigner
 			// once): sessions made at the same time must not do it twice, so they join one by one.
 			lock (JoinLock)
 			{
-			IwImdb = new MyImdbInit(this);
-			// The handlers are built with the form numbers before the shift: AppendTo moves
-			// their forms by iFrmOffs (once per process, like ShiftFrmConst below).
-			MyCmdHandler cmds = new MyCmdHandler(this);
-			MyTimerHandler tims = new MyTimerHandler(this);
-			if (Owner != null && Owner.CmdObj != null)
-			{
-				cmds.AppendTo(Owner.CmdObj);
-				CmdObj = Owner.CmdObj;
-			}
-			else
-				CmdObj = cmds;
-			if (Owner != null && Owner.TimerObj != null)
-			{
-				tims.AppendTo(Owner.TimerObj);
-				TimerObj = Owner.TimerObj;
-			}
-			else
-				TimerObj = tims;
-			MyGlb.ShiftFrmConst(FORM_OFFSET, this);
-			// no roles of its own: the host's roles object keeps the user's role
-			RolObj = Owner != null && Owner.RolObj != null ? Owner.RolObj : new Roles(this);
-			ColorPickerCompObject = new com.obrivia.components.ColorPickerComp.MyWebEntryPoint(this);
+				IwImdb = new MyImdbInit(this);
+				// The handlers are built with the form numbers before the shift: AppendTo moves
+				// their forms by iFrmOffs (once per process, like ShiftFrmConst below).
+				MyCmdHandler cmds = new MyCmdHandler(this);
+				MyTimerHandler tims = new MyTimerHandler(this);
+				if (Owner != null && Owner.CmdObj != null)
+				{
+					cmds.AppendTo(Owner.CmdObj);
+					CmdObj = Owner.CmdObj;
+				}
+				else
+					CmdObj = cmds;
+				if (Owner != null && Owner.TimerObj != null)
+				{
+					tims.AppendTo(Owner.TimerObj);
+					TimerObj = Owner.TimerObj;
+				}
+				else
+					TimerObj = tims;
+				MyGlb.ShiftFrmConst(FORM_OFFSET, this);
+				// no roles of its own: the host's roles object keeps the user's role
+				RolObj = Owner != null && Owner.RolObj != null ? Owner.RolObj : new Roles(this);
+				ColorPickerCompObject = new com.obrivia.components.ColorPickerComp.MyWebEntryPoint(this);
 			}
 			DocHelper = new RTCDocHelper(this, IwImdb.IMDB);
 			RTCDBObject = new RTCDB(this);
@@ -151,42 +150,10 @@ namespace com.obrivia.components.RTCDesigner
 			MICROSAPPKEY = MicrosoftKey == null ? new IDVariant() : MicrosoftKey;
 		}
 
-		/// <summary>
-		/// The class of a database type (the TYPE numbers of the host's Database document):
-		/// 1 Access, 2 Oracle, 8 SQL Server, 32 ODBC, 4096 DB2, 16384 Postgres, 32768 MySQL,
-		/// 65536 SQLite; 0 for an unknown type.
-		/// </summary>
+		/// <summary>The class of a database type (Glb.ClassDB).</summary>
 		public IDVariant ClassDB(IDVariant DBType)
 		{
-			switch (DBType == null ? 0 : DBType.intValue())
-			{
-				case 1:
-				case 64:
-					return new IDVariant(1);
-				case 8:
-				case 16:
-				case 128:
-				case 256:
-					return new IDVariant(8);
-				case 2:
-				case 4:
-				case 512:
-				case 1024:
-				case 2048:
-					return new IDVariant(2);
-				case 4096:
-				case 8192:
-					return new IDVariant(4096);
-				case 16384:
-					return new IDVariant(16384);
-				case 32768:
-					return new IDVariant(32768);
-				case 32:
-					return new IDVariant(32);
-				case 65536:
-					return new IDVariant(65536);
-			}
-			return new IDVariant(0);
+			return new IDVariant(Glb.ClassDB(DBType == null ? 0 : DBType.intValue()));
 		}
 
 		/// <summary>Opens the designer (menu "Designer").</summary>

@@ -6,7 +6,7 @@ using com.obrivia.ids;
 namespace com.obrivia.components.RTCDesigner
 {
 	/// <summary>
-	/// Form 5 of the component (missing from the first commit; written from its callers):
+	/// Form 5 of the component:
 	/// the editor of a Report document, created by Report.GetEditor by name
 	/// (WebForm.NewInstance(..., "ReportEditor", -3, report)) and hosted in the designer's tab
 	/// view, which sends it "UpdateScreen". Its tables are IMDBDef1's TBL_REPORTBOXES,
@@ -19,8 +19,6 @@ namespace com.obrivia.components.RTCDesigner
 		internal com.obrivia.ids.IDPanel PAN_REPORTBOXES;
 		/// <summary>The report being edited (the form's document).</summary>
 		private Report REPORT;
-		/// <summary>-1 while the designer shows the original configuration (nothing may change).</summary>
-		private IDVariant LOCKED = new IDVariant(0);
 		private const int PPQRY_REPORTBOXES1 = 0;
 
 		public static void ImdbInit(IMDBObj IMDB)
@@ -185,7 +183,7 @@ namespace com.obrivia.components.RTCDesigner
 			Frames[1].Content = PAN_REPORTBOXES;
 			PAN_REPORTBOXES.VS = MainFrm.VisualStyleList;
 			// a read-only list of the report's boxes (sections first, then their boxes)
-			PAN_REPORTBOXES.SetFlags(-1, 0, IDPanel.PNF_LIST, -1);
+			PAN_REPORTBOXES.SetFlags(-1, 0, IDPanel.PNF_LIST | 2, -1);
 			PAN_REPORTBOXES.InitStatus = 1;
 			PAN_REPORTBOXES.SetSize(2, 8);
 			string[,] cols = {
@@ -283,14 +281,13 @@ namespace com.obrivia.components.RTCDesigner
 			}
 		}
 
-		/// <summary>"UpdateScreen" (from the designer): Par1 -1 locks the editor; the report is reloaded and shown.</summary>
+		/// <summary>"UpdateScreen" (from the designer): the report is reloaded and shown (the list is read-only).</summary>
 		public override void OnSendMessage(IDVariant Message, WebForm Sender, IDDocument Doc, IDVariant Par1, IDVariant Par2, IDVariant Par3, IDVariant Par4)
 		{
 			try
 			{
 				if (Message.equals(new IDVariant("UpdateScreen")))
 				{
-					LOCKED = new IDVariant(IDL.ToInteger(Par1).equals(new IDVariant(-1), true));
 					InitReport();
 				}
 			}

@@ -90,7 +90,6 @@ namespace com.obrivia
 
 		public void set_TblNumField(int t, int n) { Table tb = Make(t); if (n > 0) tb.Fld(n - 1); if (tb.Fields.Count > n) tb.Fields.RemoveRange(n, tb.Fields.Count - n); }
 		public void set_TblNumField(int t, int inst, int n) { set_TblNumField(t, n); }
-		public int get_TblNumField(int t) { Table tb = Find(t); return tb == null ? 0 : tb.Fields.Count; }
 		public void set_TblCode(int t, string code) { Make(t).Code = code ?? ""; }
 		public void set_FldCode(int t, int f, string code) { Make(t).Fld(f).Code = code ?? ""; }
 		public void SetFldParams(int t, int f, int type, int maxLen, int scale)

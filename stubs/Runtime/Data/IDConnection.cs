@@ -219,8 +219,7 @@ namespace com.obrivia
 			using (DbDataReader rd = c.ExecuteReader()) return new IDCachedRowSet(rd);
 		}
 
-		// foreign keys that reference a table: 1 referenced table, 2 constraint name, 3 referencing
-		// table, 4 referencing column, 5 referenced column
+		// foreign keys that reference a table (the 17 columns of a foreign-key schema rowset)
 		public IDCachedRowSet GetTableFK(string catalog, string table)
 		{
 			IDCachedRowSet rs = new IDCachedRowSet();

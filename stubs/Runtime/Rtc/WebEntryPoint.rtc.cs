@@ -73,25 +73,20 @@ namespace com.obrivia.ids
         // ---- progress of a long job ---------------------------------------------------------
         private int phaseTotal;
         private string phaseMessage = "";
-        private bool phaseCanCancel;
-        /// <summary>Set (e.g. by a "cancel" request) to stop the job at its next TrackPhase.</summary>
-        public bool PhaseCancelled;
 
-        /// <summary>Starts a job of Total steps, described by Message; CanCancel lets the user stop it.</summary>
+        /// <summary>Starts a job of Total steps, described by Message (no request cancels it).</summary>
         public void StartPhase(int Total, string Message, bool CanCancel)
         {
             phaseTotal = Total;
             phaseMessage = Message ?? "";
-            phaseCanCancel = CanCancel;
-            PhaseCancelled = false;
             DTTObj.AddMsg(3, "", 0, "StartPhase", phaseMessage + " (" + Total + ")");
         }
 
-        /// <summary>Reports progress (Done of the total steps); false when the job was cancelled.</summary>
+        /// <summary>Reports progress (Done of the total steps); the job goes on (true).</summary>
         public bool TrackPhase(int Done, int Mode)
         {
             DTTObj.AddMsg(3, "", 0, "TrackPhase", phaseMessage + ": " + Done + "/" + phaseTotal);
-            return !(phaseCanCancel && PhaseCancelled);
+            return true;
         }
     }
 }

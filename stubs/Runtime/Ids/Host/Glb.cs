@@ -23,14 +23,20 @@ namespace com.obrivia.ids
         {
         }
 
-        // Database class of a database type number: the type numbers of the project use
-        // one bit per family (65536 = SQLite); the class is the family bit.
+        // Database class of a database type number (the TYPE of the host's Database document):
+        // 1 Access, 2 Oracle, 8 SQL Server, 32 ODBC, 4096 DB2, 16384 Postgres, 32768 MySQL,
+        // 65536 SQLite; 0 for an unknown type.
         public static int ClassDB(int DBType)
         {
-            if (DBType <= 0) return 0;
-            int b = 1;
-            while (b > 0 && (DBType & b) == 0) b <<= 1;
-            return b > 0 ? b : DBType;
+            switch (DBType)
+            {
+                case 1: case 64: return 1;
+                case 8: case 16: case 128: case 256: return 8;
+                case 2: case 4: case 512: case 1024: case 2048: return 2;
+                case 4096: case 8192: return 4096;
+                case 16384: case 32768: case 32: case 65536: return DBType;
+            }
+            return 0;
         }
 
         public static void CopyFile(string src, string dst)

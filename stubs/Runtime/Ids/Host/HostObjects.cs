@@ -11,13 +11,10 @@ namespace com.obrivia.ids
     [Serializable]
     public partial class RTCObject
     {
-        private WebEntryPoint owner;
         public string AppGuid = "";
-        public string SelectedForm = "";
 
         public RTCObject(WebEntryPoint w)
         {
-            owner = w;
         }
 
         // No run-time configuration database is read: a constant is its default value.
@@ -38,7 +35,6 @@ namespace com.obrivia.ids
 
         public void SelectForm(string Guid)
         {
-            SelectedForm = Guid ?? "";
         }
 
         public void ConfigureForm(WebForm Form)
@@ -70,7 +66,6 @@ namespace com.obrivia.ids
         private WebEntryPoint owner;
         public int LoggedLoops;
         public int MaxLoopCycles;
-        public string RequestName = "";
         // off unless the IDS_DEBUG_TRACE environment variable is set (1/true); errors and
         // exceptions are always written
         public static bool Verbose = IsOn(Environment.GetEnvironmentVariable("IDS_DEBUG_TRACE"));
@@ -128,7 +123,6 @@ namespace com.obrivia.ids
 
         public void SetRequestName(string Name, string Description, int Type)
         {
-            RequestName = Name ?? "";
             Log("request", Name + " - " + Description, false);
         }
 

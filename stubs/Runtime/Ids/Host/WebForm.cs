@@ -51,7 +51,6 @@ namespace com.obrivia.ids
         public bool Visible = true;
         public int Width;
         public int Height;
-        public bool Maximized;
 
         // host state
         internal WebEntryPoint Host;
@@ -229,7 +228,6 @@ namespace com.obrivia.ids
 
         public void SetMaximize()
         {
-            Maximized = true;
         }
 
         public long FormWidthSize()
