@@ -9,11 +9,13 @@ using Xunit;
 
 static class TestApp
 {
-	/// <summary>A session entry point as IDHttpHandler creates it, with its site folder in Dir (a new temp folder if null).</summary>
+	/// <summary>A session entry point as IDHttpHandler creates it, with its site folder in Dir (if null, a new
+	/// temp folder with the empty logs/ and temp/ folders of an installed site).</summary>
 	public static MyWebEntryPoint New(string Dir = null)
 	{
 		MyWebEntryPoint w = new MyWebEntryPoint(null);
 		w.RealPath = Dir ?? Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "idm-tests-" + Guid.NewGuid().ToString("N"))).FullName;
+		if (Dir == null) foreach (string d in new[] { "logs", "temp" }) Directory.CreateDirectory(Path.Combine(w.RealPath, d));
 		return w;
 	}
 

@@ -203,8 +203,10 @@ public class DomainConfigurationTests
 		Assert.Contains("Dati utente corretti", BrowserRequest.Text(page));
 		Assert.False(File.Exists(Path.Combine(site, "IDManager_UserCheck")));
 		page = BrowserRequest.Answer(w, page, "ok");
-		page = BrowserRequest.Click(w, page, "Verifica", 1, "F13_1_v2_1=" + HttpUtility.UrlEncode("/proc/idm-no/") + "&");
+		// a folder that doesn't exist is not made by the check: the write fails
+		page = BrowserRequest.Click(w, page, "Verifica", 1, "F13_1_v2_1=" + HttpUtility.UrlEncode(site + "/nuova/") + "&");
 		Assert.Contains("Impossibile scrivere un file", BrowserRequest.Text(page));
+		Assert.False(Directory.Exists(Path.Combine(site, "nuova")));
 	}
 
 	[Fact]

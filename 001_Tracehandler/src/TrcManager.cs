@@ -307,9 +307,11 @@ public partial class TrcManager {
                             DIRCONTROLLO = com.obrivia.IDL.Add(com.obrivia.IDL.Add(com.obrivia.IDL.Add(new com.obrivia.IDVariant(MainFrm.RealPath), new com.obrivia.IDVariant("/DBXML/Trace/")), new com.obrivia.IDVariant(com.obrivia.GUID.DocID2GUID(App.getINDEID().stringValue()))), ( (App.getINSTTYPE()).equals(new com.obrivia.IDVariant(""), true) ? new com.obrivia.IDVariant("") : com.obrivia.IDL.Add(new com.obrivia.IDVariant("-"), App.getINSTTYPE()) ));
                             com.obrivia.IDVariant iFDTTFile = null;
                             iFDTTFile = MainFrm.VBFile.FreeFile();
-                            // The file goes in the same per-application folder as trace.xml, which
-                            // Save creates. If no trace file was ever saved, that folder may not
-                            // exist yet when the DTT file is written.
+                            // The file goes in the same per-application folder as trace.xml,
+                            // created here when no trace file was saved yet.
+                            if (!com.obrivia.VBFiles.DirectoryExists(DIRCONTROLLO)) {
+                                com.obrivia.VBFiles.MkDir(DIRCONTROLLO);
+                            }
                             MainFrm.VBFile.OpenForOutput(com.obrivia.IDL.Add(DIRCONTROLLO, TSession.getDTTFILENAME()), iFDTTFile, true);
                             MainFrm.VBFile.WriteLine(iFDTTFile, DTTStr);
                             MainFrm.VBFile.Close(iFDTTFile);

@@ -77,10 +77,8 @@ namespace com.obrivia
 		public void OpenForOutput(IDVariant path, IDVariant num, bool append) { OpenForOutput(path, num, append, null); }
 		public void OpenForOutput(IDVariant path, IDVariant num, bool append, IDVariant encoding)
 		{
-			string p = path.stringValue();
-			string dir = Path.GetDirectoryName(p);
-			if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir)) Directory.CreateDirectory(dir);
-			StreamWriter w = new StreamWriter(p, append, Enc(encoding));
+			// the file is created, not its folder: a missing folder fails the open
+			StreamWriter w = new StreamWriter(path.stringValue(), append, Enc(encoding));
 			lock (files) { Close(num); files[num.intValue()] = w; }
 		}
 		public void OpenForInput(IDVariant path, IDVariant num) { OpenForInput(path, num, null); }
