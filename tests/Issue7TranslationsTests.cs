@@ -322,9 +322,9 @@ public class Issue7RoleTests
 	}
 
 	// From the roles tree's menu a child role is added (its name asked by an input box) and
-	// saved; a command dragged from the application's tree onto it is saved as its restriction,
-	// which the application's tree shows once the role is selected, as it shows the menus'
-	// initial state switched by the toolbar.
+	// saved; a command dragged from the application's tree onto it is saved as its restriction
+	// (a form dropped there is refused), which the application's tree shows once the role is
+	// selected, as it shows the menus' initial state switched by the toolbar.
 	[Fact]
 	public void RolesAndRestrictionsAreSaved()
 	{
@@ -337,6 +337,9 @@ public class Issue7RoleTests
 		Assert.NotNull(guid);
 
 		page = Post(w, page, "F113_4_n1=1");  // selects the role
+		page = Post(w, page, "F113_2_g2=1");  // drags the form "Clienti", which can't be restricted
+		page = Post(w, page, "F113_4_d1=1");
+		Assert.Equal("0", RtcTr.Scalar(db, "select count(*) from RTC_RoleItems"));
 		page = Post(w, page, "F113_2_x1=1");  // opens "Menu principale"
 		page = Post(w, page, "F113_2_g2=1");  // drags its command "Ordini"
 		page = Post(w, page, "F113_4_d1=1");  // drops it on "Operatori"

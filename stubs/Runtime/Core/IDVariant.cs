@@ -258,11 +258,18 @@ namespace com.obrivia
 		public int compareTo(IDVariant o) { return compareTo(o, true); }
 		public int CompareTo(object o) { return compareTo(o as IDVariant ?? new IDVariant(o), true); }
 
-		public bool equals(IDVariant o, bool caseSensitive) { return compareTo(o, caseSensitive) == 0; }
-		public bool equals(IDVariant o) { return compareTo(o, true) == 0; }
-		public bool equals(object o) { return compareTo(o as IDVariant ?? new IDVariant(o), true) == 0; }
+		// Equality reads null as the other side reads: "" against a string, 0 (false) against a
+		// number (a new RoleItem's unset ITEMTYPE equals 0); compareTo still orders null first.
+		public bool equals(IDVariant o, bool caseSensitive)
+		{
+			object x = (o == null || o.v == null) ? v : (v == null ? o.v : null);
+			if (x is long || x is double || x is bool) return System.Convert.ToDouble(x) == 0;
+			return compareTo(o, caseSensitive) == 0;
+		}
+		public bool equals(IDVariant o) { return equals(o, true); }
+		public bool equals(object o) { return equals(o as IDVariant ?? new IDVariant(o), true); }
 
-		public bool eq(object o) { return compareTo(o as IDVariant ?? new IDVariant(o), true) == 0; }
+		public bool eq(object o) { return equals(o as IDVariant ?? new IDVariant(o), true); }
 		public bool ne(object o) { return !eq(o); }
 		public bool gt(object o) { return compareTo(o as IDVariant ?? new IDVariant(o), true) > 0; }
 		public bool lt(object o) { return compareTo(o as IDVariant ?? new IDVariant(o), true) < 0; }
