@@ -35,9 +35,7 @@ class Traced : IDisposable
 		MyWebEntryPoint w = TestApp.New();
 		w.CURRENTUSER = TestApp.AddUser(w, user, MyWebEntryPoint.ROLE_ADMIN, 0);
 		w.CURRENTUSER.setID(new IDVariant(id));
-		HttpContext ctx = new HttpContext(new BrowserRequest("", null, new StringWriter()));
-		SessionStateUtility.AddHttpSessionStateToContext(ctx, new HttpSessionStateContainer(id, new SessionStateItemCollection(),
-			new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+		HttpContext ctx = Request(id);
 		ctx.Session["WEP"] = w;
 		lock (WebEntryPoint.Sessions) WebEntryPoint.Sessions[id] = ctx.Session;
 		ids.Add(id);
@@ -46,6 +44,15 @@ class Traced : IDisposable
 			w.ErrObj.ProcError("Form", "Click", new Exception(error));
 		TM.EndRequest(id);
 		return w;
+	}
+
+	/// <summary>A request of the browser that holds the cookie of session id.</summary>
+	public static HttpContext Request(string id)
+	{
+		HttpContext ctx = new HttpContext(new BrowserRequest("", null, new StringWriter()));
+		SessionStateUtility.AddHttpSessionStateToContext(ctx, new HttpSessionStateContainer(id, new SessionStateItemCollection(),
+			new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+		return ctx;
 	}
 
 	/// <summary>A new start of the application: a new trace manager.</summary>
@@ -62,14 +69,14 @@ class Traced : IDisposable
 		lock (WebEntryPoint.Sessions) foreach (string id in ids) WebEntryPoint.Sessions.Remove(id);
 	}
 
-	/// <summary>ID Manager's data: the application "Gestionale" at url with its trace on (full), mails to smtpPort.</summary>
-	public static string Site(string url, int appDown = 0, int smtpPort = 0, string debugSessions = "")
+	/// <summary>ID Manager's data: the application "Gestionale" at url with its trace on (full unless traceType 1), mails to smtpPort.</summary>
+	public static string Site(string url, int appDown = 0, int smtpPort = 0, string debugSessions = "", int traceType = 2)
 	{
 		MyWebEntryPoint w = TestApp.New();
 		Application a = TestApp.App(w, "Gestionale");
 		a.setINDEID(new IDVariant(GUID.GUID2DocID("5A1E7C3D-1111-2222-3333-444455556666")));
 		a.setURL(new IDVariant(url));
-		a.setTRACETYPE(new IDVariant(2));
+		a.setTRACETYPE(new IDVariant(traceType));
 		a.setTRACPOLLTIME(new IDVariant(5));
 		a.setTRACEAPPDOWN(new IDVariant(appDown));
 		a.setTRACESESSION(new IDVariant(debugSessions));
@@ -130,7 +137,8 @@ public class TraceFormsTests
 		{
 			app.Session("S-ANNA", "anna@example.it", "Divisione per zero");
 			app.Session("S-LUCA", "luca@example.it");
-			string site = Traced.Site(app.Url);
+			// trace "Errori": every session, without the debug trace asked for them
+			string site = Traced.Site(app.Url, 0, 0, "S-ANNA", 1);
 			MyWebEntryPoint w;
 			string page = Traced.Sessions(site, out w);
 			string list = BrowserRequest.Active(page);
@@ -138,7 +146,7 @@ public class TraceFormsTests
 			Assert.Contains("luca@example.it", list);
 			Assert.Contains("Numero sessioni: <b>2 Idle, 0 Running, 0 Dead</b>", list);
 			Assert.Contains("background-color", list.Substring(list.IndexOf("anna@example.it")));
-			Assert.True(File.Exists(site + "/DBXML/Trace/5A1E7C3D-1111-2222-3333-444455556666/trace.xml"));
+			Assert.Equal(new[] { "trace.xml" }, Directory.GetFiles(site + "/DBXML/Trace/5A1E7C3D-1111-2222-3333-444455556666").Select(Path.GetFileName));
 
 			string p = System.Text.RegularExpressions.Regex.Match(page, "name=\"(F\\d+_\\d+_)v0_1\"").Groups[1].Value;
 			list = BrowserRequest.Active(BrowserRequest.Send(w, p + "v0_1=LUCA"));
@@ -191,8 +199,23 @@ public class TraceFormsTests
 			page = BrowserRequest.Answer(w, page, "yes");
 			Assert.Contains("Sessione terminata", BrowserRequest.Text(page));
 			Assert.False(WebEntryPoint.Sessions.Contains("S-ANNA"));
+			// anna's browser comes back with the ended session's cookie: that session is abandoned,
+			// its cookie dropped and the browser sent back, to come without it in a new session
+			HttpContext back = Traced.Request("S-ANNA");
+			new com.obrivia.components.RTCDesigner.IDHttpHandler().ProcessRequest(back);
+			Assert.True(((HttpSessionStateContainer)SessionStateUtility.GetHttpSessionStateFromContext(back)).IsAbandoned);
+			Assert.Equal(302, back.Response.StatusCode);
+			Assert.True(back.Response.Cookies.AllKeys.Contains("ASP.NET_SessionId") && back.Response.Cookies["ASP.NET_SessionId"].Expires < DateTime.Now);
+			anna = app.Session("S-ANNA2", "anna@example.it");   // started (Session_Start) and signed in again
 			page = BrowserRequest.Click(w, BrowserRequest.Answer(w, page, "ok"), "Ricarica");
+			Assert.Contains("anna@example.it", BrowserRequest.Active(page));
 			Assert.Contains("Dead", BrowserRequest.Active(page));
+			page = BrowserRequest.Click(w, BrowserRequest.Click(w, page, "Torna indietro"), "Ricarica");
+			Assert.Contains("1 Idle, 0 Running, 1 Dead", BrowserRequest.Active(page));
+			page = BrowserRequest.Click(w, BrowserRequest.Click(w, page, "Dettagli", 2), "Invia Msg");
+			page = BrowserRequest.Answer(w, page, "ok", "Di nuovo");
+			Assert.Contains("Messaggio inviato", BrowserRequest.Text(page));
+			Assert.Contains("<p>Di nuovo</p>", BrowserRequest.Send(anna));
 		}
 	}
 

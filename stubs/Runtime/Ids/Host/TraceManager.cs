@@ -35,6 +35,7 @@ namespace com.obrivia.ids
         }
 
         private readonly Dictionary<string, SessionStat> stats = new Dictionary<string, SessionStat>();
+        private readonly HashSet<string> ended = new HashSet<string>();   // a request of an ended session is not counted
         private readonly List<string[]> events = new List<string[]>();   // date, name, description, sendmail
         private readonly DateTime started = DateTime.Now;
 
@@ -76,6 +77,7 @@ namespace com.obrivia.ids
         {
             lock (stats)
             {
+                if (ended.Contains(SessionID ?? "")) return;
                 SessionStat s = Get(SessionID);
                 s.RequestStart = DateTime.Now;
                 s.Running = true;
@@ -97,6 +99,7 @@ namespace com.obrivia.ids
         {
             lock (stats)
             {
+                if (ended.Contains(SessionID ?? "")) return;
                 SessionStat s = Get(SessionID);
                 DateTime now = DateTime.Now;
                 double ms = s.RequestStart == DateTime.MinValue ? 0 : (now - s.RequestStart).TotalMilliseconds;
@@ -131,6 +134,7 @@ namespace com.obrivia.ids
             lock (stats)
             {
                 SessionStat s;
+                ended.Add(SessionID ?? "");
                 if (stats.TryGetValue(SessionID ?? "", out s)) { s.Ended = true; s.Running = false; }
             }
         }
@@ -177,11 +181,11 @@ namespace com.obrivia.ids
         //              AverageReqTime SigmaReqTime> <ERROR Date Message/>... <DTT>...</DTT> </SESSION>
         //     <EVENT Date Name Description SendMail/>
         //   </TRACE>
-        // Status: 0 idle, 1 running a request, 2 ended. With full trace every session is sent,
-        // else only those with new errors or asked for debug. The debug trace (DTT) of a session goes with it when
-        // asked (debugSessions: -1/1, or a list of session ids): the messages since the last
-        // trace, which the managing application appends to the session's file. Ended sessions are sent once
-        // more and then forgotten; errors and events are sent once.
+        // Status: 0 idle, 1 running a request, 2 ended. Every session is sent; with full trace the
+        // debug trace (DTT) of a session goes with it when asked (debugSessions: -1/1, or a list of
+        // session ids): the messages since the last trace, which the managing application appends
+        // to the session's file. Ended sessions are sent once more and then forgotten; errors and
+        // events are sent once.
         public string GetTrace(int pollMinutes, bool full, string debugSessions)
         {
             StringBuilder sb = new StringBuilder();
@@ -209,8 +213,7 @@ namespace com.obrivia.ids
                 List<string> gone = new List<string>();
                 foreach (SessionStat s in stats.Values)
                 {
-                    bool debug = dttAll || dttOnly.Contains(s.SessionID);
-                    if (!full && s.Errors.Count == 0 && !s.Ended && !debug) continue;
+                    bool debug = full && (dttAll || dttOnly.Contains(s.SessionID));
                     double avg = s.NumReq > 0 ? s.TotalTime / s.NumReq : 0;
                     double sigma = s.NumReq > 0 ? Math.Sqrt(Math.Max(0, s.TotalTime2 / s.NumReq - avg * avg)) : 0;
                     double minutes = Math.Max((DateTime.Now - s.StatsStart).TotalMinutes, 1.0 / 60);

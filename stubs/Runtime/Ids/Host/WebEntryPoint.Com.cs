@@ -13,6 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Web;
+using System.Web.Configuration;
 using System.Web.SessionState;
 
 namespace com.obrivia.ids
@@ -150,8 +151,11 @@ namespace com.obrivia.ids
             }
         }
 
-        // Ends a browser session: its entry point is torn down and removed, so its next
-        // request starts a new session.
+        // Sessions ended by ABANDON whose browser has not come back yet.
+        private static readonly HashSet<string> EndedSessions = new HashSet<string>();
+
+        // Ends a browser session: its entry point is torn down and removed, and its browser's
+        // next request starts a new session (RestartEndedSession).
         internal static bool AbandonSession(string sessId)
         {
             HttpSessionState s;
@@ -160,6 +164,7 @@ namespace com.obrivia.ids
                 s = Sessions[sessId] as HttpSessionState;
                 if (s == null) return false;
                 Sessions.Remove(sessId);
+                EndedSessions.Add(sessId);
             }
             WebEntryPoint w = null;
             try
@@ -185,6 +190,24 @@ namespace com.obrivia.ids
                     System.Threading.ThreadPool.QueueUserWorkItem(delegate { try { wt._WebEntryPoint(); } catch (Exception) { } });
             }
             try { s.Abandon(); } catch (Exception) { }
+            return true;
+        }
+
+        // A request that comes with the cookie of an ended session: the session is abandoned in
+        // its own request, its cookie dropped and the browser sent to the same page, so that it
+        // comes back without a session and ASP.NET starts a new one (Session_Start).
+        internal static bool RestartEndedSession(HttpContext c)
+        {
+            HttpSessionState s = c == null ? null : c.Session;
+            if (s == null) return false;
+            lock (Sessions) if (!EndedSessions.Remove(s.SessionID)) return false;
+            s.Abandon();
+            string name = "ASP.NET_SessionId";   // the default, when no configuration can be read
+            try { name = ((SessionStateSection)WebConfigurationManager.GetSection("system.web/sessionState")).CookieName; } catch (Exception) { }
+            HttpCookie k = new HttpCookie(name, "");
+            k.Expires = DateTime.Now.AddDays(-1);
+            c.Response.Cookies.Set(k);
+            c.Response.Redirect(c.Request.RawUrl, false);
             return true;
         }
     }

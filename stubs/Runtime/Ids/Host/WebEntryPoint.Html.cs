@@ -37,6 +37,11 @@ namespace com.obrivia.ids
                 catch (Exception)
                 {
                 }
+                if (!SessionStarted && RestartEndedSession(parentContext))
+                {
+                    _WebEntryPoint();
+                    return;
+                }
                 if (!SessionStarted) StartSession();
                 TickTimers();
                 if (string.Equals(req.HttpMethod, "POST", StringComparison.OrdinalIgnoreCase))
