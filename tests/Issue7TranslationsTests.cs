@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using com.obrivia;
 using com.obrivia.ids;
 using Xunit;
@@ -230,6 +231,10 @@ public class Issue7DetailTests
 		Assert.Equal(first, Text(page));
 		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Precedente") + "=1");
 		Assert.Equal(first, Text(page));
+		// "Nome" is the name and both headers of the panel field: each use shows its property
+		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&close=111");
+		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&F108_1_a5_5=1");
+		Assert.Equal("Name ListHeader FormHeader", string.Join(" ", System.Text.RegularExpressions.Regex.Matches(page, "F111_2_a1_\\d+\" value=\"1\">[^<]*</button></td><td><span class=\"pvalue\">([^<]*)<").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value)));
 	}
 }
 
@@ -346,6 +351,8 @@ public class Issue7RoleTests
 		page = Post(w, page, "F113_5_v4_1=Y");
 		Assert.Equal("Y", RtcTr.Scalar(db, "select RTC_Visible from RTC_RoleItems"));
 		Assert.Contains(">Ordini</button>", page);
+		// "Oggetto" of the restriction: the icon and the coloured name the code builds
+		Assert.Contains("<span class=\"pvalue\"><img src='images/Command.jpg' style='vertical-align:middle;margin-right:2px'/><span style='color:#004d89'>Ordini</span> [Menu principale]</span>", page);
 
 		page = Post(w, page, "cmd=2_21");
 		Assert.Contains(">Menu disabilitati<", page);

@@ -57,7 +57,7 @@ public class Issue8ColorPickerTests
 		Post(w, ref page, "confirm=" + Cp.MyGlb.FRM_COLORPICKER);
 		Assert.DoesNotContain("Color Picker", page);
 		Assert.Equal(Glb.WebColorToInt("#CCE6FF"), style.GetPropByIndex(prop).intValue());
-		Assert.Contains("#CCE6FF", page);
+		Assert.Contains("<tr><th>Colore</th><td><span class=\"pvalue\">#CCE6FF</span>", page);
 	}
 
 	[Fact]

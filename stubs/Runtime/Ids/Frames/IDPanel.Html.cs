@@ -154,6 +154,7 @@ namespace com.obrivia.ids
                 Snapshot snap = new Snapshot(this);
                 renderRow = r;
                 if (IsImdbPanel) imdb.FrSetCursor(MainQuery.RsTable, r - 1);
+                UpdateCurrentRowTable();
                 if (Form != null) Fire(delegate { Form.DynamicProperties(this); });
                 try
                 {
@@ -175,6 +176,7 @@ namespace com.obrivia.ids
                 }
             }
             if (IsImdbPanel && pos > 0) imdb.FrSetCursor(MainQuery.RsTable, pos - 1);
+            UpdateCurrentRowTable();
             sb.Append("</table>\n");
             if (n == 0) sb.Append("<div class=\"pempty\">(nessun dato)</div>\n");
         }
@@ -243,8 +245,9 @@ namespace com.obrivia.ids
             }
             else
             {
-                string text = IsPassword(f) ? "" : f.ValueName(v);
-                sb.Append("<span class=\"pvalue\"").Append(title).Append(">").Append(Enc(text)).Append("</span>");
+                // the mask "=" marks a value the code builds as markup (004's RoleItem OBJECTNAME)
+                string text = IsPassword(f) ? "" : f.Text ?? f.ValueName(v);
+                sb.Append("<span class=\"pvalue\"").Append(title).Append(">").Append(f.Mask == "=" ? text : Enc(text)).Append("</span>");
             }
         }
 
@@ -464,17 +467,17 @@ namespace com.obrivia.ids
         {
             private IDPanel panel;
             private int[] flags, styles, back, fore;
-            private string[] headers;
+            private string[] headers, texts;
 
             public Snapshot(IDPanel p)
             {
                 panel = p;
                 int n = p.fields.Count;
-                flags = new int[n]; styles = new int[n]; back = new int[n]; fore = new int[n]; headers = new string[n];
+                flags = new int[n]; styles = new int[n]; back = new int[n]; fore = new int[n]; headers = new string[n]; texts = new string[n];
                 for (int i = 0; i < n; i++)
                 {
                     IDPanelField f = p.fields[i];
-                    flags[i] = f.Flags; styles[i] = f.VisualStyle; back[i] = f.BackColor; fore[i] = f.ForeColor; headers[i] = f.Header;
+                    flags[i] = f.Flags; styles[i] = f.VisualStyle; back[i] = f.BackColor; fore[i] = f.ForeColor; headers[i] = f.Header; texts[i] = f.Text;
                 }
             }
 
@@ -483,7 +486,7 @@ namespace com.obrivia.ids
                 for (int i = 0; i < flags.Length && i < panel.fields.Count; i++)
                 {
                     IDPanelField f = panel.fields[i];
-                    f.Flags = flags[i]; f.VisualStyle = styles[i]; f.BackColor = back[i]; f.ForeColor = fore[i]; f.Header = headers[i];
+                    f.Flags = flags[i]; f.VisualStyle = styles[i]; f.BackColor = back[i]; f.ForeColor = fore[i]; f.Header = headers[i]; f.Text = texts[i];
                 }
             }
         }

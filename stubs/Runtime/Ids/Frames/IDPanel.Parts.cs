@@ -18,6 +18,7 @@ namespace com.obrivia.ids
         public int Index;
         public IDPanel Owner;
         public string Header = "";
+        public string Text;            // shown in place of the value (set_FieldText), null: the value
         public string[] AbbrHeader = new string[] { "", "" };
         public string ToolTip = "";
         public string RTCGuid = "";

@@ -92,6 +92,7 @@ namespace com.obrivia.ids
         internal IDDocument curDoc;
         internal int renderRow;         // row being rendered (DynamicProperties), 0 = none
         internal Dictionary<IDDocument, Dictionary<int, IDVariant>> originals = new Dictionary<IDDocument, Dictionary<int, IDVariant>>();
+        internal HashSet<IMDBObj.Row> searched = new HashSet<IMDBObj.Row>();  // rows of the last search
 
         public IDPanel(WebEntryPoint w, WebForm form, int frIndex, string code)
         {
@@ -296,19 +297,20 @@ namespace com.obrivia.ids
             Fld(idx).ValueList.Clear();
         }
 
-        // The text of a field: a static field's caption; for a value field with no column
-        // (code "???", e.g. DettagliApplicazione's "Numero Sessioni") the value it shows.
+        // The text of a field: a static field's caption; a value field's text shown in place of its
+        // value (DettagliApplicazione's "Numero Sessioni"); set in DynamicProperties it holds for
+        // the row being rendered (004's Properties colours, DettaglioTraduzione's Proprietà).
         public string FieldText(int idx)
         {
             IDPanelField f = Fld(idx);
-            if (f != null && f.Code == "???") return f.UnboundValue == null ? "" : f.UnboundValue.stringValue();
+            if (f != null && f.QueryIdx >= 0) return f.Text ?? "";
             return f == null ? "" : f.Header;
         }
 
         public void set_FieldText(int idx, string text)
         {
             IDPanelField f = Fld(idx);
-            if (f.Code == "???") f.UnboundValue = new IDVariant(text ?? "");
+            if (f.QueryIdx >= 0) f.Text = text ?? "";
             else f.Header = text ?? "";
         }
 
@@ -729,8 +731,11 @@ namespace com.obrivia.ids
         public void UpdatePanel(WebEntryPoint w)
         {
             if (IsDocPanel) RefreshRows();
-            int n = RowCount();
             int old = pos;
+            // the rows of the in-memory query read anew (the form's UpdateControls runs the query)
+            // end a search: AfterFind (004's DettaglioTraduzione fills its Proprietà column there)
+            if (IsImdbPanel && imdb.FrNumRows(MainQuery.RsTable) > 0 && !searched.Contains(imdb.Tbl(MainQuery.RsTable).Rows[0])) ExecCommand(CMD_SEARCH);
+            int n = RowCount();
             if (pos > n) pos = n;
             if (pos == 0 && n > 0) pos = 1;
             if (IsImdbPanel && pos > 0) imdb.FrSetCursor(MainQuery.RsTable, pos - 1);
@@ -865,19 +870,28 @@ namespace com.obrivia.ids
             }
         }
 
-        // copies the current row into the panel's query table (the table named by SetIMDB)
+        // copies the current row (the row being rendered, while DynamicProperties runs for it)
+        // into the panel's query table (the table named by SetIMDB)
         internal void UpdateCurrentRowTable()
         {
-            int qt = QryTable();
+            int qt = QryTable(), r = renderRow > 0 ? renderRow : pos;
             if (qt < 0 || imdb == null) return;
             if (!IsDocPanel && !IsImdbPanel) return;
-            if (pos < 1) return;
+            if (r < 1) return;
+            // an in-memory query's row: every column, also those no field is bound to (004's
+            // DettaglioTraduzione reads PROPRIETA so)
+            IMDBObj.Table rs = IsImdbPanel ? imdb.Tbl(MainQuery.RsTable) : null;
+            for (int i = 0; rs != null && i < rs.Fields.Count; i++)
+            {
+                int c = rs.Fields[i].Code == "" ? -1 : imdb.FrFindField(qt, rs.Fields[i].Code);
+                if (c >= 0) imdb.FrSetValue(qt, c, 0, imdb.FrGetValue(MainQuery.RsTable, i, r - 1) ?? new IDVariant());
+            }
             foreach (IDPanelField f in fields)
             {
                 if (!f.IsBound) continue;
                 int c = imdb.FrFindField(qt, f.Code);
                 if (c < 0) continue;
-                imdb.FrSetValue(qt, c, 0, GetCell(pos, f));
+                imdb.FrSetValue(qt, c, 0, GetCell(r, f));
             }
         }
 
@@ -937,6 +951,7 @@ namespace com.obrivia.ids
                     break;
                 case CMD_SEARCH:
                     if (IsDocPanel) RefreshRows();
+                    if (IsImdbPanel) searched = new HashSet<IMDBObj.Row>(imdb.Tbl(MainQuery.RsTable).Rows);
                     SetPos(RowCount() > 0 ? Math.Max(1, pos) : 0, false);
                     UpdateCurrentRowTable();
                     SetStatus(STATUS_DATA);
