@@ -62,6 +62,7 @@ public class ApplicationDetailsTests
 		string site = Site4.New();
 		MyWebEntryPoint w;
 		string page = BrowserRequest.SignIn(site, "mario@example.it", out w);
+		w.ROOTSYSTEM.setDEFAUAPPPATH(new IDVariant("/srv/app/"));
 		page = BrowserRequest.Click(w, page, "Aggiungi");
 		string values = "F5_1_v2_1=Nuova&F5_1_v9_1=" + Site4.Guid1 + "&F5_1_v10_1=TEST&F5_1_v19_1=zip&";
 		// the same In.de object and type as Gestionale: refused
@@ -73,6 +74,8 @@ public class ApplicationDetailsTests
 		RootSystem rs = TestApp.Reload(site);
 		Application n = rs.APPLICATIONS.GetLoopCollection().Cast<Application>().Single(a => a.getNAME().stringValue() == "Nuova");
 		Assert.NotEqual("", n.getID().stringValue());
+		// the path and URL left empty take their defaults from the name
+		Assert.Equal("/srv/app/Nuova/|http://localhost/Nuova/Nuova.aspx", n.getPATH().stringValue() + "|" + n.getURL().stringValue());
 		User u = rs.USERS.GetLoopCollection().Cast<User>().Single();
 		Assert.Contains(u.APPLICAUSERS.GetLoopCollection().Cast<ApplicationUser>(), l => l.getIDAPPLICAZIO().stringValue() == n.getID().stringValue());
 	}

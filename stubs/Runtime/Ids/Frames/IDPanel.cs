@@ -1070,11 +1070,33 @@ namespace com.obrivia.ids
 
         // ---- events ------------------------------------------------------------------------
 
-        // fires an event of the owning form; an exception in the form's code is logged, not thrown
+        // fires an event of the owning form; an exception in the form's code is logged, not thrown.
+        // Values the code writes into a document panel's current row (its query table) reach the
+        // document as typed ones do (DettagliApplicazione's default PATH and URL).
         internal void Fire(Action a)
         {
+            IDVariant[] before = RowTable();
             try { a(); }
             catch (Exception ex) { Log(ex); }
+            IDVariant[] after = before == null ? null : RowTable();
+            for (int i = 0; after != null && i < after.Length && i < before.Length; i++)
+            {
+                if (after[i] != null && after[i].compareTo(before[i], true) != 0 && after[i].compareTo(GetCell(pos, fields[i]), true) != 0) SetCell(pos, fields[i], after[i]);
+            }
+        }
+
+        // the values of a document panel's current row in its query table, by field (null: none)
+        private IDVariant[] RowTable()
+        {
+            int qt = QryTable();
+            if (qt < 0 || imdb == null || renderRow > 0 || pos < 1 || !IsDocPanel) return null;
+            IDVariant[] r = new IDVariant[fields.Count];
+            for (int i = 0; i < r.Length; i++)
+            {
+                int c = fields[i].IsBound ? imdb.FrFindField(qt, fields[i].Code) : -1;
+                if (c >= 0) r[i] = imdb.FrGetValue(qt, c, 0);
+            }
+            return r;
         }
 
         internal void Log(Exception ex)
