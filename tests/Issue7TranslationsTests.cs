@@ -94,6 +94,11 @@ public class Issue7TranslatorTests
 		Assert.Equal(3, p["Nome="]);
 		Assert.Equal(7, p.Count);
 		Assert.DoesNotContain("----------=", p.Keys);
+		// a language typed in SceltaLingua and confirmed with the form's OK loads its phrases
+		string page = BrowserRequest.Send(w);
+		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Scegli lingua") + "=1");
+		BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&F109_1_v5_1=FRA&confirm=109");
+		Assert.Equal(2, RtcTr.Phrases(g)["Clienti="]);
 	}
 
 	// A translation typed in the list is saved for every occurrence of the phrase, with the

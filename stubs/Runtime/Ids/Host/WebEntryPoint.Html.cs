@@ -182,19 +182,6 @@ namespace com.obrivia.ids
                 if (int.TryParse(front, out idx) && modal == null) BringToFront(idx);
                 return;
             }
-            string ok = form["confirm"];
-            if (!string.IsNullOrEmpty(ok))
-            {
-                int idx;
-                if (int.TryParse(ok, out idx) && (modal == null || modal.FormIdx == idx)) UnloadForm(idx, true);
-                return;
-            }
-            if (!string.IsNullOrEmpty(close))
-            {
-                int idx;
-                if (int.TryParse(close, out idx) && (modal == null || modal.FormIdx == idx)) UnloadForm(idx, false);
-                return;
-            }
             // values and clicks go to the frames of the open forms (only the modal one when a
             // modal form is open)
             foreach (WebForm f in new List<WebForm>(openForms))
@@ -218,6 +205,20 @@ namespace com.obrivia.ids
                 {
                     eventForm = prevEvent;
                 }
+            }
+            // the form's OK and close buttons act after the values typed in the form have reached it
+            string ok = form["confirm"];
+            if (!string.IsNullOrEmpty(ok))
+            {
+                int idx;
+                if (int.TryParse(ok, out idx) && (modal == null || modal.FormIdx == idx)) UnloadForm(idx, true);
+                return;
+            }
+            if (!string.IsNullOrEmpty(close))
+            {
+                int idx;
+                if (int.TryParse(close, out idx) && (modal == null || modal.FormIdx == idx)) UnloadForm(idx, false);
+                return;
             }
             string cmd = form["cmd"];
             if (!string.IsNullOrEmpty(cmd)) FireCommand(cmd);
