@@ -179,7 +179,7 @@ public class TraceFormsTests
 			page = BrowserRequest.Click(w, BrowserRequest.Answer(w, page, "ok"), "Invia Msg");
 			page = BrowserRequest.Answer(w, page, "ok", "Riavvio alle 18");
 			Assert.Contains("Messaggio inviato", BrowserRequest.Text(page));
-			Assert.Contains("<p>Riavvio alle 18</p>", BrowserRequest.Send(anna));
+			Assert.Contains("<p>Riavvio alle 18</p>", BrowserRequest.Send(anna, ""));   // her next click shows it
 
 			page = BrowserRequest.Click(w, BrowserRequest.Answer(w, page, "ok"), "Reset");
 			Assert.Contains("Statistiche resettate", BrowserRequest.Text(page));

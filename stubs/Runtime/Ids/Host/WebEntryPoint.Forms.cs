@@ -366,9 +366,10 @@ namespace com.obrivia.ids
                         replay = m.Post;
                     }
                 }
-                else
+                else if (m.Kind != MSG_ALERT)
                 {
-                    // alerts were shown once; questions left unanswered are dropped
+                    // questions left unanswered are dropped; an alert still here came after the
+                    // page was shown (a MSGBOX command) and waits for the next page
                     messages.Remove(m);
                 }
             }
