@@ -99,6 +99,12 @@ public class Issue7TranslatorTests
 		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Scegli lingua") + "=1");
 		BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&F109_1_v5_1=FRA&confirm=109");
 		Assert.Equal(2, RtcTr.Phrases(g)["Clienti="]);
+		// a language clicked in the list of SceltaLingua and confirmed with OK loads its phrases
+		page = BrowserRequest.Send(w);
+		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Scegli lingua") + "=1");
+		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "ENG") + "=1");
+		BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&confirm=109");
+		Assert.Equal(1, RtcTr.Phrases(g)["Clienti=Customers"]);
 	}
 
 	// A translation typed in the list is saved for every occurrence of the phrase, with the

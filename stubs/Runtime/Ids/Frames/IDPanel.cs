@@ -93,6 +93,8 @@ namespace com.obrivia.ids
         internal int renderRow;         // row being rendered (DynamicProperties), 0 = none
         internal Dictionary<IDDocument, Dictionary<int, IDVariant>> originals = new Dictionary<IDDocument, Dictionary<int, IDVariant>>();
         internal HashSet<IMDBObj.Row> searched = new HashSet<IMDBObj.Row>();  // rows of the last search
+        private IDVariant[] shown;      // the current row (shownPos) as last put in the query table, null while rows render
+        private int shownPos;
 
         public IDPanel(WebEntryPoint w, WebForm form, int frIndex, string code)
         {
@@ -880,6 +882,7 @@ namespace com.obrivia.ids
             if (qt < 0 || imdb == null) return;
             if (!IsDocPanel && !IsImdbPanel) return;
             if (r < 1) return;
+            if (renderRow == 0 && shownPos == pos) KeepWritten(shown);
             // an in-memory query's row: every column, also those no field is bound to (004's
             // DettaglioTraduzione reads PROPRIETA so)
             IMDBObj.Table rs = IsImdbPanel ? imdb.Tbl(MainQuery.RsTable) : null;
@@ -895,6 +898,8 @@ namespace com.obrivia.ids
                 if (c < 0) continue;
                 imdb.FrSetValue(qt, c, 0, GetCell(r, f));
             }
+            shown = RowTable();
+            shownPos = pos;
         }
 
         public IDVariant Value(string code)
@@ -1073,13 +1078,19 @@ namespace com.obrivia.ids
         // ---- events ------------------------------------------------------------------------
 
         // fires an event of the owning form; an exception in the form's code is logged, not thrown.
-        // Values the code writes into a document panel's current row (its query table) reach the
-        // document as typed ones do (DettagliApplicazione's default PATH and URL).
         internal void Fire(Action a)
         {
             IDVariant[] before = RowTable();
             try { a(); }
             catch (Exception ex) { Log(ex); }
+            KeepWritten(before);
+        }
+
+        // Values the code wrote into the panel's current row (its query table) since before, in an
+        // event of this panel or of another, reach the row's document or in-memory row as typed ones
+        // do (DettagliApplicazione's default PATH and URL, the language clicked in SceltaLingua).
+        private void KeepWritten(IDVariant[] before)
+        {
             IDVariant[] after = before == null ? null : RowTable();
             for (int i = 0; after != null && i < after.Length && i < before.Length; i++)
             {
@@ -1087,11 +1098,11 @@ namespace com.obrivia.ids
             }
         }
 
-        // the values of a document panel's current row in its query table, by field (null: none)
+        // the values of a document or in-memory panel's current row in its query table, by field (null: none)
         private IDVariant[] RowTable()
         {
             int qt = QryTable();
-            if (qt < 0 || imdb == null || renderRow > 0 || pos < 1 || !IsDocPanel) return null;
+            if (qt < 0 || imdb == null || renderRow > 0 || pos < 1 || (!IsDocPanel && !IsImdbPanel)) return null;
             IDVariant[] r = new IDVariant[fields.Count];
             for (int i = 0; i < r.Length; i++)
             {
