@@ -54,13 +54,6 @@ namespace com.obrivia
 			if (d == 0) return new IDVariant();
 			return new IDVariant(a.dblValue() / d);
 		}
-		public static IDVariant Mod(object x, object y)
-		{
-			IDVariant a = V(x), b = V(y);
-			long d = b.longValue();
-			if (d == 0) return new IDVariant();
-			return new IDVariant(a.longValue() % d);
-		}
 		public static IDVariant Abs(object x) { IDVariant a = V(x); if (a.v is long) return new IDVariant(Math.Abs((long)a.v)); return new IDVariant(Math.Abs(a.dblValue())); }
 		public static IDVariant Round(object x, object digits)
 		{

@@ -39,7 +39,6 @@ namespace com.obrivia
 		public enum DataType { INTEGER = 1, FLOAT = 4, STRING = 5, DATE = 6, TIME = 7, DATETIME = 8, CURRENCY = 4, TEXT = 9, BLOB = 10, BOOLEAN = 11, ID = 12 }
 
 		public static IDVariant TRUE { get { return new IDVariant(-1); } }
-		public static IDVariant FALSE { get { return new IDVariant(0); } }
 
 		// the value: null, long, double, string, DateTime, bool or byte[]
 		internal object v;
