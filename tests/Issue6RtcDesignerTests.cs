@@ -190,6 +190,16 @@ public class Issue6DesignerTests
 		page = BrowserRequest.Send(w, BrowserRequest.Named(page, "Ragione sociale") + "=1");
 		Assert.Single(Regex.Matches(page, "<legend>Properties</legend>").Cast<Match>());
 		Assert.Equal("Ragione sociale", ListHeader(page));
+
+		// a filter typed before the application is opened hides its forms as they load
+		w = RtcDb.Session(out file);
+		BrowserRequest.Send(w);
+		w.RTCDesignerObject.OpenRTCDesigner();
+		string f = Regex.Match(BrowserRequest.Send(w), "name=\"(F\\d+_\\d+_)v1_1\"").Groups[1].Value;
+		page = BrowserRequest.Send(w, f + "v1_1=menu&" + f + "key=13");
+		page = BrowserRequest.Send(w, BrowserRequest.Named(page, "Vendite").Replace("_n", "_x") + "=1");
+		Assert.Contains(">Menu principale<", page);
+		Assert.DoesNotContain(">Clienti<", page);
 	}
 
 	// Annulla puts the values loaded with the tree back; Svuota Configurazione deletes the rows of

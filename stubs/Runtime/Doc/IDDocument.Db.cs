@@ -189,7 +189,8 @@ namespace com.obrivia.doc
         /// <summary>
         /// Loads a child collection of this document that is not loaded yet (a tree opening the
         /// node): a new document of the collection's class is the filter, linked to this one by
-        /// its BeforeLoadCollection or by the collection's keys.
+        /// its BeforeLoadCollection or by the collection's keys. This document's AfterLoad follows,
+        /// as already loaded, with the collection.
         /// </summary>
         internal void LoadChildCollection(IDCollection Collection)
         {
@@ -214,6 +215,9 @@ namespace com.obrivia.doc
                 LinkToParent(probe, this, cmd);
                 probe.LoadCollectionDirect(Collection, Depth);
             }
+            IDArray loaded = new IDArray();
+            loaded.add_Object(Collection);
+            AfterLoad(new IDVariant(-1), loaded);
         }
 
         /// <summary>
