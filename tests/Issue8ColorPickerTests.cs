@@ -73,6 +73,7 @@ public class Issue8ColorPickerTests
 		Assert.DoesNotContain("name=\"" + p + "v1_1\"", page);
 		Post(w, ref page, "confirm=" + Cp.MyGlb.FRM_COLORPICKER);
 		Assert.Equal(-1, style.GetPropByIndex(prop).intValue());
+		Assert.Contains("<tr><th>Colore</th><td><span class=\"pvalue\">transparent</span>", page);
 
 		Post(w, ref page, "F" + w.RTCDesignerObject.GetForm(Rtc.MyGlb.FRM_PROPERTIES, 0, false).FormIdx + "_1_a2_1=1");
 		Post(w, ref page, p + "v1_1=10");

@@ -74,8 +74,10 @@ namespace com.obrivia.ids
         public static int GetColorGreen(int c) { return (c >> 8) & 255; }
         public static int GetColorBlue(int c) { return (c >> 16) & 255; }
 
+        // -1 is no colour: the web's "transparent"
         public static string GetWebColor(int c)
         {
+            if (c == -1) return "transparent";
             return "#" + GetColorRed(c).ToString("X2") + GetColorGreen(c).ToString("X2") + GetColorBlue(c).ToString("X2");
         }
 
