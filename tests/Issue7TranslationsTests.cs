@@ -191,6 +191,7 @@ public class Issue7ImportTests
 		BrowserRequest.Send(w);
 		RtcTr.Translator(w, "", "ENG");
 		string page = BrowserRequest.Send(w);
+		Assert.Contains("<th>7 frasi da tradurre</th><th>1 traduzioni in ENG</th>", page);
 		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Esporta") + "=1");
 		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Command(page, "XML raggruppato"));
 		string file = Path.Combine(w.RTCDesignerObject.TempPath(), System.Text.RegularExpressions.Regex.Match(page, "temp/(Translation-[-0-9A-F]+\\.xml)").Groups[1].Value);
@@ -221,6 +222,7 @@ public class Issue7DetailTests
 		BrowserRequest.Send(w);
 		RtcTr.Translator(w, "", "ENG");
 		string page = BrowserRequest.Send(w);
+		Assert.Contains("<th>7 frasi da tradurre</th><th>1 traduzioni in ENG</th>", page);
 		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&F108_1_a5_1=1");
 		string first = Text(page);
 		Assert.NotEqual("", first);

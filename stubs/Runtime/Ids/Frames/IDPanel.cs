@@ -321,10 +321,12 @@ namespace com.obrivia.ids
             return "";
         }
 
+        // a field's header set anew also titles its list column (the abbreviated header set later
+        // at the panel's initialisation stays in its place)
         public void set_Header(int kind, int idx, string text)
         {
             if (kind == 1) Grp(idx).Header = text ?? "";
-            else if (kind == 2) Fld(idx).Header = text ?? "";
+            else if (kind == 2) Fld(idx).Header = Fld(idx).AbbrHeader[0] = text ?? "";
         }
 
         public void SetAbbrHeader(int kind, int idx, int layout, string text)
