@@ -209,11 +209,12 @@ public class Issue7DetailTests
 	static string Text(string page)
 	{
 		System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(page, "Testo da tradurre</th><td><span class=\"pvalue\">([^<]*)<.*?<textarea name=\"F111_1_v5_1\"[^>]*>([^<]*)<", System.Text.RegularExpressions.RegexOptions.Singleline);
-		return m.Success ? m.Groups[1].Value + "=" + m.Groups[2].Value : "";
+		string uses = System.Text.RegularExpressions.Regex.Match(page, "id=\"F111_2_\">(.*?)</table>", System.Text.RegularExpressions.RegexOptions.Singleline).Groups[1].Value;
+		return m.Success ? m.Groups[1].Value + "=" + m.Groups[2].Value + System.Text.RegularExpressions.Regex.Replace(uses, "<[^>]*>|\\s+", " ") : "";
 	}
 
 	// DettaglioTraduzione, opened on a phrase of the list, steps to the next and the previous
-	// phrase of GestioneTraduzioni's list; it stops at the first.
+	// phrase of GestioneTraduzioni's list, with the uses of the phrase shown; it stops at the first.
 	[Fact]
 	public void DetailStepsThroughThePhrases()
 	{

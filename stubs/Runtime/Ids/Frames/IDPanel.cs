@@ -884,12 +884,17 @@ namespace com.obrivia.ids
             if (r < 1) return;
             // an in-memory query's row: every column, also those no field is bound to (004's
             // DettaglioTraduzione reads PROPRIETA so)
-            IMDBObj.Table rs = IsImdbPanel ? imdb.Tbl(MainQuery.RsTable) : null;
+            IMDBObj.Table rs = IsImdbPanel ? imdb.Tbl(MainQuery.RsTable) : null, q = imdb.Tbl(qt);
+            bool was = q.Modified;
+            q.Modified = false;
             for (int i = 0; rs != null && i < rs.Fields.Count; i++)
             {
                 int c = rs.Fields[i].Code == "" ? -1 : imdb.FrFindField(qt, rs.Fields[i].Code);
                 if (c >= 0) imdb.FrSetValue(qt, c, 0, imdb.FrGetValue(MainQuery.RsTable, i, r - 1) ?? new IDVariant());
             }
+            WebEntryPoint app = MainFrm.GetApplication() as WebEntryPoint;
+            if (q.Modified && rs != null && app != null && app.rowTables != null) app.rowTables.Add(q);
+            q.Modified |= was;
             foreach (IDPanelField f in fields)
             {
                 if (!f.IsBound) continue;

@@ -99,7 +99,30 @@ namespace com.obrivia.ids
             }
         }
 
+        // the query tables that an in-memory panel's current row, read anew while the forms update,
+        // changed (null outside the update)
+        internal List<IMDBObj.Table> rowTables;
+
         private void UpdateForms()
+        {
+            rowTables = new List<IMDBObj.Table>();
+            UpdateAll();
+            // what a form computes from such a row (DettaglioTraduzione's uses of the phrase shown)
+            // follows in one more update, with those tables alone changed
+            List<IMDBObj.Table> moved = rowTables;
+            rowTables = null;
+            if (moved.Count > 0)
+            {
+                ResetModified();
+                foreach (IMDBObj.Table t in moved) t.Modified = true;
+                UpdateAll();
+            }
+            // the forms have shown the changes: the tables start clean for the next request
+            ResetModified();
+            RefreshUI = false;
+        }
+
+        private void UpdateAll()
         {
             foreach (WebForm f in new List<WebForm>(openForms))
             {
@@ -113,13 +136,15 @@ namespace com.obrivia.ids
                     ErrObj.ProcError(f.GetType().Name, "UpdateControls", ex);
                 }
             }
-            // the forms have shown the changes: the tables start clean for the next request
+        }
+
+        private void ResetModified()
+        {
             foreach (WebForm f in openForms)
             {
                 try { if (f.Loaded && f.IMDB != null) f.IMDB.ResetAllModified(-1); } catch (Exception) { }
             }
             try { if (IwImdb != null && IwImdb.IMDB != null) IwImdb.IMDB.ResetAllModified(-1); } catch (Exception) { }
-            RefreshUI = false;
         }
 
         // The request's own values, without the message answers.
