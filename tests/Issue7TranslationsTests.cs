@@ -202,6 +202,7 @@ public class Issue7ImportTests
 		BrowserRequest.Send(w);
 		RtcTr.Translator(w, "", "ENG");
 		string page = BrowserRequest.Send(w);
+		Assert.Contains("<th>7 frasi da tradurre</th><th>1 traduzioni in ENG</th>", page);
 		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Esporta") + "=1");
 		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Command(page, "XML raggruppato"));
 		string file = Path.Combine(w.RTCDesignerObject.TempPath(), System.Text.RegularExpressions.Regex.Match(page, "temp/(Translation-[-0-9A-F]+\\.xml)").Groups[1].Value);
@@ -219,11 +220,12 @@ public class Issue7DetailTests
 	static string Text(string page)
 	{
 		System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(page, "Testo da tradurre</th><td><span class=\"pvalue\">([^<]*)<.*?<textarea name=\"F111_1_v5_1\"[^>]*>([^<]*)<", System.Text.RegularExpressions.RegexOptions.Singleline);
-		return m.Success ? m.Groups[1].Value + "=" + m.Groups[2].Value : "";
+		string uses = System.Text.RegularExpressions.Regex.Match(page, "id=\"F111_2_\">(.*?)</table>", System.Text.RegularExpressions.RegexOptions.Singleline).Groups[1].Value;
+		return m.Success ? m.Groups[1].Value + "=" + m.Groups[2].Value + System.Text.RegularExpressions.Regex.Replace(uses, "<[^>]*>|\\s+", " ") : "";
 	}
 
 	// DettaglioTraduzione, opened on a phrase of the list, steps to the next and the previous
-	// phrase of GestioneTraduzioni's list; it stops at the first.
+	// phrase of GestioneTraduzioni's list, with the uses of the phrase shown; it stops at the first.
 	[Fact]
 	public void DetailStepsThroughThePhrases()
 	{
@@ -232,6 +234,7 @@ public class Issue7DetailTests
 		BrowserRequest.Send(w);
 		RtcTr.Translator(w, "", "ENG");
 		string page = BrowserRequest.Send(w);
+		Assert.Contains("<th>7 frasi da tradurre</th><th>1 traduzioni in ENG</th>", page);
 		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&F108_1_a5_1=1");
 		string first = Text(page);
 		Assert.NotEqual("", first);

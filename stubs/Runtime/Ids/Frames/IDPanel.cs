@@ -323,10 +323,12 @@ namespace com.obrivia.ids
             return "";
         }
 
+        // a field's header set anew also titles its list column (the abbreviated header set later
+        // at the panel's initialisation stays in its place)
         public void set_Header(int kind, int idx, string text)
         {
             if (kind == 1) Grp(idx).Header = text ?? "";
-            else if (kind == 2) Fld(idx).Header = text ?? "";
+            else if (kind == 2) Fld(idx).Header = Fld(idx).AbbrHeader[0] = text ?? "";
         }
 
         public void SetAbbrHeader(int kind, int idx, int layout, string text)
@@ -885,12 +887,17 @@ namespace com.obrivia.ids
             if (renderRow == 0 && shownPos == pos) KeepWritten(shown);
             // an in-memory query's row: every column, also those no field is bound to (004's
             // DettaglioTraduzione reads PROPRIETA so)
-            IMDBObj.Table rs = IsImdbPanel ? imdb.Tbl(MainQuery.RsTable) : null;
+            IMDBObj.Table rs = IsImdbPanel ? imdb.Tbl(MainQuery.RsTable) : null, q = imdb.Tbl(qt);
+            bool was = q.Modified;
+            q.Modified = false;
             for (int i = 0; rs != null && i < rs.Fields.Count; i++)
             {
                 int c = rs.Fields[i].Code == "" ? -1 : imdb.FrFindField(qt, rs.Fields[i].Code);
                 if (c >= 0) imdb.FrSetValue(qt, c, 0, imdb.FrGetValue(MainQuery.RsTable, i, r - 1) ?? new IDVariant());
             }
+            WebEntryPoint app = MainFrm.GetApplication() as WebEntryPoint;
+            if (q.Modified && rs != null && app != null && app.rowTables != null) app.rowTables.Add(q);
+            q.Modified |= was;
             foreach (IDPanelField f in fields)
             {
                 if (!f.IsBound) continue;
