@@ -15,15 +15,18 @@ using System.Web;
 using System.Web.Hosting;
 using Xunit;
 
-/// <summary>A request of the browser: GET, or POST with form fields.</summary>
+/// <summary>A request of the browser: GET, or POST with form fields (multipart with a file).</summary>
 class BrowserRequest : SimpleWorkerRequest
 {
+	const string Boundary = "----idmanagerupload";
 	readonly byte[] body;
+	readonly bool multipart;
 
-	public BrowserRequest(string query, string form, TextWriter output)
+	public BrowserRequest(string query, string form, TextWriter output, bool multipart = false)
 		: base("/IDManager", AppDomain.CurrentDomain.BaseDirectory, "IDManager.aspx", query, output)
 	{
 		body = form == null ? null : Encoding.UTF8.GetBytes(form);
+		this.multipart = multipart;
 	}
 
 	public override string GetHttpVerbName() { return body == null ? "GET" : "POST"; }
@@ -31,7 +34,7 @@ class BrowserRequest : SimpleWorkerRequest
 	public override bool IsEntireEntityBodyIsPreloaded() { return true; }
 	public override string GetKnownRequestHeader(int index)
 	{
-		if (body != null && index == HeaderContentType) return "application/x-www-form-urlencoded";
+		if (body != null && index == HeaderContentType) return multipart ? "multipart/form-data; boundary=" + Boundary : "application/x-www-form-urlencoded";
 		if (body != null && index == HeaderContentLength) return body.Length.ToString();
 		return base.GetKnownRequestHeader(index);
 	}
@@ -40,17 +43,24 @@ class BrowserRequest : SimpleWorkerRequest
 
 	/// <summary>Sends the request to the session and gives back the page. A POST carries every input
 	/// of the page the session showed last, as a browser posts it, with the fields of form in place.</summary>
-	public static string Send(MyWebEntryPoint w, string form = null)
+	public static string Send(MyWebEntryPoint w, string form = null, bool multipart = false)
 	{
 		string last;
-		if (form != null && shown.TryGetValue(w, out last)) form = Post(last, form);
+		if (form != null && !multipart && shown.TryGetValue(w, out last)) form = Post(last, form);
 		StringWriter page = new StringWriter();
-		HttpContext ctx = new HttpContext(new BrowserRequest("", form, page));
+		HttpContext ctx = new HttpContext(new BrowserRequest("", form, page, multipart));
 		w.HandleRequest(ctx.Request, ctx.Response);
 		ctx.Response.Flush();
 		shown.Remove(w);
 		shown.Add(w, page.ToString());
 		return page.ToString();
+	}
+
+	/// <summary>Posts, as the page's form sends a file, the button and the text file in input.</summary>
+	public static string Upload(MyWebEntryPoint w, string button, string input, string fileName, string file)
+	{
+		string part = "--" + Boundary + "\r\nContent-Disposition: form-data; name=\"";
+		return Send(w, part + button + "\"\r\n\r\n1\r\n" + part + input + "\"; filename=\"" + fileName + "\"\r\nContent-Type: text/xml\r\n\r\n" + file + "\r\n--" + Boundary + "--\r\n", true);
 	}
 
 	/// <summary>The inputs of page (text, password, hidden, selected options, text areas) with the fields of form in place.</summary>
@@ -97,12 +107,6 @@ class BrowserRequest : SimpleWorkerRequest
 		int active = page.LastIndexOf("class=\"form active");
 		MatchCollection m = Regex.Matches(active < 0 ? page : page.Substring(active), "<button type=\"submit\" name=\"([^\"]+)\" value=\"1\"[^>]*>" + Regex.Escape(label) + "</button>");
 		return m.Count >= n ? m[n - 1].Groups[1].Value : null;
-	}
-
-	/// <summary>The page's request number, which a post carries back.</summary>
-	public static string Seq(string page)
-	{
-		return Regex.Match(page, "name=\"seq\" value=\"(\\d+)\"").Groups[1].Value;
 	}
 
 	/// <summary>The name of the button or input labelled Label anywhere in the page (a tree node, a field click).</summary>

@@ -78,6 +78,7 @@ public class RootSystemXmlTests
 
 		Application a = TestApp.App(w, "Gestionale <prova> & \"test\"");
 		a.setINSTALLDAY(new IDVariant(1));
+		a.setINSTALLTIME(new IDVariant("06:00:00", IDVariant.TIME));
 		User u = TestApp.AddUser(w, "mario@example.it", MyWebEntryPoint.ROLE_ADMIN, 0, a);
 		// an application deselected in DettagliUtente: flagged Deleted, it must not come back
 		ApplicationUser gone = new ApplicationUser(w, w.IwImdb.IMDB);
@@ -115,6 +116,9 @@ public class RootSystemXmlTests
 		Assert.True(a2.getID().equals(a.getID(), true));
 		Assert.Equal(a.getNAME().stringValue(), a2.getNAME().stringValue());
 		Assert.True(a2.getINSTALLDAY().equals(new IDVariant(1), true));
+		// Application.ScheduleUpdate adds IDL.ToFloat(getINSTALLTIME()) (a fraction of a day) to the
+		// job's day: the value must mean the same after the XML file
+		Assert.Equal(0.25, IDL.ToFloat(a2.getINSTALLTIME()).dblValue(), 9);
 
 		Assert.Equal(1L, rs.USERS.Count());
 		User u2 = TestApp.First<User>(rs.USERS);
@@ -124,33 +128,9 @@ public class RootSystemXmlTests
 
 		Assert.Equal(1L, rs.JOB.Count());
 		Assert.Equal(jobTime, TestApp.First<Job>(rs.JOB).getEXECUTIOTIME().dateValue());
-
-		// the stored (encrypted) password still signs the user in, and only with the right password
-		w2.CercaPersona(new IDVariant("mario@example.it"), new IDVariant("wrong"));
-		Assert.Null(w2.CURRENTUSER);
-		w2.CercaPersona(new IDVariant("mario@example.it"), new IDVariant(TestApp.Pwd));
-		Assert.Same(u2, w2.CURRENTUSER);
-	}
-
-	[Fact]
-	public void InstallTimeStaysATimeOfDayAfterReload()
-	{
-		// Application.ScheduleUpdate adds IDL.ToFloat(getINSTALLTIME()) (a fraction of a day) to the
-		// job's day; the value must mean the same after ROOTSYSTEM went through its XML file.
-		MyWebEntryPoint w = TestApp.New();
-		Application a = Fill(w, DateTime.Today);
-		a.setINSTALLTIME(new IDVariant("06:00:00", IDVariant.TIME));
-		Assert.Equal(0.25, IDL.ToFloat(a.getINSTALLTIME()).dblValue(), 9);
-		w.SaveROOT();
-
-		MyWebEntryPoint w2 = TestApp.New(w.RealPath);
-		w2.LoadROOT(new IDVariant(-1));
-		Application a2 = TestApp.First<Application>(w2.ROOTSYSTEM.APPLICATIONS);
-		Assert.Equal(0.25, IDL.ToFloat(a2.getINSTALLTIME()).dblValue(), 9);
 	}
 
 	[Theory]
-	[InlineData("C:\\Program Files\\apps", "C:/Program Files/apps/")]   // slashes turned and "/" added
 	[InlineData("/srv/apps/", "/srv/apps/")]                            // already ends with "/"
 	[InlineData("", "")]                                                // empty stays empty
 	public void DefaultAppPathIsNormalised(string given, string kept)

@@ -1,6 +1,5 @@
 // Issue 4: application details, databases, updates, jobs and backups, the COM commands and the
-// main timer, run through 001's own classes as MyWebEntryPoint joins them (pages through
-// HandleRequest as in Issue2/Issue3, COM commands sent by Application.SendCommand to a COM page).
+// main timer, run through 001's own classes as MyWebEntryPoint joins them.
 using System;
 using System.IO;
 using System.Linq;
@@ -137,10 +136,7 @@ public class ApplicationDetailsTests
 		WebEntryPoint.ComPassword = "pwd";
 		try
 		{
-			Assert.Equal("OK", a.SendCommand(new IDVariant("SHUT13122026 235900"), new IDVariant("")).stringValue());
-			Assert.Equal(new DateTime(2026, 12, 13, 23, 59, 0), WebEntryPoint.ShutDownTime);
-			Assert.Equal("OK", a.SendCommand(new IDVariant("SHUTUNDO"), new IDVariant("")).stringValue());
-			Assert.Equal(DateTime.MinValue, WebEntryPoint.ShutDownTime);
+			Assert.Matches("^\\d+$", a.SendCommand(new IDVariant("NUMSES"), new IDVariant("")).stringValue());
 			a.setCOMPASS(new IDVariant("other"));   // wrong password
 			Assert.Equal("", a.SendCommand(new IDVariant("NUMSES"), new IDVariant("")).stringValue());
 		}

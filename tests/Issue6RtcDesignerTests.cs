@@ -25,19 +25,32 @@ static class RtcDb
 	public static string Make(string dir, bool sample = true)
 	{
 		string file = Path.Combine(dir, "rtc-" + Guid.NewGuid().ToString("N") + ".db");
-		IDConnection c = new IDConnection();
-		c.Open("Data Source=" + file, "", "", 65536);
+		IDConnection c = Open(file);
 		foreach (string f in sample ? new[] { "RTCSchema.sql", "RTCSample.sql" } : new[] { "RTCSchema.sql" })
 			c.Execute(File.ReadAllText(Path.Combine(SqlDir(), f)));
 		c.Close(true);
 		return file;
 	}
 
+	/// <summary>A connection open on the RTC database file.</summary>
+	public static IDConnection Open(string file)
+	{
+		IDConnection c = new IDConnection();
+		c.Open("Data Source=" + file, "", "", 65536);
+		return c;
+	}
+
 	/// <summary>A session whose RTC component works on a new RTC database, as DettagliApplicazione's ConfigureRTCComponent joins it.</summary>
-	public static MyWebEntryPoint Session(out string file)
+	public static MyWebEntryPoint Session(out string file, bool sample = true)
 	{
 		MyWebEntryPoint w = TestApp.New();
-		file = Make(w.RealPath);
+		file = Make(w.RealPath, sample);
+		return Join(w, file);
+	}
+
+	/// <summary>The session w with its RTC component on the RTC database file.</summary>
+	public static MyWebEntryPoint Join(MyWebEntryPoint w, string file)
+	{
 		DummyDB db = new DummyDB(w);
 		db.set_DBaseType(65536);
 		db.set_DefaultConnStr("Data Source=" + file);
@@ -84,8 +97,7 @@ public class Issue6DesignerTests
 		page = BrowserRequest.Send(w, input + "=Company+name");
 		BrowserRequest.Send(w, BrowserRequest.Command(page, "Salva"));
 
-		IDConnection db = new IDConnection();
-		db.Open("Data Source=" + file, "", "", 65536);
+		IDConnection db = RtcDb.Open(file);
 		IDCachedRowSet rs = db.OpenRS("select RTC_Language, RTC_Group, RTC_User, RTC_ListHeader, RTC_Name from RTCU_PanelFields where RTC_Guid = 'C1000000-0000-0000-0000-000000000002'");
 		rs.MoveNext();
 		Assert.False(rs.EOF());
@@ -96,11 +108,7 @@ public class Issue6DesignerTests
 		db.Close(true);
 
 		// a new session: the original configuration shows the stored value, the ENG layer the customised one
-		MyWebEntryPoint w2 = TestApp.New(w.RealPath);
-		DummyDB db2 = new DummyDB(w2);
-		db2.set_DBaseType(65536);
-		db2.set_DefaultConnStr("Data Source=" + file);
-		Assert.True(w2.RTCDesignerObject.InitDatabase(db2));
+		MyWebEntryPoint w2 = RtcDb.Join(TestApp.New(w.RealPath), file);
 		page = OpenField(w2);
 		Assert.Equal("Ragione sociale", ListHeader(page));
 		Assert.Equal("Company name", ListHeader(Configure(w2, page, "ENG")));
@@ -115,8 +123,7 @@ public class Issue6DesignerTests
 
 	static string Rows(string file)
 	{
-		IDConnection db = new IDConnection();
-		db.Open("Data Source=" + file, "", "", 65536);
+		IDConnection db = RtcDb.Open(file);
 		IDCachedRowSet rs = db.OpenRS("select RTC_Language, RTC_Group, RTC_User, RTC_Name, RTC_Description from RTCU_VStyles order by RTC_Language, RTC_Group, RTC_User");
 		string s = "";
 		for (rs.MoveNext(); !rs.EOF(); rs.MoveNext())
@@ -129,8 +136,7 @@ public class Issue6DesignerTests
 	/// <summary>Rows of RTCU_VStyles for the visual style "Default", five values each: language, group, user, name, description.</summary>
 	static void Styles(string file, params object[] Values)
 	{
-		IDConnection db = new IDConnection();
-		db.Open("Data Source=" + file, "", "", 65536);
+		IDConnection db = RtcDb.Open(file);
 		IDPreparedStatement st = new IDPreparedStatement();
 		st.SetCommand("insert into RTCU_VStyles(RTC_Guid, RTC_Language, RTC_Group, RTC_User, RTC_Name, RTC_Description) values('2CBA05B6-623A-11D4-BDF0-301B4CC10101', ?, ?, ?, ?, ?)");
 		for (int i = 0; i < Values.Length; i++)
@@ -151,10 +157,7 @@ public class Issue6DesignerTests
 		MyWebEntryPoint w = RtcDb.Session(out file);
 		Styles(file, ".", 0, 0, "Any", "tutti", "ENG", 0, 0, "Eng", null, ".", 2, 0, "Group2", null, "ENG", 2, 0, null, "eng-2", "FRA", 2, 7, "Fra", "fra");
 		string before = Rows(file);
-		BrowserRequest.Send(w);
-		w.RTCDesignerObject.OpenRTCDesigner();
-		string page = BrowserRequest.Send(w);
-		page = BrowserRequest.Send(w, BrowserRequest.Named(page, "Default") + "=1");
+		string page = OpenNode(w, "Default");
 		page = BrowserRequest.Send(w, BrowserRequest.Command(page, "Cambia Configurazione"));
 		string p = Regex.Match(page, "name=\"(F\\d+_\\d+_)a1_1\"").Groups[1].Value;
 		BrowserRequest.Send(w, p + "a1_1=1");
@@ -181,9 +184,7 @@ public class Issue6DesignerTests
 	{
 		string file;
 		MyWebEntryPoint w = RtcDb.Session(out file);
-		BrowserRequest.Send(w);
-		w.RTCDesignerObject.OpenRTCDesigner();
-		string page = BrowserRequest.Send(w, BrowserRequest.Named(BrowserRequest.Send(w), "Default") + "=1");
+		string page = OpenNode(w, "Default");
 		Assert.Contains("<th>Nome</th>", page);
 		foreach (string node in new[] { "Vendite", "Clienti", "Elenco clienti" })
 			page = BrowserRequest.Send(w, BrowserRequest.Named(page, node).Replace("_n", "_x") + "=1");
@@ -210,9 +211,7 @@ public class Issue6DesignerTests
 		string file;
 		MyWebEntryPoint w = RtcDb.Session(out file);
 		Styles(file, "ENG", 0, 0, null, "eng", "FRA", 0, 0, null, "fra");
-		BrowserRequest.Send(w);
-		w.RTCDesignerObject.OpenRTCDesigner();
-		string page = BrowserRequest.Send(w, BrowserRequest.Named(BrowserRequest.Send(w), "Default") + "=1");
+		string page = OpenNode(w, "Default");
 		page = Configure(w, page, "ENG");
 		Assert.Equal("eng", Prop(page, "Descrizione"));
 		string input = Regex.Match(page, "<th>Descrizione</th><td><textarea name=\"([^\"]+)\"").Groups[1].Value;
@@ -246,8 +245,7 @@ public class Issue6DesignerTests
 	/// <summary>A value of the RTCU row that customises the object Guid for ENG.</summary>
 	static string Eng(string file, string Table, string Guid, string Column)
 	{
-		IDConnection db = new IDConnection();
-		db.Open("Data Source=" + file, "", "", 65536);
+		IDConnection db = RtcDb.Open(file);
 		IDCachedRowSet rs = db.OpenRS("select " + Column + " from " + Table + " where RTC_Guid = ? and RTC_Language = 'ENG'", new[] { new IDVariant(Guid) });
 		rs.MoveNext();
 		string v = rs.EOF() ? "(none)" : rs.Get(Column).stringValue();
@@ -266,7 +264,7 @@ public class Issue6DesignerTests
 		string page = OpenNode(w, "Vendite", "Clienti", "Elenco clienti");
 		Assert.Contains("<legend>Panel Editor</legend>", page);
 		page = BrowserRequest.Send(w, Regex.Match(page, "name=\"(F\\d+_\\d+_k[0-9_]+)\" value=\"1\">Ragione sociale<").Groups[1].Value + "=1");
-		Assert.Equal("Ragione sociale", Regex.Match(page, "<th>Titolo Lista</th><td><span[^>]*>([^<]*)<").Groups[1].Value);
+		Assert.Equal("Ragione sociale", ListHeader(page));
 		page = Configure(w, page, "ENG");
 		page = BrowserRequest.Send(w, Regex.Match(page, ">Ragione sociale</button><input name=\"([^\"]+)\"").Groups[1].Value + "=30;0;20;5.29");
 		BrowserRequest.Send(w, BrowserRequest.Command(page, "Salva"));

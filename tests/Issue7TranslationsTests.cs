@@ -13,8 +13,8 @@ static class RtcTr
 {
 	public const string App = "A0000000-0000-0000-0000-000000000001";
 
-	// An application with a form, a panel with two fields, a menu with commands (one of them a
-	// separator), an error message; an English layer with one current and one stale translation.
+	// An application with two forms, a panel with a field, a menu with commands (one of them a
+	// separator); an English layer with one current and one stale translation.
 	static readonly string[] Sample = {
 		"INSERT INTO RTC_Applications(RTC_Guid,RTC_Name) VALUES('A0000000-0000-0000-0000-000000000001','Gestionale')",
 		"INSERT INTO RTC_Forms(RTC_Guid,RTC_Application,RTC_Parent,RTC_Name,RTC_Description) VALUES('F0000000-0000-0000-0000-000000000001','A0000000-0000-0000-0000-000000000001','A0000000-0000-0000-0000-000000000001','Clienti','Elenco dei clienti')",
@@ -31,16 +31,10 @@ static class RtcTr
 	/// <summary>A session whose RTC component works on a new RTC database with the sample application.</summary>
 	public static MyWebEntryPoint Session(out IDConnection db)
 	{
-		MyWebEntryPoint w = TestApp.New();
-		string file = RtcDb.Make(w.RealPath, false);
-		db = new IDConnection();
-		db.Open("Data Source=" + file, "", "", 65536);
+		string file;
+		MyWebEntryPoint w = RtcDb.Session(out file, false);
+		db = RtcDb.Open(file);
 		foreach (string s in Sample) db.Execute(s);
-		DummyDB d = new DummyDB(w);
-		d.set_DBaseType(65536);
-		d.set_DefaultConnStr("Data Source=" + file);
-		w.RTCDesignerObject.SetApplication(new IDVariant("*"));
-		Assert.True(w.RTCDesignerObject.InitDatabase(d));
 		return w;
 	}
 
@@ -96,14 +90,14 @@ public class Issue7TranslatorTests
 		Assert.DoesNotContain("----------=", p.Keys);
 		// a language typed in SceltaLingua and confirmed with the form's OK loads its phrases
 		string page = BrowserRequest.Send(w);
-		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Scegli lingua") + "=1");
-		BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&F109_1_v5_1=FRA&confirm=109");
+		page = BrowserRequest.Send(w, BrowserRequest.Named(page, "Scegli lingua") + "=1");
+		BrowserRequest.Send(w, "F109_1_v5_1=FRA&confirm=109");
 		Assert.Equal(2, RtcTr.Phrases(g)["Clienti="]);
 		// a language clicked in the list of SceltaLingua and confirmed with OK loads its phrases
 		page = BrowserRequest.Send(w);
-		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Scegli lingua") + "=1");
-		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "ENG") + "=1");
-		BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&confirm=109");
+		page = BrowserRequest.Send(w, BrowserRequest.Named(page, "Scegli lingua") + "=1");
+		page = BrowserRequest.Send(w, BrowserRequest.Named(page, "ENG") + "=1");
+		BrowserRequest.Send(w, "confirm=109");
 		Assert.Equal(1, RtcTr.Phrases(g)["Clienti=Customers"]);
 	}
 
@@ -143,55 +137,10 @@ public class Issue7TranslatorTests
 	}
 }
 
-/// <summary>A POST of the browser with a file: multipart/form-data, as the page's form sends it.</summary>
-class UploadRequest : System.Web.Hosting.SimpleWorkerRequest
-{
-	const string Boundary = "----idmanagerupload";
-	readonly byte[] body;
-
-	UploadRequest(byte[] Body, TextWriter output) : base("/IDManager", AppDomain.CurrentDomain.BaseDirectory, "IDManager.aspx", "", output)
-	{
-		body = Body;
-	}
-
-	public override string GetHttpVerbName() { return "POST"; }
-	public override byte[] GetPreloadedEntityBody() { return body; }
-	public override bool IsEntireEntityBodyIsPreloaded() { return true; }
-	public override string GetKnownRequestHeader(int index)
-	{
-		if (index == HeaderContentType) return "multipart/form-data; boundary=" + Boundary;
-		if (index == HeaderContentLength) return body.Length.ToString();
-		return base.GetKnownRequestHeader(index);
-	}
-
-	/// <summary>Posts the fields (name, value pairs) and the file File in input Input; the page comes back.</summary>
-	public static string Send(MyWebEntryPoint w, string Input, string FileName, byte[] File, params string[] Fields)
-	{
-		MemoryStream ms = new MemoryStream();
-		System.Text.Encoding enc = System.Text.Encoding.UTF8;
-		for (int i = 0; i + 1 < Fields.Length; i += 2)
-		{
-			byte[] b = enc.GetBytes("--" + Boundary + "\r\nContent-Disposition: form-data; name=\"" + Fields[i] + "\"\r\n\r\n" + Fields[i + 1] + "\r\n");
-			ms.Write(b, 0, b.Length);
-		}
-		byte[] h = enc.GetBytes("--" + Boundary + "\r\nContent-Disposition: form-data; name=\"" + Input + "\"; filename=\"" + FileName + "\"\r\nContent-Type: text/xml\r\n\r\n");
-		ms.Write(h, 0, h.Length);
-		ms.Write(File, 0, File.Length);
-		byte[] t = enc.GetBytes("\r\n--" + Boundary + "--\r\n");
-		ms.Write(t, 0, t.Length);
-		StringWriter page = new StringWriter();
-		System.Web.HttpContext ctx = new System.Web.HttpContext(new UploadRequest(ms.ToArray(), page));
-		w.HandleRequest(ctx.Request, ctx.Response);
-		ctx.Response.Flush();
-		return page.ToString();
-	}
-}
-
 public class Issue7ImportTests
 {
 	// The phrases exported grouped from GestioneTraduzioni, translated in the file and imported
-	// back through ImportaXML's upload, are saved for every occurrence; the uploaded copy is
-	// then a temporary file, to be deleted.
+	// back through ImportaXML's upload, are saved for every occurrence.
 	[Fact]
 	public void ExportedPhrasesTranslatedInTheFileAreImported()
 	{
@@ -203,13 +152,13 @@ public class Issue7ImportTests
 		RtcTr.Translator(w, "", "ENG");
 		string page = BrowserRequest.Send(w);
 		Assert.Contains("<th>7 frasi da tradurre</th><th>1 traduzioni in ENG</th>", page);
-		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Esporta") + "=1");
-		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Command(page, "XML raggruppato"));
+		page = BrowserRequest.Send(w, BrowserRequest.Named(page, "Esporta") + "=1");
+		page = BrowserRequest.Send(w, BrowserRequest.Command(page, "XML raggruppato"));
 		string file = Path.Combine(w.RTCDesignerObject.TempPath(), System.Text.RegularExpressions.Regex.Match(page, "temp/(Translation-[-0-9A-F]+\\.xml)").Groups[1].Value);
 		string xml = File.ReadAllText(file).Replace("<forTranslation>Ordini</forTranslation>", "<forTranslation>Orders</forTranslation>");
-		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Importa") + "=1");
+		page = BrowserRequest.Send(w, BrowserRequest.Named(page, "Importa") + "=1");
 		string input = System.Text.RegularExpressions.Regex.Match(page, "type=\"file\" name=\"([^\"]+)\"").Groups[1].Value;
-		page = UploadRequest.Send(w, input, "traduzioni.xml", System.Text.Encoding.UTF8.GetBytes(xml), "seq", BrowserRequest.Seq(page), BrowserRequest.Named(page, "Importa"), "1");
+		page = BrowserRequest.Upload(w, BrowserRequest.Named(page, "Importa"), input, "traduzioni.xml", xml);
 		Assert.Equal("Orders|Ordini", RtcTr.Scalar(db, "select group_concat(RTC_Name || '|' || RTC_Name_old) from RTCU_Forms where RTC_Guid='F0000000-0000-0000-0000-000000000002' and RTC_Language='ENG'"));
 		Assert.Equal("Orders", RtcTr.Scalar(db, "select RTC_ToolName from RTCU_Commands where RTC_Guid='E0000000-0000-0000-0000-000000000001'"));
 	}
@@ -235,19 +184,19 @@ public class Issue7DetailTests
 		RtcTr.Translator(w, "", "ENG");
 		string page = BrowserRequest.Send(w);
 		Assert.Contains("<th>7 frasi da tradurre</th><th>1 traduzioni in ENG</th>", page);
-		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&F108_1_a5_1=1");
+		page = BrowserRequest.Send(w, "F108_1_a5_1=1");
 		string first = Text(page);
 		Assert.NotEqual("", first);
-		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Successiva") + "=1");
+		page = BrowserRequest.Send(w, BrowserRequest.Named(page, "Successiva") + "=1");
 		string second = Text(page);
 		Assert.NotEqual(first, second);
-		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Precedente") + "=1");
+		page = BrowserRequest.Send(w, BrowserRequest.Named(page, "Precedente") + "=1");
 		Assert.Equal(first, Text(page));
-		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + BrowserRequest.Named(page, "Precedente") + "=1");
+		page = BrowserRequest.Send(w, BrowserRequest.Named(page, "Precedente") + "=1");
 		Assert.Equal(first, Text(page));
 		// "Nome" is the name and both headers of the panel field: each use shows its property
-		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&close=111");
-		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&F108_1_a5_5=1");
+		page = BrowserRequest.Send(w, "close=111");
+		page = BrowserRequest.Send(w, "F108_1_a5_5=1");
 		Assert.Equal("Name ListHeader FormHeader", string.Join(" ", System.Text.RegularExpressions.Regex.Matches(page, "F111_2_a1_\\d+\" value=\"1\">[^<]*</button></td><td><span class=\"pvalue\">([^<]*)<").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value)));
 	}
 }
@@ -313,19 +262,14 @@ public class Issue7AutomaticTranslationTests
 
 public class Issue7RoleTests
 {
-	static string Post(MyWebEntryPoint w, string page, string form)
-	{
-		return BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + form);
-	}
-
 	/// <summary>A command of the roles tree's menu on the role at node Node, with the input box answered.</summary>
 	static string Menu(MyWebEntryPoint w, string page, int Node, string Caption, string Answer)
 	{
-		page = Post(w, page, "F113_4_n" + Node + "=1");
-		page = Post(w, page, "F113_4_menu=1");
-		page = Post(w, page, BrowserRequest.Command(page, Caption));
+		page = BrowserRequest.Send(w, "F113_4_n" + Node + "=1");
+		page = BrowserRequest.Send(w, "F113_4_menu=1");
+		page = BrowserRequest.Send(w, BrowserRequest.Command(page, Caption));
 		string msg = System.Text.RegularExpressions.Regex.Match(page, "name=\"msg_input_(\\d+)\"").Groups[1].Value;
-		return Post(w, page, "msg_input_" + msg + "=" + Answer + "&msg_ok=" + msg);
+		return BrowserRequest.Send(w, "msg_input_" + msg + "=" + Answer + "&msg_ok=" + msg);
 	}
 
 	/// <summary>The role configurator on a new RTC database with the roles Roles (name and value each) under the application.</summary>
@@ -362,23 +306,23 @@ public class Issue7RoleTests
 		string guid = RtcTr.Scalar(db, "select RTC_Guid from RTC_Roles where RTC_Name='Operatori' and RTC_Parent='R0000000-0000-0000-0000-000000000001' and RTC_Value='2' and RTC_Type='U'");
 		Assert.NotNull(guid);
 
-		page = Post(w, page, "F113_4_n1=1");  // selects the role
-		page = Post(w, page, "F113_2_g2=1");  // drags the form "Clienti", which can't be restricted
-		page = Post(w, page, "F113_4_d1=1");
+		page = BrowserRequest.Send(w, "F113_4_n1=1");  // selects the role
+		page = BrowserRequest.Send(w, "F113_2_g2=1");  // drags the form "Clienti", which can't be restricted
+		page = BrowserRequest.Send(w, "F113_4_d1=1");
 		Assert.Equal("0", RtcTr.Scalar(db, "select count(*) from RTC_RoleItems"));
-		page = Post(w, page, "F113_2_x1=1");  // opens "Menu principale"
-		page = Post(w, page, "F113_2_g2=1");  // drags its command "Ordini"
-		page = Post(w, page, "F113_4_d1=1");  // drops it on "Operatori"
+		page = BrowserRequest.Send(w, "F113_2_x1=1");  // opens "Menu principale"
+		page = BrowserRequest.Send(w, "F113_2_g2=1");  // drags its command "Ordini"
+		page = BrowserRequest.Send(w, "F113_4_d1=1");  // drops it on "Operatori"
 		Assert.Equal(guid + "|E0000000-0000-0000-0000-000000000001|1|1000", RtcTr.Scalar(db, "select RTC_Parent||'|'||RTC_Object||'|'||RTC_ItemType||'|'||RTC_Sequence from RTC_RoleItems"));
 		Assert.Contains("<span style=\";color:gray\">Ordini</span>", page);
 		// the restriction's rights, edited in "Limitazioni", are saved as typed
-		page = Post(w, page, "F113_5_v4_1=Y");
+		page = BrowserRequest.Send(w, "F113_5_v4_1=Y");
 		Assert.Equal("Y", RtcTr.Scalar(db, "select RTC_Visible from RTC_RoleItems"));
 		Assert.Contains(">Ordini</button>", page);
 		// "Oggetto" of the restriction: the icon and the coloured name the code builds
 		Assert.Contains("<span class=\"pvalue\"><img src='images/Command.jpg' style='vertical-align:middle;margin-right:2px'/><span style='color:#004d89'>Ordini</span> [Menu principale]</span>", page);
 
-		page = Post(w, page, "cmd=2_21");
+		page = BrowserRequest.Send(w, "cmd=2_21");
 		Assert.Contains(">Menu disabilitati<", page);
 		Assert.Contains("<span style=\"text-decoration:line-through;color:gray\">Menu principale</span>", page);
 	}

@@ -10,10 +10,9 @@ using Cp = com.obrivia.components.ColorPickerComp;
 
 public class Issue8ColorPickerTests
 {
-	static string Post(MyWebEntryPoint w, ref string page, string form)
+	static void Post(MyWebEntryPoint w, ref string page, string form)
 	{
-		page = BrowserRequest.Send(w, "seq=" + BrowserRequest.Seq(page) + "&" + form);
-		return page;
+		page = BrowserRequest.Send(w, form);
 	}
 
 	static string Field(string page, int fld)
