@@ -10,8 +10,6 @@ namespace com.obrivia
 	{
 		public List<object> Items = new List<object>();
 
-		public IDArray() { }
-
 		public void add_Value(IDVariant v) { Items.Add(new IDVariant(v)); }
 		public void add_Object(object o) { Items.Add(o); }
 		public IDVariant get_Value(IDVariant idx)
@@ -33,20 +31,8 @@ namespace com.obrivia
 			while (Items.Count <= i) Items.Add(new IDVariant());
 			Items[i] = new IDVariant(v);
 		}
-		public void set_Object(IDVariant idx, object o)
-		{
-			int i = idx.intValue();
-			if (i < 0) return;
-			while (Items.Count <= i) Items.Add(null);
-			Items[i] = o;
-		}
-		public IDVariant get_Value(int idx) { return get_Value(new IDVariant(idx)); }
-		public object get_Object(int idx) { return get_Object(new IDVariant(idx)); }
 		public void Remove(IDVariant idx) { int i = idx.intValue(); if (i >= 0 && i < Items.Count) Items.RemoveAt(i); }
 		public long Size() { return Items.Count; }
-		public void Clear() { Items.Clear(); }
-		public bool Contains(IDVariant v) { return IndexOf(v) >= 0; }
-		public int IndexOf(IDVariant v) { for (int i = 0; i < Items.Count; i++) { IDVariant x = Items[i] as IDVariant; if (x != null && x.equals(v, true)) return i; } return -1; }
 		// sorts the values (objects go last, in their order)
 		public void Sort()
 		{

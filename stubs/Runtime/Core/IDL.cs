@@ -54,7 +54,6 @@ namespace com.obrivia
 			if (d == 0) return new IDVariant();
 			return new IDVariant(a.dblValue() / d);
 		}
-		public static IDVariant Abs(object x) { IDVariant a = V(x); if (a.v is long) return new IDVariant(Math.Abs((long)a.v)); return new IDVariant(Math.Abs(a.dblValue())); }
 		public static IDVariant Round(object x, object digits)
 		{
 			IDVariant a = V(x);
@@ -63,7 +62,6 @@ namespace com.obrivia
 			double r = n >= 0 ? Math.Round(a.dblValue(), Math.Min(n, 15), MidpointRounding.AwayFromZero) : Math.Round(a.dblValue() / Math.Pow(10, -n), MidpointRounding.AwayFromZero) * Math.Pow(10, -n);
 			return new IDVariant(r);
 		}
-		public static IDVariant Round(object x) { return Round(x, 0); }
 		public static IDVariant Ceil(object x) { IDVariant a = V(x); if (a.isNull()) return new IDVariant(); return new IDVariant((long)Math.Ceiling(a.dblValue())); }
 		public static IDVariant Floor(object x) { IDVariant a = V(x); if (a.isNull()) return new IDVariant(); return new IDVariant((long)Math.Floor(a.dblValue())); }
 		static readonly Random rnd = new Random();
@@ -72,7 +70,6 @@ namespace com.obrivia
 		// ---- booleans and nulls ----
 		public static IDVariant Btv(bool b) { return new IDVariant(b ? -1 : 0); }
 		public static bool booleanValue(bool b) { return b; }
-		public static bool booleanValue(object o) { return V(o).booleanValue(); }
 		public static bool IsNull(object o) { if (o == null) return true; return V(o).isNull(); }
 		public static IDVariant NullValue(object x, object y) { IDVariant a = V(x); return a.isNull() ? new IDVariant(V(y)) : new IDVariant(a); }
 		public static bool IsNumber(object o)
@@ -81,7 +78,6 @@ namespace com.obrivia
 			if (a.v is long || a.v is double) return true;
 			double d; return a.v is string && double.TryParse(((string)a.v).Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out d);
 		}
-		public static bool IsDate(object o) { DateTime d; return V(o).TryDate(out d); }
 
 		// ---- conversions ----
 		public static IDVariant ToInteger(object o) { IDVariant a = V(o); if (a.isNull()) return new IDVariant(0, IDVariant.INTEGER); double d; if (!a.TryNum(out d)) return new IDVariant(0); return new IDVariant((long)Math.Truncate(d)); }
@@ -160,9 +156,7 @@ namespace com.obrivia
 			if (right) s = s.TrimEnd();
 			return new IDVariant(s);
 		}
-		public static IDVariant Trim(object o) { return Trim(o, true, true); }
 		public static IDVariant CHR(object code) { return new IDVariant(((char)V(code).intValue()).ToString()); }
-		public static IDVariant Space(object n) { return new IDVariant(new string(' ', Math.Max(0, V(n).intValue()))); }
 
 		// FormatMessage(msg, p1, p2...) replaces |1, |2... with the parameters
 		public static IDVariant FormatMessage(object msg, params object[] ps)
@@ -202,7 +196,6 @@ namespace com.obrivia
 			}
 			return new IDVariant(a.stringValue());
 		}
-		public static IDVariant Format(object o, object mask) { return Format(o, mask, null); }
 		static string DateMask(string m)
 		{
 			StringBuilder sb = new StringBuilder();
@@ -245,7 +238,6 @@ namespace com.obrivia
 		public static IDVariant Now() { return new IDVariant(DateTime.Now); }
 		public static IDVariant Today() { IDVariant r = new IDVariant(DateTime.Today); r.vt = IDVariant.DATE; return r; }
 		public static IDVariant WeekDay(object o) { DateTime d; if (!V(o).TryDate(out d)) return new IDVariant(); return new IDVariant((int)d.DayOfWeek + 1); }
-		public static IDVariant Day(object o) { DateTime d; return V(o).TryDate(out d) ? new IDVariant(d.Day) : new IDVariant(); }
 
 		public static void Sleep(int ms) { System.Threading.Thread.Sleep(Math.Max(0, ms)); }
 

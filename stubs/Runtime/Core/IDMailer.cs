@@ -23,8 +23,6 @@ namespace com.obrivia
 		public string HTMLBody = "";
 		public List<string> ToAddresses = new List<string>();
 
-		public IDMailer() { }
-
 		static void AddList(List<string> l, string a)
 		{
 			if (string.IsNullOrEmpty(a)) return;

@@ -11,8 +11,6 @@ namespace com.obrivia.doc
 		List<string> keys = new List<string>();
 		Dictionary<string, object> map = new Dictionary<string, object>();
 
-		public IDMap() { }
-
 		public static IDMap FromEnum(IDVariant[] ks, IDVariant[] vs)
 		{
 			IDMap m = new IDMap();
@@ -30,11 +28,8 @@ namespace com.obrivia.doc
 			return o as IDVariant ?? new IDVariant(o.ToString());
 		}
 		public object get_Object(IDVariant k) { object o; return map.TryGetValue(k.stringValue(), out o) ? o : null; }
-		public IDVariant get_Value(string k) { return get_Value(new IDVariant(k)); }
-		public object get_Object(string k) { return get_Object(new IDVariant(k)); }
 		public void set_Value(string k, IDVariant v) { set_Value(new IDVariant(k), v); }
 		public bool ContainsKey(IDVariant k) { return map.ContainsKey(k.stringValue()); }
-		public void Remove(IDVariant k) { string s = k.stringValue(); if (map.Remove(s)) keys.Remove(s); }
 		public void Clear() { keys.Clear(); map.Clear(); }
 		public long Size() { return keys.Count; }
 		public IDArray GetKeys() { IDArray a = new IDArray(); foreach (string k in keys) a.add_Value(new IDVariant(k)); return a; }

@@ -10,7 +10,6 @@ namespace com.obrivia
 	public partial class IDVariant : IComparable
 	{
 		// type codes (the same numbers the code uses for fields and properties)
-		public const int NULL = 0;
 		public const int INTEGER = 1;
 		public const int FLOAT = 2;
 		public const int DATETIME3 = 3;
@@ -20,9 +19,6 @@ namespace com.obrivia
 		public const int TIME = 7;
 		public const int DATETIME = 8;
 		public const int CURRENCY = 4;
-		// 9 is Text (long strings), as the project's own data-type lists number it (PanelField's
-		// DataType domain: Currency 4, Character 5, Text 9, Document 10)
-		public const int TEXT = 9;
 		public const int BLOB = 10;
 		public const int BOOLEAN = 11;
 		public const int ID = 12;
@@ -36,7 +32,7 @@ namespace com.obrivia
 		public const int VAR_WSTR = 5;
 		public const int VAR_WMEMO = 5;
 
-		public enum DataType { INTEGER = 1, FLOAT = 4, STRING = 5, DATE = 6, TIME = 7, DATETIME = 8, CURRENCY = 4, TEXT = 9, BLOB = 10, BOOLEAN = 11, ID = 12 }
+		public enum DataType { STRING = 5, DATETIME = 8, BOOLEAN = 11 }
 
 		public static IDVariant TRUE { get { return new IDVariant(-1); } }
 
@@ -49,14 +45,9 @@ namespace com.obrivia
 		public IDVariant(string s) { v = s; vt = STRING; }
 		public IDVariant(int i) { v = (long)i; vt = INTEGER; }
 		public IDVariant(long l) { v = l; vt = INTEGER; }
-		public IDVariant(short i) { v = (long)i; vt = INTEGER; }
-		public IDVariant(byte i) { v = (long)i; vt = INTEGER; }
 		public IDVariant(double d) { v = d; vt = FLOAT; }
-		public IDVariant(float d) { v = (double)d; vt = FLOAT; }
-		public IDVariant(decimal d) { v = (double)d; vt = FLOAT; }
 		public IDVariant(bool b) { v = b; vt = BOOLEAN; }
 		public IDVariant(DateTime d) { v = d; vt = DATETIME; }
-		public IDVariant(char c) { v = c.ToString(); vt = STRING; }
 		public IDVariant(byte[] b) { v = b; vt = BLOB; }
 		public IDVariant(IDVariant o) { if (o != null) { v = o.v; vt = o.vt; } }
 		public IDVariant(object o) { Assign(o); }
@@ -69,7 +60,6 @@ namespace com.obrivia
 			if (l == 0 && !IsNumType(type) && type != BOOLEAN) { v = null; vt = type; return; }
 			v = l; vt = INTEGER; Convert(type);
 		}
-		public IDVariant(double d, int type) { v = d; vt = FLOAT; Convert(type); }
 		public IDVariant(string s, int type) { v = s; vt = STRING; Convert(type); }
 		public IDVariant(IDVariant o, int type) { if (o != null) { v = o.v; vt = o.vt; } Convert(type); }
 		public IDVariant(object o, int type) { Assign(o); Convert(type); }
@@ -110,8 +100,6 @@ namespace com.obrivia
 		public static IDVariant TypedNull(int type) { IDVariant r = new IDVariant(); r.vt = type; return r; }
 		public bool isNull() { return v == null; }
 		public bool IsNull() { return v == null; }
-
-		public bool IsDate() { return v is DateTime; }
 
 		// ---- reading ----
 		internal bool TryNum(out double d)
@@ -220,7 +208,6 @@ namespace com.obrivia
 
 		// ---- writing ----
 		public void set(IDVariant o) { if (o == null) { v = null; vt = 0; } else { v = o.v; vt = o.vt; } }
-		public void set(object o) { Assign(o); }
 
 		// ---- comparing ----
 		// case==true: exact (case sensitive) comparison of strings; false: ignores case.
@@ -254,7 +241,6 @@ namespace com.obrivia
 			int r = string.Compare(stringValue(), o.stringValue(), caseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase);
 			return r < 0 ? -1 : (r > 0 ? 1 : 0);
 		}
-		public int compareTo(IDVariant o) { return compareTo(o, true); }
 		public int CompareTo(object o) { return compareTo(o as IDVariant ?? new IDVariant(o), true); }
 
 		// Equality reads null as the other side reads: "" against a string, 0 (false) against a
@@ -266,14 +252,9 @@ namespace com.obrivia
 			return compareTo(o, caseSensitive) == 0;
 		}
 		public bool equals(IDVariant o) { return equals(o, true); }
-		public bool equals(object o) { return equals(o as IDVariant ?? new IDVariant(o), true); }
 
 		public bool eq(object o) { return equals(o as IDVariant ?? new IDVariant(o), true); }
 		public bool ne(object o) { return !eq(o); }
 		public bool gt(object o) { return compareTo(o as IDVariant ?? new IDVariant(o), true) > 0; }
-		public bool lt(object o) { return compareTo(o as IDVariant ?? new IDVariant(o), true) < 0; }
-		public bool le(object o) { return compareTo(o as IDVariant ?? new IDVariant(o), true) <= 0; }
-
-		public IDVariant Clone() { return new IDVariant(this); }
 	}
 }

@@ -15,8 +15,6 @@ namespace com.obrivia
 		{
 			public string Code = "";
 			public int Type = IDVariant.STRING;
-			public int MaxLen;
-			public int Scale;
 		}
 
 		[Serializable]
@@ -34,13 +32,11 @@ namespace com.obrivia
 			public Link[] Links;
 			public Row LinkedRow;
 			public Table LinkedTbl;
-			public bool Modified;
 		}
 
 		[Serializable]
 		public partial class Table
 		{
-			public int Index;
 			public string Code = "";
 			public List<Field> Fields = new List<Field>();
 			public List<Row> Rows = new List<Row>();
@@ -63,8 +59,6 @@ namespace com.obrivia
 		int dbSize;
 		IMDBObj master;
 
-		public IMDBObj() { }
-
 		// ---- layout ----
 		public int DBSize() { return Math.Max(dbSize, tables.Count); }
 		public void set_DBSize(int n) { dbSize = n; while (tables.Count < n) tables.Add(null); }
@@ -84,7 +78,7 @@ namespace com.obrivia
 		{
 			if (t < 0) throw new ArgumentOutOfRangeException("table", "IMDB table index " + t);
 			while (tables.Count <= t) tables.Add(null);
-			if (tables[t] == null) tables[t] = new Table { Index = t };
+			if (tables[t] == null) tables[t] = new Table();
 			return tables[t];
 		}
 
@@ -95,7 +89,7 @@ namespace com.obrivia
 		public void SetFldParams(int t, int f, int type, int maxLen, int scale)
 		{
 			Field fd = Make(t).Fld(f);
-			fd.Type = type; fd.MaxLen = maxLen; fd.Scale = scale;
+			fd.Type = type;
 		}
 		public int FindTable(string code) { for (int i = 0; i < DBSize(); i++) { Table tb = Find(i); if (tb != null && string.Equals(tb.Code, code, StringComparison.OrdinalIgnoreCase)) return i; } return -1; }
 		public int FindField(int t, string code) { Table tb = Find(t); if (tb == null) return -1; for (int i = 0; i < tb.Fields.Count; i++) if (string.Equals(tb.Fields[i].Code, code, StringComparison.OrdinalIgnoreCase)) return i; return -1; }
@@ -108,7 +102,7 @@ namespace com.obrivia
 			{
 				Table tb = src.tables[i];
 				while (tables.Count <= start + i) tables.Add(null);
-				if (tb != null) { tb.Index = start + i; tables[start + i] = tb; }
+				if (tb != null) tables[start + i] = tb;
 			}
 			dbSize = Math.Max(dbSize, start + Math.Max(src.tables.Count, src.dbSize));
 			if (dbSize > FilledTo) FilledTo = dbSize;
@@ -137,9 +131,7 @@ namespace com.obrivia
 			if (tb.Cur >= 0 && tb.Cur < tb.Rows.Count) { tb.Rows.RemoveAt(tb.Cur); tb.Modified = true; }
 		}
 		public void TblTruncate(int t) { Table tb = Tbl(t); if (tb.Rows.Count > 0) tb.Modified = true; tb.Rows.Clear(); tb.Cur = 0; }
-		public void TblTruncate(int t, int inst) { TblTruncate(t); }
 		public int TblNumRows(int t) { Table tb = Find(t); return tb == null ? 0 : tb.Rows.Count; }
-		public int TblNumRows(int t, int inst) { return TblNumRows(t); }
 		public void TblMoveFirst(int t) { Tbl(t).Cur = 0; }
 		public void TblMoveFirst(int t, int inst) { Tbl(t).Cur = 0; }
 		public void TblMoveNext(int t) { Table tb = Tbl(t); if (tb.Cur < tb.Rows.Count) tb.Cur++; }
@@ -152,7 +144,7 @@ namespace com.obrivia
 		public void ResetAllModified() { ResetAllModified(-1); }
 		public void ResetAllModified(int inst)
 		{
-			foreach (Table tb in tables) if (tb != null) { tb.Modified = false; foreach (Row r in tb.Rows) r.Modified = false; }
+			foreach (Table tb in tables) if (tb != null) tb.Modified = false;
 		}
 
 		// ---- values ----
@@ -199,7 +191,6 @@ namespace com.obrivia
 		}
 
 		public void set_Value(int t, int f, IDVariant val) { set_Value(t, f, 0, val); }
-		public void set_Value(int t, int f, int inst, object val) { set_Value(t, f, inst, val as IDVariant ?? new IDVariant(val)); }
 		public void set_Value(int t, int f, int inst, IDVariant val)
 		{
 			Table tb = Tbl(t);
@@ -227,8 +218,6 @@ namespace com.obrivia
 			{
 				c.set(nv);
 				ot.Modified = true; tb.Modified = true;
-				if (rr != null) rr.Modified = true;
-				r.Modified = true;
 			}
 		}
 
@@ -251,8 +240,6 @@ namespace com.obrivia
 			if (rsFld >= row.Links.Length) { Table o; Cell(r, row, rsFld, out o); }
 			row.Links[rsFld] = new Link { Tbl = tb, Row = target, Fld = fld };
 		}
-		// the table row a recordset row is linked to (null if none)
-		public Row LinkedRow(int rs) { Table r = Find(rs); Row row = r == null ? null : r.CurRow(); return row == null ? null : row.LinkedRow; }
 
 		// ---- sorting ----
 		public void TblInitSort(int t) { Tbl(t).SortKeys.Clear(); }

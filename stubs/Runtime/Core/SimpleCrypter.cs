@@ -10,8 +10,6 @@ namespace com.obrivia
 {
 	public partial class SimpleCrypter
 	{
-		public SimpleCrypter() { }
-
 		static byte[] Stream(string key, int len)
 		{
 			byte[] r = new byte[len];

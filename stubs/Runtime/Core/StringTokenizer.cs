@@ -15,8 +15,6 @@ namespace com.obrivia
 		List<string> tokens = new List<string>();
 		int pos;
 
-		public StringTokenizer() { }
-
 		public void setString(IDVariant s)
 		{
 			setString(s, new IDVariant(","), new IDVariant("\""));

@@ -28,7 +28,6 @@ namespace com.obrivia
 			File.Delete(p);
 		}
 		public static void MkDir(IDVariant path) { Directory.CreateDirectory(P(path)); }
-		public static void Name(IDVariant src, IDVariant dst) { string s = P(src), d = P(dst); if (Directory.Exists(s)) Directory.Move(s, d); else File.Move(s, d); }
 		public static IDVariant FileDateTime(IDVariant path)
 		{
 			string p = P(path);
@@ -57,8 +56,6 @@ namespace com.obrivia
 		Dictionary<int, object> files = new Dictionary<int, object>();
 		List<string> dirList;
 		int dirPos;
-
-		public VBFile() { }
 
 		public IDVariant FreeFile()
 		{
@@ -89,7 +86,6 @@ namespace com.obrivia
 		}
 		object F(IDVariant num) { object o; lock (files) files.TryGetValue(num.intValue(), out o); if (o == null) throw new IOException("File number " + num.intValue() + " is not open"); return o; }
 		public void WriteLine(IDVariant num, IDVariant text) { StreamWriter w = F(num) as StreamWriter; if (w == null) throw new IOException("File not open for output"); w.Write((text == null ? "" : text.stringValue()) + "\r\n"); }
-		public void Write(IDVariant num, IDVariant text) { StreamWriter w = F(num) as StreamWriter; if (w == null) throw new IOException("File not open for output"); w.Write(text == null ? "" : text.stringValue()); }
 		public IDVariant ReadLine(IDVariant num) { StreamReader r = F(num) as StreamReader; if (r == null) throw new IOException("File not open for input"); string s = r.ReadLine(); return new IDVariant(s ?? ""); }
 		public bool EOF(IDVariant num) { StreamReader r = F(num) as StreamReader; return r == null || r.Peek() < 0; }
 		public void Close(IDVariant num)

@@ -48,7 +48,6 @@ namespace com.obrivia
 			XmlElement e = Node as XmlElement;
 			if (e != null) e.SetAttribute(name, value ?? "");
 		}
-		public void SetAttribute(string name, object value) { SetAttribute(name, value == null ? "" : value.ToString()); }
 
 		XmlDocument Doc() { return Node as XmlDocument ?? Node.OwnerDocument; }
 		public XMLNode AddNewElement(string name)

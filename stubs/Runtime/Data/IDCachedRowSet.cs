@@ -61,7 +61,6 @@ namespace com.obrivia
 		}
 		public IDVariant Get(string name) { return Get(Col(name)); }
 		public IDVariant Get(string name, int type) { return new IDVariant(Get(name), type); }
-		public IDVariant Get(int col, int type) { return new IDVariant(Get(col), type); }
 
 		// the rows as XML: <RS><ROW><COLNAME>value</COLNAME>...</ROW>...</RS>
 		public string SaveToXML()

@@ -27,8 +27,6 @@ namespace com.obrivia
 		int timeout = 30;
 		Dictionary<string, string> substitutions = new Dictionary<string, string>();
 
-		public IDConnection() { }
-
 		public IDVariant CommandTimeout
 		{
 			get { return new IDVariant(timeout); }
@@ -126,7 +124,6 @@ namespace com.obrivia
 			try { conn.Close(); conn.Dispose(); } catch { if (!force) throw; }
 			conn = null;
 		}
-		public void Close() { Close(false); }
 
 		void Need() { if (!IsOpen()) throw new Exception("The database connection is not open"); }
 

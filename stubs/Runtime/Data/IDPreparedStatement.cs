@@ -10,8 +10,6 @@ namespace com.obrivia.ids
 		public string Command = "";
 		public List<IDVariant> Parameters = new List<IDVariant>();
 
-		public IDPreparedStatement() { }
-
 		public void SetCommand(string cmd) { Command = cmd ?? ""; }
 		public void AddParameter(IDVariant v) { Parameters.Add(new IDVariant(v)); }
 		public void Close() { Parameters.Clear(); }

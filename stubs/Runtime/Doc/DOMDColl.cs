@@ -22,9 +22,5 @@ namespace com.obrivia.doc
         public ArrayList PKColl = new ArrayList();
         /// <summary>Matching child property indexes (of the child document).</summary>
         public ArrayList FKColl = new ArrayList();
-
-        public DOMDColl()
-        {
-        }
     }
 }

@@ -36,14 +36,9 @@ namespace com.obrivia.doc
         [Serializable]
         public class Query
         {
-            public string GUID, Name, SQL, Condition;
-            public int Flags;
+            public string Name, Condition;
         }
         public ArrayList Queries = new ArrayList();
-
-        public DOMDObj()
-        {
-        }
 
         public void SetNumProp(int Num)
         {
@@ -100,11 +95,8 @@ namespace com.obrivia.doc
         public void AddQuery(string GUID, string Name, string SQL, string Condition, object Flags)
         {
             Query q = new Query();
-            q.GUID = GUID;
             q.Name = Name;
-            q.SQL = SQL;
             q.Condition = Condition;
-            q.Flags = Flags == null ? 0 : Convert.ToInt32(Flags);
             Queries.Add(q);
         }
 

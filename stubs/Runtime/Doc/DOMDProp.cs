@@ -36,15 +36,6 @@ namespace com.obrivia.doc
         public bool DescribeRow;
         public DOMDLinkedDoc LinkedDoc;
 
-        public DOMDProp()
-        {
-        }
-
-        public DOMDProp Clone()
-        {
-            return (DOMDProp)MemberwiseClone();
-        }
-
         /// <summary>True for the types whose values are dates or times.</summary>
         public bool IsDate()
         {

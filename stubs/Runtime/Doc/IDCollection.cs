@@ -27,10 +27,6 @@ namespace com.obrivia.doc
         private IDDocument parentDoc;
         private int parentIndex;
 
-        public IDCollection()
-        {
-        }
-
         /// <summary>The document that owns this collection (null for a free one).</summary>
         public IDDocument ParentDoc
         {
@@ -55,7 +51,7 @@ namespace com.obrivia.doc
             return md == null ? null : md.GetColl(parentIndex);
         }
 
-        // ------------------------------------------------------------------ loaded flag
+        // ---- loaded flag ----
 
         /// <summary>True once the collection's documents are in memory (loaded or filled by the program).</summary>
         public bool Loaded()
@@ -68,7 +64,7 @@ namespace com.obrivia.doc
             loaded = Value;
         }
 
-        // ------------------------------------------------------------------ content
+        // ---- content ----
 
         /// <summary>Number of documents held (deleted ones included until purged).</summary>
         public long Count()
@@ -224,7 +220,7 @@ namespace com.obrivia.doc
             return cmd == null || cmd.Visible;
         }
 
-        // ------------------------------------------------------------------ access
+        // ---- access ----
 
         /// <summary>Document at position Idx (from 1), or null.</summary>
         public IDDocument GetDirect(long Idx)
@@ -360,7 +356,7 @@ namespace com.obrivia.doc
             return res.ToArray();
         }
 
-        // ------------------------------------------------------------------ cursor
+        // ---- cursor ----
 
         public int AbsolutePosition
         {
@@ -387,7 +383,7 @@ namespace com.obrivia.doc
             return d;
         }
 
-        // ------------------------------------------------------------------ sorting
+        // ---- sorting ----
 
         public void ClearSort()
         {
@@ -443,7 +439,7 @@ namespace com.obrivia.doc
             return a.compareTo(b, true);
         }
 
-        // ------------------------------------------------------------------ persistence
+        // ---- persistence ----
 
         public void SaveToDB()
         {

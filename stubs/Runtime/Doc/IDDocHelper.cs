@@ -8,17 +8,8 @@ namespace com.obrivia.doc
     [Serializable]
     public partial class IDDocHelper
     {
-        protected object helperMainFrm;
-        protected object helperImdb;
-
-        public IDDocHelper()
-        {
-        }
-
         public virtual void SetMainFrm(object mainfrm, object imdb)
         {
-            helperMainFrm = mainfrm;
-            helperImdb = imdb;
         }
 
         public virtual void OnInit(IDDocument Doc)

@@ -54,11 +54,7 @@ namespace com.obrivia.doc
         /// <summary>Counts changes to any document; SaveToDB uses it to see changes made by its own events.</summary>
         internal static long ChangeCounter;
 
-        public IDDocument()
-        {
-        }
-
-        // ------------------------------------------------------------------ flags
+        // ---- flags ----
 
         /// <summary>Marked for deletion: SaveToDB deletes it, XML saves leave it out.</summary>
         public bool Deleted
@@ -115,7 +111,7 @@ namespace com.obrivia.doc
             RefreshUI();
         }
 
-        // ------------------------------------------------------------------ hierarchy
+        // ---- hierarchy ----
 
         /// <summary>The document that owns the collection holding this one (or the one set with SetParent).</summary>
         public IDDocument Parent()
@@ -142,7 +138,7 @@ namespace com.obrivia.doc
             return GetType().Name;
         }
 
-        // ------------------------------------------------------------------ hooks overridden by the generated classes
+        // ---- hooks overridden by the generated classes ----
 
         public virtual void SetMainFrm(object mainfrm, object imdb)
         {
@@ -207,7 +203,7 @@ namespace com.obrivia.doc
             return GetPropDirect(Idx);
         }
 
-        // ------------------------------------------------------------------ events (overridden by the documents)
+        // ---- events (overridden by the documents) ----
 
         public virtual void OnInit() { }
         public virtual void BeforeSave(IDVariant Skip, IDVariant Cancel, IDVariant Phase) { }
@@ -229,7 +225,7 @@ namespace com.obrivia.doc
         public virtual void OnLoadXMLObj(IDVariant NomeInterno, IDVariant TagEsterno, IDVariant Cancel) { }
         public virtual void OnLoadXMLProp(IDVariant NomeInterno, IDVariant TagEsterno, IDVariant Valore, IDVariant Elemento, IDVariant Cancel) { }
 
-        // ------------------------------------------------------------------ initialisation (MDOInit)
+        // ---- initialisation (MDOInit) ----
 
         internal void InitValues()
         {
@@ -254,7 +250,7 @@ namespace com.obrivia.doc
             SetOriginal();
         }
 
-        // ------------------------------------------------------------------ property values
+        // ---- property values ----
 
         public IDVariant GetPropDirect(int Idx)
         {
@@ -552,7 +548,7 @@ namespace com.obrivia.doc
             return GetType().Name;
         }
 
-        // ------------------------------------------------------------------ tags
+        // ---- tags ----
 
         public IDVariant GetTag(IDVariant Name)
         {

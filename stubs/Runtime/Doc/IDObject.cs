@@ -7,17 +7,8 @@ namespace com.obrivia.doc
     [Serializable]
     public partial class IDObject
     {
-        protected object objMainFrm;
-        protected object objImdb;
-
-        public IDObject()
-        {
-        }
-
         public virtual void SetMainFrm(object mainfrm, object imdb)
         {
-            objMainFrm = mainfrm;
-            objImdb = imdb;
         }
     }
 }

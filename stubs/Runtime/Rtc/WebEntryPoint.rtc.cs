@@ -70,7 +70,7 @@ namespace com.obrivia.ids
             return altKey;
         }
 
-        // ---- progress of a long job ---------------------------------------------------------
+        // ---- progress of a long job ----
         private int phaseTotal;
         private string phaseMessage = "";
 

@@ -27,21 +27,14 @@ namespace com.obrivia.ids
         // state set by InitStatus and changed through the command handler
         public bool Enabled = true;
         public bool Visible = true;
-        public bool Checked;
-        public bool Expanded = true;
 
         // child commands of a command set, in order
         public List<ACommand> Commands = new List<ACommand>();
-
-        public ACommand()
-        {
-        }
 
         public void InitStatus(bool enabled, bool visible, bool isChecked)
         {
             Enabled = enabled;
             Visible = visible;
-            Checked = isChecked;
         }
 
         public void SetNumCommands(int n)

@@ -13,16 +13,10 @@ namespace com.obrivia.ids
     {
         public IDDocument Document;
         public string HashKey = "";
-        public int Level;
 
-        public ATreeNode()
-        {
-        }
-
-        public ATreeNode(IDDocument doc, int level)
+        public ATreeNode(IDDocument doc)
         {
             Document = doc;
-            Level = level;
         }
     }
 
@@ -204,7 +198,7 @@ namespace com.obrivia.ids
                 IDDocument d = o as IDDocument;
                 if (d == null) continue;
                 int i = nodes.Count;
-                nodes.Add(new ATreeNode(d, level) { HashKey = i.ToString() });
+                nodes.Add(new ATreeNode(d) { HashKey = i.ToString() });
                 List<IDCollection> children = Children(d);
                 bool open = expanded.Contains(d);
                 sb.Append("<li>");

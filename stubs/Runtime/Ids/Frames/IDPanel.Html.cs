@@ -12,7 +12,7 @@ namespace com.obrivia.ids
 {
     public partial class IDPanel
     {
-        // ---- rendering -----------------------------------------------------------------
+        // ---- rendering ----
 
         internal override void RenderHtml(StringBuilder sb)
         {
@@ -217,7 +217,7 @@ namespace com.obrivia.ids
             {
                 if (f.ValueList.Count > 0)
                 {
-                    string cur = Format(f, v);
+                    string cur = Format(v);
                     bool found = false;
                     sb.Append("<select name=\"").Append(name).Append("\"").Append(title).Append(autofocus).Append(">");
                     foreach (IDPanelValueItem it in f.ValueList)
@@ -232,12 +232,12 @@ namespace com.obrivia.ids
                 }
                 else if (!listLayout && (f.DataType == 9 || f.MaxLength > 255) && !IsPassword(f))
                 {
-                    sb.Append("<textarea name=\"").Append(name).Append("\" rows=\"3\" cols=\"50\"").Append(title).Append(autofocus).Append(">").Append(Enc(Format(f, v))).Append("</textarea>");
+                    sb.Append("<textarea name=\"").Append(name).Append("\" rows=\"3\" cols=\"50\"").Append(title).Append(autofocus).Append(">").Append(Enc(Format(v))).Append("</textarea>");
                 }
                 else
                 {
                     string type = IsPassword(f) ? "password" : "text";
-                    sb.Append("<input type=\"").Append(type).Append("\" name=\"").Append(name).Append("\" value=\"").Append(Attr(Format(f, v))).Append("\"");
+                    sb.Append("<input type=\"").Append(type).Append("\" name=\"").Append(name).Append("\" value=\"").Append(Attr(Format(v))).Append("\"");
                     if (f.MaxLength > 0 && f.DataType == 5 && f.MaxLength <= 255) sb.Append(" maxlength=\"").Append(f.MaxLength).Append("\"");
                     if (f.Watermark != "") sb.Append(" placeholder=\"").Append(Attr(f.Watermark)).Append("\"");
                     sb.Append(title).Append(autofocus).Append(">");
@@ -306,7 +306,7 @@ namespace com.obrivia.ids
         }
 
         // text form of a value, as rendered in an input and compared with the posted one
-        internal static string Format(IDPanelField f, IDVariant v)
+        internal static string Format(IDVariant v)
         {
             return v == null ? "" : (v.stringValue() ?? "");
         }
@@ -332,7 +332,7 @@ namespace com.obrivia.ids
             return new IDVariant(s);
         }
 
-        // ---- POST --------------------------------------------------------------------------
+        // ---- POST ----
 
         internal override void ApplyPost(NameValueCollection form)
         {
@@ -359,7 +359,7 @@ namespace com.obrivia.ids
                 if (!f.IsVisible || !f.IsEnabled(listLayout ? 0 : 1)) continue;
                 IDVariant old = GetCell(row, f);
                 string posted = form[key] ?? "";
-                if (posted == Format(f, old)) continue;
+                if (posted == Format(old)) continue;
                 if (f.MaxLength > 0 && f.DataType == 5 && posted.Length > f.MaxLength) posted = posted.Substring(0, f.MaxLength);
                 if (row != pos) SetPos(row, true);
                 bool rowWasModified = changedRows.Contains(row);

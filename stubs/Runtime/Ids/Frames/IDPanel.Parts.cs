@@ -9,8 +9,6 @@ namespace com.obrivia.ids
     {
         public IDVariant Value;
         public string Name = "";
-        public string ToolTip = "";
-        public string Image = "";
     }
 
     public partial class IDPanelField
@@ -25,13 +23,10 @@ namespace com.obrivia.ids
         public int VisualStyle;
         public int Flags = IDCol.FLF_VISIBLE | IDCol.FLF_ENABLED;
         public int QueryIdx = -1;      // -1: static field, not bound to the query
-        public string SqlName = "";
         public string Code = "";
         public int DataType;
         public int MaxLength;
-        public int Scale;
         public int PrimaryIndex = -1;  // field of the master table
-        public int Page = -1;
         public int Group = -1;
         public int SubFrame = -1;
         public bool Unbound;
@@ -46,7 +41,6 @@ namespace com.obrivia.ids
         public int Alignment;
         public int ImageResizeMode;
         public int Activator = -1;
-        public string ActivatorImage = "";
         public IDVariant UnboundValue = new IDVariant();
         public List<IDPanelValueItem> ValueList = new List<IDPanelValueItem>();
         public string LookupSql = "";  // SetQuery(field, 1, ...): the choices, read from the database
@@ -99,7 +93,6 @@ namespace com.obrivia.ids
 
     public partial class IDPanelQuery
     {
-        public int Index;
         public bool IsMasterDO = true;
         public int RsTable = -1;
         public int MasterTable = -1;
@@ -107,7 +100,6 @@ namespace com.obrivia.ids
         public string DocumentClass = "";
         public IDCollection Collection;
         public IDDocument Document;
-        public bool Flag;
         public object DB;
     }
 }

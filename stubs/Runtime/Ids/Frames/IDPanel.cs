@@ -82,7 +82,6 @@ namespace com.obrivia.ids
 
         // data source
         internal IMDBObj imdb;
-        internal IMDBObj doImdb;
         internal int qryTable = -1;
         internal string qryTableCode = "";
 
@@ -104,7 +103,7 @@ namespace com.obrivia.ids
             Code = code ?? "";
         }
 
-        // ---- status ----------------------------------------------------------------------
+        // ---- status ----
 
         public int InitStatus
         {
@@ -132,13 +131,13 @@ namespace com.obrivia.ids
             return !Locked() && ((panelFlags & (PNF_FORM | PNF_LIST | PNF_CANUPDATE)) == 0 || (panelFlags & PNF_CANUPDATE) != 0 || status == STATUS_NEW);
         }
 
-        // ---- fields, groups, queries ---------------------------------------------------------
+        // ---- fields, groups, queries ----
 
         public void SetSize(int kind, int n)
         {
             if (kind == 1) Resize(groups, n, delegate(int i) { return new IDPanelGroup { Index = i }; });
             else if (kind == 2) Resize(fields, n, delegate(int i) { return new IDPanelField { Index = i, Owner = this }; });
-            else if (kind == 3) Resize(queries, n, delegate(int i) { return new IDPanelQuery { Index = i }; });
+            else if (kind == 3) Resize(queries, n, delegate(int i) { return new IDPanelQuery(); });
         }
 
         private static void Resize<T>(List<T> list, int n, Func<int, T> make)
@@ -165,7 +164,7 @@ namespace com.obrivia.ids
         internal IDPanelQuery Qry(int idx)
         {
             if (idx < 0) idx = 0;
-            while (queries.Count <= idx) queries.Add(new IDPanelQuery { Index = queries.Count });
+            while (queries.Count <= idx) queries.Add(new IDPanelQuery());
             return queries[idx];
         }
 
@@ -207,11 +206,9 @@ namespace com.obrivia.ids
             IDPanelField f = Fld(fields.Count);
             f.Header = header ?? "";
             f.Code = code ?? "";
-            f.SqlName = f.Code;
             f.QueryIdx = 0;
             f.DataType = dataType;
             f.MaxLength = maxLength;
-            f.Scale = scale;
             f.VisualStyle = style;
             f.Group = group;
             f.Flags = IDCol.FLF_VISIBLE | IDCol.FLF_ENABLED | IDCol.FLF_INLIST;
@@ -237,18 +234,14 @@ namespace com.obrivia.ids
         {
             IDPanelField f = Fld(idx);
             f.QueryIdx = query;
-            f.SqlName = sqlName ?? "";
             f.Code = code ?? "";
             f.DataType = dataType;
             f.MaxLength = maxLength;
-            f.Scale = scale;
         }
 
         public void SetFieldPage(int idx, int page, int group)
         {
-            IDPanelField f = Fld(idx);
-            f.Page = page;
-            f.Group = group;
+            Fld(idx).Group = group;
         }
 
         public void SetFieldPrimaryIndex(int idx, int masterField)
@@ -278,9 +271,7 @@ namespace com.obrivia.ids
 
         public void SetFieldActivator(int idx, int activator, string image)
         {
-            IDPanelField f = Fld(idx);
-            f.Activator = activator;
-            f.ActivatorImage = image ?? "";
+            Fld(idx).Activator = activator;
         }
 
         public void SetSubFrame(int idx, int frame)
@@ -291,7 +282,7 @@ namespace com.obrivia.ids
         public void SetValueListItem(int idx, IDVariant value, string name, string tooltip, string image, int flags)
         {
             IDPanelField f = Fld(idx);
-            f.ValueList.Add(new IDPanelValueItem { Value = value == null ? new IDVariant() : new IDVariant(value), Name = name ?? "", ToolTip = tooltip ?? "", Image = image ?? "" });
+            f.ValueList.Add(new IDPanelValueItem { Value = value == null ? new IDVariant() : new IDVariant(value), Name = name ?? "" });
         }
 
         public void ClearValueList(int idx)
@@ -415,7 +406,7 @@ namespace com.obrivia.ids
             if (idx == STRSETIDX_RECORDNAME) recordName = value ?? "";
         }
 
-        // ---- layout values: kept only -----------------------------------------------------------
+        // ---- layout values: kept only ----
 
         private void Keep(string key, int value)
         {
@@ -498,7 +489,7 @@ namespace com.obrivia.ids
             return Prefix + what + idx;
         }
 
-        // ---- data binding ----------------------------------------------------------------------
+        // ---- data binding ----
 
         public void SetIMDB(IMDBObj db, string table, bool value)
         {
@@ -521,7 +512,6 @@ namespace com.obrivia.ids
 
         public void SetDOIMDB(IMDBObj db)
         {
-            doImdb = db;
             if (imdb == null) imdb = db;
         }
 
@@ -548,7 +538,6 @@ namespace com.obrivia.ids
             q.Collection = coll;
             q.FromMaster = false;
             q.Document = null;
-            q.Flag = flag;
             RefreshRows();
             if (pos == 0 && RowCount() > 0) SetPos(1, false);
             if (status == STATUS_QBE) SetStatus(STATUS_DATA);
@@ -561,7 +550,6 @@ namespace com.obrivia.ids
             q.Document = doc;
             q.Collection = null;
             q.FromMaster = false;
-            q.Flag = flag;
             originals.Clear();
             RefreshRows();
             SetPos(RowCount() > 0 ? 1 : 0, false);
@@ -751,7 +739,7 @@ namespace com.obrivia.ids
             if (pos != old && Form != null) Fire(delegate { Form.OnChangeRow(this); });
         }
 
-        // ---- values --------------------------------------------------------------------------
+        // ---- values ----
 
         private static Dictionary<string, int> propCache = new Dictionary<string, int>();
 
@@ -941,7 +929,7 @@ namespace com.obrivia.ids
             }
         }
 
-        // ---- commands ------------------------------------------------------------------------
+        // ---- commands ----
 
         public void PanelCommand(int cmd)
         {
@@ -1082,7 +1070,7 @@ namespace com.obrivia.ids
             if (Form != null) Fire(delegate { Form.AfterDelete(this); });
         }
 
-        // ---- events ------------------------------------------------------------------------
+        // ---- events ----
 
         // fires an event of the owning form; an exception in the form's code is logged, not thrown.
         internal void Fire(Action a)

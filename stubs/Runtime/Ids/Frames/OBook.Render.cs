@@ -28,7 +28,7 @@ namespace com.obrivia.idre
         [Serializable]
         internal class SectionDef
         {
-            public int Idx, Report, Type, Columns, Flags;
+            public int Idx, Type, Columns, Flags;
             public double Height;
             public bool Visible = true;
             public List<BoxState> Boxes = new List<BoxState>();
@@ -37,14 +37,14 @@ namespace com.obrivia.idre
         [Serializable]
         internal class SpanDef
         {
-            public int Idx, Box;
+            public int Box;
             public string Text = "", Expr = "";
         }
 
         [Serializable]
         internal class BoxState
         {
-            public int Idx, Section;
+            public int Idx;
             public double[] Rect = new double[5];
             public bool Visible = true;
             public string Text = "";
@@ -104,7 +104,6 @@ namespace com.obrivia.idre
         {
             SectionDef s = new SectionDef();
             s.Idx = section;
-            s.Report = report;
             s.Type = type;
             s.Columns = columns;
             s.Flags = flags;
@@ -117,7 +116,6 @@ namespace com.obrivia.idre
         {
             BoxState b = new BoxState();
             b.Idx = box;
-            b.Section = section;
             b.Rect[1] = x / 100.0;
             b.Rect[2] = y / 100.0;
             b.Rect[3] = w / 100.0;
@@ -130,7 +128,6 @@ namespace com.obrivia.idre
         private void DefineSpan(int box, int span, string text, string expr)
         {
             SpanDef s = new SpanDef();
-            s.Idx = span;
             s.Box = box;
             s.Text = text ?? "";
             s.Expr = expr ?? "";

@@ -1,6 +1,5 @@
 // Stand-in for the com.obrivia runtime (written from the project's callers only):
-// OBook (report book; drawn by OBook.Render.cs) and AGraph (chart: keeps its values, renders a placeholder).
-using System.Text;
+// OBook (report book; drawn by OBook.Render.cs) and AGraph (chart: only the type the forms' mouse events name).
 using com.obrivia.idre;
 
 namespace com.obrivia.ids
@@ -26,19 +25,5 @@ namespace com.obrivia.ids
 
     public partial class AGraph : WebFrame
     {
-        public AGraph()
-        {
-        }
-
-        public AGraph(WebForm form)
-        {
-            Parent = form;
-        }
-
-        internal override void RenderHtml(StringBuilder sb)
-        {
-            if (!Visible || !FirstRender(sb)) return;
-            sb.Append("<div class=\"agraph\" id=\"").Append(Prefix).Append("\">").Append(Enc(Code)).Append("</div>\n");
-        }
     }
 }

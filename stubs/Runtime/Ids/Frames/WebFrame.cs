@@ -12,7 +12,6 @@ namespace com.obrivia.ids
     {
         public string Code = "";
         public bool Collapsable;
-        public bool Collapsed;
         public int FrIndex;
         public bool iLocked;
         public bool Lockable;
@@ -27,10 +26,6 @@ namespace com.obrivia.ids
 
         private bool locked;
         private Hashtable tags = new Hashtable();
-
-        public WebFrame()
-        {
-        }
 
         // the form that owns the frame
         internal WebForm Form

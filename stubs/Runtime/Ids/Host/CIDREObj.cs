@@ -10,7 +10,6 @@ namespace com.obrivia.idre
 {
     public partial class CIDREObj
     {
-        private readonly OBook book;
         private readonly BookOwner owner;
         private readonly Hashtable values = new Hashtable();
         public int FrIndex;
@@ -18,19 +17,16 @@ namespace com.obrivia.idre
 
         public partial class BookOwner
         {
-            internal object MainFrm;
             internal OBook Book;
 
             public void SetMainFrm(object w)
             {
-                MainFrm = w;
                 if (Book != null && w is WebEntryPoint) Book.MainFrm = (WebEntryPoint)w;
             }
         }
 
         public CIDREObj(OBook Book)
         {
-            book = Book;
             owner = new BookOwner();
             owner.Book = Book;
             if (Book != null) Book.BookObj = this;

@@ -38,7 +38,7 @@ namespace com.obrivia.ids
         }
     }
 
-    // ---- commands -------------------------------------------------------------------------------
+    // ---- commands ----
     [Serializable]
     public partial class CmdHandler
     {
@@ -118,7 +118,6 @@ namespace com.obrivia.ids
             }
             if (cancel.booleanValue()) return;
             f.PopupCmdSet = CmdSetIdx;
-            f.PopupInfo = Info ?? "";
         }
 
         public void OpenPopup(int CmdSetIdx, int Direction, int FrameIdx, int Position, int Offset, WebForm Form)
@@ -128,7 +127,7 @@ namespace com.obrivia.ids
         }
     }
 
-    // ---- timers -----------------------------------------------------------------------------------
+    // ---- timers ----
     [Serializable]
     public partial class ATimer
     {
@@ -142,10 +141,6 @@ namespace com.obrivia.ids
         internal bool Active;
         internal int Ticked;
         internal DateTime Next = DateTime.MaxValue;
-
-        public ATimer()
-        {
-        }
     }
 
     [Serializable]
@@ -231,7 +226,7 @@ namespace com.obrivia.ids
         }
     }
 
-    // ---- roles -------------------------------------------------------------------------------------
+    // ---- roles ----
     [Serializable]
     public partial class ARole
     {
@@ -247,10 +242,6 @@ namespace com.obrivia.ids
             public int Field;
             public int Mask;
             public int Value;
-        }
-
-        public ARole()
-        {
         }
 
         public void SetItemCount(int n)
@@ -338,7 +329,7 @@ namespace com.obrivia.ids
         public IDVariant Code = new IDVariant();
     }
 
-    // ---- IMDB -----------------------------------------------------------------------------------------
+    // ---- IMDB ----
     [Serializable]
     public partial class ImdbInit
     {
@@ -366,9 +357,6 @@ namespace com.obrivia.svc
     [Serializable]
     public partial class ImdbInit : com.obrivia.ids.ImdbInit
     {
-        public ImdbInit(com.obrivia.ids.WebEntryPoint p) : base(p)
-        {
-        }
     }
 }
 
@@ -377,8 +365,5 @@ namespace com.obrivia.ws
     [Serializable]
     public partial class ImdbInit : com.obrivia.ids.ImdbInit
     {
-        public ImdbInit(com.obrivia.ids.WebEntryPoint p) : base(p)
-        {
-        }
     }
 }

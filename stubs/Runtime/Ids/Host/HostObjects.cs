@@ -13,10 +13,6 @@ namespace com.obrivia.ids
     {
         public string AppGuid = "";
 
-        public RTCObject(WebEntryPoint w)
-        {
-        }
-
         // No run-time configuration database is read: a constant is its default value.
         public IDVariant GetConst(string Guid, IDVariant Default)
         {

@@ -15,10 +15,6 @@ namespace com.obrivia.ids
         // how often the timers are looked at (ms)
         public int TickInterval = 100;
 
-        public ServerSessionManager()
-        {
-        }
-
         // Starts a session that has no browser: it gets its name (SessionName), starts as a
         // browser session would (roles, the application's start event, its timers) and its
         // timers tick from then on.
@@ -46,16 +42,6 @@ namespace com.obrivia.ids
                 WebEntryPoint w;
                 return sessions.TryGetValue(name ?? "", out w) && !w.TornDown;
             }
-        }
-
-        public void EndSession(string name)
-        {
-            WebEntryPoint w = null;
-            lock (sessions)
-            {
-                if (sessions.TryGetValue(name ?? "", out w)) sessions.Remove(name ?? "");
-            }
-            if (w != null) w._WebEntryPoint();
         }
 
         public void Terminate()

@@ -21,7 +21,6 @@ namespace com.obrivia.ids
             public DateTime StartTime = DateTime.Now;
             public DateTime StatsStart = DateTime.Now;   // since the last RESSTAT (requests per minute)
             public DateTime LastUITime = DateTime.Now;
-            public DateTime IdleSince = DateTime.Now;
             public DateTime RequestStart;
             public bool Running;
             public bool Ended;
@@ -37,7 +36,6 @@ namespace com.obrivia.ids
         private readonly Dictionary<string, SessionStat> stats = new Dictionary<string, SessionStat>();
         private readonly HashSet<string> ended = new HashSet<string>();   // a request of an ended session is not counted
         private readonly List<string[]> events = new List<string[]>();   // date, name, description, sendmail
-        private readonly DateTime started = DateTime.Now;
 
         public TraceManager()
         {
@@ -108,7 +106,6 @@ namespace com.obrivia.ids
                 s.TotalTime += ms;
                 s.TotalTime2 += ms * ms;
                 s.LastUITime = now;
-                s.IdleSince = now;
                 try
                 {
                     HttpContext c = HttpContext.Current;
@@ -186,7 +183,7 @@ namespace com.obrivia.ids
         // session ids): the messages since the last trace, which the managing application appends
         // to the session's file. Ended sessions are sent once more and then forgotten; errors and
         // events are sent once.
-        public string GetTrace(int pollMinutes, bool full, string debugSessions)
+        public string GetTrace(bool full, string debugSessions)
         {
             StringBuilder sb = new StringBuilder();
             long mem = GC.GetTotalMemory(false);

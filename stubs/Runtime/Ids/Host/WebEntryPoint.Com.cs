@@ -119,10 +119,9 @@ namespace com.obrivia.ids
             {
                 TraceManager tm = TraceManager.Ensure(context.Application);
                 string[] p = cmd.Split(',');
-                int poll = p.Length > 1 ? ToInt(p[1]) : 0;
                 bool full = p.Length > 2 && ToInt(p[2]) != 0;
                 string sessions = p.Length > 3 ? string.Join(",", p, 3, p.Length - 3) : "";
-                return tm.GetTrace(poll, full, sessions);
+                return tm.GetTrace(full, sessions);
             }
             return "";
         }

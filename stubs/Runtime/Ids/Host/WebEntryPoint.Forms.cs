@@ -255,7 +255,7 @@ namespace com.obrivia.ids
             return 0;
         }
 
-        // ---- messages answered on the next request -----------------------------------------
+        // ---- messages answered on the next request ----
         internal const int MSG_ALERT = 0, MSG_CONFIRM = 1, MSG_INPUT = 2;
 
         [Serializable]
@@ -382,7 +382,7 @@ namespace com.obrivia.ids
             inputAnswers.Clear();
         }
 
-        // ---- redirect ---------------------------------------------------------------------------
+        // ---- redirect ----
         public IDVariant RedirectTo;
         public bool RedirectNewWindow;
         public IDVariant RedirectFeatures;

@@ -28,7 +28,6 @@ namespace com.obrivia.ids
                     if (k != null && k != this) { k.Request = req; k.Response = resp; }
                 }
                 settings.Clear();
-                LastRequest = DateTime.Now;
                 try
                 {
                     UserAgentString = req.UserAgent ?? "";
@@ -302,7 +301,7 @@ namespace com.obrivia.ids
             }
         }
 
-        // ---- page ---------------------------------------------------------------------------------
+        // ---- page ----
         private static string E(string s)
         {
             return HttpUtility.HtmlEncode(s ?? "");

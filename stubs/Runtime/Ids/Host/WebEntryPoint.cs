@@ -26,7 +26,7 @@ namespace com.obrivia.ids
     [Serializable]
     public partial class WebEntryPoint : IWebEntryPoint
     {
-        // ---- statics shared by all sessions ---------------------------------------------
+        // ---- statics shared by all sessions ----
         public static Hashtable Sessions = new Hashtable();
         public static ServerSessionManager SSManager;
         public static string ComPassword = "";
@@ -34,7 +34,7 @@ namespace com.obrivia.ids
         // every live entry point, so that the server session manager can tick their timers
         internal static readonly List<WebEntryPoint> LiveEntryPoints = new List<WebEntryPoint>();
 
-        // ---- session objects (filled by the application's MyWebEntryPoint) -----------------
+        // ---- session objects (filled by the application's MyWebEntryPoint) ----
         public ImdbInit IwImdb;
         public CmdHandler CmdObj;
         public TimerHandler TimerObj;
@@ -69,13 +69,12 @@ namespace com.obrivia.ids
         private readonly List<string> tempFiles = new List<string>();
         internal bool SessionStarted;
         internal bool TornDown;
-        internal DateTime LastRequest = DateTime.Now;
         internal string SessionID = "";
         internal string UserAgentString = "";
 
         public WebEntryPoint()
         {
-            RTCObj = new RTCObject(this);
+            RTCObj = new RTCObject();
             DTTObj = new DebugTrace(this);
             ErrObj = new ErrorHandler(this);
             SyncObject = new SyncObj();
@@ -115,7 +114,7 @@ namespace com.obrivia.ids
             }
         }
 
-        // ---- IWebEntryPoint --------------------------------------------------------------------
+        // ---- IWebEntryPoint ----
         public ArrayList DOModifiedList
         {
             get { return doModifiedList; }
@@ -236,7 +235,7 @@ namespace com.obrivia.ids
             return null;
         }
 
-        // ---- session -------------------------------------------------------------------------
+        // ---- session ----
         public AppParams ParamsObj()
         {
             return paramsObj;
@@ -436,7 +435,7 @@ namespace com.obrivia.ids
             }
         }
 
-        // ---- settings (browser cookies) ------------------------------------------------------
+        // ---- settings (browser cookies) ----
         private Dictionary<string, string> settings = new Dictionary<string, string>();
 
         private static string SettingName(IDVariant app, IDVariant key)

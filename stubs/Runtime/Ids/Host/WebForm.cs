@@ -50,28 +50,20 @@ namespace com.obrivia.ids
         public int FormHeightSize;
         public bool Visible = true;
         public int Width;
-        public int Height;
 
         // host state
         internal WebEntryPoint Host;
         internal WebForm Caller;          // the form that opened this one (modal/popup result goes back there)
         internal bool Inited;             // Init has run (the generated Init calls the base one)
-        internal bool IsSubForm;
         internal OTabView DockedIn;       // a page of this tab view: drawn and posted there, not on its own
-        internal bool IsMulti;
         internal bool Loaded;
         internal int PopupCmdSet;         // command set opened as a popup menu on this form (0 = none)
-        internal string PopupInfo = "";
         private IDVariant caption = new IDVariant("");
         private IDVariant webCaption;
         private IDDocument document;
         private Hashtable tags = new Hashtable();
 
-        public WebForm()
-        {
-        }
-
-        // ---- caption --------------------------------------------------------------------
+        // ---- caption ----
         public IDVariant Caption
         {
             get { return caption; }
@@ -88,7 +80,7 @@ namespace com.obrivia.ids
         {
         }
 
-        // ---- set-up (called by the generated constructor and Init) ------------------------
+        // ---- set-up (called by the generated constructor and Init) ----
         public virtual void SetMainFrm(WebEntryPoint w, IMDBObj i)
         {
             Host = w;
@@ -97,15 +89,12 @@ namespace com.obrivia.ids
         public virtual void SetSubMainFrm(WebEntryPoint w, IMDBObj i)
         {
             Host = w;
-            IsSubForm = true;
         }
 
         public virtual void Init(WebEntryPoint w, bool flMulti, bool flSubForm)
         {
             Inited = true;
             Host = w;
-            IsMulti = flMulti;
-            IsSubForm = flSubForm;
         }
 
         public virtual void UpdateControls()
@@ -118,7 +107,7 @@ namespace com.obrivia.ids
         {
         }
 
-        // ---- events fired by the entry point --------------------------------------------
+        // ---- events fired by the entry point ----
         public virtual void CmdClickCB(int CmdIdx) { }
         public virtual void TimerTickCB(int TimerIdx) { }
         public virtual void EndModal(int CallerIdx, bool flRis) { }
@@ -129,7 +118,7 @@ namespace com.obrivia.ids
         public virtual void OnSendMessage(IDVariant Message, WebForm Sender, IDDocument Doc, IDVariant Par1, IDVariant Par2, IDVariant Par3, IDVariant Par4) { }
         public virtual CIDREObj SearchBook(string Code) { return null; }
 
-        // ---- form services ----------------------------------------------------------------
+        // ---- form services ----
         // the index of the form that opened this one (ColorPicker sends its result there), or null
         public object Owner
         {
@@ -223,7 +212,6 @@ namespace com.obrivia.ids
         public void Resize(int w, int h)
         {
             Width = w;
-            Height = h;
         }
 
         public void SetMaximize()
@@ -260,7 +248,7 @@ namespace com.obrivia.ids
             return f;
         }
 
-        // ---- rendering -------------------------------------------------------------------------
+        // ---- rendering ----
         internal string Title()
         {
             IDVariant c = WebCaption;
