@@ -177,6 +177,7 @@ public class DatabaseDetailsTests
 		string page = BrowserRequest.Click(w, BrowserRequest.Send(w), "Dettagli");
 		string job = BrowserRequest.Click(w, page, "Dettagli", 2);
 		Assert.Contains("<legend>Dettagli Job", job);
+		Assert.Contains("value=\"" + DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00\"", job);   // a date-time at midnight shows its time
 		Assert.DoesNotContain("name=\"F" + MyGlb.FRM_DETTAGLIJOB + "_1_a10_1\"", job);   // "Vai al log"
 		job = BrowserRequest.Answer(w, BrowserRequest.Click(w, job, "Esegui"), "yes");
 		Assert.Contains("<option value=\"2\" selected>Eseguito", job);

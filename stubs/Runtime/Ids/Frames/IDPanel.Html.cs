@@ -217,7 +217,7 @@ namespace com.obrivia.ids
             {
                 if (f.ValueList.Count > 0)
                 {
-                    string cur = Format(v);
+                    string cur = Format(f, v);
                     bool found = false;
                     sb.Append("<select name=\"").Append(name).Append("\"").Append(title).Append(autofocus).Append(">");
                     foreach (IDPanelValueItem it in f.ValueList)
@@ -232,12 +232,12 @@ namespace com.obrivia.ids
                 }
                 else if (!listLayout && (f.DataType == 9 || f.MaxLength > 255) && !IsPassword(f))
                 {
-                    sb.Append("<textarea name=\"").Append(name).Append("\" rows=\"3\" cols=\"50\"").Append(title).Append(autofocus).Append(">").Append(Enc(Format(v))).Append("</textarea>");
+                    sb.Append("<textarea name=\"").Append(name).Append("\" rows=\"3\" cols=\"50\"").Append(title).Append(autofocus).Append(">").Append(Enc(Format(f, v))).Append("</textarea>");
                 }
                 else
                 {
                     string type = IsPassword(f) ? "password" : "text";
-                    sb.Append("<input type=\"").Append(type).Append("\" name=\"").Append(name).Append("\" value=\"").Append(Attr(Format(v))).Append("\"");
+                    sb.Append("<input type=\"").Append(type).Append("\" name=\"").Append(name).Append("\" value=\"").Append(Attr(Format(f, v))).Append("\"");
                     if (f.MaxLength > 0 && f.DataType == 5 && f.MaxLength <= 255) sb.Append(" maxlength=\"").Append(f.MaxLength).Append("\"");
                     if (f.Watermark != "") sb.Append(" placeholder=\"").Append(Attr(f.Watermark)).Append("\"");
                     sb.Append(title).Append(autofocus).Append(">");
@@ -305,9 +305,11 @@ namespace com.obrivia.ids
             return "#" + (c & 0xff).ToString("x2") + ((c >> 8) & 0xff).ToString("x2") + ((c >> 16) & 0xff).ToString("x2");
         }
 
-        // text form of a value, as rendered in an input and compared with the posted one
-        internal static string Format(IDVariant v)
+        // text form of a value, as rendered in an input and compared with the posted one; a date value
+        // takes the type of a date, time or date-time field (a date-time at 00:00 shows its time)
+        internal static string Format(IDPanelField f, IDVariant v)
         {
+            if (v != null && f.DataType >= IDVariant.DATE && f.DataType <= IDVariant.DATETIME && v.objValue() is DateTime) v = new IDVariant(v, f.DataType);
             return v == null ? "" : (v.stringValue() ?? "");
         }
 
@@ -359,7 +361,7 @@ namespace com.obrivia.ids
                 if (!f.IsVisible || !f.IsEnabled(listLayout ? 0 : 1)) continue;
                 IDVariant old = GetCell(row, f);
                 string posted = form[key] ?? "";
-                if (posted == Format(old)) continue;
+                if (posted == Format(f, old)) continue;
                 if (f.MaxLength > 0 && f.DataType == 5 && posted.Length > f.MaxLength) posted = posted.Substring(0, f.MaxLength);
                 if (row != pos) SetPos(row, true);
                 bool rowWasModified = changedRows.Contains(row);

@@ -75,7 +75,7 @@ namespace com.obrivia.ids
             {
                 if (it.Value != null && it.Value.stringValue() == v.stringValue()) return it.Name;
             }
-            return v.stringValue();
+            return IDPanel.Format(this, v);
         }
     }
 
