@@ -255,7 +255,8 @@ public class Issue6DesignerTests
 	}
 
 	// The Panel Editor draws the panel's fields as boxes of its book: a click on one shows that
-	// field's Properties; in a specific configuration a box moved (x;y;w;h in mm) is stored in pixels.
+	// field's Properties; in a specific configuration a panel's value edited stays shown as the
+	// editor redraws, and a box moved (x;y;w;h in mm) is stored in pixels.
 	[Fact]
 	public void PanelEditorSelectsAndMovesAField()
 	{
@@ -263,9 +264,11 @@ public class Issue6DesignerTests
 		MyWebEntryPoint w = RtcDb.Session(out file);
 		string page = OpenNode(w, "Vendite", "Clienti", "Elenco clienti");
 		Assert.Contains("<legend>Panel Editor</legend>", page);
+		page = Configure(w, page, "ENG");
+		page = BrowserRequest.Send(w, Regex.Match(page, "<th>Descrizione</th><td><textarea name=\"([^\"]+)\"").Groups[1].Value + "=Customer+list");
+		Assert.Equal("Customer list", Prop(page, "Descrizione"));
 		page = BrowserRequest.Send(w, Regex.Match(page, "name=\"(F\\d+_\\d+_k[0-9_]+)\" value=\"1\">Ragione sociale<").Groups[1].Value + "=1");
 		Assert.Equal("Ragione sociale", ListHeader(page));
-		page = Configure(w, page, "ENG");
 		page = BrowserRequest.Send(w, Regex.Match(page, ">Ragione sociale</button><input name=\"([^\"]+)\"").Groups[1].Value + "=30;0;20;5.29");
 		BrowserRequest.Send(w, BrowserRequest.Command(page, "Salva"));
 		Assert.Equal("113", Eng(file, "RTCU_PanelFields", "C1000000-0000-0000-0000-000000000002", "RTC_Pos1"));

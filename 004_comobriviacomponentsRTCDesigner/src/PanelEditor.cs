@@ -1223,8 +1223,8 @@ namespace com.obrivia.components.RTCDesigner
 									break;
 				}
 				
-				// EndTrans must come before InitPanel. InitPanel reloads the panel from the
-				// database and rebuilds every box from it.
+				// EndTrans must come before InitPanel. InitPanel loads the panel (one already loaded
+				// keeps its values) and rebuilds every box from it.
 				Field.EndTrans();
 				
 				SELECTOBJECT = Field.getGUID();
@@ -1235,7 +1235,7 @@ namespace com.obrivia.components.RTCDesigner
 				{
 					MyParent.SendMessage(new IDVariant("ShowProperties"), this, Field);
 				}
-				// InitPanel rebuilds the box table and OBJECTS from the saved definition, so the
+				// InitPanel rebuilds the box table and OBJECTS from the panel's values, so the
 				// report redraws in the new positions.
 				InitPanel();
 			}

@@ -139,7 +139,13 @@ namespace com.obrivia.doc
                 parentColl.RemoveDoc(this);
         }
 
-        /// <summary>Reloads the document's values from its table (documents mapped to a table).</summary>
+        /// <summary>Set once the document's values have been read from its table.</summary>
+        internal bool loaded;
+
+        /// <summary>
+        /// Reads the document's values from its table (documents mapped to a table). A document
+        /// already read keeps its values (a configuration's layers) and gets AfterLoad as already loaded.
+        /// </summary>
         public void LoadFromDB()
         {
             LoadFromDB(0);
@@ -150,7 +156,13 @@ namespace com.obrivia.doc
             LastError = "";
             if (!IsTableMapped())
                 return;
+            if (loaded)
+            {
+                AfterLoad(new IDVariant(-1), null);
+                return;
+            }
             ReadRow();
+            loaded = true;
             SetOriginal();
             Inserted = false;
             if (Depth <= 0)

@@ -278,6 +278,7 @@ namespace com.obrivia.doc
                         for (int c = 0; c < cols.Count; c++)
                             d.ChangePropDirect(cols[c], FromDb(r.GetValue(c)), true);
                         d.Inserted = false;
+                        d.loaded = true;
                         d.SetOriginal();
                         found.Add(d);
                     }
