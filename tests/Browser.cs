@@ -56,15 +56,27 @@ class BrowserRequest : SimpleWorkerRequest
 		return page.ToString();
 	}
 
-	/// <summary>Posts, as the page's form sends a file, the button and the text file in input.</summary>
+	/// <summary>Posts, as the page's form sends a file, every input of the page, the button and the text file in input.</summary>
 	public static string Upload(MyWebEntryPoint w, string button, string input, string fileName, string file)
 	{
-		string part = "--" + Boundary + "\r\nContent-Disposition: form-data; name=\"";
-		return Send(w, part + button + "\"\r\n\r\n1\r\n" + part + input + "\"; filename=\"" + fileName + "\"\r\nContent-Type: text/xml\r\n\r\n" + file + "\r\n--" + Boundary + "--\r\n", true);
+		string part = "--" + Boundary + "\r\nContent-Disposition: form-data; name=\"", last;
+		StringBuilder sb = new StringBuilder();
+		NameValueCollection all = Inputs(shown.TryGetValue(w, out last) ? last : "", button + "=1");
+		foreach (string k in all.AllKeys) sb.Append(part).Append(k).Append("\"\r\n\r\n").Append(all[k]).Append("\r\n");
+		return Send(w, sb + part + input + "\"; filename=\"" + fileName + "\"\r\nContent-Type: text/xml\r\n\r\n" + file + "\r\n--" + Boundary + "--\r\n", true);
+	}
+
+	/// <summary>The inputs of page, URL-encoded, with the fields of form in place.</summary>
+	static string Post(string page, string form)
+	{
+		NameValueCollection all = Inputs(page, form);
+		StringBuilder sb = new StringBuilder();
+		foreach (string k in all.AllKeys) sb.Append(sb.Length > 0 ? "&" : "").Append(HttpUtility.UrlEncode(k)).Append('=').Append(HttpUtility.UrlEncode(all[k]));
+		return sb.ToString();
 	}
 
 	/// <summary>The inputs of page (text, password, hidden, selected options, text areas) with the fields of form in place.</summary>
-	static string Post(string page, string form)
+	static NameValueCollection Inputs(string page, string form)
 	{
 		NameValueCollection all = new NameValueCollection();
 		foreach (Match m in Regex.Matches(page, "<input type=\"(?:text|password|hidden)\" name=\"([^\"]+)\" value=\"([^\"]*)\"|<textarea name=\"([^\"]+)\"[^>]*>(.*?)</textarea>|<select name=\"([^\"]+)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
@@ -80,9 +92,7 @@ class BrowserRequest : SimpleWorkerRequest
 		}
 		NameValueCollection own = HttpUtility.ParseQueryString(form);
 		foreach (string k in own.AllKeys) if (k != null) all[k] = own[k];
-		StringBuilder sb = new StringBuilder();
-		foreach (string k in all.AllKeys) sb.Append(sb.Length > 0 ? "&" : "").Append(HttpUtility.UrlEncode(k)).Append('=').Append(HttpUtility.UrlEncode(all[k]));
-		return sb.ToString();
+		return all;
 	}
 
 	/// <summary>The input-name prefix of the first panel in the page (F<form>_<frame>_).</summary>

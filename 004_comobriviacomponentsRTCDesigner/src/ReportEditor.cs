@@ -139,7 +139,7 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void SetMainFrm(WebEntryPoint w, IMDBObj i)
 		{
-			// Like the other forms: an in-memory database of its own, sized like the entry
+			// An in-memory database of its own, sized like the entry
 			// point's one and chained to it as master.
 			IMDB = new IMDBObj();
 			IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
