@@ -1600,6 +1600,7 @@ public class Application: IDDocument
 			MainFrm.LOGMANAGER.AddToLog(MainFrm.RTCObj.GetConst("7EA1E41E-6AF2-48D0-A38B-030C3CBDB039",new IDVariant("Eliminazione DB obsoleti")));
 			ExecuteDBOperations(Operations,WorkDir,new IDVariant(-1));
 			MainFrm.LOGMANAGER.AddToLog(MainFrm.RTCObj.GetConst("ECC486D4-9661-4CA6-A994-BAE57058A24B",new IDVariant("Apertura transazioni database")));
+			IDVariant TransError=new IDVariant(0,5);
 			foreach (Database DocTmpI in DATABASE.GetLoopCollection())
 			{
 				if ((DocTmpI.Deleted==false))
@@ -1623,7 +1624,8 @@ public class Application: IDDocument
 							// file is changed.
 							if (((NewApp.booleanValue()==false) || ((MainFrm.RTCDesignerObject.ClassDB(DocTmpI.getTYPE()).compareTo(new IDVariant(1),true)!=0) && (MainFrm.RTCDesignerObject.ClassDB(DocTmpI.getTYPE()).compareTo(new IDVariant(65536),true)!=0))))
 							{
-								throw new Exception((new IDVariant(1).stringValue()+" - ")+new IDVariant(e.Message));
+								TransError=new IDVariant(e.Message);
+								break;
 							}
 						}
 					}
@@ -1644,6 +1646,10 @@ public class Application: IDDocument
 			IDVariant Error=new IDVariant(0,5);
 			try
 			{
+				if ((TransError.compareTo(new IDVariant(""),true)!=0))
+				{
+					throw new Exception(TransError.stringValue());
+				}
 				MainFrm.LOGMANAGER.AddToLog(MainFrm.RTCObj.GetConst("C9A2BF3F-14C3-4970-96DD-F7233C8FA889",new IDVariant("Esecuzione operazioni sui file")));
 				ExecuteFileOperations(Operations,WorkDir,LimboDir,Done);
 				if ((NewApp.booleanValue()==true))
