@@ -118,8 +118,11 @@ public class UsersTests
 		// the domain administrator gives him the second application
 		page = BrowserRequest.Click(w, page, "Dettagli", 3);
 		Assert.Contains("Può gestire", BrowserRequest.Text(page));
+		// his password is not sent to the browser, and a Conferma that leaves it keeps it
+		Assert.DoesNotContain("Password.9", page);
 		page = BrowserRequest.Click(w, page, "Conferma", 1, "F4_3_v4_2=-1&");
 		u = TestApp.Reload(site).USERS.GetLoopCollection().Cast<User>().Single(x => x.getUSERNAME().stringValue() == "luigi@example.it");
+		Assert.Equal("Password.9", new SimpleCrypter().Decrypt("<ENCRYPTION_KEY>", u.getPASSWORD().stringValue()));
 		string magazzino = TestApp.Reload(site).APPLICATIONS.GetLoopCollection().Cast<Application>().Single(a => a.getNAME().stringValue() == "Magazzino").getID().stringValue();
 		Assert.Equal(new[] { magazzino }, u.APPLICAUSERS.GetLoopCollection().Cast<ApplicationUser>().Select(x => x.getIDAPPLICAZIO().stringValue()));
 

@@ -368,9 +368,7 @@ public class DettagliUtente : MyWebForm {
 			PAN_PERSONA.SetFlags(2, PFL_PERSONA_BOTTONLOGOUT, ((EDITINGUSER == MainFrm.CURRENTUSER && EDITINGUSER.getID().compareTo(new IDVariant(""), true) != 0)? 2:0), 2);
 			IMDB.set_Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_USERNAMEUTEN, 0, EDITINGUSER.getUSERNAME());
 			if (EDITINGUSER.getPASSWORD().compareTo(new IDVariant(""), true) != 0) {
-				SimpleCrypter Crypt = null;
-				Crypt = new SimpleCrypter();
-				IMDB.set_Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_PASSWOPERSON, 0, new IDVariant(Crypt.Decrypt(new IDVariant("<ENCRYPTION_KEY>").stringValue(), EDITINGUSER.getPASSWORD().stringValue())));
+				IMDB.set_Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_PASSWOPERSON, 0, new IDVariant("???"));
 				IMDB.set_Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_PASSWO1PERSO, 0, IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_PASSWOPERSON, 0));
 			}
 			else {
@@ -482,7 +480,9 @@ public class DettagliUtente : MyWebForm {
 			SimpleCrypter Crypt = null;
 			Crypt = new SimpleCrypter();
 			EDITINGUSER.setUSERNAME(IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_USERNAMEUTEN, 0));
-			EDITINGUSER.setPASSWORD(new IDVariant(Crypt.Encrypt(new IDVariant("<ENCRYPTION_KEY>").stringValue(), IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_PASSWOPERSON, 0).stringValue())));
+			if (IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_PASSWOPERSON, 0).compareTo(new IDVariant("???"), true) != 0 || EDITINGUSER.getPASSWORD().equals(new IDVariant(""), true)) {
+				EDITINGUSER.setPASSWORD(new IDVariant(Crypt.Encrypt(new IDVariant("<ENCRYPTION_KEY>").stringValue(), IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_PASSWOPERSON, 0).stringValue())));
+			}
 			EDITINGUSER.setLASTNAME(IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_COGNNOMEUTEN, 0));
 			EDITINGUSER.setNAME(IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_NOMEPERSONA, 0));
 			EDITINGUSER.setROLE(IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_RUOLOPERSONA, 0));
