@@ -222,9 +222,19 @@ public class IDManagerLib
             DirectoryInfo pathDi = new DirectoryInfo(PhysicalPath);
             DirectorySecurity ds = pathDi.GetAccessControl();
             ds.AddAccessRule(new FileSystemAccessRule(AnonymousUserName,
-                        FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
+                        FileSystemRights.ReadAndExecute, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
                         PropagationFlags.None, AccessControlType.Allow));
             pathDi.SetAccessControl(ds);
+            // The anonymous user may change the application's file databases in its DB folder ($DB).
+            pathDi = new DirectoryInfo(PhysicalPath + (PhysicalPath[PhysicalPath.Length - 1] == '\\' ? "" : "\\") + "DB\\");
+            if (pathDi.Exists)
+            {
+                ds = pathDi.GetAccessControl();
+                ds.AddAccessRule(new FileSystemAccessRule(AnonymousUserName,
+                            FileSystemRights.Modify, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
+                            PropagationFlags.None, AccessControlType.Allow));
+                pathDi.SetAccessControl(ds);
+            }
             pathDi = new DirectoryInfo(PhysicalPath + (PhysicalPath[PhysicalPath.Length - 1] == '\\' ? "" : "\\") + "Temp\\");
             ds = pathDi.GetAccessControl();
             ds.AddAccessRule(new FileSystemAccessRule("Everyone",
