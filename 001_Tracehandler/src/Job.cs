@@ -747,6 +747,9 @@ public class Job : IDDocument
                 r = ORAPP.SendCommand(IDL.Add(new IDVariant("SHUT"), IDL.Format(WaitSessionTimeout, new IDVariant("ddmmyyyy hhnnss"), MainFrm)), new IDVariant(""));
                 MainFrm.LOGMANAGER.AddToLog(IDL.Add(MainFrm.RTCObj.GetConst("431DE940-0B27-4D85-8409-AD250607F37E", new IDVariant("Stop applicazione")), r.compareTo(new IDVariant(""), true) != 0 ? IDL.Add(IDL.Add(MainFrm.RTCObj.GetConst("61C64824-F787-4BBD-B7D2-1848B19FB3CE", new IDVariant(" (Reply = ")), r), new IDVariant(")")) : new IDVariant("")));
 
+                try
+                {
+
                 if(timeout.compareTo(new IDVariant(0), true) > 0)
                     {
                     MainFrm.LOGMANAGER.AddToLog(IDL.FormatMessage(MainFrm.RTCObj.GetConst("CEA9213B-D249-433A-8E49-4F8728910988", new IDVariant("WaitSessionTimeout = |1: verifico che non ci siano sessioni attive")), timeout));
@@ -856,10 +859,14 @@ public class Job : IDDocument
                     }
 
                 IDManagerLib.DeImpersonateUser();
+                }
+                finally
+                {
                 // SHUTUNDO restarts the application and is sent after both success and failure of
                 // the update work.
                 r = ORAPP.SendCommand(new IDVariant("SHUTUNDO"), new IDVariant(""));
                 MainFrm.LOGMANAGER.AddToLog(IDL.Add(MainFrm.RTCObj.GetConst("1FC27F95-DD63-4B2E-AEC1-DEDCFB492651", new IDVariant("Applicazione riavviata")), r.compareTo(new IDVariant(""), true) != 0 ? IDL.Add(IDL.Add(MainFrm.RTCObj.GetConst("61C64824-F787-4BBD-B7D2-1848B19FB3CE", new IDVariant(" (Reply = ")), r), new IDVariant(")")) : new IDVariant("")));
+                }
                 }
             catch(Exception e)
                 {
