@@ -1673,6 +1673,7 @@ namespace com.obrivia.components.RTCDesigner {
 				        // Detailed-import writes are grouped in one transaction and committed at
 				        // the end. A failing row only makes SalvaOccorrenzaStringa return false.
 				        MainFrm.RTCDBObject.BeginTrans();
+				        try {
 				        IMPORTADATI_FRASI3();
 				        while(!IMDB.Eof(IMDBDef1.QRY_FRASI3, 0)) {
 				            MyTestoDatrad = IDL.Add(IDL.Add(IDL.Add(IDL.Add(IMDB.Value(IMDBDef1.QRY_FRASI3, IMDBDef1.QSL_FRASI3_OBJGUIUTIRIS, 0), new IDVariant("|")), IMDB.Value(IMDBDef1.QRY_FRASI3, IMDBDef1.QSL_FRASI3_OBJTYPUTIRIS, 0)), new IDVariant("|")), IDL.ToString(IMDB.Value(IMDBDef1.QRY_FRASI3, IMDBDef1.QSL_FRASI3_STRINDUTIRIS, 0)));
@@ -1707,6 +1708,10 @@ namespace com.obrivia.components.RTCDesigner {
 				            IMDB.TblMoveNext(IMDBDef1.QRY_FRASI3, 0);
 				        }
 				        MainFrm.RTCDBObject.CommitTrans();
+				        } catch (Exception) {
+				            MainFrm.RTCDBObject.RollbackTrans();
+				            throw;
+				        }
 				    } else {
 				        IMDB.TblMoveFirst(IMDBDef1.PQRY_FRASI1_RS, 0);
 				        while(!IMDB.Eof(IMDBDef1.PQRY_FRASI1_RS, 0)) {
