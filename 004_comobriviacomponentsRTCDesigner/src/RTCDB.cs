@@ -273,15 +273,19 @@ namespace com.obrivia.components.RTCDesigner
                 if (this.SchemaAlreadyAdjusted() == 0)
                 {
                     this.set_SchemaAlreadyAdjusted(1);
-                    this.DBAdjustSchema(false);
+                    if (!this.AdjustSchema(false) && com.obrivia.ids.Glb.ClassDB(DBType) == 65536)
+                    {
+                        this.set_SchemaAlreadyAdjusted(0);
+                        vErrorNumber = -1;
+                        return (vErrorNumber);
+                    }
                     this.set_SchemaAlreadyAdjusted(2);
                 }
                 else
                 {
-                    // Later openers wait in 50 ms steps until the state reaches 2. There is no
-                    // timeout, so if the state stays at 1, or is reset to 0 while they wait, these
-                    // callers wait forever.
-                    while (this.SchemaAlreadyAdjusted() != 2)
+                    // Later openers wait in 50 ms steps while the state is 1. There is no
+                    // timeout, so if the state stays at 1, these callers wait forever.
+                    while (this.SchemaAlreadyAdjusted() == 1)
                     {
                         System.Threading.Thread.Sleep(50);
                     }
