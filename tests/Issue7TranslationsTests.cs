@@ -313,7 +313,8 @@ public class Issue7RoleTests
 		page = BrowserRequest.Send(w, "F113_2_x1=1");  // opens "Menu principale"
 		page = BrowserRequest.Send(w, "F113_2_g2=1");  // drags its command "Ordini"
 		page = BrowserRequest.Send(w, "F113_4_d1=1");  // drops it on "Operatori"
-		Assert.Equal(guid + "|E0000000-0000-0000-0000-000000000001|1|1000", RtcTr.Scalar(db, "select RTC_Parent||'|'||RTC_Object||'|'||RTC_ItemType||'|'||RTC_Sequence from RTC_RoleItems"));
+		// the restriction belongs to the role's form (none), not to the application
+		Assert.Equal(guid + "|E0000000-0000-0000-0000-000000000001|1|1000|", RtcTr.Scalar(db, "select RTC_Parent||'|'||RTC_Object||'|'||RTC_ItemType||'|'||RTC_Sequence||'|'||ifnull(RTC_Form,'') from RTC_RoleItems"));
 		Assert.Contains("<span style=\";color:gray\">Ordini</span>", page);
 		// the restriction's rights, edited in "Limitazioni", are saved as typed
 		page = BrowserRequest.Send(w, "F113_5_v4_1=Y");

@@ -1027,7 +1027,7 @@ namespace com.obrivia.components.RTCDesigner
 					if (!RoleItem.IsMyInstance(obj))
 					{
 						RI.setAPPLICATION(new IDVariant(getAPPLICATION()));
-						RI.setFORM(new IDVariant(getAPPLICATION()));
+						RI.setFORM(new IDVariant(getFORM()));
 						RI.PopolaNome();
 					}
 					ROLEITEMS.Add(RI);
