@@ -280,12 +280,17 @@ public class DummyDB : com.obrivia.IDBObject
 			if (SchemaAlreadyAdjusted() == 0)
 			{
 				set_SchemaAlreadyAdjusted(1);
-				DBAdjustSchema(false);
+				if (!AdjustSchema(false) && Glb.ClassDB(DBType) == 65536)
+				{
+					set_SchemaAlreadyAdjusted(0);
+					vErrorNumber = -1;
+					return vErrorNumber;
+				}
 				set_SchemaAlreadyAdjusted(2);
 			}
-			// Other openers block here in 50 ms steps until the adjustment reaches 2. The flag is
-			// set to 2 even when AdjustSchema returns false.
-			while (SchemaAlreadyAdjusted() != 2)
+			// Other openers block here in 50 ms steps while an adjustment is in progress (1); a
+			// failed adjustment sets the flag back to 0, so the next opener tries again.
+			while (SchemaAlreadyAdjusted() == 1)
 				System.Threading.Thread.Sleep(50);
 			result = 0;
 		}
