@@ -8,7 +8,7 @@ using Xunit;
 using Rtc = com.obrivia.components.RTCDesigner;
 using Cp = com.obrivia.components.ColorPickerComp;
 
-public class Issue8ColorPickerTests
+public class ColorPickerTests
 {
 	static void Post(MyWebEntryPoint w, ref string page, string form)
 	{
@@ -29,7 +29,7 @@ public class Issue8ColorPickerTests
 		BrowserRequest.Send(w);
 		Rtc.MyWebEntryPoint rtc = w.RTCDesignerObject;
 		rtc.OpenRTCDesigner();
-		page = Issue6DesignerTests.Configure(w, BrowserRequest.Send(w), ".");
+		page = DesignerTests.Configure(w, BrowserRequest.Send(w), ".");
 		string node = Regex.Match(page, "name=\"(F\\d+_\\d+_n\\d+)\"[^>]*>[^<]*(<[^>]*>)*Default").Groups[1].Value;
 		Post(w, ref page, node + "=1");
 		WebForm props = rtc.GetForm(Rtc.MyGlb.FRM_PROPERTIES, 0, false);

@@ -11,7 +11,7 @@ using com.obrivia.doc;
 using com.obrivia.ids;
 using Xunit;
 
-static class Site4
+static class JobsSite
 {
 	public const string Guid1 = "11111111-2222-3333-4444-555555555555";
 
@@ -57,12 +57,12 @@ public class ApplicationDetailsTests
 	[Fact]
 	public void NewApplicationIsCheckedThenSavedAndLinkedToItsAdministrator()
 	{
-		string site = Site4.New();
+		string site = JobsSite.New();
 		MyWebEntryPoint w;
 		string page = BrowserRequest.SignIn(site, "mario@example.it", out w);
 		w.ROOTSYSTEM.setDEFAUAPPPATH(new IDVariant("/srv/app/"));
 		page = BrowserRequest.Click(w, page, "Aggiungi");
-		string values = "F5_1_v2_1=Nuova&F5_1_v9_1=" + Site4.Guid1 + "&F5_1_v10_1=TEST&F5_1_v19_1=zip&";
+		string values = "F5_1_v2_1=Nuova&F5_1_v9_1=" + JobsSite.Guid1 + "&F5_1_v10_1=TEST&F5_1_v19_1=zip&";
 		// the same object (GUID) and type as Gestionale: refused
 		page = BrowserRequest.Click(w, page, "Conferma", 1, values);
 		Assert.Contains("ha lo stesso GUID", BrowserRequest.Text(page));
@@ -81,7 +81,7 @@ public class ApplicationDetailsTests
 	[Fact]
 	public void DuplicaAsksTheTypeAndCopiesTheDatabases()
 	{
-		string site = Site4.New();
+		string site = JobsSite.New();
 		MyWebEntryPoint w;
 		BrowserRequest.SignIn(site, "mario@example.it", out w);
 		w.CURRENTUSER.setROLE(new IDVariant(MyWebEntryPoint.ROLE_SYSADMIN));   // Duplica is for domain administrators
@@ -109,12 +109,12 @@ public class ApplicationDetailsTests
 		try
 		{
 			MyWebEntryPoint w;
-			string page = Site4.Details(Site4.New(url), out w);
+			string page = JobsSite.Details(JobsSite.New(url), out w);
 			page = BrowserRequest.Click(w, page, "Aggiorna");
 			string cell = page.Substring(page.IndexOf("Numero Sessioni</th>"));
 			Assert.Matches("^[^\n]*>\\d+</span>", cell);
 
-			page = Site4.Details(Site4.New(), out w);   // nobody answers at its URL
+			page = JobsSite.Details(JobsSite.New(), out w);   // nobody answers at its URL
 			page = BrowserRequest.Click(w, page, "Aggiorna");
 			Assert.Contains("L'applicazione non ha risposto", BrowserRequest.Text(page));
 		}
@@ -153,9 +153,9 @@ public class DatabaseDetailsTests
 	[Fact]
 	public void VerifyConnectionThenDeleteABackupFromTheGrid()
 	{
-		string site = Site4.New();
+		string site = JobsSite.New();
 		MyWebEntryPoint w;
-		string page = Site4.Details(site, out w);
+		string page = JobsSite.Details(site, out w);
 		page = BrowserRequest.Click(w, page, "Dettagli");   // the database
 		page = BrowserRequest.Click(w, page, "Verifica connessione");
 		Assert.Contains("Connessione avvenuta con successo", BrowserRequest.Text(page));
@@ -172,7 +172,7 @@ public class DatabaseDetailsTests
 	public void JobAndBackupDetailsShowTheirRecord()
 	{
 		MyWebEntryPoint w;
-		BrowserRequest.SignIn(Site4.New(), "mario@example.it", out w);
+		BrowserRequest.SignIn(JobsSite.New(), "mario@example.it", out w);
 		TestApp.First<Application>(w.ROOTSYSTEM.APPLICATIONS).UpdateApp(new IDVariant(w.RealPath + "/upd.zip"), new IDVariant(0), new IDVariant(0));
 		string page = BrowserRequest.Click(w, BrowserRequest.Send(w), "Dettagli");
 		string job = BrowserRequest.Click(w, page, "Dettagli", 2);
@@ -205,7 +205,7 @@ public class JobTests
 	[InlineData(-1, 6)]   // install day yesterday: next week
 	public void UpdateIsScheduledOnTheNextInstallDay(int dayFromToday, int daysLater)
 	{
-		MyWebEntryPoint w = TestApp.New(Site4.New());
+		MyWebEntryPoint w = TestApp.New(JobsSite.New());
 		w.LoadROOT(new IDVariant(-1));
 		Application a = TestApp.First<Application>(w.ROOTSYSTEM.APPLICATIONS);
 		a.setINSTALLDAY(new IDVariant(((int)DateTime.Today.DayOfWeek + dayFromToday + 7) % 7));
@@ -219,7 +219,7 @@ public class JobTests
 	[Fact]
 	public void RestoreQueuesAJobUnlessTheArchiveIsGone()
 	{
-		MyWebEntryPoint w = TestApp.New(Site4.New());
+		MyWebEntryPoint w = TestApp.New(JobsSite.New());
 		w.LoadROOT(new IDVariant(-1));
 		Database d = TestApp.First<Database>(TestApp.First<Application>(w.ROOTSYSTEM.APPLICATIONS).DATABASE);
 		Backup b = TestApp.First<Backup>(d.BACKUP);
@@ -242,7 +242,7 @@ public class JobTests
 		TcpListener sink = new TcpListener(IPAddress.Loopback, 0);
 		sink.Start();
 		Task<string> mail = Task.Run(() => BrowserRequest.Smtp(sink));
-		MyWebEntryPoint w = TestApp.New(Site4.New());
+		MyWebEntryPoint w = TestApp.New(JobsSite.New());
 		w.LoadROOT(new IDVariant(-1));
 		w.ROOTSYSTEM.setEMAILSERVNAM(new IDVariant("127.0.0.1"));
 		w.ROOTSYSTEM.setEMAILPORT(new IDVariant(((IPEndPoint)sink.LocalEndpoint).Port));

@@ -10,7 +10,7 @@ public class LoginTests
 	public void UserSignsInAndSeesOnlyHisApplications()
 	{
 		MyWebEntryPoint w;
-		string page = BrowserRequest.SignIn(Site3.New(), "mario@example.it", out w);
+		string page = BrowserRequest.SignIn(UsersDomainSite.New(), "mario@example.it", out w);
 		Assert.Contains("Gestionale", page);
 		Assert.DoesNotContain("Magazzino", page);
 		Assert.Equal("mario@example.it", w.CURRENTUSER.getUSERNAME().stringValue());
@@ -23,7 +23,7 @@ public class LoginTests
 	public void RefusedLoginSaysWhy(string user, string pwd, string message)
 	{
 		MyWebEntryPoint w;
-		string page = BrowserRequest.SignIn(Site3.New(), user, out w, pwd);
+		string page = BrowserRequest.SignIn(UsersDomainSite.New(), user, out w, pwd);
 		Assert.Contains(message, HttpUtility.HtmlDecode(page));
 		Assert.Null(w.CURRENTUSER);
 	}

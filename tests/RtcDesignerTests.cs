@@ -60,7 +60,7 @@ static class RtcDb
 	}
 }
 
-public class Issue6DesignerTests
+public class DesignerTests
 {
 	/// <summary>Designer opened from the start; the tree opened down to the field "Ragione sociale", selected.</summary>
 	static string OpenField(MyWebEntryPoint w)

@@ -71,7 +71,7 @@ static class RtcTr
 	}
 }
 
-public class Issue7TranslatorTests
+public class TranslatorTests
 {
 	// Identical texts with the same translation are one phrase; a translation whose "_old" text is
 	// no longer the original counts as untranslated; separators are not phrases.
@@ -137,7 +137,7 @@ public class Issue7TranslatorTests
 	}
 }
 
-public class Issue7ImportTests
+public class TranslationImportTests
 {
 	// The phrases exported grouped from GestioneTraduzioni, translated in the file and imported
 	// back through ImportaXML's upload, are saved for every occurrence.
@@ -164,7 +164,7 @@ public class Issue7ImportTests
 	}
 }
 
-public class Issue7DetailTests
+public class TranslationDetailTests
 {
 	static string Text(string page)
 	{
@@ -201,7 +201,7 @@ public class Issue7DetailTests
 	}
 }
 
-public class Issue7AutomaticTranslationTests
+public class AutomaticTranslationTests
 {
 	static int port = 18950;
 
@@ -260,7 +260,7 @@ public class Issue7AutomaticTranslationTests
 	}
 }
 
-public class Issue7RoleTests
+public class RoleTests
 {
 	/// <summary>A command of the roles tree's menu on the role at node Node, with the input box answered.</summary>
 	static string Menu(MyWebEntryPoint w, string page, int Node, string Caption, string Answer)

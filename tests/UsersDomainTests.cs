@@ -10,7 +10,7 @@ using System.Web;
 using com.obrivia;
 using Xunit;
 
-static class Site3
+static class UsersDomainSite
 {
 	// An earlier session's data: a domain administrator, a role-2 user linked to the first of two
 	// applications, a job of that application.
@@ -38,7 +38,7 @@ public class ApplicationListTests
 	[Fact]
 	public void AdminDeletesApplicationWithItsJobsAndLinks()
 	{
-		string site = Site3.New();
+		string site = UsersDomainSite.New();
 		MyWebEntryPoint w;
 		string page = BrowserRequest.SignIn(site, "admin@example.it", out w);
 		page = BrowserRequest.Click(w, page, "Elimina", 1);
@@ -54,7 +54,7 @@ public class ApplicationListTests
 	[Fact]
 	public void ButtonsOpenTheirForms()
 	{
-		string site = Site3.New();
+		string site = UsersDomainSite.New();
 		MyWebEntryPoint w;
 		string page = BrowserRequest.SignIn(site, "admin@example.it", out w);
 		Assert.Contains("<legend>Dettagli Applicazione", BrowserRequest.Click(w, page, "Dettagli", 1));
@@ -80,7 +80,7 @@ public class ApplicationListTests
 	[InlineData(MyWebEntryPoint.ROLE_ADMIN, 0, false, false, false)]
 	public void ListFollowsRole(int role, int canCreate, bool allApps, bool admin, bool add)
 	{
-		string site = Site3.New();
+		string site = UsersDomainSite.New();
 		MyWebEntryPoint w = TestApp.New(site);
 		w.LoadROOT(new IDVariant(-1));
 		TestApp.AddUser(w, "utente@example.it", role, canCreate, TestApp.First<Application>(w.ROOTSYSTEM.APPLICATIONS));
@@ -104,7 +104,7 @@ public class UsersTests
 	[Fact]
 	public void AdminAddsUserWithApplicationsThenDeletesIt()
 	{
-		string site = Site3.New();
+		string site = UsersDomainSite.New();
 		MyWebEntryPoint w;
 		string page = BrowserRequest.SignIn(site, "admin@example.it", out w);
 		page = BrowserRequest.Click(w, page, "Gestisci Utenti");
@@ -144,7 +144,7 @@ public class UsersTests
 	[InlineData("mario@example.it", "Password.9", "Password.9", "Luigi", "Verdi", "2", "non è disponibile")]
 	public void ConfirmChecksTheUser(string user, string pwd, string confirm, string name, string last, string role, string message)
 	{
-		string site = Site3.New();
+		string site = UsersDomainSite.New();
 		MyWebEntryPoint w;
 		string page = BrowserRequest.SignIn(site, "admin@example.it", out w);
 		page = BrowserRequest.Click(w, BrowserRequest.Click(w, page, "Gestisci Utenti"), "Aggiungi");
@@ -156,7 +156,7 @@ public class UsersTests
 	[Fact]
 	public void AnnullaLeavesTheUserAsItWas()
 	{
-		string site = Site3.New();
+		string site = UsersDomainSite.New();
 		MyWebEntryPoint w;
 		string page = BrowserRequest.SignIn(site, "admin@example.it", out w);
 		page = BrowserRequest.Click(w, BrowserRequest.Click(w, page, "Gestisci Utenti"), "Dettagli", 2);
@@ -173,7 +173,7 @@ public class DomainConfigurationTests
 	[Fact]
 	public void ConfermaStoresPasswordsEncryptedAndShowsThemDecrypted()
 	{
-		string site = Site3.New();
+		string site = UsersDomainSite.New();
 		string apps = Directory.CreateDirectory(Path.Combine(site, "apps")).FullName;
 		MyWebEntryPoint w;
 		string page = BrowserRequest.SignIn(site, "admin@example.it", out w);
@@ -197,7 +197,7 @@ public class DomainConfigurationTests
 	[Fact]
 	public void VerificaWritesTheCheckFileThenAsksIIS()
 	{
-		string site = Site3.New();
+		string site = UsersDomainSite.New();
 		Environment.SetEnvironmentVariable("IDM_IIS_METABASE", Path.Combine(site, "metabase.xml"));
 		MyWebEntryPoint w;
 		string page = BrowserRequest.SignIn(site, "admin@example.it", out w);
@@ -218,7 +218,7 @@ public class DomainConfigurationTests
 		TcpListener sink = new TcpListener(IPAddress.Loopback, 0);
 		sink.Start();
 		Task<string> mail = Task.Run(() => BrowserRequest.Smtp(sink));
-		string site = Site3.New();
+		string site = UsersDomainSite.New();
 		MyWebEntryPoint w;
 		string page = BrowserRequest.SignIn(site, "admin@example.it", out w);
 		page = BrowserRequest.Click(w, page, "Configura Dominio");
@@ -236,7 +236,7 @@ public class DomainConfigurationTests
 	[Fact]
 	public void RtcTranslateOpensTheTranslator()
 	{
-		string site = Site3.New();
+		string site = UsersDomainSite.New();
 		MyWebEntryPoint w = TestApp.New(site);
 		w.LoadROOT(new IDVariant(-1));
 		TestApp.AddUser(w, "translator@vendor.example", MyWebEntryPoint.ROLE_SYSADMIN, 0);
