@@ -1,4 +1,4 @@
-// Issue 8: the ColorPicker component (002) opened from the RTC designer's Properties on a colour
+// The ColorPicker component (002) opened from the RTC designer's Properties on a colour
 // property, driven by posts as a browser sends them.
 using System.Text.RegularExpressions;
 using com.obrivia;

@@ -1,4 +1,4 @@
-// Issue 2, item 7: the document rules the application rests on, run through 001's own
+// The document rules the application rests on, run through 001's own
 // classes as MyWebEntryPoint joins them (RootSystem, Application, User, Job).
 using System;
 using System.IO;

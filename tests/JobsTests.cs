@@ -1,4 +1,4 @@
-// Issue 4: application details, databases, updates, jobs and backups, the COM commands and the
+// Application details, databases, updates, jobs and backups, the COM commands and the
 // main timer, run through 001's own classes as MyWebEntryPoint joins them.
 using System;
 using System.IO;

@@ -1,4 +1,4 @@
-// Issue 2: the start and the login job, run as IDHttpHandler runs a session (see Browser.cs).
+// The start and the login job, run as IDHttpHandler runs a session (see Browser.cs).
 using System.Web;
 using Xunit;
 

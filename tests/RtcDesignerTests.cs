@@ -1,4 +1,4 @@
-// Issue 6: the RTC Designer component (004) as ID Manager joins it: its tables (004/sql), the
+// The RTC Designer component (004) as ID Manager joins it: its tables (004/sql), the
 // designer's tree, properties and customisation layers, run on an SQLite RTC database.
 using System;
 using System.IO;

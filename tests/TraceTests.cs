@@ -1,4 +1,4 @@
-// Issue 5: the trace. The managed application is a listener on 127.0.0.1 that hands each COM
+// The trace. The managed application is a listener on 127.0.0.1 that hands each COM
 // request to the runtime's answer (WebEntryPoint.HandleComRequest with its TraceManager), fed
 // by sessions of ID Manager itself; ID Manager polls it through TrcManager.Update, from the
 // forms (ElencoSessioni, DettagliSessione, ElencoEventi) or from the server session's main timer.

@@ -1,4 +1,4 @@
-// Issue 7: the RTC component's translator (GestioneTraduzioni and its dialogs, the translation
+// The RTC component's translator (GestioneTraduzioni and its dialogs, the translation
 // services through their local stand-in) and role configurator, run on an SQLite RTC database.
 using System;
 using System.Collections.Generic;

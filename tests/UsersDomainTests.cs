@@ -1,4 +1,4 @@
-// Issue 3: the application list's actions, the users (ElencoUtenti, DettagliUtente) and the domain
+// The application list's actions, the users (ElencoUtenti, DettagliUtente) and the domain
 // configuration, run as a browser runs them: requests through MyWebEntryPoint.HandleRequest.
 using System;
 using System.IO;
