@@ -30,7 +30,7 @@ static class JobsSite
 		d.Init();
 		d.setID(MDOInit.GetNewDocID());
 		d.setNAME(new IDVariant("Dati"));
-		d.setTYPE(new IDVariant(65536));
+		d.setTYPE(new IDVariant(IDConnection.DB_SQLITE));
 		d.setCONNECSTRING(new IDVariant("Data Source=$DB/dati.db"));
 		a.DATABASE.Add(d);
 		Backup b = new Backup(w, w.IwImdb.IMDB);
@@ -192,7 +192,7 @@ public class DatabaseDetailsTests
 		MyWebEntryPoint w = TestApp.New();
 		Database d = new Database(w, w.IwImdb.IMDB);
 		d.Init();
-		d.setTYPE(new IDVariant(65536));
+		d.setTYPE(new IDVariant(IDConnection.DB_SQLITE));
 		d.setCONNECSTRING(new IDVariant("Data Source=" + w.RealPath + "/missing/x.db"));
 		Assert.NotEqual("", d.CheckConnection().stringValue());
 	}

@@ -36,7 +36,7 @@ static class RtcDb
 	public static IDConnection Open(string file)
 	{
 		IDConnection c = new IDConnection();
-		c.Open("Data Source=" + file, "", "", 65536);
+		c.Open("Data Source=" + file, "", "", IDConnection.DB_SQLITE);
 		return c;
 	}
 
@@ -52,7 +52,7 @@ static class RtcDb
 	public static MyWebEntryPoint Join(MyWebEntryPoint w, string file)
 	{
 		DummyDB db = new DummyDB(w);
-		db.set_DBaseType(65536);
+		db.set_DBaseType(IDConnection.DB_SQLITE);
 		db.set_DefaultConnStr("Data Source=" + file);
 		w.RTCDesignerObject.SetApplication(new IDVariant("*"));
 		Assert.True(w.RTCDesignerObject.InitDatabase(db));

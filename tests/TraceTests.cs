@@ -367,7 +367,7 @@ public class TraceRulesTests
 			TrcManager tm = new TrcManager(w, w.IwImdb.IMDB);
 			tm.setIDAPPLICATIO(TestApp.First<Application>(w.ROOTSYSTEM.APPLICATIONS).getID());
 			Assert.True(tm.Load());
-			tm.setLASTUPDATIME(new IDVariant("1900/01/01 00:00:00", 3));
+			tm.setLASTUPDATIME(new IDVariant("1900/01/01 00:00:00", IDVariant.DATETIME3));
 			Assert.True(tm.Save());
 			Assert.Equal(1, w.AggiornaTrace());
 		}

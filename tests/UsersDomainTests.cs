@@ -244,6 +244,6 @@ public class DomainConfigurationTests
 		string page = BrowserRequest.SignIn(site, "translator@vendor.example", out w);
 		page = BrowserRequest.Click(w, BrowserRequest.Click(w, page, "Configura Dominio"), "RTC Translate");
 		Assert.Contains("<legend>Gestione Traduzioni", page);
-		Assert.Equal(65536, w.RTCDBObject.DBaseType());
+		Assert.Equal(IDConnection.DB_SQLITE, w.RTCDBObject.DBaseType());
 	}
 }
