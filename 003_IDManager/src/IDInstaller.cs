@@ -295,7 +295,7 @@ namespace IDManager {
             int regOpenKeyExRes = RegOpenKeyEx(_getRegistryKeyHandle(parentKey), subKeyName, 0, samDesired | (int)options, out hkResult);
             if (regOpenKeyExRes != 0) return null;
             // ownsHandle is false, so disposing the returned key does not close the native handle.
-            Microsoft.Win32.RegistryKey retKey = _pointerToRegistryKey((IntPtr)hkResult, writable, (bool)false);
+            Microsoft.Win32.RegistryKey retKey = _pointerToRegistryKey((IntPtr)hkResult, writable, false);
             return retKey;
         }
 
