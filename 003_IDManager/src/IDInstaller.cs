@@ -295,8 +295,7 @@ namespace IDManager {
             int regOpenKeyExRes = RegOpenKeyEx(_getRegistryKeyHandle(parentKey), subKeyName, 0, samDesired | (int)options, out hkResult);
             if (regOpenKeyExRes != 0) return null;
             // ownsHandle is false, so disposing the returned key does not close the native handle.
-            Microsoft.Win32.RegistryKey retKey = _pointerToRegistryKey((IntPtr)hkResult, writable, false);
-            return retKey;
+            return _pointerToRegistryKey((IntPtr)hkResult, writable, false);
         }
 
         /// <summary>
@@ -307,8 +306,7 @@ namespace IDManager {
             Type regKeyType = typeof(Microsoft.Win32.RegistryKey);
             System.Reflection.FieldInfo fieldInfo = regKeyType.GetField("hkey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             System.Runtime.InteropServices.SafeHandle shandle = (System.Runtime.InteropServices.SafeHandle)fieldInfo.GetValue(registryKey);
-            IntPtr dHnd = shandle.DangerousGetHandle();
-            return dHnd;
+            return shandle.DangerousGetHandle();
         }
 
         /// <summary>
@@ -322,14 +320,11 @@ namespace IDManager {
             Type safeRegistryHandleType = typeof(Microsoft.Win32.SafeHandles.SafeHandleZeroOrMinusOneIsInvalid).Assembly.GetType("Microsoft.Win32.SafeHandles.SafeRegistryHandle");
             Type[] safeRegistryHandleConstructorTypes = new Type[] { typeof(IntPtr), typeof(bool) };
             System.Reflection.ConstructorInfo safeRegistryHandleConstructor = safeRegistryHandleType.GetConstructor(privateConstructors, null, safeRegistryHandleConstructorTypes, null);
-            System.Reflection.ConstructorInfo safeRegistryHandleConstructorInfo = safeRegistryHandleConstructor;
-            object safeHandle = safeRegistryHandleConstructorInfo.Invoke(new object[] { hKey, ownsHandle });
+            object safeHandle = safeRegistryHandleConstructor.Invoke(new object[] { hKey, ownsHandle });
             Type registryKeyConstructorType = typeof(Microsoft.Win32.RegistryKey);
             Type[] registryKeyConstructorTypes = new Type[] { safeRegistryHandleType, typeof(bool) };
             System.Reflection.ConstructorInfo registryKeyConstructor = registryKeyConstructorType.GetConstructor(privateConstructors, null, registryKeyConstructorTypes, null);
-            System.Reflection.ConstructorInfo registryKeyConstructorInfo = registryKeyConstructor;
-            Microsoft.Win32.RegistryKey result = (Microsoft.Win32.RegistryKey)registryKeyConstructorInfo.Invoke(new object[] { safeHandle, writable });
-            return (result);
+            return (Microsoft.Win32.RegistryKey)registryKeyConstructor.Invoke(new object[] { safeHandle, writable });
         }
 
 
