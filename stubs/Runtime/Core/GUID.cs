@@ -13,8 +13,7 @@ namespace com.obrivia
 		const string Alphabet = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz!#$%()*+,-.:;=?@[]^_{|}~";
 		const int Len = 20;
 
-		// a new document ID (20 characters)
-
+		// the document ID (20 characters) of a GUID; a text that is not a GUID comes back as it is
 		public static string GUID2DocID(string guid)
 		{
 			Guid g;
