@@ -88,8 +88,7 @@ namespace com.obrivia
 		public void set_FldCode(int t, int f, string code) { Make(t).Fld(f).Code = code ?? ""; }
 		public void SetFldParams(int t, int f, int type, int maxLen, int scale)
 		{
-			Field fd = Make(t).Fld(f);
-			fd.Type = type;
+			Make(t).Fld(f).Type = type;
 		}
 		public int FindTable(string code) { for (int i = 0; i < DBSize(); i++) { Table tb = Find(i); if (tb != null && string.Equals(tb.Code, code, StringComparison.OrdinalIgnoreCase)) return i; } return -1; }
 		public int FindField(int t, string code) { Table tb = Find(t); if (tb == null) return -1; for (int i = 0; i < tb.Fields.Count; i++) if (string.Equals(tb.Fields[i].Code, code, StringComparison.OrdinalIgnoreCase)) return i; return -1; }

@@ -71,8 +71,7 @@ namespace com.obrivia.doc
             IDConnection con = GetDBObj(true);
             if (con == null)
                 throw new Exception("Nessuna connessione al database per " + GetClassTag());
-            object raw = con.getConnection();
-            IDbConnection db = raw as IDbConnection;
+            IDbConnection db = con.getConnection() as IDbConnection;
             if (db == null)
                 throw new Exception("Connessione al database non disponibile per " + GetClassTag());
             if (db.State != ConnectionState.Open)

@@ -64,8 +64,7 @@ namespace com.obrivia.ids
                 sb.Append("<div class=\"otabs\">");
                 for (int i = 1; i <= pages.Count; i++)
                 {
-                    string cap = "";
-                    sb.Append("<button type=\"submit\" name=\"").Append(Prefix).Append("t").Append(i).Append("\" value=\"1\"").Append(i == selected ? " class=\"active\"" : "").Append(">").Append(Enc(cap == "" ? i.ToString() : cap)).Append("</button> ");
+                    sb.Append("<button type=\"submit\" name=\"").Append(Prefix).Append("t").Append(i).Append("\" value=\"1\"").Append(i == selected ? " class=\"active\"" : "").Append(">").Append(Enc(i.ToString())).Append("</button> ");
                 }
                 sb.Append("</div>\n");
             }

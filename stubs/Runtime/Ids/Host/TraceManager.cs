@@ -190,8 +190,7 @@ namespace com.obrivia.ids
             long disk = 0;
             try
             {
-                System.IO.DriveInfo di = new System.IO.DriveInfo(System.IO.Path.GetPathRoot(AppDomain.CurrentDomain.BaseDirectory));
-                disk = di.AvailableFreeSpace;
+                disk = new System.IO.DriveInfo(System.IO.Path.GetPathRoot(AppDomain.CurrentDomain.BaseDirectory)).AvailableFreeSpace;
             }
             catch (Exception)
             {

@@ -179,14 +179,13 @@ namespace com.obrivia.ids
                 // A request of that session may be running (it may be the very request that sent
                 // this command, when an ID Manager manages itself): the teardown then waits for it
                 // on a pool thread, so the answer is not held up.
-                WebEntryPoint wt = w;
-                if (System.Threading.Monitor.TryEnter(wt))
+                if (System.Threading.Monitor.TryEnter(w))
                 {
-                    try { wt._WebEntryPoint(); } catch (Exception) { }
-                    finally { System.Threading.Monitor.Exit(wt); }
+                    try { w._WebEntryPoint(); } catch (Exception) { }
+                    finally { System.Threading.Monitor.Exit(w); }
                 }
                 else
-                    System.Threading.ThreadPool.QueueUserWorkItem(delegate { try { wt._WebEntryPoint(); } catch (Exception) { } });
+                    System.Threading.ThreadPool.QueueUserWorkItem(delegate { try { w._WebEntryPoint(); } catch (Exception) { } });
             }
             try { s.Abandon(); } catch (Exception) { }
             return true;
