@@ -105,18 +105,18 @@ namespace com.obrivia.ids
             int right = 0, bottom = 0;
             foreach (IDPanelField f in fields)
             {
-                if (!f.IsVisible || !IsPicture(f) || ObjRect(2, f.Index, 2, 1) <= 0 || ObjRect(2, f.Index, 3, 1) <= 0) continue;
+                if (!f.IsVisible || !IsPicture(f) || ObjRect(SF_FIELDS, f.Index, 2, 1) <= 0 || ObjRect(SF_FIELDS, f.Index, 3, 1) <= 0) continue;
                 pics.Add(f);
-                right = Math.Max(right, ObjRect(2, f.Index, 0, 1) + ObjRect(2, f.Index, 2, 1));
-                bottom = Math.Max(bottom, ObjRect(2, f.Index, 1, 1) + ObjRect(2, f.Index, 3, 1));
+                right = Math.Max(right, ObjRect(SF_FIELDS, f.Index, 0, 1) + ObjRect(SF_FIELDS, f.Index, 2, 1));
+                bottom = Math.Max(bottom, ObjRect(SF_FIELDS, f.Index, 1, 1) + ObjRect(SF_FIELDS, f.Index, 3, 1));
             }
             if (pics.Count == 0) return;
             // larger boxes first, so markers stay on top of what they mark
-            pics.Sort(delegate (IDPanelField a, IDPanelField b) { return (ObjRect(2, b.Index, 2, 1) * ObjRect(2, b.Index, 3, 1)).CompareTo(ObjRect(2, a.Index, 2, 1) * ObjRect(2, a.Index, 3, 1)); });
+            pics.Sort(delegate (IDPanelField a, IDPanelField b) { return (ObjRect(SF_FIELDS, b.Index, 2, 1) * ObjRect(SF_FIELDS, b.Index, 3, 1)).CompareTo(ObjRect(SF_FIELDS, a.Index, 2, 1) * ObjRect(SF_FIELDS, a.Index, 3, 1)); });
             sb.Append("<div class=\"ppictures\" style=\"position:relative;width:").Append(right).Append("px;height:").Append(bottom).Append("px\">\n");
             foreach (IDPanelField f in pics)
             {
-                int x = ObjRect(2, f.Index, 0, 1), y = ObjRect(2, f.Index, 1, 1), w = ObjRect(2, f.Index, 2, 1), h = ObjRect(2, f.Index, 3, 1);
+                int x = ObjRect(SF_FIELDS, f.Index, 0, 1), y = ObjRect(SF_FIELDS, f.Index, 1, 1), w = ObjRect(SF_FIELDS, f.Index, 2, 1), h = ObjRect(SF_FIELDS, f.Index, 3, 1);
                 string svg = "<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"" + w + "\" height=\"" + h + "\"><rect x=\"0.5\" y=\"0.5\" width=\"" + (w - 1) + "\" height=\"" + (h - 1) + "\" fill=\"" + (f.BackColor >= 0 ? Color(f.BackColor) : "none") + "\" stroke=\"#555\"/>"
                     + (w >= 40 && h >= 12 && f.Image != "" ? "<text x=\"3\" y=\"11\" font-size=\"9\" font-family=\"sans-serif\">" + Enc(f.Image) + "</text>" : "") + "</svg>";
                 sb.Append("<input type=\"image\" name=\"").Append(Prefix).Append("m").Append(f.Index).Append("_").Append(row).Append("\" alt=\"").Append(Attr(f.Image)).Append("\"");
@@ -453,7 +453,7 @@ namespace com.obrivia.ids
                 int.TryParse(what.Split(':')[1], out px);
                 int.TryParse(what.Split(':')[2], out py);
                 if (row >= 1 && row <= n && row != pos) SetPos(row, true);
-                IDVariant x = new IDVariant(ObjRect(2, fi, 0, 1) + 4 + px), y = new IDVariant(ObjRect(2, fi, 1, 1) + 4 + py);
+                IDVariant x = new IDVariant(ObjRect(SF_FIELDS, fi, 0, 1) + 4 + px), y = new IDVariant(ObjRect(SF_FIELDS, fi, 1, 1) + 4 + py);
                 IDVariant cancel = new IDVariant(0);
                 IDVariant col = new IDVariant(fi), r = new IDVariant(row);
                 if (Form != null) Fire(delegate { Form.OnMouseClick(this, new IDVariant(1), x, y, x, y, col, r, cancel); });

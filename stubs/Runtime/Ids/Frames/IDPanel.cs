@@ -135,9 +135,9 @@ namespace com.obrivia.ids
 
         public void SetSize(int kind, int n)
         {
-            if (kind == 1) Resize(groups, n, delegate(int i) { return new IDPanelGroup { Index = i }; });
-            else if (kind == 2) Resize(fields, n, delegate(int i) { return new IDPanelField { Index = i, Owner = this }; });
-            else if (kind == 3) Resize(queries, n, delegate(int i) { return new IDPanelQuery(); });
+            if (kind == SF_GROUPS) Resize(groups, n, delegate(int i) { return new IDPanelGroup { Index = i }; });
+            else if (kind == SF_FIELDS) Resize(fields, n, delegate(int i) { return new IDPanelField { Index = i, Owner = this }; });
+            else if (kind == SF_QUERIES) Resize(queries, n, delegate(int i) { return new IDPanelQuery(); });
         }
 
         private static void Resize<T>(List<T> list, int n, Func<int, T> make)
@@ -309,8 +309,8 @@ namespace com.obrivia.ids
 
         public string Header(int kind, int idx)
         {
-            if (kind == 1) return Grp(idx).Header;
-            if (kind == 2) return Fld(idx).Header;
+            if (kind == SF_GROUPS) return Grp(idx).Header;
+            if (kind == SF_FIELDS) return Fld(idx).Header;
             return "";
         }
 
@@ -318,51 +318,51 @@ namespace com.obrivia.ids
         // at the panel's initialisation stays in its place)
         public void set_Header(int kind, int idx, string text)
         {
-            if (kind == 1) Grp(idx).Header = text ?? "";
-            else if (kind == 2) Fld(idx).Header = Fld(idx).AbbrHeader[0] = text ?? "";
+            if (kind == SF_GROUPS) Grp(idx).Header = text ?? "";
+            else if (kind == SF_FIELDS) Fld(idx).Header = Fld(idx).AbbrHeader[0] = text ?? "";
         }
 
         public void SetAbbrHeader(int kind, int idx, int layout, string text)
         {
-            if (kind == 2 && layout >= 0 && layout < 2) Fld(idx).AbbrHeader[layout] = text ?? "";
+            if (kind == SF_FIELDS && layout >= 0 && layout < 2) Fld(idx).AbbrHeader[layout] = text ?? "";
         }
 
         public void set_ToolTip(int kind, int idx, string text)
         {
-            if (kind == 1) Grp(idx).ToolTip = text ?? "";
-            else if (kind == 2) Fld(idx).ToolTip = text ?? "";
+            if (kind == SF_GROUPS) Grp(idx).ToolTip = text ?? "";
+            else if (kind == SF_FIELDS) Fld(idx).ToolTip = text ?? "";
         }
 
         public void SetRTCGuid(int kind, int idx, string guid)
         {
-            if (kind == 1) Grp(idx).RTCGuid = guid ?? "";
-            else if (kind == 2) Fld(idx).RTCGuid = guid ?? "";
+            if (kind == SF_GROUPS) Grp(idx).RTCGuid = guid ?? "";
+            else if (kind == SF_FIELDS) Fld(idx).RTCGuid = guid ?? "";
             else if (kind < 0) { panelGuid = guid ?? ""; iGuid = panelGuid; }
         }
 
         public void set_VisualStyle(int kind, int idx, int style)
         {
-            if (kind == 1) Grp(idx).VisualStyle = style;
-            else if (kind == 2) Fld(idx).VisualStyle = style;
+            if (kind == SF_GROUPS) Grp(idx).VisualStyle = style;
+            else if (kind == SF_FIELDS) Fld(idx).VisualStyle = style;
             else panelStyle = style;
         }
 
         public int VisualStyle(int kind, int idx)
         {
-            if (kind == 1) return Grp(idx).VisualStyle;
-            if (kind == 2) return Fld(idx).VisualStyle;
+            if (kind == SF_GROUPS) return Grp(idx).VisualStyle;
+            if (kind == SF_FIELDS) return Fld(idx).VisualStyle;
             return panelStyle;
         }
 
         // flags of the panel (-1), a group (1) or a field (2); mask -1 replaces all bits
         public void SetFlags(int kind, int idx, int value, int mask)
         {
-            if (kind == 1)
+            if (kind == SF_GROUPS)
             {
                 IDPanelGroup g = Grp(idx);
                 g.Flags = mask == -1 ? value : (g.Flags & ~mask) | (value & mask);
             }
-            else if (kind == 2)
+            else if (kind == SF_FIELDS)
             {
                 IDPanelField f = Fld(idx);
                 f.Flags = mask == -1 ? value : (f.Flags & ~mask) | (value & mask);
@@ -383,12 +383,12 @@ namespace com.obrivia.ids
 
         public void SetImage(int kind, int idx, int layout, string image, bool value)
         {
-            if (kind == 2) Fld(idx).Image = image ?? "";
+            if (kind == SF_FIELDS) Fld(idx).Image = image ?? "";
         }
 
         public void SetImage(object kind, int idx, int layout, string image)
         {
-            if (Convert.ToInt32(kind) == 2) Fld(idx).Image = image ?? "";
+            if (Convert.ToInt32(kind) == SF_FIELDS) Fld(idx).Image = image ?? "";
         }
 
         public void set_BackgroundColor(int idx, int color) { Fld(idx).BackColor = color; }

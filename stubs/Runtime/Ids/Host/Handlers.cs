@@ -250,7 +250,7 @@ namespace com.obrivia.ids
         }
 
         // Item i: on form FormIdx, in the frame whose code is Obj, the field Field gets the
-        // flags Value under Mask (1 = enabled, 2 = visible), as IDPanel.SetFlags(2, ...) does.
+        // flags Value under Mask (1 = enabled, 2 = visible), as IDPanel.SetFlags(SF_FIELDS, ...) does.
         public void SetItem(int i, int FormIdx, string Obj, int Field, int Mask, int Value)
         {
             if (i >= Items.Length) Array.Resize(ref Items, i + 1);
@@ -317,7 +317,7 @@ namespace com.obrivia.ids
             {
                 IDPanel p = fr != null ? fr.Content as IDPanel : null;
                 if (p == null || !string.Equals(p.Code, it.Object, StringComparison.OrdinalIgnoreCase)) continue;
-                p.SetFlags(2, it.Field, it.Value, it.Mask);
+                p.SetFlags(p.SF_FIELDS, it.Field, it.Value, it.Mask);
             }
         }
     }
