@@ -39,13 +39,13 @@ namespace com.obrivia.doc
         /// <summary>True for the types whose values are dates or times.</summary>
         public bool IsDate()
         {
-            return DataType == TIME || DataType == DATETIME || DataType == 6;
+            return DataType == TIME || DataType == DATETIME || DataType == IDVariant.DATE;
         }
 
         /// <summary>True for the numeric types.</summary>
         public bool IsNumber()
         {
-            return DataType == INTEGER || DataType == FLOAT || DataType == 3 || DataType == 4 || DataType == BOOLEAN;
+            return DataType == INTEGER || DataType == FLOAT || DataType == IDVariant.DATETIME3 || DataType == IDVariant.DECIMAL || DataType == BOOLEAN;
         }
     }
 }

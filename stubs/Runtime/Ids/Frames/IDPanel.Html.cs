@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Globalization;
 using System.Text;
+using com.obrivia.doc;
 
 namespace com.obrivia.ids
 {
@@ -230,7 +231,7 @@ namespace com.obrivia.ids
                     if (!found) sb.Append("<option value=\"").Append(Attr(cur)).Append("\" selected>").Append(Enc(cur)).Append("</option>");
                     sb.Append("</select>");
                 }
-                else if (!listLayout && (f.DataType == 9 || f.MaxLength > 255) && !IsPassword(f))
+                else if (!listLayout && (f.DataType == DOMDProp.MEMO || f.MaxLength > 255) && !IsPassword(f))
                 {
                     sb.Append("<textarea name=\"").Append(name).Append("\" rows=\"3\" cols=\"50\"").Append(title).Append(autofocus).Append(">").Append(Enc(Format(f, v))).Append("</textarea>");
                 }
@@ -238,7 +239,7 @@ namespace com.obrivia.ids
                 {
                     string type = IsPassword(f) ? "password" : "text";
                     sb.Append("<input type=\"").Append(type).Append("\" name=\"").Append(name).Append("\" value=\"").Append(Attr(Format(f, v))).Append("\"");
-                    if (f.MaxLength > 0 && f.DataType == 5 && f.MaxLength <= 255) sb.Append(" maxlength=\"").Append(f.MaxLength).Append("\"");
+                    if (f.MaxLength > 0 && f.DataType == IDVariant.STRING && f.MaxLength <= 255) sb.Append(" maxlength=\"").Append(f.MaxLength).Append("\"");
                     if (f.Watermark != "") sb.Append(" placeholder=\"").Append(Attr(f.Watermark)).Append("\"");
                     sb.Append(title).Append(autofocus).Append(">");
                 }
@@ -325,7 +326,7 @@ namespace com.obrivia.ids
             if (s.Length == 0) return new IDVariant();
             switch (f.DataType)
             {
-                case 1: case 2: case 3: case 4: case 6: case 7: case 8: case 11:
+                case IDVariant.INTEGER: case IDVariant.FLOAT: case IDVariant.DATETIME3: case IDVariant.DECIMAL: case IDVariant.DATE: case IDVariant.TIME: case IDVariant.DATETIME: case IDVariant.BOOLEAN:
                     string t = s.Trim();
                     if (t == "") return new IDVariant();
                     IDVariant v = new IDVariant((object)t, f.DataType);
@@ -362,7 +363,7 @@ namespace com.obrivia.ids
                 IDVariant old = GetCell(row, f);
                 string posted = form[key] ?? "";
                 if (posted == Format(f, old)) continue;
-                if (f.MaxLength > 0 && f.DataType == 5 && posted.Length > f.MaxLength) posted = posted.Substring(0, f.MaxLength);
+                if (f.MaxLength > 0 && f.DataType == IDVariant.STRING && posted.Length > f.MaxLength) posted = posted.Substring(0, f.MaxLength);
                 if (row != pos) SetPos(row, true);
                 bool rowWasModified = changedRows.Contains(row);
                 SetCell(row, f, Parse(f, posted));
