@@ -79,13 +79,13 @@ namespace com.obrivia.ids
         {
             phaseTotal = Total;
             phaseMessage = Message ?? "";
-            DTTObj.AddMsg(3, "", 0, "StartPhase", phaseMessage + " (" + Total + ")");
+            DTTObj.AddMsg(TraceType.TRACE_INFO, "", 0, "StartPhase", phaseMessage + " (" + Total + ")");
         }
 
         /// <summary>Reports progress (Done of the total steps); the job goes on (true).</summary>
         public bool TrackPhase(int Done, int Mode)
         {
-            DTTObj.AddMsg(3, "", 0, "TrackPhase", phaseMessage + ": " + Done + "/" + phaseTotal);
+            DTTObj.AddMsg(TraceType.TRACE_INFO, "", 0, "TrackPhase", phaseMessage + ": " + Done + "/" + phaseTotal);
             return true;
         }
     }

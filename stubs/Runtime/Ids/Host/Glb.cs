@@ -34,7 +34,7 @@ namespace com.obrivia.ids
                 case 8: case 16: case 128: case 256: return 8;
                 case 2: case 4: case 512: case 1024: case 2048: return 2;
                 case 4096: case 8192: return 4096;
-                case 16384: case 32768: case 32: case 65536: return DBType;
+                case IDConnection.DB_POSTGRES: case IDConnection.DB_MYSQL: case 32: case IDConnection.DB_SQLITE: return DBType;
             }
             return 0;
         }

@@ -396,7 +396,7 @@ namespace com.obrivia.ids
         // Runs a client script: there is no script client, so it is only logged.
         public void ExecuteOnClient(string script)
         {
-            DTTObj.AddMsg(3, "", 0, "ExecuteOnClient", script);
+            DTTObj.AddMsg(TraceType.TRACE_INFO, "", 0, "ExecuteOnClient", script);
         }
     }
 }

@@ -340,7 +340,7 @@ namespace com.obrivia.ids
         // initialises, and by the application after a login.
         public virtual void FireAfterLogin()
         {
-            DTTObj.AddMsg(3, "", 0, "FireAfterLogin", "After login, role " + userRole.stringValue());
+            DTTObj.AddMsg(TraceType.TRACE_INFO, "", 0, "FireAfterLogin", "After login, role " + userRole.stringValue());
         }
 
         // The user name the trace reports for this session.
