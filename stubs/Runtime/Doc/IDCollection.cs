@@ -216,8 +216,8 @@ namespace com.obrivia.doc
         /// <summary>Whether the collection is shown (its metadata Visible; free collections are).</summary>
         public bool Visible()
         {
-            DOMDColl cmd = GetCollMD();
-            return cmd == null || cmd.Visible;
+            DOMDColl collMD = GetCollMD();
+            return collMD == null || collMD.Visible;
         }
 
         // ---- access ----

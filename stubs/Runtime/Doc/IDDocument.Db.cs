@@ -84,14 +84,14 @@ namespace com.obrivia.doc
                 return true;
             for (int i = 1; i <= md.GetNumColl(); i++)
             {
-                DOMDColl cmd = md.GetColl(i);
+                DOMDColl collMD = md.GetColl(i);
                 IDCollection c = GetCollByIndex(i);
-                if (cmd == null || c == null)
+                if (collMD == null || c == null)
                     continue;
                 // a transient collection is not part of this document's storage, but documents
                 // loaded into it from their own tables are saved too (004's RTCU_* rows under
                 // the RTC_* objects)
-                if (cmd.Transient && !HoldsTableRows(c))
+                if (collMD.Transient && !HoldsTableRows(c))
                     continue;
                 foreach (IDDocument d in c.GetLoopCollection())
                     if (d.TreeModified())
@@ -215,8 +215,8 @@ namespace com.obrivia.doc
                 return;
             if (Reload)
                 Collection.Clear();
-            DOMDColl cmd = Collection.GetCollMD();
-            IDDocument probe = cmd != null && !string.IsNullOrEmpty(cmd.ChildrenName) ? TryCreate(cmd.ChildrenName) : null;
+            DOMDColl collMD = Collection.GetCollMD();
+            IDDocument probe = collMD != null && !string.IsNullOrEmpty(collMD.ChildrenName) ? TryCreate(collMD.ChildrenName) : null;
             Collection.SetLoaded(true);
             if (probe == null || probe.GetDBObj(false) == null)
                 return;
@@ -224,7 +224,7 @@ namespace com.obrivia.doc
             probe.BeforeLoadCollection(this, Collection, skip);
             if (!skip.booleanValue())
             {
-                LinkToParent(probe, this, cmd);
+                LinkToParent(probe, this, collMD);
                 probe.LoadCollectionDirect(Collection, Depth);
             }
             IDArray loaded = new IDArray();

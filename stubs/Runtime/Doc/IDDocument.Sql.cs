@@ -300,8 +300,8 @@ namespace com.obrivia.doc
             for (int i = 1; i <= md.GetNumColl(); i++)
             {
                 IDCollection c = GetCollByIndex(i);
-                DOMDColl cmd = md.GetColl(i);
-                if (c != null && cmd != null && !cmd.Transient)
+                DOMDColl collMD = md.GetColl(i);
+                if (c != null && collMD != null && !collMD.Transient)
                     LoadChildCollection(c, true, Depth - 1);
             }
         }
@@ -310,20 +310,20 @@ namespace com.obrivia.doc
         /// Copies the parent's key values into the child filter document: through the child's
         /// LinkedDoc properties that point at the parent's class, or the collection's PKColl/FKColl.
         /// </summary>
-        private static void LinkToParent(IDDocument child, IDDocument parent, DOMDColl cmd)
+        private static void LinkToParent(IDDocument child, IDDocument parent, DOMDColl collMD)
         {
-            DOMDObj cmdChild = child.GetMD();
-            if (cmdChild == null)
+            DOMDObj childMD = child.GetMD();
+            if (childMD == null)
                 return;
-            if (cmd != null && cmd.PKColl.Count > 0 && cmd.PKColl.Count == cmd.FKColl.Count)
+            if (collMD != null && collMD.PKColl.Count > 0 && collMD.PKColl.Count == collMD.FKColl.Count)
             {
-                for (int k = 0; k < cmd.PKColl.Count; k++)
-                    child.ChangePropDirect(Convert.ToInt32(cmd.FKColl[k]), parent.GetPropDirect(Convert.ToInt32(cmd.PKColl[k])), true);
+                for (int k = 0; k < collMD.PKColl.Count; k++)
+                    child.ChangePropDirect(Convert.ToInt32(collMD.FKColl[k]), parent.GetPropDirect(Convert.ToInt32(collMD.PKColl[k])), true);
                 return;
             }
-            for (int i = 1; i <= cmdChild.GetNumProp(); i++)
+            for (int i = 1; i <= childMD.GetNumProp(); i++)
             {
-                DOMDProp p = cmdChild.GetProp(i);
+                DOMDProp p = childMD.GetProp(i);
                 if (p == null || p.LinkedDoc == null)
                     continue;
                 if (!string.Equals(p.LinkedDoc.ClassName, parent.GetClassTag(), StringComparison.OrdinalIgnoreCase)

@@ -75,11 +75,11 @@ namespace com.obrivia.doc
             }
             for (int i = 1; i <= md.GetNumColl(); i++)
             {
-                DOMDColl cmd = md.GetColl(i);
+                DOMDColl collMD = md.GetColl(i);
                 IDCollection c = GetCollByIndex(i);
-                if (cmd == null || c == null || string.IsNullOrEmpty(cmd.Name))
+                if (collMD == null || c == null || string.IsNullOrEmpty(collMD.Name))
                     continue;
-                XmlElement ce = Owner.CreateElement(XmlConvert.EncodeLocalName(cmd.Name));
+                XmlElement ce = Owner.CreateElement(XmlConvert.EncodeLocalName(collMD.Name));
                 foreach (IDDocument d in c.GetLoopCollection())
                     if (!d.Deleted)
                         ce.AppendChild(d.ToXmlElement(Owner));
@@ -169,7 +169,7 @@ namespace com.obrivia.doc
             ChangePropDirect(idx, DocValues.FromXml(s, p), true);
         }
 
-        private void LoadXmlCollection(int Index, DOMDColl cmd, XmlElement ce)
+        private void LoadXmlCollection(int Index, DOMDColl collMD, XmlElement ce)
         {
             IDCollection c = GetCollByIndex(Index);
             if (c == null)
@@ -181,7 +181,7 @@ namespace com.obrivia.doc
                 if (de == null)
                     continue;
                 string tag = XmlConvert.DecodeName(de.LocalName);
-                IDDocument child = NewChild(cmd == null ? null : cmd.ChildrenName, tag);
+                IDDocument child = NewChild(collMD == null ? null : collMD.ChildrenName, tag);
                 if (child == null)
                     continue;
                 IDVariant nome = new IDVariant(tag);

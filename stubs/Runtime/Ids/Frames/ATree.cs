@@ -132,8 +132,8 @@ namespace com.obrivia.ids
             {
                 IDCollection c = null;
                 // metadata that marks some collections visible hides the others (004's RTCU_* lists)
-                DOMDColl cmd = md.GetColl(i);
-                if (cmd != null && !cmd.Visible) continue;
+                DOMDColl collMD = md.GetColl(i);
+                if (collMD != null && !collMD.Visible) continue;
                 try { c = d.GetCollByIndex(i); } catch (Exception) { }
                 if (c != null) l.Add(c);
             }
