@@ -342,7 +342,7 @@ namespace com.obrivia.components.ColorPickerComp
 			IntEndModal(new IDVariant((long)CallerIdx), new IDVariant(flRis), ICancel);
 			if (ICancel.isTrue() && !(MainFrm == null))
 			{
-				MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
+				MainFrm.DTTObj.AddMsg(TraceType.TRACE_INFO, RTCGuid, MyGlb.WRN_EVENT_ABORTED, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
 			}
 		}
 
@@ -410,28 +410,28 @@ namespace com.obrivia.components.ColorPickerComp
 		{
 			try
 			{
-				if ((Column.equals(new IDVariant(8)) || Column.equals(new IDVariant(9))))
+				if ((Column.equals(new IDVariant(PFL_PARAMETRI_PALETTA)) || Column.equals(new IDVariant(PFL_PARAMETRI_SELETTCOLORE))))
 				{
 					// Clicking the palette or its marker sets saturation from X and brightness
 					// from Y, both relative to the palette's top-left plus a 4-pixel border. The
 					// 255-pixel span maps onto 0..100. For example, X = palette left + 4 + 51
 					// gives 100*51/255 = 20.
-					IMDB.set_Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_SATUNOMEOGGE,0, IDL.Div(IDL.Mul(new IDVariant(100), IDL.Sub(IDL.Sub(X, new IDVariant(PAN_PARAMETRI.ObjRect(2,8,0,1))), new IDVariant(4))), new IDVariant(255)));
+					IMDB.set_Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_SATUNOMEOGGE,0, IDL.Div(IDL.Mul(new IDVariant(100), IDL.Sub(IDL.Sub(X, new IDVariant(PAN_PARAMETRI.ObjRect(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_PALETTA,0,1))), new IDVariant(4))), new IDVariant(255)));
 					// Y is inverted, so the top of the palette gives brightness 100 and the bottom
 					// gives 0. For example, Y = palette top + 4 + 51 gives 100*(255-51)/255 = 80.
 					// Out-of-range clicks are clamped later, in UpdateFromHSB.
-					IMDB.set_Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_LUMINOMEOGGE,0, IDL.Div(IDL.Mul(new IDVariant(100), IDL.Sub(new IDVariant(255), IDL.Sub(IDL.Sub(Y, new IDVariant(PAN_PARAMETRI.ObjRect(2,8,1,1))), new IDVariant(4)))), new IDVariant(255)));
+					IMDB.set_Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_LUMINOMEOGGE,0, IDL.Div(IDL.Mul(new IDVariant(100), IDL.Sub(new IDVariant(255), IDL.Sub(IDL.Sub(Y, new IDVariant(PAN_PARAMETRI.ObjRect(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_PALETTA,1,1))), new IDVariant(4)))), new IDVariant(255)));
 					// Any palette or hue click picks a real colour, so transparency is switched
 					// off before the colour is rebuilt.
 					IMDB.set_Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0,(new IDVariant(0)));
 					UpdateFromHSB();
 					UpdateInterface();
 				}
-				else if (Column.equals(new IDVariant(11)))
+				else if (Column.equals(new IDVariant(PFL_PARAMETRI_BARRATONALIT)))
 				{
 					// Clicking the hue bar maps Y onto 0..360, with the top at 360 and the bottom
 					// at 0. For example, Y = bar top + 4 + 85 gives 360*(255-85)/255 = 240.
-					IMDB.set_Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TONANOMEOGGE,0, IDL.Div(IDL.Mul(new IDVariant(360), IDL.Sub(new IDVariant(255), IDL.Sub(IDL.Sub(Y, new IDVariant(PAN_PARAMETRI.ObjRect(2,11,1,1))), new IDVariant(4)))), new IDVariant(255)));
+					IMDB.set_Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TONANOMEOGGE,0, IDL.Div(IDL.Mul(new IDVariant(360), IDL.Sub(new IDVariant(255), IDL.Sub(IDL.Sub(Y, new IDVariant(PAN_PARAMETRI.ObjRect(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_BARRATONALIT,1,1))), new IDVariant(4)))), new IDVariant(255)));
 					((WebFrame) PAN_PARAMETRI).SetTag(new IDVariant("Palette"), new IDVariant(-1));
 					IMDB.set_Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0,(new IDVariant(0)));
 					UpdateFromHSB();
@@ -451,15 +451,15 @@ namespace com.obrivia.components.ColorPickerComp
 				// Panel columns 1-3 are the RGB fields, 4-6 are HSB and 0 is the hex code. Only a
 				// tag is set here, because the fields are recomputed after the commit, once the
 				// edited value has reached TBL_PARAMETRI.
-				if ((Column.equals(new IDVariant(1)) || Column.equals(new IDVariant(2)) || Column.equals(new IDVariant(3))))
+				if ((Column.equals(new IDVariant(PFL_PARAMETRI_ROSSO)) || Column.equals(new IDVariant(PFL_PARAMETRI_VERDE)) || Column.equals(new IDVariant(PFL_PARAMETRI_BLU))))
 				{
 					((WebFrame) PAN_PARAMETRI).SetTag(new IDVariant("RGB"), new IDVariant(-1));
 				}
-				else if ((Column.equals(new IDVariant(5)) || Column.equals(new IDVariant(6)) || Column.equals(new IDVariant(4))))
+				else if ((Column.equals(new IDVariant(PFL_PARAMETRI_SATURAZIONE)) || Column.equals(new IDVariant(PFL_PARAMETRI_LUMINOSITA)) || Column.equals(new IDVariant(PFL_PARAMETRI_TONALITA))))
 				{
 					((WebFrame) PAN_PARAMETRI).SetTag(new IDVariant("HSB"), new IDVariant(-1));
 				}
-				else if ((Column.equals(new IDVariant(0))))
+				else if ((Column.equals(new IDVariant(PFL_PARAMETRI_COLORE))))
 				{
 					((WebFrame) PAN_PARAMETRI).SetTag(new IDVariant("EX"), new IDVariant(-1));
 				}
@@ -683,30 +683,30 @@ namespace com.obrivia.components.ColorPickerComp
 		{
 			try
 			{
-				PAN_PARAMETRI.SetFlags(2,0, (IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue())?0:1, 1);
-				PAN_PARAMETRI.SetFlags(2,1, (IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue())?0:1, 1);
-				PAN_PARAMETRI.SetFlags(2,2, (IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue())?0:1, 1);
-				PAN_PARAMETRI.SetFlags(2,3, (IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue())?0:1, 1);
-				PAN_PARAMETRI.SetFlags(2,4, (IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue())?0:1, 1);
-				PAN_PARAMETRI.SetFlags(2,5, (IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue())?0:1, 1);
-				PAN_PARAMETRI.SetFlags(2,6, (IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue())?0:1, 1);
+				PAN_PARAMETRI.SetFlags(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_COLORE, (IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue())?0:1, 1);
+				PAN_PARAMETRI.SetFlags(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_ROSSO, (IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue())?0:1, 1);
+				PAN_PARAMETRI.SetFlags(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_VERDE, (IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue())?0:1, 1);
+				PAN_PARAMETRI.SetFlags(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_BLU, (IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue())?0:1, 1);
+				PAN_PARAMETRI.SetFlags(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_TONALITA, (IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue())?0:1, 1);
+				PAN_PARAMETRI.SetFlags(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_SATURAZIONE, (IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue())?0:1, 1);
+				PAN_PARAMETRI.SetFlags(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_LUMINOSITA, (IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue())?0:1, 1);
 				if (!(IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE,0).booleanValue()))
 				{
-					PAN_PARAMETRI.set_BackgroundColor(12, IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_COLONOMEOGGE,0).intValue());
+					PAN_PARAMETRI.set_BackgroundColor(PFL_PARAMETRI_ANTEPRCOLORE, IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_COLONOMEOGGE,0).intValue());
 					// The palette background is the pure hue at full saturation and brightness.
 					// The gradient image over it supplies the saturation and brightness axes.
-					PAN_PARAMETRI.set_BackgroundColor(8, new IDVariant(Glb.HSB(IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TONANOMEOGGE,0).intValue(), (new IDVariant(1)).dblValue(), (new IDVariant(1)).dblValue())).intValue());
+					PAN_PARAMETRI.set_BackgroundColor(PFL_PARAMETRI_PALETTA, new IDVariant(Glb.HSB(IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TONANOMEOGGE,0).intValue(), (new IDVariant(1)).dblValue(), (new IDVariant(1)).dblValue())).intValue());
 					// Places the hue arrow so that it follows the mapping used for hue-bar clicks,
 					// in reverse. Hue 360 puts it at bar top - 4, and hue 0 puts it 255 pixels
 					// lower. The offset of -4 here against +4 on click accounts for the arrow
 					// image's own height.
-					PAN_PARAMETRI.set_ObjRect(2,10,1,1, IDL.Sub(IDL.Add(IDL.Sub(new IDVariant(PAN_PARAMETRI.ObjRect(2,11,1,1)), new IDVariant(4)), new IDVariant(255)), IDL.Div(IDL.Mul(IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TONANOMEOGGE,0), new IDVariant(255)), new IDVariant(360))).intValue());
+					PAN_PARAMETRI.set_ObjRect(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_SELETTTONALI,1,1, IDL.Sub(IDL.Add(IDL.Sub(new IDVariant(PAN_PARAMETRI.ObjRect(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_BARRATONALIT,1,1)), new IDVariant(4)), new IDVariant(255)), IDL.Div(IDL.Mul(IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_TONANOMEOGGE,0), new IDVariant(255)), new IDVariant(360))).intValue());
 					// Places the circle marker vertically from brightness, with 100 at the top of
 					// the palette. The -5 centres the 11-pixel marker on the point.
-					PAN_PARAMETRI.set_ObjRect(2,9,1,1, IDL.Sub(IDL.Add(IDL.Sub(new IDVariant(PAN_PARAMETRI.ObjRect(2,8,1,1)), new IDVariant(5)), new IDVariant(255)), IDL.Div(IDL.Mul(IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_LUMINOMEOGGE,0), new IDVariant(255)), new IDVariant(100))).intValue());
+					PAN_PARAMETRI.set_ObjRect(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_SELETTCOLORE,1,1, IDL.Sub(IDL.Add(IDL.Sub(new IDVariant(PAN_PARAMETRI.ObjRect(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_PALETTA,1,1)), new IDVariant(5)), new IDVariant(255)), IDL.Div(IDL.Mul(IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_LUMINOMEOGGE,0), new IDVariant(255)), new IDVariant(100))).intValue());
 					// Places the circle marker horizontally from saturation, with 0 at the left
 					// edge of the palette. The -5 centres the 11-pixel marker.
-					PAN_PARAMETRI.set_ObjRect(2,9,0,1, IDL.Add(IDL.Sub(new IDVariant(PAN_PARAMETRI.ObjRect(2,8,0,1)), new IDVariant(5)), IDL.Div(IDL.Mul(IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_SATUNOMEOGGE,0), new IDVariant(255)), new IDVariant(100))).intValue());
+					PAN_PARAMETRI.set_ObjRect(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_SELETTCOLORE,0,1, IDL.Add(IDL.Sub(new IDVariant(PAN_PARAMETRI.ObjRect(PAN_PARAMETRI.SF_FIELDS,PFL_PARAMETRI_PALETTA,0,1)), new IDVariant(5)), IDL.Div(IDL.Mul(IMDB.Value(IMDBDef1.TBL_PARAMETRI,IMDBDef1.FLD_PARAMETRI_SATUNOMEOGGE,0), new IDVariant(255)), new IDVariant(100))).intValue());
 				}
 				return 0;
 			}
@@ -1043,29 +1043,29 @@ namespace com.obrivia.components.ColorPickerComp
 
 		private void PAN_PARAMETRI_InitQueries()
 		{
-			PAN_PARAMETRI.SetSize(3,1) ;
+			PAN_PARAMETRI.SetSize(PAN_PARAMETRI.SF_QUERIES,1) ;
 			PAN_PARAMETRI.SetIMDB(IMDB,"com.obrivia.components.ColorPickerComp$PQRY_PARAMETRI1",true) ;
 			PAN_PARAMETRI.set_SetString(-1,"Nome Oggetto");
-			PAN_PARAMETRI.SetQueryIMDB(0,IMDBDef1.PQRY_PARAMETRI1_RS, IMDBDef1.TBL_PARAMETRI);
+			PAN_PARAMETRI.SetQueryIMDB(PPQRY_PARAMETRI1,IMDBDef1.PQRY_PARAMETRI1_RS, IMDBDef1.TBL_PARAMETRI);
 			JustLoaded=true;
-			PAN_PARAMETRI.SetFieldPrimaryIndex(0,IMDBDef1.FLD_PARAMETRI_COLOEXNOMOGG);
-			PAN_PARAMETRI.SetFieldPrimaryIndex(1,IMDBDef1.FLD_PARAMETRI_ROSSNOMEOGGE);
-			PAN_PARAMETRI.SetFieldPrimaryIndex(2,IMDBDef1.FLD_PARAMETRI_VERDNOMEOGGE);
-			PAN_PARAMETRI.SetFieldPrimaryIndex(3,IMDBDef1.FLD_PARAMETRI_BLUNOMEOGGET);
-			PAN_PARAMETRI.SetFieldPrimaryIndex(4,IMDBDef1.FLD_PARAMETRI_TONANOMEOGGE);
-			PAN_PARAMETRI.SetFieldPrimaryIndex(5,IMDBDef1.FLD_PARAMETRI_SATUNOMEOGGE);
-			PAN_PARAMETRI.SetFieldPrimaryIndex(6,IMDBDef1.FLD_PARAMETRI_LUMINOMEOGGE);
-			PAN_PARAMETRI.SetFieldPrimaryIndex(7,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE);
-			PAN_PARAMETRI.SetMasterTable(0,"PARAMETRI");
+			PAN_PARAMETRI.SetFieldPrimaryIndex(PFL_PARAMETRI_COLORE,IMDBDef1.FLD_PARAMETRI_COLOEXNOMOGG);
+			PAN_PARAMETRI.SetFieldPrimaryIndex(PFL_PARAMETRI_ROSSO,IMDBDef1.FLD_PARAMETRI_ROSSNOMEOGGE);
+			PAN_PARAMETRI.SetFieldPrimaryIndex(PFL_PARAMETRI_VERDE,IMDBDef1.FLD_PARAMETRI_VERDNOMEOGGE);
+			PAN_PARAMETRI.SetFieldPrimaryIndex(PFL_PARAMETRI_BLU,IMDBDef1.FLD_PARAMETRI_BLUNOMEOGGET);
+			PAN_PARAMETRI.SetFieldPrimaryIndex(PFL_PARAMETRI_TONALITA,IMDBDef1.FLD_PARAMETRI_TONANOMEOGGE);
+			PAN_PARAMETRI.SetFieldPrimaryIndex(PFL_PARAMETRI_SATURAZIONE,IMDBDef1.FLD_PARAMETRI_SATUNOMEOGGE);
+			PAN_PARAMETRI.SetFieldPrimaryIndex(PFL_PARAMETRI_LUMINOSITA,IMDBDef1.FLD_PARAMETRI_LUMINOMEOGGE);
+			PAN_PARAMETRI.SetFieldPrimaryIndex(PFL_PARAMETRI_TRASPARENTE,IMDBDef1.FLD_PARAMETRI_TRASNOMEOGGE);
+			PAN_PARAMETRI.SetMasterTable(PPQRY_PARAMETRI1,"PARAMETRI");
 
 			// In status 2 the panel is given two immediate commands with list QBE turned off, and
 			// the previous QBE setting is restored afterwards.
-			if (PAN_PARAMETRI.Status() == 2)
+			if (PAN_PARAMETRI.Status() == IDPanel.iNULLPAN)
 			{
 				int saveListQBE=PAN_PARAMETRI.iUseListQBE;
 				PAN_PARAMETRI.iUseListQBE=0;
-				PAN_PARAMETRI.PanelCommand(2);
-				PAN_PARAMETRI.PanelCommand(4);
+				PAN_PARAMETRI.PanelCommand(IDPanel.iADD);
+				PAN_PARAMETRI.PanelCommand(IDPanel.iSEARCH);
 				PAN_PARAMETRI.iUseListQBE=saveListQBE;
 			}
 		}
