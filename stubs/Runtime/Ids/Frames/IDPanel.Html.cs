@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Globalization;
 using System.Text;
+using com.obrivia.doc;
 
 namespace com.obrivia.ids
 {
@@ -105,18 +106,18 @@ namespace com.obrivia.ids
             int right = 0, bottom = 0;
             foreach (IDPanelField f in fields)
             {
-                if (!f.IsVisible || !IsPicture(f) || ObjRect(2, f.Index, 2, 1) <= 0 || ObjRect(2, f.Index, 3, 1) <= 0) continue;
+                if (!f.IsVisible || !IsPicture(f) || ObjRect(SF_FIELDS, f.Index, 2, 1) <= 0 || ObjRect(SF_FIELDS, f.Index, 3, 1) <= 0) continue;
                 pics.Add(f);
-                right = Math.Max(right, ObjRect(2, f.Index, 0, 1) + ObjRect(2, f.Index, 2, 1));
-                bottom = Math.Max(bottom, ObjRect(2, f.Index, 1, 1) + ObjRect(2, f.Index, 3, 1));
+                right = Math.Max(right, ObjRect(SF_FIELDS, f.Index, 0, 1) + ObjRect(SF_FIELDS, f.Index, 2, 1));
+                bottom = Math.Max(bottom, ObjRect(SF_FIELDS, f.Index, 1, 1) + ObjRect(SF_FIELDS, f.Index, 3, 1));
             }
             if (pics.Count == 0) return;
             // larger boxes first, so markers stay on top of what they mark
-            pics.Sort(delegate (IDPanelField a, IDPanelField b) { return (ObjRect(2, b.Index, 2, 1) * ObjRect(2, b.Index, 3, 1)).CompareTo(ObjRect(2, a.Index, 2, 1) * ObjRect(2, a.Index, 3, 1)); });
+            pics.Sort(delegate (IDPanelField a, IDPanelField b) { return (ObjRect(SF_FIELDS, b.Index, 2, 1) * ObjRect(SF_FIELDS, b.Index, 3, 1)).CompareTo(ObjRect(SF_FIELDS, a.Index, 2, 1) * ObjRect(SF_FIELDS, a.Index, 3, 1)); });
             sb.Append("<div class=\"ppictures\" style=\"position:relative;width:").Append(right).Append("px;height:").Append(bottom).Append("px\">\n");
             foreach (IDPanelField f in pics)
             {
-                int x = ObjRect(2, f.Index, 0, 1), y = ObjRect(2, f.Index, 1, 1), w = ObjRect(2, f.Index, 2, 1), h = ObjRect(2, f.Index, 3, 1);
+                int x = ObjRect(SF_FIELDS, f.Index, 0, 1), y = ObjRect(SF_FIELDS, f.Index, 1, 1), w = ObjRect(SF_FIELDS, f.Index, 2, 1), h = ObjRect(SF_FIELDS, f.Index, 3, 1);
                 string svg = "<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"" + w + "\" height=\"" + h + "\"><rect x=\"0.5\" y=\"0.5\" width=\"" + (w - 1) + "\" height=\"" + (h - 1) + "\" fill=\"" + (f.BackColor >= 0 ? Color(f.BackColor) : "none") + "\" stroke=\"#555\"/>"
                     + (w >= 40 && h >= 12 && f.Image != "" ? "<text x=\"3\" y=\"11\" font-size=\"9\" font-family=\"sans-serif\">" + Enc(f.Image) + "</text>" : "") + "</svg>";
                 sb.Append("<input type=\"image\" name=\"").Append(Prefix).Append("m").Append(f.Index).Append("_").Append(row).Append("\" alt=\"").Append(Attr(f.Image)).Append("\"");
@@ -230,7 +231,7 @@ namespace com.obrivia.ids
                     if (!found) sb.Append("<option value=\"").Append(Attr(cur)).Append("\" selected>").Append(Enc(cur)).Append("</option>");
                     sb.Append("</select>");
                 }
-                else if (!listLayout && (f.DataType == 9 || f.MaxLength > 255) && !IsPassword(f))
+                else if (!listLayout && (f.DataType == DOMDProp.MEMO || f.MaxLength > 255) && !IsPassword(f))
                 {
                     sb.Append("<textarea name=\"").Append(name).Append("\" rows=\"3\" cols=\"50\"").Append(title).Append(autofocus).Append(">").Append(Enc(Format(f, v))).Append("</textarea>");
                 }
@@ -238,7 +239,7 @@ namespace com.obrivia.ids
                 {
                     string type = IsPassword(f) ? "password" : "text";
                     sb.Append("<input type=\"").Append(type).Append("\" name=\"").Append(name).Append("\" value=\"").Append(Attr(Format(f, v))).Append("\"");
-                    if (f.MaxLength > 0 && f.DataType == 5 && f.MaxLength <= 255) sb.Append(" maxlength=\"").Append(f.MaxLength).Append("\"");
+                    if (f.MaxLength > 0 && f.DataType == IDVariant.STRING && f.MaxLength <= 255) sb.Append(" maxlength=\"").Append(f.MaxLength).Append("\"");
                     if (f.Watermark != "") sb.Append(" placeholder=\"").Append(Attr(f.Watermark)).Append("\"");
                     sb.Append(title).Append(autofocus).Append(">");
                 }
@@ -325,7 +326,7 @@ namespace com.obrivia.ids
             if (s.Length == 0) return new IDVariant();
             switch (f.DataType)
             {
-                case 1: case 2: case 3: case 4: case 6: case 7: case 8: case 11:
+                case IDVariant.INTEGER: case IDVariant.FLOAT: case IDVariant.DATETIME3: case IDVariant.DECIMAL: case IDVariant.DATE: case IDVariant.TIME: case IDVariant.DATETIME: case IDVariant.BOOLEAN:
                     string t = s.Trim();
                     if (t == "") return new IDVariant();
                     IDVariant v = new IDVariant((object)t, f.DataType);
@@ -362,7 +363,7 @@ namespace com.obrivia.ids
                 IDVariant old = GetCell(row, f);
                 string posted = form[key] ?? "";
                 if (posted == Format(f, old)) continue;
-                if (f.MaxLength > 0 && f.DataType == 5 && posted.Length > f.MaxLength) posted = posted.Substring(0, f.MaxLength);
+                if (f.MaxLength > 0 && f.DataType == IDVariant.STRING && posted.Length > f.MaxLength) posted = posted.Substring(0, f.MaxLength);
                 if (row != pos) SetPos(row, true);
                 bool rowWasModified = changedRows.Contains(row);
                 SetCell(row, f, Parse(f, posted));
@@ -453,7 +454,7 @@ namespace com.obrivia.ids
                 int.TryParse(what.Split(':')[1], out px);
                 int.TryParse(what.Split(':')[2], out py);
                 if (row >= 1 && row <= n && row != pos) SetPos(row, true);
-                IDVariant x = new IDVariant(ObjRect(2, fi, 0, 1) + 4 + px), y = new IDVariant(ObjRect(2, fi, 1, 1) + 4 + py);
+                IDVariant x = new IDVariant(ObjRect(SF_FIELDS, fi, 0, 1) + 4 + px), y = new IDVariant(ObjRect(SF_FIELDS, fi, 1, 1) + 4 + py);
                 IDVariant cancel = new IDVariant(0);
                 IDVariant col = new IDVariant(fi), r = new IDVariant(row);
                 if (Form != null) Fire(delegate { Form.OnMouseClick(this, new IDVariant(1), x, y, x, y, col, r, cancel); });

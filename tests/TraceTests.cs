@@ -1,4 +1,4 @@
-// Issue 5: the trace. The managed application is a listener on 127.0.0.1 that hands each COM
+// The trace. The managed application is a listener on 127.0.0.1 that hands each COM
 // request to the runtime's answer (WebEntryPoint.HandleComRequest with its TraceManager), fed
 // by sessions of ID Manager itself; ID Manager polls it through TrcManager.Update, from the
 // forms (ElencoSessioni, DettagliSessione, ElencoEventi) or from the server session's main timer.
@@ -367,7 +367,7 @@ public class TraceRulesTests
 			TrcManager tm = new TrcManager(w, w.IwImdb.IMDB);
 			tm.setIDAPPLICATIO(TestApp.First<Application>(w.ROOTSYSTEM.APPLICATIONS).getID());
 			Assert.True(tm.Load());
-			tm.setLASTUPDATIME(new IDVariant("1900/01/01 00:00:00", 3));
+			tm.setLASTUPDATIME(new IDVariant("1900/01/01 00:00:00", IDVariant.DATETIME3));
 			Assert.True(tm.Save());
 			Assert.Equal(1, w.AggiornaTrace());
 		}

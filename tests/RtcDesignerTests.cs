@@ -1,4 +1,4 @@
-// Issue 6: the RTC Designer component (004) as ID Manager joins it: its tables (004/sql), the
+// The RTC Designer component (004) as ID Manager joins it: its tables (004/sql), the
 // designer's tree, properties and customisation layers, run on an SQLite RTC database.
 using System;
 using System.IO;
@@ -36,7 +36,7 @@ static class RtcDb
 	public static IDConnection Open(string file)
 	{
 		IDConnection c = new IDConnection();
-		c.Open("Data Source=" + file, "", "", 65536);
+		c.Open("Data Source=" + file, "", "", IDConnection.DB_SQLITE);
 		return c;
 	}
 
@@ -52,7 +52,7 @@ static class RtcDb
 	public static MyWebEntryPoint Join(MyWebEntryPoint w, string file)
 	{
 		DummyDB db = new DummyDB(w);
-		db.set_DBaseType(65536);
+		db.set_DBaseType(IDConnection.DB_SQLITE);
 		db.set_DefaultConnStr("Data Source=" + file);
 		w.RTCDesignerObject.SetApplication(new IDVariant("*"));
 		Assert.True(w.RTCDesignerObject.InitDatabase(db));
@@ -60,7 +60,7 @@ static class RtcDb
 	}
 }
 
-public class Issue6DesignerTests
+public class DesignerTests
 {
 	/// <summary>Designer opened from the start; the tree opened down to the field "Ragione sociale", selected.</summary>
 	static string OpenField(MyWebEntryPoint w)
