@@ -2,7 +2,7 @@ using System;
 using com.obrivia;
 
 /// <summary>
-/// ID Manager's own RTC database (DummyDB.cs and ConfigurazioneDominio_5.cs use it through
+/// ID Manager's own RTC database (DummyDB.cs and ConfigurazioneDominio.Panel.cs use it through
 /// MainFrm.IDManagerRTCObject): a database module like DummyDB, on SQLite (type 65536), whose
 /// connection string comes from web.config (IDManager.RTCConnStr; "$DB" is the site's DB folder).
 /// </summary>
