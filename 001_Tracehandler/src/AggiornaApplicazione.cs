@@ -707,15 +707,15 @@ void AGGIORAPPLIC_ALLEGATO1()
         // no other field.
         PAN_ALLEGATO.SetFieldPrimaryIndex(PFL_ALLEGATO_FILEZIP, IMDBDef1.FLD_ALLEGATO_FILEZIPALLEG);
         PAN_ALLEGATO.SetMasterTable(0, "ALLEGATO");
-        if (PAN_ALLEGATO.Status() == (Int32)PanelState.PNL_NEW )
+        if (PAN_ALLEGATO.Status() == PanelState.PNL_NEW )
         {
             // The list QBE mode is turned off for the initial find so that the find followed by
             // the fetch loads the row at once instead of waiting for search input; the previous
             // mode is then restored.
             Int32 UseListQBE = PAN_ALLEGATO.iUseListQBE;
-            PAN_ALLEGATO.iUseListQBE = (Int32)PanelFlag.PFL_QBE_DISABLED ;
-            PAN_ALLEGATO.PanelCommand((Int32)PanelCommand.PNL_FIND );
-            PAN_ALLEGATO.PanelCommand((Int32)PanelCommand.PNL_FETCH );
+            PAN_ALLEGATO.iUseListQBE = PanelFlag.PFL_QBE_DISABLED ;
+            PAN_ALLEGATO.PanelCommand(PanelCommand.PNL_FIND );
+            PAN_ALLEGATO.PanelCommand(PanelCommand.PNL_FETCH );
             PAN_ALLEGATO.iUseListQBE = UseListQBE;
         }
     }

@@ -710,7 +710,7 @@ public class Application: IDDocument
 					else
 					{
 						string CompNS=ClassName.Substring(0,ClassName.LastIndexOf('.'));
-						com.obrivia.ids.WebEntryPoint Comp=(com.obrivia.ids.WebEntryPoint)MyMainFrm.GetCompFromNameSpace(CompNS);
+						com.obrivia.ids.WebEntryPoint Comp=MyMainFrm.GetCompFromNameSpace(CompNS);
 						if (Comp!=null)
 						{
 							D=(Application)Comp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.')+1));

@@ -327,7 +327,7 @@ public class ApplicationUser : IDDocument
                     else
                     {
                         string cNS = ClassName.Substring(0, ClassName.LastIndexOf('.'));
-                        com.obrivia.ids.WebEntryPoint WebApp = (com.obrivia.ids.WebEntryPoint)oEP.GetCompFromNameSpace(cNS);
+                        com.obrivia.ids.WebEntryPoint WebApp = oEP.GetCompFromNameSpace(cNS);
                         if (WebApp != null)
                             pDoc = (ApplicationUser)WebApp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
                         else

@@ -812,7 +812,7 @@ public class Database : com.obrivia.doc.IDDocument
 				com.obrivia.IDVariant sLine = new com.obrivia.IDVariant(0,5);
 				while(!MainFrm.VBFile.EOF(Fh)) 
 				{
-					sLine = (com.obrivia.IDVariant)MainFrm.VBFile.ReadLine(Fh);
+					sLine = MainFrm.VBFile.ReadLine(Fh);
 					// Find is 1-based, so only a "//" in the very first column marks a comment
 					// line; "//" elsewhere in a line is kept as SQL text.
 					if(!com.obrivia.IDL.Find(sLine,new com.obrivia.IDVariant("//")).equals(new com.obrivia.IDVariant(1),true)) 
@@ -834,7 +834,7 @@ public class Database : com.obrivia.doc.IDDocument
 						{
 							com.obrivia.IDVariant bIgnoreError = null;
 							bIgnoreError = new com.obrivia.IDVariant(0);
-							MainFrm.LOGMANAGER.AddToLog((com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((com.obrivia.IDVariant)MainFrm.RTCObj.GetConst("6E671D36-79AC-4A86-99C9-F77222057C2A",new com.obrivia.IDVariant("Comando DDL: |1")),Cmd));
+							MainFrm.LOGMANAGER.AddToLog(com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("6E671D36-79AC-4A86-99C9-F77222057C2A",new com.obrivia.IDVariant("Comando DDL: |1")),Cmd));
 							// UpdateRTCTables must see the command before the ">>" prefix is
 							// stripped, because it acts only on ">>create table RTC_" or ">>create
 							// table RTCU_". A false result leaves Cmd non-empty, so the check
@@ -873,7 +873,7 @@ public class Database : com.obrivia.doc.IDDocument
 									oRSQry.MoveFirst();
 									result = oRSQry.Get(new com.obrivia.IDVariant(1).intValue());
 								} 
-								MainFrm.LOGMANAGER.AddToLog((com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((com.obrivia.IDVariant)MainFrm.RTCObj.GetConst("87066520-562E-42D9-A719-3E51B1E2259B",new com.obrivia.IDVariant("   Il comando DDL conteneva la macro $$QRY: -> sostituisco con il valore '|1'")),result));
+								MainFrm.LOGMANAGER.AddToLog(com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("87066520-562E-42D9-A719-3E51B1E2259B",new com.obrivia.IDVariant("   Il comando DDL conteneva la macro $$QRY: -> sostituisco con il valore '|1'")),result));
 								// Rebuilds the command as the text before the macro, then the
 								// result, then the text after the closing "$$", which is two
 								// characters long.
@@ -901,7 +901,7 @@ public class Database : com.obrivia.doc.IDDocument
 								// For "drop table" commands, foreign keys pointing at the table
 								// are removed first so that the drop can go through.
 								EliminaLegami(Cmd);
-								MainFrm.LOGMANAGER.AddToLog((com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((com.obrivia.IDVariant)MainFrm.RTCObj.GetConst("7BF893E6-F8CC-489F-AB5B-8C3732377809",new com.obrivia.IDVariant("   Esecuzione comando DDL: |1")),Cmd));
+								MainFrm.LOGMANAGER.AddToLog(com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("7BF893E6-F8CC-489F-AB5B-8C3732377809",new com.obrivia.IDVariant("   Esecuzione comando DDL: |1")),Cmd));
 								DBINSTANCE.DBO().Execute(Cmd.stringValue());
 							}
 							catch (Exception err) 
@@ -911,7 +911,7 @@ public class Database : com.obrivia.doc.IDDocument
 								// below.
 								if(!bIgnoreError.booleanValue())
 								{
-									MainFrm.LOGMANAGER.AddToLog((com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((com.obrivia.IDVariant)MainFrm.RTCObj.GetConst("677CC8C4-594E-4351-86FB-A8F43A20D502",new com.obrivia.IDVariant("Errore durante l'esecuzione del comando |1: |2. Impossibile proseguire")),Cmd,new com.obrivia.IDVariant(err.Message)));
+									MainFrm.LOGMANAGER.AddToLog(com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("677CC8C4-594E-4351-86FB-A8F43A20D502",new com.obrivia.IDVariant("Errore durante l'esecuzione del comando |1: |2. Impossibile proseguire")),Cmd,new com.obrivia.IDVariant(err.Message)));
 									break;
 								} 
 							}
@@ -929,12 +929,12 @@ public class Database : com.obrivia.doc.IDDocument
 			// "|" terminator. Either way the run is reported as failed with error 5834.
 			if(Cmd.compareTo(new com.obrivia.IDVariant(""),true) != 0)
 			{
-				MainFrm.LOGMANAGER.AddToLog((com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((com.obrivia.IDVariant)MainFrm.RTCObj.GetConst("F59F8F6D-1C75-4712-AE2E-C7E34DA2DEDA",new com.obrivia.IDVariant("Esecuzione DDL fallita: OFFENDING COMMAND = |1")),Cmd));
+				MainFrm.LOGMANAGER.AddToLog(com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("F59F8F6D-1C75-4712-AE2E-C7E34DA2DEDA",new com.obrivia.IDVariant("Esecuzione DDL fallita: OFFENDING COMMAND = |1")),Cmd));
 				MainFrm.ERRORNUMBER = new com.obrivia.IDVariant(5834);
 				MainFrm.ERRORMESSAG1 = new com.obrivia.IDVariant(Cmd);
 				throw(new Exception(new com.obrivia.IDVariant(1).stringValue() + " - "));
 			} 
-			MainFrm.LOGMANAGER.AddToLog((com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((com.obrivia.IDVariant)MainFrm.RTCObj.GetConst("97983449-E0ED-4C9D-99C2-B80670D0BDAD",new com.obrivia.IDVariant("Esecuzione DDL eseguita con successo"))));
+			MainFrm.LOGMANAGER.AddToLog(com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("97983449-E0ED-4C9D-99C2-B80670D0BDAD",new com.obrivia.IDVariant("Esecuzione DDL eseguita con successo"))));
 			return 0;
 		//End Embedded
 		}
@@ -958,7 +958,7 @@ public class Database : com.obrivia.doc.IDDocument
 			{
 				return(0) ;
 			} 
-			if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(2),true) || MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(16384),true) || MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(4096),true) || MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(1),true) || MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(65536),true))
+			if(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(2),true) || MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(16384),true) || MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(4096),true) || MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(1),true) || MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(65536),true))
 			{
 				return(0) ;
 			} 
@@ -974,12 +974,12 @@ public class Database : com.obrivia.doc.IDDocument
 			} 
 			com.obrivia.IDCachedRowSet oRS = null;
 			oRS = null;
-			if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(32768),true))
+			if(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(32768),true))
 			{
 				// For class 32768 the referencing keys are read from information_schema. The
 				// placeholder zeros pad the columns so that the table and constraint names fall in
 				// the same positions GetTableFK is read from below.
-				oRS = DBINSTANCE.DBO().OpenRS((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select distinct 0,0,0,0,0,0,0,0,table_name,0,0,0,0,0,0,0,constraint_name from information_schema.key_column_usage where referenced_table_name = '|1'"),sTable).stringValue());
+				oRS = DBINSTANCE.DBO().OpenRS(com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select distinct 0,0,0,0,0,0,0,0,table_name,0,0,0,0,0,0,0,constraint_name from information_schema.key_column_usage where referenced_table_name = '|1'"),sTable).stringValue());
 			}
 			else
 			{
@@ -1017,17 +1017,17 @@ public class Database : com.obrivia.doc.IDDocument
 						iConstraint = com.obrivia.IDL.Add(com.obrivia.IDL.Add(new com.obrivia.IDVariant("["),iConstraint),new com.obrivia.IDVariant("]"));
 					} 
 					com.obrivia.IDVariant sCmdConstraint = new com.obrivia.IDVariant(0,5);
-					if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(32768),true))
+					if(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(32768),true))
 					{
-						sCmdConstraint = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("alter table |1 drop foreign key |2"),iTable,iConstraint);
+						sCmdConstraint = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("alter table |1 drop foreign key |2"),iTable,iConstraint);
 					}
 					else
 					{
-						sCmdConstraint = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("alter table |1 drop constraint |2"),iTable,iConstraint);
+						sCmdConstraint = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("alter table |1 drop constraint |2"),iTable,iConstraint);
 					} 
 					try
 					{
-						MainFrm.LOGMANAGER.AddToLog((com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((com.obrivia.IDVariant)MainFrm.RTCObj.GetConst("BC0CBB50-A388-4410-93EA-E7843DC3A134",new com.obrivia.IDVariant("   Prima di eseguire l'operazione |1 droppo il legame che darebbe problemi durante l'esecuzione (|2)")),sCmd,sCmdConstraint));
+						MainFrm.LOGMANAGER.AddToLog(com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("BC0CBB50-A388-4410-93EA-E7843DC3A134",new com.obrivia.IDVariant("   Prima di eseguire l'operazione |1 droppo il legame che darebbe problemi durante l'esecuzione (|2)")),sCmd,sCmdConstraint));
 						DBINSTANCE.DBO().Execute(sCmdConstraint.stringValue());
 					}
 					catch (Exception) 
@@ -1065,7 +1065,7 @@ public class Database : com.obrivia.doc.IDDocument
 			// a path of "C:\app\" gives "C:\app\DB". The replacement always runs for classes 1 and
 			// 65536, and for other types only when the string contains "$DB". With no parent
 			// Application, "$DB" becomes just "DB".
-			if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(1),true) || MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(65536),true) || com.obrivia.IDL.Find(new com.obrivia.IDVariant(DBINSTANCE.DefaultConnStr()),new com.obrivia.IDVariant("$DB")).compareTo(new com.obrivia.IDVariant(0),true) != 0)
+			if(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(1),true) || MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(65536),true) || com.obrivia.IDL.Find(new com.obrivia.IDVariant(DBINSTANCE.DefaultConnStr()),new com.obrivia.IDVariant("$DB")).compareTo(new com.obrivia.IDVariant(0),true) != 0)
 			{
 				//Conversione $DB
 				Application oApplication = null;
@@ -1176,16 +1176,16 @@ public class Database : com.obrivia.doc.IDDocument
 				sName = Unquote(sName);
 				if(com.obrivia.IDL.Lower(sObject).equals(new com.obrivia.IDVariant("table"),true))
 				{
-					switch (MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).intValue())
+					switch (MainFrm.RTCDesignerObject.ClassDB(getTYPE()).intValue())
 					{
 						case 8: 
 							// Type 256 is listed as "Sql Server 2005/2008" in the TYPE domain and
 							// uses the sys.* catalog views; other types of this class use
 							// sysobjects and sysindexes.
-							sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((getTYPE().equals(new com.obrivia.IDVariant(256),true) ? new com.obrivia.IDVariant("select name from sys.tables where name = '|1'") : new com.obrivia.IDVariant("select name from sysobjects where type='U' and name = '|1'")),sName);
+							sqlSearch = com.obrivia.IDL.FormatMessage((getTYPE().equals(new com.obrivia.IDVariant(256),true) ? new com.obrivia.IDVariant("select name from sys.tables where name = '|1'") : new com.obrivia.IDVariant("select name from sysobjects where type='U' and name = '|1'")),sName);
 							break;
 						case 16384: 
-							sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select table_name from INFORMATION_SCHEMA.TABLES where table_type = 'BASE TABLE' and table_name = '|1' and table_schema = '|2'"),sName,new com.obrivia.IDVariant("public"));
+							sqlSearch = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select table_name from INFORMATION_SCHEMA.TABLES where table_type = 'BASE TABLE' and table_name = '|1' and table_schema = '|2'"),sName,new com.obrivia.IDVariant("public"));
 							break;
 					}
 				}
@@ -1198,46 +1198,46 @@ public class Database : com.obrivia.doc.IDDocument
 						// looked up.
 						sName = com.obrivia.IDL.SubStr(sName,com.obrivia.IDL.Add(com.obrivia.IDL.Find(sName,new com.obrivia.IDVariant(".")),new com.obrivia.IDVariant(1)));
 					} 
-					switch (MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).intValue())
+					switch (MainFrm.RTCDesignerObject.ClassDB(getTYPE()).intValue())
 					{
 						case 8: 
-							sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((getTYPE().equals(new com.obrivia.IDVariant(256),true) ? new com.obrivia.IDVariant("select name from sys.indexes where name = '|1'") : new com.obrivia.IDVariant("select name from sysindexes where name = '|1'")),sName);
+							sqlSearch = com.obrivia.IDL.FormatMessage((getTYPE().equals(new com.obrivia.IDVariant(256),true) ? new com.obrivia.IDVariant("select name from sys.indexes where name = '|1'") : new com.obrivia.IDVariant("select name from sysindexes where name = '|1'")),sName);
 							break;
 						case 16384: 
-							sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select indexname from pg_indexes where tablename = '|1' and schemaname = '|2'"),sName,new com.obrivia.IDVariant("public"));
+							sqlSearch = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select indexname from pg_indexes where tablename = '|1' and schemaname = '|2'"),sName,new com.obrivia.IDVariant("public"));
 							break;
 					}
 				}
 				else if(com.obrivia.IDL.Lower(sObject).equals(new com.obrivia.IDVariant("procedure"),true))
 				{
-					sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((getTYPE().equals(new com.obrivia.IDVariant(256),true) ? new com.obrivia.IDVariant("select name from sys.procedures where name = '|1'") : new com.obrivia.IDVariant("select name from sysobjects where type='P' and name = '|1'")),sName);
+					sqlSearch = com.obrivia.IDL.FormatMessage((getTYPE().equals(new com.obrivia.IDVariant(256),true) ? new com.obrivia.IDVariant("select name from sys.procedures where name = '|1'") : new com.obrivia.IDVariant("select name from sysobjects where type='P' and name = '|1'")),sName);
 
 				}
 				else if(com.obrivia.IDL.Lower(sObject).equals(new com.obrivia.IDVariant("function"),true))
 				{
-					sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((getTYPE().equals(new com.obrivia.IDVariant(256),true) ? new com.obrivia.IDVariant("select name from sys.objects where type = 'FN' and name = '|1'") : new com.obrivia.IDVariant("select name from sysobjects where type = 'FN' and name = '|1'")),sName);
+					sqlSearch = com.obrivia.IDL.FormatMessage((getTYPE().equals(new com.obrivia.IDVariant(256),true) ? new com.obrivia.IDVariant("select name from sys.objects where type = 'FN' and name = '|1'") : new com.obrivia.IDVariant("select name from sysobjects where type = 'FN' and name = '|1'")),sName);
 				}
 				else if(com.obrivia.IDL.Lower(sObject).equals(new com.obrivia.IDVariant("trigger"),true))
 				{
-					switch (MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).intValue())
+					switch (MainFrm.RTCDesignerObject.ClassDB(getTYPE()).intValue())
 					{
 						case 8: 
-							sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((getTYPE().equals(new com.obrivia.IDVariant(256),true) ? new com.obrivia.IDVariant("select name from sys.triggers where name = '|1'") : new com.obrivia.IDVariant("select name from sysobjects where type = 'TR' and name = '|1'")),sName);
+							sqlSearch = com.obrivia.IDL.FormatMessage((getTYPE().equals(new com.obrivia.IDVariant(256),true) ? new com.obrivia.IDVariant("select name from sys.triggers where name = '|1'") : new com.obrivia.IDVariant("select name from sysobjects where type = 'TR' and name = '|1'")),sName);
 							break;
 						case 16384: 
-							sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select trigger_name from INFORMATION_SCHEMA.TRIGGERS where (trigger_name = '|1' and trigger_schema = '|2')"),sName,new com.obrivia.IDVariant("public"));
+							sqlSearch = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select trigger_name from INFORMATION_SCHEMA.TRIGGERS where (trigger_name = '|1' and trigger_schema = '|2')"),sName,new com.obrivia.IDVariant("public"));
 							break;
 					}
 				}
 				else if(com.obrivia.IDL.Lower(sObject).equals(new com.obrivia.IDVariant("view"),true))
 				{
-					switch (MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).intValue())
+					switch (MainFrm.RTCDesignerObject.ClassDB(getTYPE()).intValue())
 					{
 						case 8: 
-							sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((getTYPE().equals(new com.obrivia.IDVariant(256),true) ? new com.obrivia.IDVariant("select name from sys.views where name = '|1'") : new com.obrivia.IDVariant("select name from sysobjects where type = 'V' and name = '|1'")),sName);
+							sqlSearch = com.obrivia.IDL.FormatMessage((getTYPE().equals(new com.obrivia.IDVariant(256),true) ? new com.obrivia.IDVariant("select name from sys.views where name = '|1'") : new com.obrivia.IDVariant("select name from sysobjects where type = 'V' and name = '|1'")),sName);
 							break;
 						case 16384: 
-							sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select viewname from pg_views where viewname = '|1' and schemaname='|2'"),sName,new com.obrivia.IDVariant("public"));
+							sqlSearch = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select viewname from pg_views where viewname = '|1' and schemaname='|2'"),sName,new com.obrivia.IDVariant("public"));
 							break;
 					}
 				}
@@ -1252,13 +1252,13 @@ public class Database : com.obrivia.doc.IDDocument
 				iTable = com.obrivia.IDL.Replace(iTable,new com.obrivia.IDVariant("\n"),new com.obrivia.IDVariant(""));
 				iTable = com.obrivia.IDL.Trim(iTable,true,true);
 				iTable = Unquote(iTable);
-				switch (MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).intValue())
+				switch (MainFrm.RTCDesignerObject.ClassDB(getTYPE()).intValue())
 				{
 					case 8: 
-						sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((getTYPE().equals(new com.obrivia.IDVariant(256),true) ? new com.obrivia.IDVariant("select name from sys.tables where name = '|1'") : new com.obrivia.IDVariant("select name from sysobjects where type='U' and name = '|1'")),iTable);
+						sqlSearch = com.obrivia.IDL.FormatMessage((getTYPE().equals(new com.obrivia.IDVariant(256),true) ? new com.obrivia.IDVariant("select name from sys.tables where name = '|1'") : new com.obrivia.IDVariant("select name from sysobjects where type='U' and name = '|1'")),iTable);
 						break;
 					case 16384: 
-						sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select table_name from INFORMATION_SCHEMA.TABLES where table_type = 'BASE TABLE' and table_name = '|1' and table_schema = '|2'"),iTable,new com.obrivia.IDVariant("public"));
+						sqlSearch = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select table_name from INFORMATION_SCHEMA.TABLES where table_type = 'BASE TABLE' and table_name = '|1' and table_schema = '|2'"),iTable,new com.obrivia.IDVariant("public"));
 						break;
 				}
 			} 
@@ -1278,20 +1278,20 @@ public class Database : com.obrivia.doc.IDDocument
 				myTable = com.obrivia.IDL.SubStr(Cmd,new com.obrivia.IDVariant(13));
 				myTable = com.obrivia.IDL.Left(myTable,com.obrivia.IDL.Sub(com.obrivia.IDL.Find(myTable,new com.obrivia.IDVariant(" ")),new com.obrivia.IDVariant(1)));
 				myTable = Unquote(myTable);
-				switch (MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).intValue())
+				switch (MainFrm.RTCDesignerObject.ClassDB(getTYPE()).intValue())
 				{
 					case 8: 
 						if(getTYPE().equals(new com.obrivia.IDVariant(256),true))
 						{
-							sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select name from sys.objects where type in ('C','D','F','PK') and name='|1'"),pkTable);
+							sqlSearch = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select name from sys.objects where type in ('C','D','F','PK') and name='|1'"),pkTable);
 						}
 						else
 						{
-							sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select name from sysobjects where type in ('C','D','F','PK') and name='|1'"),pkTable);
+							sqlSearch = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select name from sysobjects where type in ('C','D','F','PK') and name='|1'"),pkTable);
 						} 
 						break;
 					case 16384: 
-						sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select constraint_name from INFORMATION_SCHEMA.TABLE_CONSTRAINTS where (constraint_name = '|1' and table_name = '|2' and table_schema = '|3')"),pkTable,myTable,new com.obrivia.IDVariant("public"));
+						sqlSearch = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select constraint_name from INFORMATION_SCHEMA.TABLE_CONSTRAINTS where (constraint_name = '|1' and table_name = '|2' and table_schema = '|3')"),pkTable,myTable,new com.obrivia.IDVariant("public"));
 						break;
 				}
 			} 
@@ -1303,20 +1303,20 @@ public class Database : com.obrivia.doc.IDDocument
 				feTable = com.obrivia.IDL.Left(Cmd,com.obrivia.IDL.Sub(com.obrivia.IDL.Find(Cmd,new com.obrivia.IDVariant(" ")),new com.obrivia.IDVariant(1)));
 				feTable = com.obrivia.IDL.Trim(feTable,true,true);
 				feTable = Unquote(feTable);
-				switch (MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).intValue())
+				switch (MainFrm.RTCDesignerObject.ClassDB(getTYPE()).intValue())
 				{
 					case 8: 
 						if(getTYPE().equals(new com.obrivia.IDVariant(256),true))
 						{
-							sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select B.name from sys.key_constraints C inner join sys.tables B on C.parent_object_id=B.object_id where B.name='|1'"),feTable);
+							sqlSearch = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select B.name from sys.key_constraints C inner join sys.tables B on C.parent_object_id=B.object_id where B.name='|1'"),feTable);
 						}
 						else
 						{
-							sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select B.name from sysconstraints C inner join sysobjects B on C.id = B.id and B.type='U' where B.name='|1'"),feTable);
+							sqlSearch = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select B.name from sysconstraints C inner join sysobjects B on C.id = B.id and B.type='U' where B.name='|1'"),feTable);
 						} 
 						break;
 					case 16384: 
-						sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select constraint_name from INFORMATION_SCHEMA.TABLE_CONSTRAINTS where (constraint_type = 'PRIMARY KEY' and table_name = '|1' and table_schema = '|2')"),feTable,new com.obrivia.IDVariant("public"));
+						sqlSearch = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select constraint_name from INFORMATION_SCHEMA.TABLE_CONSTRAINTS where (constraint_type = 'PRIMARY KEY' and table_name = '|1' and table_schema = '|2')"),feTable,new com.obrivia.IDVariant("public"));
 						break;
 				}
 			} 
@@ -1324,10 +1324,10 @@ public class Database : com.obrivia.doc.IDDocument
 			{
 				com.obrivia.StringTokenizer spToken = null;
 				spToken = new com.obrivia.StringTokenizer();
-				((com.obrivia.StringTokenizer)spToken).setString((com.obrivia.IDVariant)com.obrivia.IDL.SubStr(Cmd,new com.obrivia.IDVariant(14)),new com.obrivia.IDVariant(","),new com.obrivia.IDVariant("'"));
-				((com.obrivia.StringTokenizer)spToken).setString(((com.obrivia.StringTokenizer)spToken).next(),new com.obrivia.IDVariant("="));
-				((com.obrivia.StringTokenizer)spToken).next();
-				sqlSearch = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select count(*) from sys.messages where message_id = |1"),((com.obrivia.StringTokenizer)spToken).next());
+				spToken.setString(com.obrivia.IDL.SubStr(Cmd,new com.obrivia.IDVariant(14)),new com.obrivia.IDVariant(","),new com.obrivia.IDVariant("'"));
+				spToken.setString(spToken.next(),new com.obrivia.IDVariant("="));
+				spToken.next();
+				sqlSearch = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select count(*) from sys.messages where message_id = |1"),spToken.next());
 			} 
 			if(com.obrivia.IDL.Length(sqlSearch).compareTo(new com.obrivia.IDVariant(0),true) > 0)
 			{
@@ -1343,7 +1343,7 @@ public class Database : com.obrivia.doc.IDDocument
 					// finds the object already there (Exists false, bExist true).
 					if ((Exists.booleanValue() && !bExist.booleanValue()) || (Exists.booleanValue()== false && bExist.booleanValue()))
 					{
-						MainFrm.DTTObj.Add((String)com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("0C9ED64E-D170-48FA-9E4D-F73ABB10D2DE",new com.obrivia.IDVariant("[CRunFile::SqlSkipErrorCmd] Skip (IsDrop=|1 - flExists=|2)")),Exists,bExist).stringValue(),new com.obrivia.IDVariant(999).intValue(),new com.obrivia.IDVariant(2).intValue());
+						MainFrm.DTTObj.Add(com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("0C9ED64E-D170-48FA-9E4D-F73ABB10D2DE",new com.obrivia.IDVariant("[CRunFile::SqlSkipErrorCmd] Skip (IsDrop=|1 - flExists=|2)")),Exists,bExist).stringValue(),new com.obrivia.IDVariant(999).intValue(),new com.obrivia.IDVariant(2).intValue());
 						return new com.obrivia.IDVariant(-1).booleanValue();
 					}
 					else
@@ -1353,10 +1353,10 @@ public class Database : com.obrivia.doc.IDDocument
 				}
 				catch (Exception err) 
 				{
-						MainFrm.DTTObj.Add((String)com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("A7F2FE92-C0E4-422D-8732-41D4853A9DA7",new com.obrivia.IDVariant("[CRunFile::SqlSkipErrorCmd] Errore durante esecuzione query |1: |2")),sqlSearch,new com.obrivia.IDVariant(err.Message)).stringValue(),new com.obrivia.IDVariant(999).intValue(),new com.obrivia.IDVariant(2).intValue());
+						MainFrm.DTTObj.Add(com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("A7F2FE92-C0E4-422D-8732-41D4853A9DA7",new com.obrivia.IDVariant("[CRunFile::SqlSkipErrorCmd] Errore durante esecuzione query |1: |2")),sqlSearch,new com.obrivia.IDVariant(err.Message)).stringValue(),new com.obrivia.IDVariant(999).intValue(),new com.obrivia.IDVariant(2).intValue());
 				}
 			}
-			MainFrm.DTTObj.Add((String)com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("2C45BDD1-A17F-4144-B190-4929AFCED017",new com.obrivia.IDVariant("[CRunFile::SqlSkipErrorCmd] Query con >> non gestita: |1")),OrgCmd).stringValue(),new com.obrivia.IDVariant(999).intValue(),new com.obrivia.IDVariant(2).intValue());
+			MainFrm.DTTObj.Add(com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("2C45BDD1-A17F-4144-B190-4929AFCED017",new com.obrivia.IDVariant("[CRunFile::SqlSkipErrorCmd] Query con >> non gestita: |1")),OrgCmd).stringValue(),new com.obrivia.IDVariant(999).intValue(),new com.obrivia.IDVariant(2).intValue());
 			return new com.obrivia.IDVariant(0).booleanValue();
 		//End Embedded
 		}
@@ -1403,10 +1403,10 @@ public class Database : com.obrivia.doc.IDDocument
 			Field = new com.obrivia.IDArray();
 			com.obrivia.StringTokenizer oTkn = null;
 			oTkn = new com.obrivia.StringTokenizer();
-			((com.obrivia.StringTokenizer)oTkn).setString(Cmd,new com.obrivia.IDVariant(","),new com.obrivia.IDVariant(""));
-			while(((com.obrivia.StringTokenizer)oTkn).hasNext())
+			oTkn.setString(Cmd,new com.obrivia.IDVariant(","),new com.obrivia.IDVariant(""));
+			while(oTkn.hasNext())
 			{
-				((com.obrivia.IDArray)Field).add_Value((com.obrivia.IDVariant)((com.obrivia.StringTokenizer)oTkn).next());
+				Field.add_Value(oTkn.next());
 			} 
 			com.obrivia.IDArray NewField = null;
 			NewField = new com.obrivia.IDArray();
@@ -1417,37 +1417,37 @@ public class Database : com.obrivia.doc.IDDocument
 			try
 			{
 				sQuery = new com.obrivia.IDVariant(0,5);
-				if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(8),true) || MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(1),true))
+				if(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(8),true) || MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(1),true))
 				{
-					sQuery = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select top 1 * from |1"),TableName);
+					sQuery = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select top 1 * from |1"),TableName);
 				}
-				else if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(2),true))
+				else if(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(2),true))
 				{
-					sQuery = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select * from |1 where ROWNUM <= 1"),TableName);
+					sQuery = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select * from |1 where ROWNUM <= 1"),TableName);
 				}
-				else if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(32768),true) || MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(16384),true))
+				else if(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(32768),true) || MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(16384),true))
 				{
-					sQuery = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select * from |1 limit 1"),TableName);
+					sQuery = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select * from |1 limit 1"),TableName);
 				}
-				else if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(4096),true))
+				else if(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(4096),true))
 				{
-					sQuery = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select * from |1 fetch first 1 row only"),TableName);
+					sQuery = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select * from |1 fetch first 1 row only"),TableName);
 				}
-				else if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(65536),true))
+				else if(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(65536),true))
 				{
-					sQuery = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select * from |1 limit 1"),TableName);
+					sQuery = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select * from |1 limit 1"),TableName);
 				} 
 				// iFound is true only while the probe query runs. If that query throws, the table
 				// is taken as missing, the catch returns true, and the original create command
 				// goes on to run.
 				iFound = new com.obrivia.IDVariant(-1);
-				oRS = DBINSTANCE.DBO().OpenRS((String)sQuery.stringValue());
+				oRS = DBINSTANCE.DBO().OpenRS(sQuery.stringValue());
 				iFound = new com.obrivia.IDVariant(0);
 				com.obrivia.IDVariant i = new com.obrivia.IDVariant(0,1);
-				for(; i.compareTo(new com.obrivia.IDVariant(((com.obrivia.IDArray)Field).Size()),true) < 0; i = com.obrivia.IDL.Add(i,new com.obrivia.IDVariant(1)))
+				for(; i.compareTo(new com.obrivia.IDVariant(Field.Size()),true) < 0; i = com.obrivia.IDL.Add(i,new com.obrivia.IDVariant(1)))
 				{
 					com.obrivia.IDVariant sField = null;
-					sField = ((com.obrivia.IDArray)Field).get_Value((com.obrivia.IDVariant)i);
+					sField = Field.get_Value(i);
 					com.obrivia.IDVariant sName = null;
 					sName = com.obrivia.IDL.Left(sField,com.obrivia.IDL.Sub(com.obrivia.IDL.Find(sField,new com.obrivia.IDVariant(" ")),new com.obrivia.IDVariant(1)));
 					com.obrivia.IDVariant bFoundField = new com.obrivia.IDVariant(0,1);
@@ -1469,25 +1469,25 @@ public class Database : com.obrivia.doc.IDDocument
 					{
 						try
 						{
-							if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(8),true) || MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(1),true))
+							if(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(8),true) || MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(1),true))
 							{
-								sQuery = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select top 1 |2 from |1"),TableName,sName);
+								sQuery = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select top 1 |2 from |1"),TableName,sName);
 							}
-							else if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(2),true))
+							else if(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(2),true))
 							{
-								sQuery = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select |2 from |1 where ROWNUM <= 1"),TableName,sName);
+								sQuery = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select |2 from |1 where ROWNUM <= 1"),TableName,sName);
 							}
-							else if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(32768),true) || MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(16384),true))
+							else if(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(32768),true) || MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(16384),true))
 							{
-								sQuery = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select |2 from |1 limit 1"),TableName,sName);
+								sQuery = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select |2 from |1 limit 1"),TableName,sName);
 							}
-							else if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(4096),true))
+							else if(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(4096),true))
 							{
-								sQuery = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select |2 from |1 fetch first 1 row only"),TableName,sName);
+								sQuery = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select |2 from |1 fetch first 1 row only"),TableName,sName);
 							}
-							else if(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(65536),true))
+							else if(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(65536),true))
 							{
-								sQuery = (com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select |2 from |1 limit 1"),TableName,sName);
+								sQuery = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select |2 from |1 limit 1"),TableName,sName);
 							} 
 							DBINSTANCE.DBO().OpenRS(sQuery.stringValue());
 							bFoundField = new com.obrivia.IDVariant(-1);
@@ -1507,12 +1507,12 @@ public class Database : com.obrivia.doc.IDDocument
 				for(; i.compareTo(new com.obrivia.IDVariant(NewField.Size()),true) < 0; i = com.obrivia.IDL.Add(i,new com.obrivia.IDVariant(1)))
 				{
 					com.obrivia.IDVariant sField = null;
-					sField = NewField.get_Value((com.obrivia.IDVariant)i);
+					sField = NewField.get_Value(i);
 					com.obrivia.IDVariant sTable = null;
 					// Each missing column is added with its full definition text as written in the
 					// create statement.
 					sTable = com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("alter table |1 add |2"),TableName,sField);
-					DBINSTANCE.DBO().Execute((String)sTable.stringValue());
+					DBINSTANCE.DBO().Execute(sTable.stringValue());
 				} 
 			}
 			catch (Exception err) 
@@ -1522,7 +1522,7 @@ public class Database : com.obrivia.doc.IDDocument
 				{
 					return new com.obrivia.IDVariant(-1).booleanValue();
 				}
-				MainFrm.LOGMANAGER.AddToLog((com.obrivia.IDVariant)com.obrivia.IDL.FormatMessage((com.obrivia.IDVariant)MainFrm.RTCObj.GetConst("2AC9563C-0E03-4D1C-8B83-702B6C6E2747",new com.obrivia.IDVariant("Errore durante l'aggiornamento della struttura della tabella RTC |1\n  Errore = |2")),TableName,new com.obrivia.IDVariant(err.Message)));
+				MainFrm.LOGMANAGER.AddToLog(com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("2AC9563C-0E03-4D1C-8B83-702B6C6E2747",new com.obrivia.IDVariant("Errore durante l'aggiornamento della struttura della tabella RTC |1\n  Errore = |2")),TableName,new com.obrivia.IDVariant(err.Message)));
 				return new com.obrivia.IDVariant(0).booleanValue();
 			}
 			return new com.obrivia.IDVariant(-1).booleanValue();
@@ -1581,7 +1581,7 @@ public class Database : com.obrivia.doc.IDDocument
 					case 128: 
 					case 256: 
 						//Native Sql Server backup
-						DBINSTANCE.DBO().Execute((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("BACKUP DATABASE |1 TO DISK = '|2' WITH FORMAT, MEDIANAME = 'Z_SQLServerBackups', NAME = '|3'"),getRAWNAME(),com.obrivia.IDL.Replace(tempPath,new com.obrivia.IDVariant("'"),new com.obrivia.IDVariant("''")),com.obrivia.IDL.Add(new com.obrivia.IDVariant("Backup of DB on "),com.obrivia.IDL.ToString((com.obrivia.IDVariant)com.obrivia.IDL.Now()))).stringValue());
+						DBINSTANCE.DBO().Execute(com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("BACKUP DATABASE |1 TO DISK = '|2' WITH FORMAT, MEDIANAME = 'Z_SQLServerBackups', NAME = '|3'"),getRAWNAME(),com.obrivia.IDL.Replace(tempPath,new com.obrivia.IDVariant("'"),new com.obrivia.IDVariant("''")),com.obrivia.IDL.Add(new com.obrivia.IDVariant("Backup of DB on "),com.obrivia.IDL.ToString(com.obrivia.IDL.Now()))).stringValue());
 						break;
 					default: 
 						MainFrm.LOGMANAGER.AddToLog(MainFrm.RTCObj.GetConst("EEE5460C-DD33-4DD7-B5C8-738FC76520F2",new com.obrivia.IDVariant("Errore durante la creazione del backup (backup non supportato per questo tipo di database)")));
@@ -1647,13 +1647,13 @@ public class Database : com.obrivia.doc.IDDocument
 						DBINSTANCE.set_DBaseType(new com.obrivia.IDVariant(getTYPE()).intValue());
 						// Single-user mode with ROLLBACK IMMEDIATE ends other sessions so that
 						// RESTORE can get exclusive access.
-						DBINSTANCE.DBO().Execute((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("ALTER DATABASE |1 SET SINGLE_USER WITH ROLLBACK IMMEDIATE"),getRAWNAME()).stringValue());
-						DBINSTANCE.DBO().Execute((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("RESTORE DATABASE |1 FROM DISK = '|2' WITH RECOVERY, REPLACE, MOVE '|1' TO 'D:\\MSSQL\\Data\\|1.mdf', MOVE '|1_log' TO 'D:\\MSSQL\\Data\\|1_log.mdf'"),getRAWNAME(),com.obrivia.IDL.Replace(BackupFile,new com.obrivia.IDVariant("'"),new com.obrivia.IDVariant("''"))).stringValue());
-						DBINSTANCE.DBO().Execute((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("ALTER DATABASE |1 SET MULTI_USER"),getRAWNAME()).stringValue());
+						DBINSTANCE.DBO().Execute(com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("ALTER DATABASE |1 SET SINGLE_USER WITH ROLLBACK IMMEDIATE"),getRAWNAME()).stringValue());
+						DBINSTANCE.DBO().Execute(com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("RESTORE DATABASE |1 FROM DISK = '|2' WITH RECOVERY, REPLACE, MOVE '|1' TO 'D:\\MSSQL\\Data\\|1.mdf', MOVE '|1_log' TO 'D:\\MSSQL\\Data\\|1_log.mdf'"),getRAWNAME(),com.obrivia.IDL.Replace(BackupFile,new com.obrivia.IDVariant("'"),new com.obrivia.IDVariant("''"))).stringValue());
+						DBINSTANCE.DBO().Execute(com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("ALTER DATABASE |1 SET MULTI_USER"),getRAWNAME()).stringValue());
 						MainFrm.LOGMANAGER.AddToLog(MainFrm.RTCObj.GetConst("74338102-32A5-435A-8D68-E0FD7BD74CE7",new com.obrivia.IDVariant("Database ripristinato con successo")));
 						break;
 					default: 
-						throw(new Exception(new com.obrivia.IDVariant(1).stringValue() + " - " + (String)com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("EE7868FD-16CF-4A87-B29E-6A6C325DA9C7",new com.obrivia.IDVariant("Ripristino del database non supportato per questo tipo di database (Type = |1)")),getTYPE()).stringValue()));
+						throw(new Exception(new com.obrivia.IDVariant(1).stringValue() + " - " + com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("EE7868FD-16CF-4A87-B29E-6A6C325DA9C7",new com.obrivia.IDVariant("Ripristino del database non supportato per questo tipo di database (Type = |1)")),getTYPE()).stringValue()));
 				} 
 				DeInitDBInstance();
 			}
@@ -1667,7 +1667,7 @@ public class Database : com.obrivia.doc.IDDocument
 					case 256: 
 						// On failure the database is put back into multi-user mode so that it is
 						// not left locked in single-user mode.
-						DBINSTANCE.DBO().Execute((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("ALTER DATABASE |1 SET MULTI_USER"),getRAWNAME()).stringValue());
+						DBINSTANCE.DBO().Execute(com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("ALTER DATABASE |1 SET MULTI_USER"),getRAWNAME()).stringValue());
 						break;
 				} 
 				DeInitDBInstance();
@@ -1737,16 +1737,16 @@ public class Database : com.obrivia.doc.IDDocument
 						DBINSTANCE.set_DefaultConnStr(new com.obrivia.IDVariant("Data Source=localhost;Initial Catalog=master;Persist Security Info=False").stringValue());
 						DBINSTANCE.set_DBaseType(new com.obrivia.IDVariant(getTYPE()).intValue());
 						com.obrivia.IDCachedRowSet oRS = null;
-						oRS = DBINSTANCE.DBO().OpenRS((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select name from sysdatabases where name = '|1'"),com.obrivia.IDL.Replace(getRAWNAME(),new com.obrivia.IDVariant("'"),new com.obrivia.IDVariant("''"))).stringValue());
+						oRS = DBINSTANCE.DBO().OpenRS(com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("select name from sysdatabases where name = '|1'"),com.obrivia.IDL.Replace(getRAWNAME(),new com.obrivia.IDVariant("'"),new com.obrivia.IDVariant("''"))).stringValue());
 						// Any row count other than exactly 1 is treated as "the database does not
 						// exist".
 						if(new com.obrivia.IDVariant(oRS.RecordCount()).compareTo(new com.obrivia.IDVariant(1),true) != 0)
 						{
-							MainFrm.LOGMANAGER.AddToLog((com.obrivia.IDVariant)com.obrivia.IDL.Add(com.obrivia.IDL.Add(MainFrm.RTCObj.GetConst("9A2B6488-4EBA-49E7-A08B-6808B3435F3C",new com.obrivia.IDVariant("Il database non esiste. Creazione di un nuovo database (Name = ")),getRAWNAME()),new com.obrivia.IDVariant(")")));
-							DBINSTANCE.DBO().Execute((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("CREATE DATABASE |1"),getRAWNAME()).stringValue());
-							DBINSTANCE.DBO().Execute((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("ALTER DATABASE |1 SET AUTO_SHRINK ON"),getRAWNAME()).stringValue());
-							DBINSTANCE.DBO().Execute((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("ALTER DATABASE |1 SET RECURSIVE_TRIGGERS ON"),getRAWNAME()).stringValue());
-							DBINSTANCE.DBO().Execute((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("ALTER DATABASE |1 SET RECOVERY SIMPLE"),getRAWNAME()).stringValue());
+							MainFrm.LOGMANAGER.AddToLog(com.obrivia.IDL.Add(com.obrivia.IDL.Add(MainFrm.RTCObj.GetConst("9A2B6488-4EBA-49E7-A08B-6808B3435F3C",new com.obrivia.IDVariant("Il database non esiste. Creazione di un nuovo database (Name = ")),getRAWNAME()),new com.obrivia.IDVariant(")")));
+							DBINSTANCE.DBO().Execute(com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("CREATE DATABASE |1"),getRAWNAME()).stringValue());
+							DBINSTANCE.DBO().Execute(com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("ALTER DATABASE |1 SET AUTO_SHRINK ON"),getRAWNAME()).stringValue());
+							DBINSTANCE.DBO().Execute(com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("ALTER DATABASE |1 SET RECURSIVE_TRIGGERS ON"),getRAWNAME()).stringValue());
+							DBINSTANCE.DBO().Execute(com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("ALTER DATABASE |1 SET RECOVERY SIMPLE"),getRAWNAME()).stringValue());
 							// Waits 5 seconds after creation and setup before going on.
 							com.obrivia.IDL.Sleep(new com.obrivia.IDVariant(5).intValue() * 1000);
 							MainFrm.LOGMANAGER.AddToLog(MainFrm.RTCObj.GetConst("1B124EC6-EE6A-47B5-B09C-80D32FE56265",new com.obrivia.IDVariant("Database creato con successo")));
@@ -1773,7 +1773,7 @@ public class Database : com.obrivia.doc.IDDocument
 					case 65536: 
 						break;
 					default: 
-						throw(new Exception(new com.obrivia.IDVariant(1).stringValue() + " - " + (String)com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("C4D5B751-33FF-4F53-A488-417A6AF880AA",new com.obrivia.IDVariant("Creazione del database non supportata per questo tipo di database (Type = |1)")),getTYPE()).stringValue()));
+						throw(new Exception(new com.obrivia.IDVariant(1).stringValue() + " - " + com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("C4D5B751-33FF-4F53-A488-417A6AF880AA",new com.obrivia.IDVariant("Creazione del database non supportata per questo tipo di database (Type = |1)")),getTYPE()).stringValue()));
 				} 
 			}
 			catch (Exception err) 
@@ -1819,7 +1819,7 @@ public class Database : com.obrivia.doc.IDDocument
 					setPASSWORD(MainFrm.ROOTSYSTEM.getDBPASSWORD());
 					break;
 				default: 
-					throw(new Exception(new com.obrivia.IDVariant(1).stringValue() + " - " + (String)com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("E666356B-5907-482D-94B1-765E5538398F",new com.obrivia.IDVariant("Creazione della connection string non supportata per questo tipo di database (Type = |1)")),getTYPE()).stringValue()));
+					throw(new Exception(new com.obrivia.IDVariant(1).stringValue() + " - " + com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("E666356B-5907-482D-94B1-765E5538398F",new com.obrivia.IDVariant("Creazione della connection string non supportata per questo tipo di database (Type = |1)")),getTYPE()).stringValue()));
 			} 
 			Functionreturn = 0;
 			return Functionreturn;
@@ -1853,21 +1853,21 @@ public class Database : com.obrivia.doc.IDDocument
 						DBINSTANCE.set_DefaultPassword(GetDBPassword().stringValue());
 						DBINSTANCE.set_DefaultConnStr(new com.obrivia.IDVariant("Data Source=localhost;Initial Catalog=master;Persist Security Info=False").stringValue());
 						DBINSTANCE.set_DBaseType(new com.obrivia.IDVariant(getTYPE()).intValue());
-						MainFrm.LOGMANAGER.AddToLog((com.obrivia.IDVariant)com.obrivia.IDL.Add(com.obrivia.IDL.Add(MainFrm.RTCObj.GetConst("CDB116D0-118F-4BAD-8C2D-5C2ACA8BB5CB",new com.obrivia.IDVariant("Elimino il database (Name = ")),getRAWNAME()),new com.obrivia.IDVariant(")")));
-						DBINSTANCE.DBO().Execute((String)com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("DROP DATABASE |1"),getRAWNAME()).stringValue());
+						MainFrm.LOGMANAGER.AddToLog(com.obrivia.IDL.Add(com.obrivia.IDL.Add(MainFrm.RTCObj.GetConst("CDB116D0-118F-4BAD-8C2D-5C2ACA8BB5CB",new com.obrivia.IDVariant("Elimino il database (Name = ")),getRAWNAME()),new com.obrivia.IDVariant(")")));
+						DBINSTANCE.DBO().Execute(com.obrivia.IDL.FormatMessage(new com.obrivia.IDVariant("DROP DATABASE |1"),getRAWNAME()).stringValue());
 						MainFrm.LOGMANAGER.AddToLog(MainFrm.RTCObj.GetConst("4AA410EC-BB2B-47CC-B9B5-9FEA771EFDDF",new com.obrivia.IDVariant("Database eliminato con successo")));
 						DeInitDBInstance();
 						break;
 					case 1: 
 					case 64: 
 					case 65536: 
-						MainFrm.LOGMANAGER.AddToLog((com.obrivia.IDVariant)com.obrivia.IDL.Add(com.obrivia.IDL.Add(MainFrm.RTCObj.GetConst("CDB116D0-118F-4BAD-8C2D-5C2ACA8BB5CB",new com.obrivia.IDVariant("Elimino il database (Name = ")),getNAME()),new com.obrivia.IDVariant(")")));
+						MainFrm.LOGMANAGER.AddToLog(com.obrivia.IDL.Add(com.obrivia.IDL.Add(MainFrm.RTCObj.GetConst("CDB116D0-118F-4BAD-8C2D-5C2ACA8BB5CB",new com.obrivia.IDVariant("Elimino il database (Name = ")),getNAME()),new com.obrivia.IDVariant(")")));
 						com.obrivia.IDVariant dbPath = null;
 						dbPath = new com.obrivia.IDVariant(getCONNECSTRING());
 						// For class 1 the file path follows "Data Source", otherwise it follows
 						// "DATABASE". Text up to the "=" is skipped and the path ends at the next
 						// ";". For example, "Data Source=C:\d.mdb;X=1" gives "C:\d.mdb".
-						dbPath = com.obrivia.IDL.SubStr(dbPath,(MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).equals(new com.obrivia.IDVariant(1),true) ? com.obrivia.IDL.Add(com.obrivia.IDL.Find(dbPath,new com.obrivia.IDVariant("Data Source")),new com.obrivia.IDVariant(11)) : com.obrivia.IDL.Add(com.obrivia.IDL.Find(dbPath,new com.obrivia.IDVariant("DATABASE")),new com.obrivia.IDVariant(8))));
+						dbPath = com.obrivia.IDL.SubStr(dbPath,(MainFrm.RTCDesignerObject.ClassDB(getTYPE()).equals(new com.obrivia.IDVariant(1),true) ? com.obrivia.IDL.Add(com.obrivia.IDL.Find(dbPath,new com.obrivia.IDVariant("Data Source")),new com.obrivia.IDVariant(11)) : com.obrivia.IDL.Add(com.obrivia.IDL.Find(dbPath,new com.obrivia.IDVariant("DATABASE")),new com.obrivia.IDVariant(8))));
 						dbPath = com.obrivia.IDL.SubStr(dbPath,com.obrivia.IDL.Add(com.obrivia.IDL.Find(dbPath,new com.obrivia.IDVariant("=")),new com.obrivia.IDVariant(1)));
 						if(com.obrivia.IDL.Find(dbPath,new com.obrivia.IDVariant(";")).compareTo(new com.obrivia.IDVariant(0),true) > 0)
 						{
@@ -1884,7 +1884,7 @@ public class Database : com.obrivia.doc.IDDocument
 						} 
 						break;
 					default: 
-						throw(new Exception(new com.obrivia.IDVariant(1).stringValue() + " - " + (String)com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("02D977F7-B007-4A0B-AED2-D1FED01FA0C3",new com.obrivia.IDVariant("Eliminazione del database non supportata per questo tipo di database (Type = |1)")),getTYPE()).stringValue()));
+						throw(new Exception(new com.obrivia.IDVariant(1).stringValue() + " - " + com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("02D977F7-B007-4A0B-AED2-D1FED01FA0C3",new com.obrivia.IDVariant("Eliminazione del database non supportata per questo tipo di database (Type = |1)")),getTYPE()).stringValue()));
 				} 
 			}
 			catch (Exception err) 
@@ -1911,7 +1911,7 @@ public class Database : com.obrivia.doc.IDDocument
 		try
 		{			
 		//Begin Embedded
-			switch (MainFrm.RTCDesignerObject.ClassDB((com.obrivia.IDVariant)getTYPE()).intValue())
+			switch (MainFrm.RTCDesignerObject.ClassDB(getTYPE()).intValue())
 			{
 				case 8: 
 					//MS SQL Server quotes

@@ -6,22 +6,22 @@ public partial class DettagliApplicazione : MyWebForm
   /// </summary>
   private void PAN_JOB_InitQueries()
   {
-    PAN_JOB.SetSize((int)3, (int)1);
+    PAN_JOB.SetSize(3, 1);
     PAN_JOB.SetIMDB(this.IMDB, "PQRY_JOB1", true);
-    PAN_JOB.set_SetString((int)( -1), "Job");
-    PAN_JOB.SetDocumentClass((int)0, "Job");
-    PAN_JOB.AddDOSortCriteria((int)( -2));
-    PAN_JOB.AddToSortList((int)0, false);
+    PAN_JOB.set_SetString(-1, "Job");
+    PAN_JOB.SetDocumentClass(0, "Job");
+    PAN_JOB.AddDOSortCriteria(-2);
+    PAN_JOB.AddToSortList(0, false);
     // Status 2 is the only case that re-runs the commands; other statuses leave the rows as they
     // are.
-    if (PAN_JOB.Status() == (int)2)
+    if (PAN_JOB.Status() == 2)
     {
       // iUseListQBE is saved and forced to 0 only for these two commands, then put back, so the
       // caller's setting survives the reload.
       int iUseListQBE = PAN_JOB.iUseListQBE;
-      PAN_JOB.iUseListQBE = (int)0;
-      PAN_JOB.PanelCommand((int)2);
-      PAN_JOB.PanelCommand((int)4);
+      PAN_JOB.iUseListQBE = 0;
+      PAN_JOB.PanelCommand(2);
+      PAN_JOB.PanelCommand(4);
       // Restore it even if more steps are added before this line, or later searches on the panel
       // will run with 0.
       PAN_JOB.iUseListQBE = iUseListQBE;
@@ -35,50 +35,50 @@ public partial class DettagliApplicazione : MyWebForm
   private void PAN_BACKUP_Init()
   {
     // Only group 2 gets entries (six of them); groups 0 and 1 are left empty.
-    PAN_BACKUP.SetSize((int)0, (int)0);
-    PAN_BACKUP.SetSize((int)1, (int)0);
-    PAN_BACKUP.SetSize((int)2, (int)6);
+    PAN_BACKUP.SetSize(0, 0);
+    PAN_BACKUP.SetSize(1, 0);
+    PAN_BACKUP.SetSize(2, 6);
     // Each field gets a fixed GUID. The same GUID must stay with its field, so reordering fields
     // means moving the GUID with them.
-    PAN_BACKUP.SetRTCGuid((int)2, (int)0, "CF14D140-F6FC-4C65-9F16-0A25411CFAAA");
-    PAN_BACKUP.set_Header((int)2, (int)0, "Numero");
-    PAN_BACKUP.set_ToolTip((int)2, (int)0, "Identifica il backup");
+    PAN_BACKUP.SetRTCGuid(2, 0, "CF14D140-F6FC-4C65-9F16-0A25411CFAAA");
+    PAN_BACKUP.set_Header(2, 0, "Numero");
+    PAN_BACKUP.set_ToolTip(2, 0, "Identifica il backup");
     // Numero, Etichetta and Data share one visual style; the two action columns use another, and
     // the delete-all button a third.
-    PAN_BACKUP.set_VisualStyle((int)2, (int)0, PFL_APPLICATION_PIATTAFORMA /* 16 */);
-    PAN_BACKUP.SetFlags((int)2, (int)0, (System.Int32)475138, (System.Int32)( -1));
-    PAN_BACKUP.SetRTCGuid((int)2, (int)1, "D4CA8CCD-2FF0-4539-8B7F-DA771F0DD792");
-    PAN_BACKUP.set_Header((int)2, (int)1, "Etichetta");
+    PAN_BACKUP.set_VisualStyle(2, 0, PFL_APPLICATION_PIATTAFORMA /* 16 */);
+    PAN_BACKUP.SetFlags(2, 0, 475138, -1);
+    PAN_BACKUP.SetRTCGuid(2, 1, "D4CA8CCD-2FF0-4539-8B7F-DA771F0DD792");
+    PAN_BACKUP.set_Header(2, 1, "Etichetta");
     // Etichetta is the only field with an empty tooltip.
-    PAN_BACKUP.set_ToolTip((int)2, (int)1, "");
-    PAN_BACKUP.set_VisualStyle((int)2, (int)1, PFL_APPLICATION_PIATTAFORMA /* 16 */);
-    PAN_BACKUP.SetFlags((int)2, (int)1, (System.Int32)475139, (System.Int32)( -1));
-    PAN_BACKUP.SetRTCGuid((int)2, (int)2, "990F882C-B831-4028-8EAA-F548FCB76EF8");
-    PAN_BACKUP.set_Header((int)2, (int)2, "Data");
-    PAN_BACKUP.set_ToolTip((int)2, (int)2, "Data in cui è stato effettuato il backup");
-    PAN_BACKUP.set_VisualStyle((int)2, (int)2, PFL_APPLICATION_PIATTAFORMA /* 16 */);
-    PAN_BACKUP.SetFlags((int)2, (int)2, (System.Int32)475138, (System.Int32)( -1));
-    PAN_BACKUP.SetRTCGuid((int)2, (int)3, "2BC195C2-B83A-4FB1-9F22-EDECDA1A2E14");
-    PAN_BACKUP.set_Header((int)2, (int)3, "Dettagli");
-    PAN_BACKUP.set_ToolTip((int)2, (int)3, "Mostra i dettagli del backup");
-    PAN_BACKUP.set_VisualStyle((int)2, (int)3, PFL_APPLICATION_TRACETYPE /* 26 */);
+    PAN_BACKUP.set_ToolTip(2, 1, "");
+    PAN_BACKUP.set_VisualStyle(2, 1, PFL_APPLICATION_PIATTAFORMA /* 16 */);
+    PAN_BACKUP.SetFlags(2, 1, 475139, -1);
+    PAN_BACKUP.SetRTCGuid(2, 2, "990F882C-B831-4028-8EAA-F548FCB76EF8");
+    PAN_BACKUP.set_Header(2, 2, "Data");
+    PAN_BACKUP.set_ToolTip(2, 2, "Data in cui è stato effettuato il backup");
+    PAN_BACKUP.set_VisualStyle(2, 2, PFL_APPLICATION_PIATTAFORMA /* 16 */);
+    PAN_BACKUP.SetFlags(2, 2, 475138, -1);
+    PAN_BACKUP.SetRTCGuid(2, 3, "2BC195C2-B83A-4FB1-9F22-EDECDA1A2E14");
+    PAN_BACKUP.set_Header(2, 3, "Dettagli");
+    PAN_BACKUP.set_ToolTip(2, 3, "Mostra i dettagli del backup");
+    PAN_BACKUP.set_VisualStyle(2, 3, PFL_APPLICATION_TRACETYPE /* 26 */);
     // Dettagli and Elimina share the same flag value, which differs from the data columns' values.
     // Keep the two action columns in step.
-    PAN_BACKUP.SetFlags((int)2, (int)3, (System.Int32)479234, (System.Int32)( -1));
-    PAN_BACKUP.SetRTCGuid((int)2, (int)4, "0361941F-6A97-42A6-930A-0BA7CBAAA2FE");
-    PAN_BACKUP.set_Header((int)2, (int)4, "Elimina");
-    PAN_BACKUP.set_ToolTip((int)2, (int)4, "Elimina il backup");
-    PAN_BACKUP.set_VisualStyle((int)2, (int)4, PFL_APPLICATION_TRACETYPE /* 26 */);
-    PAN_BACKUP.SetFlags((int)2, (int)4, (System.Int32)479234, (System.Int32)( -1));
-    PAN_BACKUP.SetRTCGuid((int)2, (int)5, "D5AE69FC-929C-43D4-BB07-5373314CA2DA");
-    PAN_BACKUP.set_Header((int)2, (int)5, "Elimina Tutti");
-    PAN_BACKUP.set_ToolTip((int)2, (int)5, "Premi questo tasto per eliminare tutti i backup");
-    PAN_BACKUP.set_VisualStyle((int)2, (int)5, PFL_APPLICATION_FRAMEWORKNET /* 17 */);
+    PAN_BACKUP.SetFlags(2, 3, 479234, -1);
+    PAN_BACKUP.SetRTCGuid(2, 4, "0361941F-6A97-42A6-930A-0BA7CBAAA2FE");
+    PAN_BACKUP.set_Header(2, 4, "Elimina");
+    PAN_BACKUP.set_ToolTip(2, 4, "Elimina il backup");
+    PAN_BACKUP.set_VisualStyle(2, 4, PFL_APPLICATION_TRACETYPE /* 26 */);
+    PAN_BACKUP.SetFlags(2, 4, 479234, -1);
+    PAN_BACKUP.SetRTCGuid(2, 5, "D5AE69FC-929C-43D4-BB07-5373314CA2DA");
+    PAN_BACKUP.set_Header(2, 5, "Elimina Tutti");
+    PAN_BACKUP.set_ToolTip(2, 5, "Premi questo tasto per eliminare tutti i backup");
+    PAN_BACKUP.set_VisualStyle(2, 5, PFL_APPLICATION_FRAMEWORKNET /* 17 */);
     // Only the delete-all button gets an image.
-    PAN_BACKUP.SetImage((int)2, (int)5, (int)0, "btn96_sm.gif", true);
+    PAN_BACKUP.SetImage(2, 5, 0, "btn96_sm.gif", true);
     // The button's flag value differs from every data column's; copy it from here when adding
     // another button, not from a column.
-    PAN_BACKUP.SetFlags((int)2, (int)5, (System.Int32)16912387, (System.Int32)( -1));
+    PAN_BACKUP.SetFlags(2, 5, 16912387, -1);
   }
 
   /// <summary>
@@ -90,108 +90,108 @@ public partial class DettagliApplicazione : MyWebForm
     // In layout 0 the fields sit side by side on one row. Each x equals the previous x plus the
     // previous width: 0+72=72, 72+172=244, 244+144=388, 388+64=452, and 452+56=508 is where
     // Elimina ends.
-    PAN_BACKUP.SetRect((int)2, (int)0, (int)0, (int)0, (int)44, (int)72, PFL_APPLICATION_ETICHETTAJOB /* 24 */, (int)1, (int)1);
-    PAN_BACKUP.SetHeaderSize((int)2, (int)0, (int)0, (int)56);
-    PAN_BACKUP.SetNumRow((int)2, (int)0, (int)0, (int)1);
-    PAN_BACKUP.SetAbbrHeader((int)2, (int)0, (int)0, "Numero");
+    PAN_BACKUP.SetRect(2, 0, 0, 0, 44, 72, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, 0, 0, 56);
+    PAN_BACKUP.SetNumRow(2, 0, 0, 1);
+    PAN_BACKUP.SetAbbrHeader(2, 0, 0, "Numero");
     // Layout 1 stacks the fields at the same x of 4 with different y values, so changing one y can
     // make fields overlap.
-    PAN_BACKUP.SetRect((int)2, (int)0, (int)1, (int)4, (int)132, (int)132, PFL_APPLICATION_ETICHETTAJOB /* 24 */, (int)1, (int)1);
-    PAN_BACKUP.SetHeaderSize((int)2, (int)0, (int)1, (int)56);
-    PAN_BACKUP.SetNumRow((int)2, (int)0, (int)1, (int)1);
-    PAN_BACKUP.SetAbbrHeader((int)2, (int)0, (int)1, "Numero");
-    PAN_BACKUP.SetFieldPage((int)(0), (int)(-1), (int)(-1));
+    PAN_BACKUP.SetRect(2, 0, 1, 4, 132, 132, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, 0, 1, 56);
+    PAN_BACKUP.SetNumRow(2, 0, 1, 1);
+    PAN_BACKUP.SetAbbrHeader(2, 0, 1, "Numero");
+    PAN_BACKUP.SetFieldPage(0, -1, -1);
     // The first argument is the field index from PAN_BACKUP_Init; NUMBER is the column bound to
     // field 0.
-    PAN_BACKUP.SetFieldPanel((int)(0), (int)(0), (string)("NUMBER"), (string)("NUMBER"), (int)(1), (int)(9), (int)(0), (int)(-13997));
-    PAN_BACKUP.SetRect((int)2, (int)1, (int)0, (int)72, (int)44, (int)172, PFL_APPLICATION_ETICHETTAJOB /* 24 */, (int)3, (int)1);
-    PAN_BACKUP.SetHeaderSize((int)2, (int)1, (int)0, (int)40);
-    PAN_BACKUP.SetNumRow((int)2, (int)1, (int)0, (int)1);
-    PAN_BACKUP.SetAbbrHeader((int)2, (int)1, (int)0, "Etichetta");
+    PAN_BACKUP.SetFieldPanel(0, 0, "NUMBER", "NUMBER", 1, 9, 0, -13997);
+    PAN_BACKUP.SetRect(2, 1, 0, 72, 44, 172, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 3, 1);
+    PAN_BACKUP.SetHeaderSize(2, 1, 0, 40);
+    PAN_BACKUP.SetNumRow(2, 1, 0, 1);
+    PAN_BACKUP.SetAbbrHeader(2, 1, 0, "Etichetta");
     // Unlike the other layout-1 rects, this one passes a plain 72 where the others pass
     // PFL_APPLICATION_ETICHETTAJOB, and it spans 3 rows (see SetNumRow below).
-    PAN_BACKUP.SetRect((int)2, (int)1, (int)1, (int)4, (int)160, (int)496, (int)72, (int)1, (int)1);
-    PAN_BACKUP.SetHeaderSize((int)2, (int)1, (int)1, (int)40);
+    PAN_BACKUP.SetRect(2, 1, 1, 4, 160, 496, 72, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, 1, 1, 40);
     // Etichetta is the only field that takes 3 rows in layout 1, and it also gets the shorter
     // abbreviated header.
-    PAN_BACKUP.SetNumRow((int)2, (int)1, (int)1, (int)3);
-    PAN_BACKUP.SetAbbrHeader((int)2, (int)1, (int)1, "Etich.");
-    PAN_BACKUP.SetFieldPage((int)(1), (int)(-1), (int)(-1));
+    PAN_BACKUP.SetNumRow(2, 1, 1, 3);
+    PAN_BACKUP.SetAbbrHeader(2, 1, 1, "Etich.");
+    PAN_BACKUP.SetFieldPage(1, -1, -1);
     // LABEL is bound with size 2000, much wider than the other columns, which matches the 3-row
     // box in layout 1.
-    PAN_BACKUP.SetFieldPanel((int)(1), (int)(0), (string)("LABEL"), (string)("LABEL"), (int)(5), (int)(2000), (int)(0), (int)(-13997));
-    PAN_BACKUP.SetRect((int)2, (int)2, (int)0, (int)244, (int)44, (int)144, PFL_APPLICATION_ETICHETTAJOB /* 24 */, (int)1, (int)1);
+    PAN_BACKUP.SetFieldPanel(1, 0, "LABEL", "LABEL", 5, 2000, 0, -13997);
+    PAN_BACKUP.SetRect(2, 2, 0, 244, 44, 144, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
     // The header size comes from a named constant here; the other fields use literal numbers.
-    PAN_BACKUP.SetHeaderSize((int)2, (int)2, (int)0, PFL_APPLICATION_POSTBATCH /* 36 */);
-    PAN_BACKUP.SetNumRow((int)2, (int)2, (int)0, (int)1);
-    PAN_BACKUP.SetAbbrHeader((int)2, (int)2, (int)0, "Data");
-    PAN_BACKUP.SetRect((int)2, (int)2, (int)1, (int)4, (int)4, (int)240, PFL_APPLICATION_ETICHETTAJOB /* 24 */, (int)1, (int)1);
-    PAN_BACKUP.SetHeaderSize((int)2, (int)2, (int)1, (int)72);
-    PAN_BACKUP.SetNumRow((int)2, (int)2, (int)1, (int)1);
-    PAN_BACKUP.SetAbbrHeader((int)2, (int)2, (int)1, "Data");
-    PAN_BACKUP.SetFieldPage((int)(2), (int)(-1), (int)(-1));
+    PAN_BACKUP.SetHeaderSize(2, 2, 0, PFL_APPLICATION_POSTBATCH /* 36 */);
+    PAN_BACKUP.SetNumRow(2, 2, 0, 1);
+    PAN_BACKUP.SetAbbrHeader(2, 2, 0, "Data");
+    PAN_BACKUP.SetRect(2, 2, 1, 4, 4, 240, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, 2, 1, 72);
+    PAN_BACKUP.SetNumRow(2, 2, 1, 1);
+    PAN_BACKUP.SetAbbrHeader(2, 2, 1, "Data");
+    PAN_BACKUP.SetFieldPage(2, -1, -1);
     // DATE is bound with a size taken from a named constant rather than a literal.
-    PAN_BACKUP.SetFieldPanel((int)(2), (int)(0), (string)("DATE"), (string)("DATE"), (int)(8), (int)(PFL_APPLICATION_INSTPASS /* 19 */), (int)(0), (int)(-13997));
-    PAN_BACKUP.SetRect((int)2, (int)3, (int)0, (int)388, (int)44, (int)64, PFL_APPLICATION_ETICHETTAJOB /* 24 */, (int)1, (int)1);
-    PAN_BACKUP.SetHeaderSize((int)2, (int)3, (int)0, (int)56);
-    PAN_BACKUP.SetNumRow((int)2, (int)3, (int)0, (int)1);
-    PAN_BACKUP.SetAbbrHeader((int)2, (int)3, (int)0, "Dettagli");
-    PAN_BACKUP.SetRect((int)2, (int)3, (int)1, (int)4, (int)264, (int)124, PFL_APPLICATION_ETICHETTAJOB /* 24 */, (int)1, (int)1);
-    PAN_BACKUP.SetHeaderSize((int)2, (int)3, (int)1, (int)56);
-    PAN_BACKUP.SetNumRow((int)2, (int)3, (int)1, (int)1);
-    PAN_BACKUP.SetAbbrHeader((int)2, (int)3, (int)1, "Dettagli");
-    PAN_BACKUP.SetFieldPage((int)(3), (int)(-1), (int)(-1));
+    PAN_BACKUP.SetFieldPanel(2, 0, "DATE", "DATE", 8, PFL_APPLICATION_INSTPASS /* 19 */, 0, -13997);
+    PAN_BACKUP.SetRect(2, 3, 0, 388, 44, 64, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, 3, 0, 56);
+    PAN_BACKUP.SetNumRow(2, 3, 0, 1);
+    PAN_BACKUP.SetAbbrHeader(2, 3, 0, "Dettagli");
+    PAN_BACKUP.SetRect(2, 3, 1, 4, 264, 124, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, 3, 1, 56);
+    PAN_BACKUP.SetNumRow(2, 3, 1, 1);
+    PAN_BACKUP.SetAbbrHeader(2, 3, 1, "Dettagli");
+    PAN_BACKUP.SetFieldPage(3, -1, -1);
     // Dettagli and Elimina are bound by name to the action values rather than to a stored backup
     // column.
-    PAN_BACKUP.SetFieldPanel((int)(3), (int)(0), (string)("Dettagli"), (string)("Dettagli"), (int)(5), (int)(8), (int)(0), (int)(-13997));
+    PAN_BACKUP.SetFieldPanel(3, 0, "Dettagli", "Dettagli", 5, 8, 0, -13997);
     
     // The hard-coded list is used only when PanelValueList returns false. Otherwise that call
     // supplies the list, and these items are not added.
     if (!MainFrm.RTCObj.PanelValueList(PAN_BACKUP, 3, "25831436-A420-488D-A66C-22E6FBFE7375"))
     {
       // keep updated search value list with DBLIB: Dettagli
-      PAN_BACKUP.SetValueListItem((int)(3), new com.obrivia.IDVariant("Dettagli"), (string)("Dettagli"), (string)(""), (string)("search.gif"), (int)(-1));
+      PAN_BACKUP.SetValueListItem(3, new com.obrivia.IDVariant("Dettagli"), "Dettagli", "", "search.gif", -1);
       // Columns 3 and 4 get the same four items in the same order; a change to one list should be
       // made to the other.
-      PAN_BACKUP.SetValueListItem((int)(3), new com.obrivia.IDVariant("Elimina"), (string)("Elimina"), (string)(""), (string)("delete.gif"), (int)(-1));
-      PAN_BACKUP.SetValueListItem((int)(3), new com.obrivia.IDVariant("Ripristina"), (string)("Ripristina"), (string)(""), (string)("refresh.gif"), (int)(-1));
-      PAN_BACKUP.SetValueListItem((int)(3), new com.obrivia.IDVariant("Configura RTC"), (string)("Configura RTC"), (string)(""), (string)("rtc.gif"), (int)(-1));
+      PAN_BACKUP.SetValueListItem(3, new com.obrivia.IDVariant("Elimina"), "Elimina", "", "delete.gif", -1);
+      PAN_BACKUP.SetValueListItem(3, new com.obrivia.IDVariant("Ripristina"), "Ripristina", "", "refresh.gif", -1);
+      PAN_BACKUP.SetValueListItem(3, new com.obrivia.IDVariant("Configura RTC"), "Configura RTC", "", "rtc.gif", -1);
     }
-    PAN_BACKUP.SetRect((int)2, (int)4, (int)0, (int)452, (int)44, (int)56, PFL_APPLICATION_ETICHETTAJOB /* 24 */, (int)1, (int)1);
-    PAN_BACKUP.SetHeaderSize((int)2, (int)4, (int)0, (int)52);
-    PAN_BACKUP.SetNumRow((int)2, (int)4, (int)0, (int)1);
-    PAN_BACKUP.SetAbbrHeader((int)2, (int)4, (int)0, "Elimina");
-    PAN_BACKUP.SetRect((int)2, (int)4, (int)1, (int)4, (int)236, (int)116, PFL_APPLICATION_ETICHETTAJOB /* 24 */, (int)1, (int)1);
-    PAN_BACKUP.SetHeaderSize((int)2, (int)4, (int)1, (int)52);
-    PAN_BACKUP.SetNumRow((int)2, (int)4, (int)1, (int)1);
-    PAN_BACKUP.SetAbbrHeader((int)2, (int)4, (int)1, "Elimina");
-    PAN_BACKUP.SetFieldPage((int)(4), (int)(-1), (int)(-1));
-    PAN_BACKUP.SetFieldPanel((int)(4), (int)(0), (string)("Elimina"), (string)("Elimina"), (int)(5), (int)(7), (int)(0), (int)(-13997));
+    PAN_BACKUP.SetRect(2, 4, 0, 452, 44, 56, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, 4, 0, 52);
+    PAN_BACKUP.SetNumRow(2, 4, 0, 1);
+    PAN_BACKUP.SetAbbrHeader(2, 4, 0, "Elimina");
+    PAN_BACKUP.SetRect(2, 4, 1, 4, 236, 116, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, 4, 1, 52);
+    PAN_BACKUP.SetNumRow(2, 4, 1, 1);
+    PAN_BACKUP.SetAbbrHeader(2, 4, 1, "Elimina");
+    PAN_BACKUP.SetFieldPage(4, -1, -1);
+    PAN_BACKUP.SetFieldPanel(4, 0, "Elimina", "Elimina", 5, 7, 0, -13997);
     
     // Same fallback as for column 3, keyed by the same GUID, so both columns share one value-list
     // source.
     if (!MainFrm.RTCObj.PanelValueList(PAN_BACKUP, 4, "25831436-A420-488D-A66C-22E6FBFE7375"))
     {
       // keep updated search value list with DBLIB: Dettagli
-      PAN_BACKUP.SetValueListItem((int)(4), new com.obrivia.IDVariant("Dettagli"), (string)("Dettagli"), (string)(""), (string)("search.gif"), (int)(-1));
-      PAN_BACKUP.SetValueListItem((int)(4), new com.obrivia.IDVariant("Elimina"), (string)("Elimina"), (string)(""), (string)("delete.gif"), (int)(-1));
-      PAN_BACKUP.SetValueListItem((int)(4), new com.obrivia.IDVariant("Ripristina"), (string)("Ripristina"), (string)(""), (string)("refresh.gif"), (int)(-1));
-      PAN_BACKUP.SetValueListItem((int)(4), new com.obrivia.IDVariant("Configura RTC"), (string)("Configura RTC"), (string)(""), (string)("rtc.gif"), (int)(-1));
+      PAN_BACKUP.SetValueListItem(4, new com.obrivia.IDVariant("Dettagli"), "Dettagli", "", "search.gif", -1);
+      PAN_BACKUP.SetValueListItem(4, new com.obrivia.IDVariant("Elimina"), "Elimina", "", "delete.gif", -1);
+      PAN_BACKUP.SetValueListItem(4, new com.obrivia.IDVariant("Ripristina"), "Ripristina", "", "refresh.gif", -1);
+      PAN_BACKUP.SetValueListItem(4, new com.obrivia.IDVariant("Configura RTC"), "Configura RTC", "", "rtc.gif", -1);
     }
     // The delete-all button has no header (size 0) and uses the PFL_APPLICATION_INSTALLDAY value
     // where the data fields use PFL_APPLICATION_ETICHETTAJOB.
-    PAN_BACKUP.SetRect((int)2, (int)5, (int)0, (int)0, (int)172, (int)96, PFL_APPLICATION_INSTALLDAY /* 20 */, (int)1, (int)1);
-    PAN_BACKUP.SetHeaderSize((int)2, (int)5, (int)0, (int)0);
-    PAN_BACKUP.SetNumRow((int)2, (int)5, (int)0, (int)1);
+    PAN_BACKUP.SetRect(2, 5, 0, 0, 172, 96, PFL_APPLICATION_INSTALLDAY /* 20 */, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, 5, 0, 0);
+    PAN_BACKUP.SetNumRow(2, 5, 0, 1);
     // In layout 1 the button sits at x 548, to the right of the stacked fields, which end at most
     // at 4+496=500.
-    PAN_BACKUP.SetRect((int)2, (int)5, (int)1, (int)548, (int)872, (int)96, PFL_APPLICATION_INSTALLDAY /* 20 */, (int)1, (int)1);
-    PAN_BACKUP.SetHeaderSize((int)2, (int)5, (int)1, (int)0);
-    PAN_BACKUP.SetNumRow((int)2, (int)5, (int)1, (int)1);
-    PAN_BACKUP.SetFieldPage((int)(5), (int)(-1), (int)(-1));
+    PAN_BACKUP.SetRect(2, 5, 1, 548, 872, 96, PFL_APPLICATION_INSTALLDAY /* 20 */, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, 5, 1, 0);
+    PAN_BACKUP.SetNumRow(2, 5, 1, 1);
+    PAN_BACKUP.SetFieldPage(5, -1, -1);
     // Field 5 passes -1 and an empty first name, unlike the data fields, so it is not tied to a
     // query column like they are.
-    PAN_BACKUP.SetFieldPanel((int)(5), (int)(-1), (string)(""), (string)("BOTTELIMTUTT"), (int)(0), (int)(0), (int)(0), (int)(-13997));
+    PAN_BACKUP.SetFieldPanel(5, -1, "", "BOTTELIMTUTT", 0, 0, 0, -13997);
   }
 
   /// <summary>
@@ -200,22 +200,22 @@ public partial class DettagliApplicazione : MyWebForm
   /// </summary>
   private void PAN_BACKUP_InitQueries()
   {
-    PAN_BACKUP.SetSize((int)3, (int)1);
+    PAN_BACKUP.SetSize(3, 1);
     PAN_BACKUP.SetIMDB(this.IMDB, "PQRY_BACKUP1", true);
-    PAN_BACKUP.set_SetString((int)( -1), "Backup");
-    PAN_BACKUP.SetDocumentClass((int)0, "Backup");
+    PAN_BACKUP.set_SetString(-1, "Backup");
+    PAN_BACKUP.SetDocumentClass(0, "Backup");
     // Query 0 is the one set up just above; this flag is set only for the backup panel.
-    PAN_BACKUP.bQueries((int)0).IsMasterDO =  false;
-    PAN_BACKUP.AddDOSortCriteria((int)( -2));
-    PAN_BACKUP.AddToSortList((int)0, false);
+    PAN_BACKUP.bQueries(0).IsMasterDO =  false;
+    PAN_BACKUP.AddDOSortCriteria(-2);
+    PAN_BACKUP.AddToSortList(0, false);
     // Reloads only when the panel is already in status 2, restoring iUseListQBE afterwards as in
     // PAN_JOB_InitQueries.
-    if (PAN_BACKUP.Status() == (int)2)
+    if (PAN_BACKUP.Status() == 2)
     {
       int iUseListQBE = PAN_BACKUP.iUseListQBE;
-      PAN_BACKUP.iUseListQBE = (int)0;
-      PAN_BACKUP.PanelCommand((int)2);
-      PAN_BACKUP.PanelCommand((int)4);
+      PAN_BACKUP.iUseListQBE = 0;
+      PAN_BACKUP.PanelCommand(2);
+      PAN_BACKUP.PanelCommand(4);
       PAN_BACKUP.iUseListQBE = iUseListQBE;
     }
   }

@@ -30,11 +30,11 @@ public partial class DettagliApplicazione : MyWebForm
 			d.Deleted = new IDVariant(-1).booleanValue();
 			if (!d.SaveToDB()) {
 				IDVariant mErr = null;
-				mErr = (IDVariant)this.MainFrm.GetDocError(d);
+				mErr = this.MainFrm.GetDocError(d);
 				// An empty document error means the failure was recorded on the root system, so
 				// that error is shown instead.
-				if (((IDVariant)mErr).equals(new IDVariant(""), true)) {
-					mErr = (IDVariant)this.MainFrm.GetDocError(MainFrm.ROOTSYSTEM);
+				if (mErr.equals(new IDVariant(""), true)) {
+					mErr = this.MainFrm.GetDocError(MainFrm.ROOTSYSTEM);
 				}
 				MainFrm.AlertMessage = IDL.FormatMessage(MainFrm.RTCObj.GetConst("FB059C7D-0BDD-48D9-A477-905163BF21FD", new IDVariant("Impossibile eliminare il database.\nErrore: |1")), mErr);
 				// The page reloads only when the save fails, so the list drops the
@@ -64,9 +64,9 @@ public partial class DettagliApplicazione : MyWebForm
 			j.Deleted = new IDVariant(-1).booleanValue();
 			if (!j.SaveToDB()) {
 				IDVariant mErr = null;
-				mErr = (IDVariant)this.MainFrm.GetDocError(j);
-				if (((IDVariant)mErr).equals(new IDVariant(""), true)) {
-					mErr = (IDVariant)this.MainFrm.GetDocError(MainFrm.ROOTSYSTEM);
+				mErr = this.MainFrm.GetDocError(j);
+				if (mErr.equals(new IDVariant(""), true)) {
+					mErr = this.MainFrm.GetDocError(MainFrm.ROOTSYSTEM);
 				}
 				MainFrm.AlertMessage = IDL.FormatMessage(MainFrm.RTCObj.GetConst("DB72EF9C-0BB2-4CA5-8663-23A7DCF39103", new IDVariant("Impossibile eliminare il job.\nErrore: |1")), mErr);
 				this.BottoneRicarica();
@@ -189,9 +189,9 @@ public partial class DettagliApplicazione : MyWebForm
 			b.Deleted = new IDVariant(-1).booleanValue();
 			if (!b.SaveToDB()) {
 				IDVariant mErr = null;
-				mErr = (IDVariant)this.MainFrm.GetDocError(b);
-				if (((IDVariant)mErr).equals(new IDVariant(""), true)) {
-					mErr = (IDVariant)this.MainFrm.GetDocError(MainFrm.ROOTSYSTEM);
+				mErr = this.MainFrm.GetDocError(b);
+				if (mErr.equals(new IDVariant(""), true)) {
+					mErr = this.MainFrm.GetDocError(MainFrm.ROOTSYSTEM);
 				}
 				MainFrm.AlertMessage = IDL.FormatMessage(MainFrm.RTCObj.GetConst("55274A0E-8202-4055-8240-F82BBD18E0A7", new IDVariant("Impossibile eliminare il backup.\nErrore: |1")), mErr);
 				this.BottoneRicarica();
@@ -214,7 +214,7 @@ public partial class DettagliApplicazione : MyWebForm
 				return 0;
 			}
 			IDCollection b = null;
-			b = (IDCollection)PAN_BACKUP.pCollection();
+			b = PAN_BACKUP.pCollection();
 			foreach (Backup bo in b.GetLoopCollection()) {
 				// Hidden backups are skipped, as with jobs. Only visible rows are flagged for
 				// deletion.
@@ -284,8 +284,8 @@ public partial class DettagliApplicazione : MyWebForm
 			if (this.ConfigureRTCComponent()) {
 				// The translation keys are read from the root system and must be set before
 				// OpenTranslator runs.
-				IDVariant GoogleKEY = (IDVariant)MainFrm.ROOTSYSTEM.getGOOGLTRANKEY(),
-						  MicroKEY = (IDVariant)MainFrm.ROOTSYSTEM.getMICROTRANKEY();
+				IDVariant GoogleKEY = MainFrm.ROOTSYSTEM.getGOOGLTRANKEY(),
+						  MicroKEY = MainFrm.ROOTSYSTEM.getMICROTRANKEY();
 				MainFrm.RTCDesignerObject.SetTranslationKeys(GoogleKEY, MicroKEY);
 				MainFrm.RTCDesignerObject.OpenTranslator();
 			}

@@ -366,7 +366,7 @@ public class DettagliBackup : MyWebForm
                 // When the document itself carries no error text, the message falls back to the
                 // error recorded on the root system object. Without this fallback, the alert could
                 // show an empty error.
-                if (((com.obrivia.IDVariant)(ErrorMsg)).equals(new com.obrivia.IDVariant(""), true) == true)
+                if (ErrorMsg.equals(new com.obrivia.IDVariant(""), true) == true)
                 {
                     ErrorMsg = MainFrm.GetDocError(((IDDocument)(this.MainFrm.ROOTSYSTEM)));
                 }
@@ -561,7 +561,7 @@ public class DettagliBackup : MyWebForm
 
         PAN_BACKUP.set_ToolTip(PAN_BACKUP.SF_GROUPS, GRP_BACKUP_DETTAGBACKUP, "");
         PAN_BACKUP.set_VisualStyle(PAN_BACKUP.SF_GROUPS, GRP_BACKUP_DETTAGBACKUP, 1);
-        PAN_BACKUP.SetRect(PAN_BACKUP.SF_GROUPS, GRP_BACKUP_DETTAGBACKUP, 0, 0, (int)(IDPanel.RF_FIXEDWIDTH), 432, 0, 0, 0);
+        PAN_BACKUP.SetRect(PAN_BACKUP.SF_GROUPS, GRP_BACKUP_DETTAGBACKUP, 0, 0, IDPanel.RF_FIXEDWIDTH, 432, 0, 0, 0);
         PAN_BACKUP.SetRect(PAN_BACKUP.SF_GROUPS, GRP_BACKUP_DETTAGBACKUP, 1, 16, 112, 616, 144, 0, 0);
         PAN_BACKUP.SetHeaderSize(PAN_BACKUP.SF_GROUPS, GRP_BACKUP_DETTAGBACKUP, 0, 87);
         PAN_BACKUP.SetHeaderSize(PAN_BACKUP.SF_GROUPS, GRP_BACKUP_DETTAGBACKUP, 1, 17);

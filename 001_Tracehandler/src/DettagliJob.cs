@@ -73,7 +73,7 @@ public override void SetMainFrm(com.obrivia.ids.WebEntryPoint w, com.obrivia.IMD
 				// it as master, so the form's query table PQRY_JOB2 is local but master data stays
 				// reachable. The same steps are repeated in SetSubMainFrm for use as a sub-form.
 				this.IMDB = new com.obrivia.IMDBObj();
-				this.IMDB.set_DBSize((int) w.IwImdb.IMDB.DBSize());
+				this.IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 				ImdbInit(this.IMDB);
 				this.IMDB.SetMaster(w.IwImdb.IMDB);
 				base.SetMainFrm(w, i);
@@ -82,7 +82,7 @@ public override void SetMainFrm(com.obrivia.ids.WebEntryPoint w, com.obrivia.IMD
 public override void SetSubMainFrm(com.obrivia.ids.WebEntryPoint w, com.obrivia.IMDBObj i)
 {
 				this.IMDB = new com.obrivia.IMDBObj();
-				this.IMDB.set_DBSize((int) w.IwImdb.IMDB.DBSize());
+				this.IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 				ImdbInit(this.IMDB);
 				this.IMDB.SetMaster(w.IwImdb.IMDB);
 				base.SetSubMainFrm(w, i);
@@ -226,7 +226,7 @@ public override void Init(com.obrivia.ids.WebEntryPoint w, bool flMulti, bool fl
 	this.OrgHeight = Frames[1].Height + this.GetPadding(true);
 	FocusPriority = 0;
 	ActiveElement = "";
-	MainFrm.RolObj.ApplyRoles(FormIdx, (com.obrivia.ids.WebForm) (this));
+	MainFrm.RolObj.ApplyRoles(FormIdx, this);
 	MainFrm.TimerObj.ActivateTimers(FormIdx, true);
 	
 	this.IntFormLoad();
@@ -281,7 +281,7 @@ public override void EndModal(int CallerIdx, bool flRis)
 	
 	// The message is logged only when the modal-end handler asked to cancel and the main frame
 	// exists.
-	if (((com.obrivia.IDVariant) Cancel).isTrue() && (object) MainFrm != null)
+	if (Cancel.isTrue() && (object) MainFrm != null)
 	{
 		MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption.ToString() + " canceled further processing after EndModal event");
 	}
@@ -342,7 +342,7 @@ public int ApriPer(Job J)
 		App.setID(J.getIDAPPLICATIO());
 		App =
 			((Application) (MainFrm.ROOTSYSTEM.APPLICATIONS.GetDirect(
-				new com.obrivia.IDVariant((long) MainFrm.ROOTSYSTEM.APPLICATIONS.FindDoc(App)).intValue())));
+				new com.obrivia.IDVariant(MainFrm.ROOTSYSTEM.APPLICATIONS.FindDoc(App)).intValue())));
 		// The caption suffix is added only when the panel has no document yet, so repeated calls
 		// (for example from reload) do not append the application name again.
 		if (PAN_JOB.pDocument() == null)
@@ -512,7 +512,7 @@ try
 	Job = new Job(MainFrm, IMDB);
 	Job.setID(J.getID());
 	Job = (Job) (
-		MainFrm.ROOTSYSTEM.JOB.GetDirect(new com.obrivia.IDVariant((long) MainFrm.ROOTSYSTEM.JOB.FindDoc(Job)).intValue())
+		MainFrm.ROOTSYSTEM.JOB.GetDirect(new com.obrivia.IDVariant(MainFrm.ROOTSYSTEM.JOB.FindDoc(Job)).intValue())
 	);
 	// Reopening through ApriPer rebinds the panel to the freshly loaded document; the caption is
 	// not extended again because the panel already has a document at that point.

@@ -53,37 +53,37 @@ using com.obrivia.ids;
   /// 256 for SessionID and 19 for the date fields.
   /// </summary>
   private static void Init_PQRY_TRCSESSION(IMDBObj IMDB) {
-    IMDB.set_TblNumField((int) IMDBDef1.PQRY_TRCSESSION, 13);
-    IMDB.set_TblCode((int) IMDBDef1.PQRY_TRCSESSION, "PQRY_TRCSESSION");
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_SessionID, "SessionID");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_SessionID, 5, 256, 0);
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_StartTime, "StartTime");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_StartTime, 8, 19, 0);
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_LastUITime, "LastUITime");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_LastUITime, 8, 19, 0);
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_UserName, "UserName");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_UserName, 5, 255, 0);
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_Status, "Status");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_Status, 1, 4, 0);
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_NumReq, "NumReq");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_NumReq, 1, 6, 0);
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_NumReqPerMin, "NumReqPerMin");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_NumReqPerMin, 4, 10, 0);
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_AverageReqTime, "AverageReqTime");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_AverageReqTime, 4, 10, 0);
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_SigmaReqTime, "SigmaReqTime");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_SigmaReqTime, 4, 10, 0);
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_NUMERRORS, "NUMERRORS");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_NUMERRORS, 5, 4, 0);
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_DTTFILENAME, "DTTFILENAME");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_DTTFILENAME, 5, 1024, 0);
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_IDLESINCE, "IDLESINCE");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_IDLESINCE, 5, 9, 0);
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_TOTALLEN, "TOTALLEN");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_TOTALLEN, 5, 8, 0);
+    IMDB.set_TblNumField(IMDBDef1.PQRY_TRCSESSION, 13);
+    IMDB.set_TblCode(IMDBDef1.PQRY_TRCSESSION, "PQRY_TRCSESSION");
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_SessionID, "SessionID");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_SessionID, 5, 256, 0);
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_StartTime, "StartTime");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_StartTime, 8, 19, 0);
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_LastUITime, "LastUITime");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_LastUITime, 8, 19, 0);
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_UserName, "UserName");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_UserName, 5, 255, 0);
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_Status, "Status");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_Status, 1, 4, 0);
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_NumReq, "NumReq");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_NumReq, 1, 6, 0);
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_NumReqPerMin, "NumReqPerMin");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_NumReqPerMin, 4, 10, 0);
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_AverageReqTime, "AverageReqTime");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_AverageReqTime, 4, 10, 0);
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_SigmaReqTime, "SigmaReqTime");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_SigmaReqTime, 4, 10, 0);
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_NUMERRORS, "NUMERRORS");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_NUMERRORS, 5, 4, 0);
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_DTTFILENAME, "DTTFILENAME");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_DTTFILENAME, 5, 1024, 0);
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_IDLESINCE, "IDLESINCE");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_IDLESINCE, 5, 9, 0);
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_TOTALLEN, "TOTALLEN");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_TOTALLEN, 5, 8, 0);
     // TblAddNew creates row 0. Code throughout this form reads session values from that row with
     // IMDB.Value(..., 0).
-    IMDB.TblAddNew((int) IMDBDef1.PQRY_TRCSESSION, 0);
+    IMDB.TblAddNew(IMDBDef1.PQRY_TRCSESSION, 0);
   }
 
   /// <summary>
@@ -91,15 +91,15 @@ using com.obrivia.ids;
   /// created the same way as in Init_PQRY_TRCSESSION.
   /// </summary>
   private static void Init_PQRY_TRCERROR(IMDBObj IMDB) {
-    IMDB.set_TblNumField((int) IMDBDef1.PQRY_TRCERROR, 3);
-    IMDB.set_TblCode((int) IMDBDef1.PQRY_TRCERROR, "PQRY_TRCERROR");
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCERROR, (int) IMDBDef1.PQSL_TRCERROR_Date, "Date");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCERROR, (int) IMDBDef1.PQSL_TRCERROR_Date, 8, 19, 0);
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCERROR, (int) IMDBDef1.PQSL_TRCERROR_Message, "Message");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCERROR, (int) IMDBDef1.PQSL_TRCERROR_Message, 5, 16384, 0);
-    IMDB.set_FldCode((int) IMDBDef1.PQRY_TRCERROR, (int) IMDBDef1.PQSL_TRCERROR_DETTAGLI, "DETTAGLI");
-    IMDB.SetFldParams((int) IMDBDef1.PQRY_TRCERROR, (int) IMDBDef1.PQSL_TRCERROR_DETTAGLI, 5, 8, 0);
-    IMDB.TblAddNew((int) IMDBDef1.PQRY_TRCERROR, 0);
+    IMDB.set_TblNumField(IMDBDef1.PQRY_TRCERROR, 3);
+    IMDB.set_TblCode(IMDBDef1.PQRY_TRCERROR, "PQRY_TRCERROR");
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCERROR, IMDBDef1.PQSL_TRCERROR_Date, "Date");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCERROR, IMDBDef1.PQSL_TRCERROR_Date, 8, 19, 0);
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCERROR, IMDBDef1.PQSL_TRCERROR_Message, "Message");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCERROR, IMDBDef1.PQSL_TRCERROR_Message, 5, 16384, 0);
+    IMDB.set_FldCode(IMDBDef1.PQRY_TRCERROR, IMDBDef1.PQSL_TRCERROR_DETTAGLI, "DETTAGLI");
+    IMDB.SetFldParams(IMDBDef1.PQRY_TRCERROR, IMDBDef1.PQSL_TRCERROR_DETTAGLI, 5, 8, 0);
+    IMDB.TblAddNew(IMDBDef1.PQRY_TRCERROR, 0);
   }
 
   public DettagliSessione(MyWebEntryPoint w, IMDBObj imdb) {
@@ -405,26 +405,26 @@ using com.obrivia.ids;
       // Bit 2 of the Apri Debug button (field 11) is set only when the session has a non-empty
       // DTTFILENAME. A session with no trace file name has nothing to open.
       PAN_SESSIONE.SetFlags(2, 11, 
-        (IMDB.Value((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_DTTFILENAME, 0).compareTo(new IDVariant(""), true) != 0) ?
+        (IMDB.Value(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_DTTFILENAME, 0).compareTo(new IDVariant(""), true) != 0) ?
           2 : 0, 
         2);
       // Invia Msg (field 10) gets bit 2 only while Status differs from the RTC constant. Its
       // fallback is 2, which the Status value list labels "Dead". A session in that state cannot
       // receive a message.
       PAN_SESSIONE.SetFlags(2, 10, 
-        (IMDB.Value((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_Status, 0).compareTo(MainFrm.RTCObj.GetConst("34779EF1-1887-4CD1-A94E-E3A3C2083DC6", new IDVariant(2)), true) != 0) ?
+        (IMDB.Value(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_Status, 0).compareTo(MainFrm.RTCObj.GetConst("34779EF1-1887-4CD1-A94E-E3A3C2083DC6", new IDVariant(2)), true) != 0) ?
           2 : 0, 
         2);
       // Termina (field 9) follows the same Status rule as field 10. If the RTC configuration
       // changes the constant, all three buttons move together.
       PAN_SESSIONE.SetFlags(2, 9, 
-        (IMDB.Value((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_Status, 0).compareTo(MainFrm.RTCObj.GetConst("34779EF1-1887-4CD1-A94E-E3A3C2083DC6", new IDVariant(2)), true) != 0) ?
+        (IMDB.Value(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_Status, 0).compareTo(MainFrm.RTCObj.GetConst("34779EF1-1887-4CD1-A94E-E3A3C2083DC6", new IDVariant(2)), true) != 0) ?
           2 : 0, 
         2);
       // Reset (field 19) also follows the Status rule, so statistics can only be reset on a
       // session that is not in the terminal state.
       PAN_SESSIONE.SetFlags(2, 19, 
-        (IMDB.Value((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_Status, 0).compareTo(MainFrm.RTCObj.GetConst("34779EF1-1887-4CD1-A94E-E3A3C2083DC6", new IDVariant(2)), true) != 0) ?
+        (IMDB.Value(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_Status, 0).compareTo(MainFrm.RTCObj.GetConst("34779EF1-1887-4CD1-A94E-E3A3C2083DC6", new IDVariant(2)), true) != 0) ?
           2 : 0, 
         2);
     } catch (Exception ex) {
@@ -510,7 +510,7 @@ using com.obrivia.ids;
         DocLink = new TrcSession(MainFrm, IMDB);
         // The session is found again by SessionID, read from row 0 of PQRY_TRCSESSION, because
         // reloading replaces the TraceSessions collection.
-        DocLink.setSessionID(IMDB.Value((int) IMDBDef1.PQRY_TRCSESSION, (int) IMDBDef1.PQSL_TRCSESSION_SessionID, 0));
+        DocLink.setSessionID(IMDB.Value(IMDBDef1.PQRY_TRCSESSION, IMDBDef1.PQSL_TRCSESSION_SessionID, 0));
         DocLink = (TrcSession) TRACEMANAGER.TraceSessions.GetDirect(TRACEMANAGER.TraceSessions.FindDoc(DocLink));
         // ApriPer runs again on the freshly loaded document, so the panel, the error list and the
         // header text are all rebuilt.
@@ -633,7 +633,7 @@ using com.obrivia.ids;
     try {
       // Shows the Message column of the PQRY_TRCERROR table as an alert. The message field holds
       // up to 16384 characters, while the grid shows it in a single line in list layout.
-      MainFrm.AlertMessage = IMDB.Value((int) IMDBDef1.PQRY_TRCERROR, (int) IMDBDef1.PQSL_TRCERROR_Message, 0);
+      MainFrm.AlertMessage = IMDB.Value(IMDBDef1.PQRY_TRCERROR, IMDBDef1.PQSL_TRCERROR_Message, 0);
     
       return(0);
     } catch (Exception ex) {

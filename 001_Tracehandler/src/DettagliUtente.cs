@@ -117,14 +117,14 @@ public class DettagliUtente : MyWebForm {
 	}
 	public override void SetMainFrm(WebEntryPoint w, IMDBObj i) {
 		IMDB = new IMDBObj();
-		IMDB.set_DBSize((int)w.IwImdb.IMDB.DBSize());
+		IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 		ImdbInit(IMDB);
 		IMDB.SetMaster(w.IwImdb.IMDB);
 		base.SetMainFrm(w, i);
 	}
 	public override void SetSubMainFrm(WebEntryPoint w, IMDBObj i) {
 		IMDB = new IMDBObj();
-		IMDB.set_DBSize((int)w.IwImdb.IMDB.DBSize());
+		IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 		ImdbInit(IMDB);
 		IMDB.SetMaster(w.IwImdb.IMDB);
 		base.SetSubMainFrm(w, i);
@@ -238,7 +238,7 @@ public class DettagliUtente : MyWebForm {
 				Frames[i].Content.Collapsable = w.ParamsObj().UseCollapsableFrames;
 			}
 			if (Frames[i].Content != null && Frames[i].HasCaptionToolbar == -1) {
-				Frames[i].HasCaptionToolbar = MainFrm.CmdObj.HasCaptionToolbar((int)FormIdx, Frames[i].Index, Frames[i].Content.Code);
+				Frames[i].HasCaptionToolbar = MainFrm.CmdObj.HasCaptionToolbar(FormIdx, Frames[i].Index, Frames[i].Content.Code);
 			}
 		}
 		for (i = 1; i < Frames.Length; i++) {
@@ -253,8 +253,8 @@ public class DettagliUtente : MyWebForm {
 				((OTabView)Frames[i].Content).SelectTab(1, true);
 			}
 		}
-		OrgWidth = (int)(Frames[1].Width + GetPadding(false));
-		OrgHeight = (int)(Frames[1].Height + GetPadding(true));
+		OrgWidth = (Frames[1].Width + GetPadding(false));
+		OrgHeight = (Frames[1].Height + GetPadding(true));
 		FocusPriority = 0;
 		ActiveElement = "";
 		MainFrm.RolObj.ApplyRoles(FormIdx, this);
@@ -262,7 +262,7 @@ public class DettagliUtente : MyWebForm {
 		IntFormLoad();
 		if (!flSubForm) {
 			if (!(MainFrm.ParamsObj().TruePopup) || OpenAs == AppLib.OpenType.OpenAsPopup) {
-				Resize((int)w.ScreenW(), (int)w.ScreenH());
+				Resize(w.ScreenW(), w.ScreenH());
 			}
 		}
 		if (OpenAs == AppLib.OpenType.OpenAsPopup || OpenAs == AppLib.OpenType.OpenAsMDIChild) {
@@ -344,7 +344,7 @@ public class DettagliUtente : MyWebForm {
 			Application Ap = null;
 			Ap = (Application)PAN_APPLICUTENTE.pDocument();
 			if (Ap != null && Ap.Selected()) {
-				PAN_APPLICUTENTE.set_BackgroundColor(2, new IDVariant((int)Glb.RGB(new IDVariant(255).intValue(), new IDVariant(255).intValue(), new IDVariant(87).intValue(), new IDVariant(100).intValue())).intValue());
+				PAN_APPLICUTENTE.set_BackgroundColor(2, new IDVariant(Glb.RGB(new IDVariant(255).intValue(), new IDVariant(255).intValue(), new IDVariant(87).intValue(), new IDVariant(100).intValue())).intValue());
 			}
 		}
 		catch(Exception exc) {
@@ -356,7 +356,7 @@ public class DettagliUtente : MyWebForm {
         // Error handler
         System.Text.StringBuilder ErrHandler = new System.Text.StringBuilder ();
         try{
-			MainFrm.BringToFront((int)FormIdx);
+			MainFrm.BringToFront(FormIdx);
 			EDITINGUSER = Ut;
 			if (EDITINGUSER.getID().equals(new IDVariant(""), true)) {
 				Caption = MainFrm.RTCObj.GetConst("8CFFCC75-F0AD-47B5-8ADB-45993B25F6CD", new IDVariant("Registrazione nuovo account"));
@@ -418,8 +418,8 @@ public class DettagliUtente : MyWebForm {
         // Error handler
         System.Text.StringBuilder ErrHandler = new System.Text.StringBuilder ();
         try{
-			PAN_APPLICUTENTE.PanelCommand((int)AppLib.PanelCommands.PanelUndo);
-			MainFrm.UnloadForm((int)FormIdx, (new IDVariant(0).isTrue()));
+			PAN_APPLICUTENTE.PanelCommand(AppLib.PanelCommands.PanelUndo);
+			MainFrm.UnloadForm(FormIdx, (new IDVariant(0).isTrue()));
 			return 0;
 		}
 		catch(Exception exc) {
@@ -510,13 +510,13 @@ public class DettagliUtente : MyWebForm {
 				}
 			}
 			if (EDITINGUSER.SaveToDB()) {
-				MainFrm.UnloadForm((int)FormIdx, (new IDVariant(0).isTrue()));
+				MainFrm.UnloadForm(FormIdx, (new IDVariant(0).isTrue()));
 				if (EDITINGUSER == MainFrm.CURRENTUSER) {
 					MainFrm.set_UserRole(IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_RUOLOPERSONA, 0));
 				}
 				if (NewUser.isTrue()&&EDITINGUSER == MainFrm.CURRENTUSER) {
 					MainFrm.SaveSetting(new IDVariant("IDManager"), new IDVariant("username"), IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_USERNAMEUTEN, 0));
-					MainFrm.Show((int)MyGlb.FRM_ELENCOAPPLIC, new IDVariant(0).intValue(), this);
+					MainFrm.Show(MyGlb.FRM_ELENCOAPPLIC, new IDVariant(0).intValue(), this);
 				}
 			}
 			else {
@@ -583,19 +583,19 @@ public class DettagliUtente : MyWebForm {
 	void PAN_PERSONA_CellActivated(IDVariant ColIndex, IDVariant Cancel) {
 		if (ColIndex.intValue() == PFL_PERSONA_BOTTONLOGOUT) {
 			IdxPanelActived = ((WebFrame)PAN_PERSONA).FrIndex;
-			IdxFieldActived = (int)ColIndex.intValue();
+			IdxFieldActived = ColIndex.intValue();
 			BottoneLogout();
 			Cancel.set(IDVariant.TRUE);
 		}
 		if (ColIndex.intValue() == PFL_PERSONA_BOTTONANNUL1) {
 			IdxPanelActived = ((WebFrame)PAN_PERSONA).FrIndex;
-			IdxFieldActived = (int)ColIndex.intValue();
+			IdxFieldActived = ColIndex.intValue();
 			BottoneIndietro();
 			Cancel.set(IDVariant.TRUE);
 		}
 		if (ColIndex.intValue() == PFL_PERSONA_BOTTONCONFE1) {
 			IdxPanelActived = ((WebFrame)PAN_PERSONA).FrIndex;
-			IdxFieldActived = (int)ColIndex.intValue();
+			IdxFieldActived = ColIndex.intValue();
 			BottoneConferma();
 			Cancel.set(IDVariant.TRUE);
 		}
@@ -882,7 +882,7 @@ public class DettagliUtente : MyWebForm {
         	int OldiUseListQBE = PAN_PERSONA.iUseListQBE;
             PAN_PERSONA.iUseListQBE = 0;
             PAN_PERSONA.PanelCommand(2);
-            PAN_PERSONA.PanelCommand((int)AppLib.PanelCommands.PanelFind); // reload
+            PAN_PERSONA.PanelCommand(AppLib.PanelCommands.PanelFind); // reload
             PAN_PERSONA.iUseListQBE = OldiUseListQBE;
 		}
 	}
@@ -992,7 +992,7 @@ public class DettagliUtente : MyWebForm {
         	int OldiUseListQBE = PAN_APPLICUTENTE.iUseListQBE;
             PAN_APPLICUTENTE.iUseListQBE = 0;
             PAN_APPLICUTENTE.PanelCommand(2);
-            PAN_APPLICUTENTE.PanelCommand((int)AppLib.PanelCommands.PanelFind); // reload
+            PAN_APPLICUTENTE.PanelCommand(AppLib.PanelCommands.PanelFind); // reload
             PAN_APPLICUTENTE.iUseListQBE = OldiUseListQBE;
 		}
 	}

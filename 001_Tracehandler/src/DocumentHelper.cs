@@ -39,7 +39,7 @@ public class DocumentHelper: com.obrivia.doc.IDDocHelper
 			IDVariant I = new IDVariant(0, 1);
 			// Look up the index of the property whose concept is DO_ID; the lookup returns 0 or
 			// less when the document has no such property.
-			I = new IDVariant((long)Doc.GetPropertyIndex(new IDVariant("DO_ID").stringValue(),new IDVariant(0L).booleanValue(),new IDVariant(-1L).booleanValue(),new IDVariant(0L).booleanValue(),new IDVariant(0L).booleanValue()));
+			I = new IDVariant(Doc.GetPropertyIndex(new IDVariant("DO_ID").stringValue(),new IDVariant(0L).booleanValue(),new IDVariant(-1L).booleanValue(),new IDVariant(0L).booleanValue(),new IDVariant(0L).booleanValue()));
 			// Only documents that carry a DO_ID property get a fresh ID, so other document types
 			// pass through unchanged.
 			if( I.compareTo(new IDVariant(0L), true) > 0 )

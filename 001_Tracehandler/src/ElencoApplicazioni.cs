@@ -158,7 +158,7 @@ public class ElencoApplicazioni : MyWebForm
         
         base.Init(w, flMulti, flSubForm);
         
-        FormIdx = (int)MyGlb.FRM_ELENCOAPPLIC;
+        FormIdx = MyGlb.FRM_ELENCOAPPLIC;
         
         if (flMulti)
             MainFrm.AddMultipleForm(this, flSubForm);
@@ -169,7 +169,7 @@ public class ElencoApplicazioni : MyWebForm
         bool OldInitializingQueries = MainFrm.InitializingQueries;
         MainFrm.InitializingQueries = true;
         RTCGuid = "1EC5CD0E-070C-4E90-8189-4F6C812421B1";
-        MainFrm.RTCObj.SelectForm((String)RTCGuid);
+        MainFrm.RTCObj.SelectForm(RTCGuid);
         ResModeW = 1;
         ResModeH = 1;
         iVisualFlags = -2081;
@@ -184,7 +184,7 @@ public class ElencoApplicazioni : MyWebForm
         Frames[1].Width = 740;
         Frames[1].Height = 500;
         Frames[1].Vertical = true;
-        Frames[1].FormFactor = (Double)0.808;
+        Frames[1].FormFactor = 0.808;
         Frames[2] = new AFrame(2);
         Frames[2].Parent = this;
         Frames[1].ChildFrame1 = Frames[2];

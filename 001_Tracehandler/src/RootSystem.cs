@@ -597,7 +597,7 @@ public class RootSystem : IDDocument
         // The shared metadata is passed on together with the current main frame on every call, not
         // only when it is first built.
         IOTConnector.InitMetadata(GetMainFrm(), a);
-        return (DOMDObj)a;
+        return a;
     }
 
     public override DOMDObj GetMD(String ClassName)
@@ -606,7 +606,7 @@ public class RootSystem : IDDocument
         {
             // Any failure while looking up another class's metadata is written to the error
             // console and turns into a null result.
-            return (DOMDObj)MyMDOInit.GetMetaData(ClassName);
+            return MyMDOInit.GetMetaData(ClassName);
         }
         catch (System.Exception e)
         {

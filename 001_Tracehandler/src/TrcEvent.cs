@@ -167,8 +167,8 @@ public class TrcEvent : IDDocument {
 			aProp.Visible = true;
 			aProp.DataType = ((int) com.obrivia.IDVariant.DataType.DATETIME);
 			// 19 characters fits a date and time written as yyyy-MM-dd HH:mm:ss.
-			aProp.MaxLength = (int) 19;
-			aProp.vScale = (int) 0;
+			aProp.MaxLength = 19;
+			aProp.vScale = 0;
 			aProp = new DOMDProp();
 			MDOTrcEvent.SetProp(TraceEvent_Name, aProp);
 			aProp.Index = TraceEvent_Name;
@@ -178,8 +178,8 @@ public class TrcEvent : IDDocument {
 			aProp.GUID = "E874BC99-E870-4856-8D37-214ECE587B50";
 			aProp.Visible = true;
 			aProp.DataType = ((int) com.obrivia.IDVariant.DataType.STRING);
-			aProp.MaxLength = (int) 256;
-			aProp.vScale = (int) 0;
+			aProp.MaxLength = 256;
+			aProp.vScale = 0;
 			aProp = new DOMDProp();
 			MDOTrcEvent.SetProp(TraceEvent_Description, aProp);
 			aProp.Index = TraceEvent_Description;
@@ -189,8 +189,8 @@ public class TrcEvent : IDDocument {
 			aProp.GUID = "F2B8986D-8381-416A-AEDD-5CFB699E3C0D";
 			aProp.Visible = true;
 			aProp.DataType = ((int) com.obrivia.IDVariant.DataType.STRING);
-			aProp.MaxLength = (int) 16384;
-			aProp.vScale = (int) 0;
+			aProp.MaxLength = 16384;
+			aProp.vScale = 0;
 			aProp = new DOMDProp();
 			MDOTrcEvent.SetProp(TraceEvent_SendMail, aProp);
 			aProp.Index = TraceEvent_SendMail;
@@ -202,8 +202,8 @@ public class TrcEvent : IDDocument {
 			// Accepted SendMail values: "true" or "-1" and "false" or "0".
 			aProp.Domain = "\"true\",\"-1\",\"false\",\"0\"";
 			aProp.DataType = ((int) com.obrivia.IDVariant.DataType.BOOLEAN);
-			aProp.MaxLength = (int) 2;
-			aProp.vScale = (int) 0;
+			aProp.MaxLength = 2;
+			aProp.vScale = 0;
 			MDOTrcEvent.SetNumColl(BASE_COLLS);
 			return MDOTrcEvent;
 	

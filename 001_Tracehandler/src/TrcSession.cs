@@ -33,7 +33,7 @@ public class TrcSession : IDDocument
             else
             {
                 if (mainfrm == null)
-                    mainfrm = (Object)mainfrmCF;
+                    mainfrm = mainfrmCF;
                 if (mainfrm != null)
                 {
                     IWebEntryPoint app = ((IWebEntryPoint)mainfrm).GetApplication();
@@ -66,7 +66,7 @@ public class TrcSession : IDDocument
 
     public static void SetPropertyConcept(IDVariant PropIdx, IDVariant Concept)
     {
-        DOMDObj mdo = (DOMDObj)GetDOMD_TrcSession();
+        DOMDObj mdo = GetDOMD_TrcSession();
         DOMDProp p = mdo.GetProp(PropIdx.intValue());
         lock (p)
         {
@@ -514,7 +514,7 @@ public class TrcSession : IDDocument
     #region Show
     public override com.obrivia.ids.WebForm Show(int OpenAs)
     {
-        DOMDObj def = (DOMDObj)GetMD();
+        DOMDObj def = GetMD();
         IDVariant FormName = new IDVariant(def.FormName);
         OnShow(FormName);
         if (FormName.stringValue().Length > 0)

@@ -205,7 +205,7 @@ public override void UpdateControls()
 // still run.
 try
   {
-PAN_EVENTI.UpdatePanel((MyWebEntryPoint)MainFrm);
+PAN_EVENTI.UpdatePanel(MainFrm);
   }
 catch (Exception e)
   {
