@@ -949,7 +949,6 @@ public class Application: IDDocument
 					throw new Exception((new IDVariant(1).stringValue()+" - "));
 				}
 			}
-			IDVariant vXML=new IDVariant();
 			com.obrivia.XMLDoc XML=null;
 			XML=new com.obrivia.XMLDoc();
 			com.obrivia.XMLNode Node=null;
@@ -1088,8 +1087,7 @@ public class Application: IDDocument
 					DBNode.SetAttribute(new IDVariant("RS").stringValue(),new IDVariant("").stringValue());
 				}
 			}
-			vXML=new IDVariant(XML.SaveToString(new IDVariant(0).intValue()));
-			return vXML;
+			return new IDVariant(XML.SaveToString(new IDVariant(0).intValue()));
 		}
 		catch (Exception _e_)
 		{

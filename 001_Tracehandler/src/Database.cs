@@ -1541,7 +1541,6 @@ public class Database : com.obrivia.doc.IDDocument
 	public virtual Backup CreateBackup(com.obrivia.IDVariant FileName)
 	{
 		StringBuilder sb = new StringBuilder();
-		Backup Functionreturn = null;
 		try
 		{			
 		//Begin Embedded
@@ -1608,9 +1607,8 @@ public class Database : com.obrivia.doc.IDDocument
 			}
 			com.obrivia.VBFiles.Kill(tempPath);
 			oBackup.SaveToDB();
-			Functionreturn = oBackup;
 		//End Embedded
-			return Functionreturn;
+			return oBackup;
 		}
 		catch (Exception ex)
 		{
@@ -1624,7 +1622,6 @@ public class Database : com.obrivia.doc.IDDocument
 	public virtual int Restore(com.obrivia.IDVariant BackupFile)
 	{
 		StringBuilder sb = new StringBuilder();
-		int Functionreturn = 0;
 		try
 		{			
 		//Begin Embedded
@@ -1673,8 +1670,7 @@ public class Database : com.obrivia.doc.IDDocument
 				DeInitDBInstance();
 				throw(new Exception(new com.obrivia.IDVariant(1).stringValue() + " - " + new com.obrivia.IDVariant(err.Message)));
 			}
-			Functionreturn = 0;
-			return Functionreturn;
+			return 0;
 		//End Embedded
 		}
 		catch (Exception ex)
@@ -1688,7 +1684,6 @@ public class Database : com.obrivia.doc.IDDocument
 	public virtual bool CanBeCreated()
 	{
 		StringBuilder sb = new StringBuilder();
-		bool Functionreturn = false;
 		try
 		{			
 		//Begin Embedded
@@ -1698,11 +1693,9 @@ public class Database : com.obrivia.doc.IDDocument
 			{
 				case 128: 
 				case 256: 
-					Functionreturn = new com.obrivia.IDVariant(-1).booleanValue();
-					return Functionreturn;
+					return new com.obrivia.IDVariant(-1).booleanValue();
 				default: 
-					Functionreturn = new com.obrivia.IDVariant(0).booleanValue();
-					return Functionreturn;
+					return new com.obrivia.IDVariant(0).booleanValue();
 			} 
 		//End Embedded
 		}
@@ -1796,7 +1789,6 @@ public class Database : com.obrivia.doc.IDDocument
 	public virtual int CreateConnectionString()
 	{
 		StringBuilder sb = new StringBuilder();
-		int Functionreturn = 0;
 		try
 		{			
 		//Begin Embedded
@@ -1821,8 +1813,7 @@ public class Database : com.obrivia.doc.IDDocument
 				default: 
 					throw(new Exception(new com.obrivia.IDVariant(1).stringValue() + " - " + com.obrivia.IDL.FormatMessage(MainFrm.RTCObj.GetConst("E666356B-5907-482D-94B1-765E5538398F",new com.obrivia.IDVariant("Creazione della connection string non supportata per questo tipo di database (Type = |1)")),getTYPE()).stringValue()));
 			} 
-			Functionreturn = 0;
-			return Functionreturn;
+			return 0;
 		//End Embedded
 		}
 		catch (Exception ex)

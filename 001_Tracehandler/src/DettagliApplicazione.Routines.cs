@@ -45,9 +45,7 @@ public partial class DettagliApplicazione : MyWebForm
   // Form method SearchBook
   public override com.obrivia.idre.CIDREObj SearchBook(string Code)
   {
-    com.obrivia.idre.CIDREObj SearchBook_ret = default(com.obrivia.idre.CIDREObj);
-    SearchBook_ret = null;
-    return SearchBook_ret;
+    return null;
   }
 
 
@@ -61,16 +59,14 @@ public partial class DettagliApplicazione : MyWebForm
   // Form method GetClassName
   public static string GetClassName(bool FullName)
   {
-    string GetClassName_ret = default(string);
     if (!FullName)
     {
-      GetClassName_ret = (typeof(DettagliApplicazione).Name);
+      return typeof(DettagliApplicazione).Name;
     }
     else
     {
-      GetClassName_ret = (typeof(DettagliApplicazione).FullName);
+      return typeof(DettagliApplicazione).FullName;
     }
-    return GetClassName_ret;
   }
 
   // Form method IntFormLoad

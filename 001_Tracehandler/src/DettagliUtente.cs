@@ -308,9 +308,7 @@ public class DettagliUtente : MyWebForm {
 	}
 	// Generic OBook search function
 	public override CIDREObj SearchBook(string Code) {
-		CIDREObj obj;
-		obj = null;
-		return obj;
+		return null;
 	}
 	public static bool IsMyInstance(Object obj) {
 		return (obj is DettagliUtente);
