@@ -649,7 +649,6 @@ void AGGIORAPPLIC_ALLEGATO1()
     #region PAN_ALLEGATO_InitFields
     void PAN_ALLEGATO_InitFields()
     {
-        StringBuilder SQL = new StringBuilder();
         PAN_ALLEGATO.SetRect(2, 0, 0, 4, 20, 48, 56, 1, 1);
         PAN_ALLEGATO.SetHeaderSize(2, 0, 0, 0);
         PAN_ALLEGATO.SetNumRow(2, 0, 0, 3);

@@ -774,7 +774,6 @@ public class Application: IDDocument
 	public override void OnGetNamedPropertyDefinition(IDVariant PropertyName,com.obrivia.doc.DOMDProp PropertyDefinition)
 	{
 		//Application_OnGetNamedPropertyDefinition : body
-		StringBuilder L=new StringBuilder();
 		//#UC START# *4475F36F0278_4475F38A0090_802*
 
 		try
@@ -799,7 +798,6 @@ public class Application: IDDocument
 	public override void OnGetNamedPropertyValue(IDVariant PropertyName,IDVariant PropertyValue)
 	{
 		//Application_OnGetNamedPropertyValue : body
-		StringBuilder L=new StringBuilder();
 		//#UC START# *4475F395020A_4475F38A0090_802*
 
 		try
@@ -824,7 +822,6 @@ public class Application: IDDocument
 	public override void OnSetNamedPropertyValue(IDVariant PropertyName,IDVariant PropertyValue)
 	{
 		//Application_OnSetNamedPropertyValue : body
-		StringBuilder L=new StringBuilder();
 		//#UC START# *4475F3940320_4475F38A0090_802*
 
 		try
@@ -863,7 +860,6 @@ public class Application: IDDocument
 	public override void OnChangingProperty(IDVariant PropertyIndex,IDVariant Cancel)
 	{
 		//Application_OnChangingProperty : body
-		StringBuilder L=new StringBuilder();
 		//#UC START# *4476015402BE_4475F38A0090_802*
 
 		try
@@ -890,7 +886,6 @@ public class Application: IDDocument
 	public override void BeforeSave(IDVariant Skip,IDVariant Cancel,IDVariant Phase)
 	{
 		//Application_BeforeSave : body
-		StringBuilder L=new StringBuilder();
 		//#UC START# *447602340122_4475F38A0090_802*
 
 		try
@@ -934,7 +929,6 @@ public class Application: IDDocument
 
 	public virtual IDVariant GetStatus(IDVariant PathToSkip)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *4498A40103B0_4475F38A0090_802*
 
 		try
@@ -1098,7 +1092,6 @@ public class Application: IDDocument
 
 	private int CalcLocalFilesHash(com.obrivia.XMLNode Node,IDVariant PathToScan,com.obrivia.IDArray PathToExclude)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *4499830B0371_4475F38A0090_802*
 
 		try
@@ -1167,7 +1160,6 @@ public class Application: IDDocument
 
 	private IDVariant GetDirectoryHash(IDVariant PathToScan,com.obrivia.IDArray FileHASHArr)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44A490110085_4475F38A0090_802*
 
 		try
@@ -1233,7 +1225,6 @@ public class Application: IDDocument
 
 	public virtual int InstallZIPFile(IDVariant ZipFile)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44A4C50902C4_4475F38A0090_802*
 
 		try
@@ -1345,7 +1336,6 @@ public class Application: IDDocument
 
 	public virtual int ExtractZIPFile(IDVariant ZipFile,IDVariant NewVersion)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44C622530208_4475F38A0090_802*
 
 		try
@@ -1415,7 +1405,6 @@ public class Application: IDDocument
 
 	private int CheckPrerequisite(com.obrivia.XMLNode Prereq,IDVariant NewVers,IDVariant NewComPassword)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44A4C52202E9_4475F38A0090_802*
 
 		try
@@ -1565,7 +1554,6 @@ public class Application: IDDocument
 
 	private int ExecuteOperations(com.obrivia.XMLNode Operations,IDVariant WorkDir)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44A4E05F001F_4475F38A0090_802*
 
 		try
@@ -1759,7 +1747,6 @@ public class Application: IDDocument
 
 	private int ExecuteFileOperations(com.obrivia.XMLNode Operations,IDVariant WorkDir,IDVariant LimboDir,com.obrivia.IDArray DoneFileOperations)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44ABEB3802EE_4475F38A0090_802*
 
 		try
@@ -1906,7 +1893,6 @@ public class Application: IDDocument
 
 	private int ExecuteDBOperations(com.obrivia.XMLNode Operations,IDVariant WorkDir,IDVariant flOnlyDELETE)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44ABEE0E03E1_4475F38A0090_802*
 
 		try
@@ -1974,7 +1960,6 @@ public class Application: IDDocument
 
 	private int RollbackFileOperations(com.obrivia.IDArray DoneFileOperations,IDVariant LimboDir)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44B2AA61002E_4475F38A0090_802*
 
 		try
@@ -2063,7 +2048,6 @@ public class Application: IDDocument
 
 	public virtual Backup CreateBackup(IDVariant FileName)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44B64C8A0251_4475F38A0090_802*
 
 		try
@@ -2107,7 +2091,6 @@ public class Application: IDDocument
 
 	private int RecursiveFileOperation(IDVariant SrcDir,IDVariant DestDir)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44B64CD70065_4475F38A0090_802*
 
 		try
@@ -2156,7 +2139,6 @@ public class Application: IDDocument
 
 	public virtual IDVariant SendCommand(IDVariant Command,IDVariant SessionID)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44DB88090177_4475F38A0090_802*
 
 		try
@@ -2207,7 +2189,6 @@ public class Application: IDDocument
 
 	public virtual Job UpdateApp(IDVariant ZipPath,IDVariant Immediate,IDVariant WaitSess)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44E840A70274_4475F38A0090_802*
 
 		try

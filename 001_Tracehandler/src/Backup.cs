@@ -504,7 +504,6 @@ public class Backup :IDDocument
 
   public override void BeforeSave(IDVariant Skip,IDVariant Cancel,IDVariant Phase)
    {
-   StringBuilder DbgMsg=new StringBuilder();
    try
     {
     if (MainFrm.DocHelper!=null)
@@ -530,7 +529,6 @@ public class Backup :IDDocument
   /// </summary>
   public virtual int Restore()
    {
-   StringBuilder DbgMsg=new StringBuilder();
    try
     {
     IDVariant copy = new IDVariant(0,1);

@@ -646,7 +646,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	public override void OnGetNamedPropertyDefinition(com.obrivia.IDVariant PropertyName,com.obrivia.doc.DOMDProp PropertyDefinition)
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -671,7 +670,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	public override void OnGetNamedPropertyValue(com.obrivia.IDVariant PropertyName,com.obrivia.IDVariant PropertyValue)
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -698,7 +696,6 @@ public class Database : com.obrivia.doc.IDDocument
 	}
 	public override void OnSetNamedPropertyValue(com.obrivia.IDVariant PropertyName,com.obrivia.IDVariant PropertyValue)
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -735,7 +732,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	public override void OnLoadXMLProp(com.obrivia.IDVariant NomeInterno,com.obrivia.IDVariant TagEsterno,com.obrivia.IDVariant Valore,com.obrivia.IDVariant Elemento,com.obrivia.IDVariant Cancel)
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -766,7 +762,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	public override void OnEndTrans()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -792,7 +787,6 @@ public class Database : com.obrivia.doc.IDDocument
 	// Method declarations
 	public virtual int EseguiDDL(com.obrivia.IDVariant DDLPath)
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -950,7 +944,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	private int EliminaLegami(com.obrivia.IDVariant sCmd)
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -1052,7 +1045,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	public virtual int InitDBInstance()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -1089,7 +1081,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	public virtual int DeInitDBInstance()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -1113,7 +1104,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	public virtual com.obrivia.IDVariant CheckConnection()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -1147,7 +1137,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	private bool SqlSkipErrorCmd(com.obrivia.IDVariant Cmd)
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -1374,7 +1363,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	private bool UpdateRTCTables(com.obrivia.IDVariant Cmd)
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -1540,7 +1528,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	public virtual Backup CreateBackup(com.obrivia.IDVariant FileName)
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -1621,7 +1608,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	public virtual int Restore(com.obrivia.IDVariant BackupFile)
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -1683,7 +1669,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	public virtual bool CanBeCreated()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -1712,7 +1697,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	public virtual int CreateNew()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -1788,7 +1772,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	public virtual int CreateConnectionString()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -1827,7 +1810,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	public virtual int Delete()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -1898,7 +1880,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	private com.obrivia.IDVariant Unquote(com.obrivia.IDVariant Name)
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded
@@ -1935,7 +1916,6 @@ public class Database : com.obrivia.doc.IDDocument
 	/// </summary>
 	public virtual com.obrivia.IDVariant GetDBPassword()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{			
 		//Begin Embedded

@@ -17,7 +17,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// </summary>
 	private void PAN_APPLICATION_InitFields()
 	{
-		System.Text.StringBuilder _Strbld = new System.Text.StringBuilder();
 		// Some PFL_APPLICATION_* field constants also serve as plain numbers in this method:
 		// PFL_APPLICATION_INSTALLDAY and PFL_APPLICATION_ETICHETTAJOB appear as coordinates and
 		// sizes. Renumbering the fields therefore also moves and resizes these rectangles.

@@ -105,7 +105,6 @@ public partial class DettagliApplicazione : MyWebForm
 
 	private void PAN_DATABASE_InitFields()
 	{
-		StringBuilder Buffer = new System.Text.StringBuilder();
 		// Set field 'NAME'
 		PAN_DATABASE.SetRect(2, 0, 0, 0, 44, 208, PFL_APPLICATION_ETICHETTAJOB, 1, 2);
 		PAN_DATABASE.SetHeaderSize(2, 0, 0, 128);
@@ -339,7 +338,6 @@ public partial class DettagliApplicazione : MyWebForm
 
 	private void PAN_JOB_InitFields()
 	{
-		StringBuilder Buffer = new System.Text.StringBuilder();
 		// Set field 'NUMBER'
 		PAN_JOB.SetRect(2, 0, 0, 0, 44, 76, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
 		PAN_JOB.SetHeaderSize(2, 0, 0, 84);

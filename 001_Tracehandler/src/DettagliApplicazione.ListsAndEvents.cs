@@ -18,7 +18,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// including a cancel, and -1 only when an exception is caught and logged.
 	/// </summary>
 	private int EliminaDB() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			Database d = null;
 			d = (Database)PAN_DATABASE.pDocument();
@@ -54,7 +53,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// and the same error fallback as EliminaDB.
 	/// </summary>
 	private int EliminaJOB() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			Job j = null;
 			j = (Job)PAN_JOB.pDocument();
@@ -84,7 +82,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// failure through AlertMessage.
 	/// </summary>
 	private int EliminaTuttiJOB() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			if (!this.MainFrm.MessageConfirm(MainFrm.RTCObj.GetConst("1562D7AA-3861-4D81-AFD5-29C97F034902", new IDVariant("Sei sicuro di voler eliminare tutti i job?")))) {
 				return 0;
@@ -122,7 +119,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// form. Nothing is written here; saving happens from that form.
 	/// </summary>
 	private int BottoneAggiungiDB() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			Database n = null;
 			n = new Database(MainFrm, this.IMDB);
@@ -144,7 +140,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// restored data.
 	/// </summary>
 	private int RipristinaBackup() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			Backup b = null;
 			b = (Backup)PAN_BACKUP.pDocument();
@@ -163,7 +158,6 @@ public partial class DettagliApplicazione : MyWebForm
 	}
 
 	private int DettagliBackup() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			((DettagliBackup)MainFrm.GetForm(MyGlb.FRM_DETTAGBACKUP, 0, true, this)).ApriPer((Backup)PAN_BACKUP.pDocument());
 			return 0;
@@ -179,7 +173,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// reload-on-failure as the other single deletes.
 	/// </summary>
 	private int EliminaBackup() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			Backup b = null;
 			b = (Backup)PAN_BACKUP.pDocument();
@@ -208,7 +201,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// Deletes every visible backup after one confirmation.
 	/// </summary>
 	private int EliminaTuttiBackup() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			if (!this.MainFrm.MessageConfirm(MainFrm.RTCObj.GetConst("892562FC-D8F8-47B8-910C-E122C172D22B", new IDVariant("Sei sicuro di voler eliminare tutti i backup?")))) {
 				return 0;
@@ -247,7 +239,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// false.
 	/// </summary>
 	private bool ConfigureRTCComponent() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			Database a = null;
 			a = (Database)PAN_DATABASE.pDocument();
@@ -265,7 +256,6 @@ public partial class DettagliApplicazione : MyWebForm
 	}
 
 	private int Designer() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			if (this.ConfigureRTCComponent()) {
 				MainFrm.RTCDesignerObject.OpenRTCDesigner();
@@ -279,7 +269,6 @@ public partial class DettagliApplicazione : MyWebForm
 	}
 
 	private int Traduzione() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			if (this.ConfigureRTCComponent()) {
 				// The translation keys are read from the root system and must be set before
@@ -298,7 +287,6 @@ public partial class DettagliApplicazione : MyWebForm
 	}
 
 	private int Profilazione() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			if (this.ConfigureRTCComponent()) {
 				MainFrm.RTCDesignerObject.OpenRoleConfigurator();

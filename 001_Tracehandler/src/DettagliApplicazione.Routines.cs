@@ -72,7 +72,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Form method IntFormLoad
   private void IntFormLoad()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       PAN_APPLICATION.set_ToolTip(2, 6, MainFrm.RTCObj.GetConst("7499B3DE-DED9-4234-B353-D7306F4B3244", new IDVariant("Clicca per aprire l'applicazione in una nuova finestra browser")).stringValue());
@@ -88,7 +87,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Form method Event Activate
   public override void Form_Activate()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       Application m_Application = null;
@@ -113,7 +111,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Panel PAN_APPLICATION event OnChangeRow
   private void PAN_APPLICATION_OnChangeRow()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       Application m_Application = null;
@@ -133,7 +130,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Panel PAN_APPLICATION event OnUpdatingRow
   private void PAN_APPLICATION_OnUpdatingRow(IDVariant Column, IDVariant FieldModified, IDVariant FieldWasModified, IDVariant RowWasModified, IDVariant Inserting, IDVariant Cancel)
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       // Defaults are filled only for empty values, so a path or URL the user typed is never
@@ -166,7 +162,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Panel PAN_DATABASE event DynamicProperties
   private void PAN_DATABASE_DynamicProperties()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       Database m_Database = null;
@@ -187,7 +182,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Panel PAN_DATABASE event OnChangeRow
   private void PAN_DATABASE_OnChangeRow()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       // Field 7 is enabled only while a database row is selected.
@@ -202,7 +196,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Form method ApriPer
   public int ApriPer(Application App)
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       MainFrm.BringToFront(FormIdx);
@@ -297,7 +290,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneApriUrl
   private int BottoneApriUrl()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       MainFrm.RedirectTo = IMDB.Value(IMDBDef1.PQRY_APPLICATION, IMDBDef1.PQSL_APPLICATION_URL, 0);
@@ -315,7 +307,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneIndietro
   private int BottoneIndietro()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       // Runs the panel command on the SMTP label's field before the form is closed.
@@ -333,7 +324,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneAggiornaApp
   private int BottoneAggiornaApp()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       ((AggiornaApplicazione)MainFrm.GetForm(MyGlb.FRM_AGGIORAPPLIC, 0, true, this)).ApriPer((Application)PAN_APPLICATION.pDocument());
@@ -349,7 +339,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneCalcolaSessioni
   private int BottoneCalcolaSessioni()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       // "???" stays shown if the application gives no answer.
@@ -379,7 +368,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneTerminaSessioni
   private int BottoneTerminaSessioni()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       Application m_Application = null;
@@ -422,7 +410,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneMostraSessioni
   private int BottoneMostraSessioni()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       ((ElencoSessioni)MainFrm.GetForm(MyGlb.FRM_ELENCOSESSIO, 0, true, this)).ApriPer((Application)PAN_APPLICATION.pDocument());
@@ -438,7 +425,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneConferma
   private int BottoneConferma()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       // Saving goes ahead only while the panel is in status 2; in any other status the click does
@@ -513,7 +499,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneRicarica
   private int BottoneRicarica()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       // Reloads the whole root from the database, then looks the application up again by ID in the
@@ -543,7 +528,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottonePersonalizza
   private int BottonePersonalizza()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       Application m_Application = null;
@@ -575,7 +559,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneDuplica
   private int BottoneDuplica()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       IDVariant tipoinstallazione = null;
@@ -654,7 +637,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function DettagliDB
   private int DettagliDB()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       ((DettagliDatabase)MainFrm.GetForm(MyGlb.FRM_DETTAGDATABA, 0, true, this)).ApriPer((Database)PAN_DATABASE.pDocument());
@@ -670,7 +652,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneDuplicaDB
   private int BottoneDuplicaDB()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       Database OldDB = null;
@@ -707,7 +688,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function DettagliJOB
   private int DettagliJOB()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       ((DettagliJob)MainFrm.GetForm(MyGlb.FRM_DETTAGLIJOB, 0, true, this)).ApriPer((Job)PAN_JOB.pDocument());

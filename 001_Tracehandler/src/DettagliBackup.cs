@@ -325,7 +325,6 @@ public class DettagliBackup : MyWebForm
     /// </summary>
     public int ApriPer(Backup Back)
     {
-        StringBuilder rsql = new StringBuilder();
 
         try
         {
@@ -345,7 +344,6 @@ public class DettagliBackup : MyWebForm
 
     private int BottoneConferma()
     {
-        StringBuilder rsql = new StringBuilder();
 
         try
         {
@@ -385,7 +383,6 @@ public class DettagliBackup : MyWebForm
 
     private int BottoneIndietro()
     {
-        StringBuilder rsql = new StringBuilder();
 
         try
         {
@@ -405,7 +402,6 @@ public class DettagliBackup : MyWebForm
 
     private int RipristinaBackup()
     {
-        StringBuilder rsql = new StringBuilder();
 
         try
         {
@@ -436,7 +432,6 @@ public class DettagliBackup : MyWebForm
 
     private int BottoneVaiABackup()
     {
-        StringBuilder rsql = new StringBuilder();
 
         try
         {
@@ -689,7 +684,6 @@ public class DettagliBackup : MyWebForm
     /// </summary>
     void PAN_BACKUP_InitFields()
     {
-        StringBuilder rsql = new StringBuilder();
 
         PAN_BACKUP.SetRect(PAN_BACKUP.SF_FIELDS, PFL_BACKUP_ICONA, 0, 4, 20, 48, 56, 1, 1);
         PAN_BACKUP.SetHeaderSize(PAN_BACKUP.SF_FIELDS, PFL_BACKUP_ICONA, 0, 0);

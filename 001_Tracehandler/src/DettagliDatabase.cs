@@ -362,7 +362,6 @@ public class DettagliDatabase : MyWebForm
 
 	private void IntFormLoad()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{
 			// Field index 7 is PFL_DATABASE_INDEGUID. A limit of 36 fits a hyphenated GUID: 32 hex
@@ -378,7 +377,6 @@ public class DettagliDatabase : MyWebForm
 
 	private void PAN_DATABASE_OnChangeRow()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{
 			Database DB = null;
@@ -399,7 +397,6 @@ public class DettagliDatabase : MyWebForm
 
 	private void PAN_DATABASE_DynamicProperties()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{
 			Database DB = null;
@@ -425,7 +422,6 @@ public class DettagliDatabase : MyWebForm
 	/// </summary>
 	public int ApriPer(Database DB)
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{
 			MainFrm.BringToFront(FormIdx);
@@ -458,7 +454,6 @@ public class DettagliDatabase : MyWebForm
 
 	private int BottoneIndietro()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{
 			// This panel command runs before the form unloads, so the panel handles its pending
@@ -476,7 +471,6 @@ public class DettagliDatabase : MyWebForm
 
 	private int BottoneConferma()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{
 			Database DB = null;
@@ -532,7 +526,6 @@ public class DettagliDatabase : MyWebForm
 	/// </summary>
 	private int BottoneVerificaConn()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{
 			Database DB = null;
@@ -562,7 +555,6 @@ public class DettagliDatabase : MyWebForm
 	/// </summary>
 	private int EliminaTuttiBackup()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{
 			if (!MainFrm.MessageConfirm(MainFrm.RTCObj.GetConst("892562FC-D8F8-47B8-910C-E122C172D22B", new IDVariant("Sei sicuro di voler eliminare tutti i backup?"))))
@@ -604,7 +596,6 @@ public class DettagliDatabase : MyWebForm
 	/// </summary>
 	private int BottoneRicarica()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{
 			// After this reload, the documents held by the panel belong to the old data. Only
@@ -655,7 +646,6 @@ public class DettagliDatabase : MyWebForm
 	/// </summary>
 	private int DettagliBackup()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{
 			((global::DettagliBackup)MainFrm.GetForm(MyGlb.FRM_DETTAGBACKUP, 0, true, this)).ApriPer((Backup)PAN_BACKUP.pDocument());
@@ -674,7 +664,6 @@ public class DettagliDatabase : MyWebForm
 	/// </summary>
 	private int EliminaBackup()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{
 			Backup B = null;
@@ -707,7 +696,6 @@ public class DettagliDatabase : MyWebForm
 
 	private int SvuotaPassword()
 	{
-		StringBuilder sb = new StringBuilder();
 		try
 		{
 			Database B = null;
@@ -963,7 +951,6 @@ public class DettagliDatabase : MyWebForm
 	// Initialize fields for panel PAN_DATABASE
 	private void PAN_DATABASE_InitFields()
 	{
-		StringBuilder sb = new StringBuilder();
 
 		// Set properties for field ICONA
 		PAN_DATABASE.SetRect(2, PFL_DATABASE_ICONA, 0, 4, 20, 48, 56, 1, 1);
@@ -1232,7 +1219,6 @@ public class DettagliDatabase : MyWebForm
 	// Initialize fields for panel PAN_BACKUP
 	private void PAN_BACKUP_InitFields()
 	{
-		StringBuilder sb = new StringBuilder();
 
 		// Set properties for field NUMBER
 		PAN_BACKUP.SetRect(2, PFL_BACKUP_NUMBER, 0, 0, 44, 72, 24, 1, 1);

@@ -307,7 +307,6 @@ public static string GetClassName(bool FullName)
 
 private void PAN_JOB_OnChangeRow()
 {
-	StringBuilder sTmp = new StringBuilder();
 	try
 	{
 		// The log button is shown only when the current row has a non-empty log file name; the
@@ -331,7 +330,6 @@ private void PAN_JOB_OnChangeRow()
 /// </summary>
 public int ApriPer(Job J)
 {
-	StringBuilder sTmp = new StringBuilder();
 	try
 	{
 		MainFrm.BringToFront(FormIdx);
@@ -364,7 +362,6 @@ public int ApriPer(Job J)
 
 private int BottoneIndietro()
 {
-	StringBuilder sTmp = new StringBuilder();
 	try
 	{
 		// Panel command 32 runs before the form is unloaded, so the panel has handled its current
@@ -384,7 +381,6 @@ private int BottoneIndietro()
 
 private int BottoneConferma()
 {
-	StringBuilder sTmp = new StringBuilder();
 	try
 	{
 			Job J = (Job) PAN_JOB.pDocument();
@@ -424,7 +420,6 @@ private int BottoneConferma()
 
 private int BottoneEsegui()
 {
-	StringBuilder sTmp = new StringBuilder();
 	try
 	{
 		Job J = null;
@@ -468,7 +463,6 @@ private int BottoneEsegui()
 
 private int BottoneVaiALog()
 {
-	StringBuilder sTmp = new StringBuilder();
 	try
 	{
 		Job J = null;
@@ -497,7 +491,6 @@ private int BottoneVaiALog()
 }
 private int BottoneRicarica()
 {
-StringBuilder sTmp = new StringBuilder();
 try
 {
 	// The root data are reloaded before the job is looked up again, so the document found below
@@ -712,7 +705,6 @@ private void PAN_JOB_Init()
 }
 private void PAN_JOB_InitFields()
 {
-	StringBuilder sTmp = new StringBuilder();
 					PAN_JOB.SetRect(2,PFL_JOB_ICONA,0, 4,20,48,56, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_ICONA, 0, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_ICONA, 0, 3);

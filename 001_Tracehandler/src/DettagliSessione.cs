@@ -400,7 +400,6 @@ using com.obrivia.ids;
   /// changes and the other flags keep the values set in PAN_SESSIONE_Init.
   /// </summary>
   private void PAN_SESSIONE_OnChangeRow() {
-    var DebugStr = new System.Text.StringBuilder();
     try {
       // Bit 2 of the Apri Debug button (field 11) is set only when the session has a non-empty
       // DTTFILENAME. A session with no trace file name has nothing to open.
@@ -438,7 +437,6 @@ using com.obrivia.ids;
 // --Arrow2DTTBegin-- Use only to add custom methods ... DO NOT MODIFY IT!
   public int ApriPer(TrcSession Sess, TrcManager TraceManager)
   {
-    var DebugStr = new System.Text.StringBuilder();
     try {
       //Inizializzazioni
       TRACEMANAGER = TraceManager;
@@ -478,7 +476,6 @@ using com.obrivia.ids;
   /// </summary>
   private int BottoneIndietro()
   {
-    var DebugStr = new System.Text.StringBuilder();
     try {
       // Go Back
       MainFrm.UnloadForm(FormIdx, new IDVariant(0).booleanValue());
@@ -495,7 +492,6 @@ using com.obrivia.ids;
   /// </summary>
   private int BottoneRicarica()
   {
-    var DebugStr = new System.Text.StringBuilder();
     try {
       // Carico i dati
       Application Application = null;
@@ -529,7 +525,6 @@ using com.obrivia.ids;
   /// </summary>
   private int BottoneTermina()
   {
-    var DebugStr = new System.Text.StringBuilder();
     try {
       // Conferma
       if (!MainFrm.MessageConfirm(MainFrm.RTCObj.GetConst("2CD3C001-B674-4CE6-A264-59E8C73B76C8", new IDVariant("Sei sicuro di voler terminare questa sessione?")))) { //%(Const,Confirm termination)
@@ -560,7 +555,6 @@ using com.obrivia.ids;
   /// </summary>
   private int BottoneApriDebug()
   {
-    var DebugStr = new System.Text.StringBuilder();
     try {
       // Run
       TrcSession Sess = null;
@@ -578,7 +572,6 @@ using com.obrivia.ids;
   /// </summary>
   private int BottoneInviaMsg()
   {
-    var DebugStr = new System.Text.StringBuilder();
     try {
       IDVariant Msg = null;
       Msg = MainFrm.InputBox(MainFrm.RTCObj.GetConst("6B13D1B0-7688-4855-9FB9-05AC1BAB3320", new IDVariant("Inserisci il testo del messaggio da inviare"))); //%(Const,Sender message)
@@ -607,7 +600,6 @@ using com.obrivia.ids;
   /// </summary>
   private int BottoneReset()
   {
-    var DebugStr = new System.Text.StringBuilder();
     try {
       // Run
       TrcSession Sess = null;
@@ -629,7 +621,6 @@ using com.obrivia.ids;
   }
   private int MostraDettagli()
   {
-    var DebugStr = new System.Text.StringBuilder();
     try {
       // Shows the Message column of the PQRY_TRCERROR table as an alert. The message field holds
       // up to 16384 characters, while the grid shows it in a single line in list layout.
@@ -965,7 +956,6 @@ using com.obrivia.ids;
 
 
   private void PAN_SESSIONE_InitFields() {
-    var DebugStr = new System.Text.StringBuilder();
     PAN_SESSIONE.SetRect(2, 0, 0, 4, 20, 48, 56, 1, 1);
     PAN_SESSIONE.SetHeaderSize(2, 0, 0, 0);
     PAN_SESSIONE.SetNumRow(2, 0, 0, 3);
@@ -1266,7 +1256,6 @@ using com.obrivia.ids;
     PAN_SESSIOERRORS.SetFlags(2, 2, 479234, -1);
   }
   private void PAN_SESSIOERRORS_InitFields() {
-    var DebugStr = new System.Text.StringBuilder();
     PAN_SESSIOERRORS.SetRect(2, 0, 0, 0, 44, 132, 24, 1, 1);
     PAN_SESSIOERRORS.SetHeaderSize(2, 0, 0, 36);
     PAN_SESSIOERRORS.SetNumRow(2, 0, 0, 1);

@@ -324,7 +324,6 @@ public class DettagliUtente : MyWebForm {
 	// Form general function =============================================
 	void IntFormLoad() {
         // Error handler
-        System.Text.StringBuilder ErrHandler = new System.Text.StringBuilder ();
         try{
 			// Initialize combo boxes
 			PAN_PERSONA.ClearValueList(PFL_PERSONA_RUOLO);
@@ -337,7 +336,6 @@ public class DettagliUtente : MyWebForm {
 	}
 	void PAN_APPLICUTENTE_DynamicProperties() {
         // Error handler
-        System.Text.StringBuilder ErrHandler = new System.Text.StringBuilder ();
         try{
 			Application Ap = null;
 			Ap = (Application)PAN_APPLICUTENTE.pDocument();
@@ -352,7 +350,6 @@ public class DettagliUtente : MyWebForm {
 	// Public Sub ===================================================
 	public int ApriPer(User Ut) {
         // Error handler
-        System.Text.StringBuilder ErrHandler = new System.Text.StringBuilder ();
         try{
 			MainFrm.BringToFront(FormIdx);
 			EDITINGUSER = Ut;
@@ -400,7 +397,6 @@ public class DettagliUtente : MyWebForm {
 	}
 	int BottoneLogout() {
         // Error handler
-        System.Text.StringBuilder ErrHandler = new System.Text.StringBuilder ();
         try{
 			MainFrm.SaveSetting(new IDVariant("IDManager"), new IDVariant("password"), new IDVariant(""));
 			HttpContext.Current.Session.Abandon();
@@ -414,7 +410,6 @@ public class DettagliUtente : MyWebForm {
 	}
 	int BottoneIndietro() {
         // Error handler
-        System.Text.StringBuilder ErrHandler = new System.Text.StringBuilder ();
         try{
 			PAN_APPLICUTENTE.PanelCommand(AppLib.PanelCommands.PanelUndo);
 			MainFrm.UnloadForm(FormIdx, (new IDVariant(0).isTrue()));
@@ -427,7 +422,6 @@ public class DettagliUtente : MyWebForm {
 	}
 	int BottoneConferma() {
         // Error handler
-        System.Text.StringBuilder ErrHandler = new System.Text.StringBuilder ();
         try{
 			if (IDL.Length(IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_USERNAMEUTEN, 0)).compareTo(new IDVariant(8), true) < 0) {
 				MainFrm.AlertMessage = MainFrm.RTCObj.GetConst("8309A531-C2BF-4905-BC19-2AA8171FF1C8", new IDVariant("Lo User Name indicato è troppo corto, almeno otto caratteri"));
@@ -702,7 +696,6 @@ public class DettagliUtente : MyWebForm {
 		}
 	private void PAN_PERSONA_InitFields() {
         // Error handler
-        System.Text.StringBuilder ErrHandler = new System.Text.StringBuilder ();
 		// Centered panel Fields initialization 
 		PAN_PERSONA.SetRect(2, 0, 0, 20, 12, 64, 48, 1, 1);
 		PAN_PERSONA.SetHeaderSize(2, 0, 0, 0);
@@ -918,7 +911,6 @@ public class DettagliUtente : MyWebForm {
 	}
 	private void PAN_APPLICUTENTE_InitFields() {
         // Error handler
-        System.Text.StringBuilder ErrHandler = new System.Text.StringBuilder ();
 		// Centered panel Fields initialization 
 		PAN_APPLICUTENTE.SetRect(2, 0, 0, 20, 12, 36, 48, 1, 1);
 		PAN_APPLICUTENTE.SetHeaderSize(2, 0, 0, 0);

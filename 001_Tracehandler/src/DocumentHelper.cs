@@ -33,7 +33,6 @@ public class DocumentHelper: com.obrivia.doc.IDDocHelper
 
 	public override void OnInit(com.obrivia.doc.IDDocument Doc)
 	{
-		StringBuilder MyErr = new StringBuilder();
 		try
 		{
 			IDVariant I = new IDVariant(0, 1);
@@ -56,7 +55,6 @@ public class DocumentHelper: com.obrivia.doc.IDDocHelper
 
 	public override void BeforeSave(com.obrivia.doc.IDDocument Doc, IDVariant Skip, IDVariant Cancel, IDVariant Phase)
 	{
-		StringBuilder MyErr = new StringBuilder();
 		try
 		{
 			// Skip is set to true on every call, so the default per-document save is always

@@ -381,7 +381,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     public override void Form_Activate()
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {
@@ -424,7 +423,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     private void IntFormLoad()
     {        
-        StringBuilder Message = new StringBuilder();
         
         try
         {                   	
@@ -445,7 +443,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     public int ApriPer(Application App)
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {
@@ -492,7 +489,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     private int DettagliApplicazione()
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {
@@ -512,7 +508,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     private int EliminaApplicazione()
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {
@@ -555,7 +550,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     private int BottoneAggiungi()
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {
@@ -574,7 +568,6 @@ public class ElencoApplicazioni : MyWebForm
     
     private int BottoneDominio()
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {                                   
@@ -591,7 +584,6 @@ public class ElencoApplicazioni : MyWebForm
     
     private int BottoneElencoUtenti()
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {            
@@ -611,7 +603,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     private int BottoneRicarica()
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {                           
@@ -851,7 +842,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     private void PAN_ELENCOAPPLIC_InitFields()
     {
-        StringBuilder Message = new StringBuilder();
         
         PAN_ELENCOAPPLIC.SetRect( 2, 0, 0, 20, 20, 48, 56, 1, 1);
         PAN_ELENCOAPPLIC.SetHeaderSize( 2, 0, 0, 0);
@@ -1038,7 +1028,6 @@ public class ElencoApplicazioni : MyWebForm
 	}
     private void PAN_PERSONE_InitFields()
     {
-        StringBuilder Message = new StringBuilder();
         
         PAN_PERSONE.SetRect( 2, 0, 0, 32, 36, 56, 24, 1, 1);
         PAN_PERSONE.SetHeaderSize( 2, 0, 0, 100);

@@ -510,7 +510,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   public override void Form_Activate()
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -529,7 +528,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   private void PAN_FILTRI_AfterCommit(IDVariant RowsUpdated, IDVariant RowsInErrors)
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -547,7 +545,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   private void PAN_SESSIONI_DynamicProperties()
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -571,7 +568,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   public int ApriPer(Application App)
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -611,7 +607,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   private int DettagliSessione()
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -627,7 +622,6 @@ public class ElencoSessioni : MyWebForm
 
   private int BottoneIndietro()
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -649,7 +643,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   private int BottoneRicarica()
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -750,7 +743,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   private int BottoneMostraEventi()
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -772,7 +764,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   private int FiltraSessioni()
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -1099,7 +1090,6 @@ public class ElencoSessioni : MyWebForm
 
   private void PAN_SESSIONI_InitFields()
   {
-    StringBuilder ErrMsg = new StringBuilder();
     PAN_SESSIONI.SetRect(2, PFL_SESSIONI_ICONA, 0, 20, 20, 48, 56, 1, 1);
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_ICONA, 0, 0);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_ICONA, 0, 3);
@@ -1325,7 +1315,6 @@ public class ElencoSessioni : MyWebForm
 
   private void PAN_FILTRI_InitFields()
   {
-    StringBuilder ErrMsg = new StringBuilder();
     PAN_FILTRI.SetRect(2, PFL_FILTRI_USERNAME, 0, 0, 44, 184, 24, 3, 1);
     PAN_FILTRI.SetHeaderSize(2, PFL_FILTRI_USERNAME, 0, 88);
     PAN_FILTRI.SetNumRow(2, PFL_FILTRI_USERNAME, 0, 1);
@@ -1509,7 +1498,6 @@ public class ElencoSessioni : MyWebForm
 
   private void PAN_DATISITO_InitFields()
   {
-    StringBuilder ErrMsg = new StringBuilder();
     PAN_DATISITO.SetRect(2, PFL_DATISITO_MEMOCCUPA, 0, 0, 36, 120, 24, 1, 1);
     PAN_DATISITO.SetHeaderSize(2, PFL_DATISITO_MEMOCCUPA, 0, 120);
     PAN_DATISITO.SetNumRow(2, PFL_DATISITO_MEMOCCUPA, 0, 1);

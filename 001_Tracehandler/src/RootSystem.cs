@@ -891,7 +891,6 @@ public class RootSystem : IDDocument
 
     public override void OnChangingProperty(IDVariant PropertyIndex, IDVariant Cancel)
     {
-        StringBuilder sb = new StringBuilder();
         try
         {
             // Only the default path is normalised here; other property changes pass through
@@ -915,7 +914,6 @@ public class RootSystem : IDDocument
     }
     public virtual IDVariant GetWebPassword()
     {
-        StringBuilder sb = new StringBuilder();
         try
         {
             // An empty stored value returns an empty string without calling the decrypter.
@@ -937,7 +935,6 @@ public class RootSystem : IDDocument
     }
     public virtual IDVariant GetSMTPPassword()
     {
-        StringBuilder sb = new StringBuilder();
         try
         {
             // An empty stored password returns an empty string before any form check or
@@ -961,7 +958,6 @@ public class RootSystem : IDDocument
     }
     public virtual IDVariant GetComPassword()
     {
-        StringBuilder sb = new StringBuilder();
         try
         {
             // Same rule as the other passwords: empty stays empty, anything else is decrypted.
@@ -979,7 +975,6 @@ public class RootSystem : IDDocument
     }
     public virtual IDVariant GetDBUsername()
     {
-        StringBuilder sb = new StringBuilder();
         try
         {
             //ho la parola segreta per l'utente "sa" (che e` l'utente del db)
@@ -993,7 +988,6 @@ public class RootSystem : IDDocument
     }
     public virtual IDVariant GetDBPassword()
     {
-        StringBuilder sb = new StringBuilder();
         try
         {
             // An empty database password returns an empty string without decrypting.
@@ -1012,7 +1006,6 @@ public class RootSystem : IDDocument
 
     public virtual bool IsInstantCloud()
     {
-        StringBuilder sb = new StringBuilder();
         try
         {
             // Any non-empty database password, encrypted or not, makes this true; an empty one
@@ -1028,7 +1021,6 @@ public class RootSystem : IDDocument
 
     public virtual Application GetApplicationById(IDVariant IDApplication)
     {
-        StringBuilder sb = new StringBuilder();
         try
         {
             Application app = null;

@@ -463,7 +463,6 @@ SQLStmt.set(new com.obrivia.IDVariant(sb.ToString()));
 
     }
     public override void OnLoadXMLObj( com.obrivia.IDVariant NomeInterno, com.obrivia.IDVariant TagEsterno, com.obrivia.IDVariant Cancel ) {
-        StringBuilder DebugStr = new StringBuilder();
 
         try 
         {

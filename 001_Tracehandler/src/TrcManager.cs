@@ -10,7 +10,6 @@ public partial class TrcManager {
         // '------------------------------------------------------------------------------
         // ' Aggiorna il file di trace di un'applicazione
         // '------------------------------------------------------------------------------
-        StringBuilder DebugStr = new StringBuilder();
 
         try 
         {
@@ -400,7 +399,6 @@ public partial class TrcManager {
         // '------------------------------------------------------------------------------
         // ' Invia eventuali errori sessione
         // '------------------------------------------------------------------------------
-        StringBuilder DebugStr = new StringBuilder();
 
         try 
         {
@@ -449,7 +447,6 @@ public partial class TrcManager {
         // '------------------------------------------------------------------------------
         // ' Invia un evento per gli utenti associati
         // '------------------------------------------------------------------------------
-        StringBuilder DebugStr = new StringBuilder();
 
         try 
         {
@@ -485,7 +482,6 @@ public partial class TrcManager {
         // '------------------------------------------------------------------------------
         // ' Carica il file Trace.xml
         // '------------------------------------------------------------------------------
-        StringBuilder DebugStr = new StringBuilder();
 
         try 
         {
@@ -519,7 +515,6 @@ public partial class TrcManager {
         // '------------------------------------------------------------------------------
         // ' Salva il file Trace.xml
         // '------------------------------------------------------------------------------
-        StringBuilder DebugStr = new StringBuilder();
 
         try 
         {

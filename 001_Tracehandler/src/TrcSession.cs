@@ -550,7 +550,6 @@ public class TrcSession : IDDocument
     public override void OnGetNamedPropertyDefinition(IDVariant PropertyName, DOMDProp PropertyDefinition)
     {
 #pragma warning disable 219
-        System.Text.StringBuilder Rag = new System.Text.StringBuilder();
 #pragma warning restore 219
         try
         {
@@ -566,7 +565,6 @@ public class TrcSession : IDDocument
     public override void OnGetNamedPropertyValue(IDVariant PropertyName, IDVariant PropertyValue)
     {
 #pragma warning disable 219
-        System.Text.StringBuilder Rag = new System.Text.StringBuilder();
 #pragma warning restore 219
         try
         {
@@ -612,7 +610,6 @@ public class TrcSession : IDDocument
     public override void OnLoadXMLObj(IDVariant NomeInterno, IDVariant TagEsterno, IDVariant Cancel)
     {
 #pragma warning disable 219
-        System.Text.StringBuilder Rag = new System.Text.StringBuilder();
 #pragma warning restore 219
         try
         {
@@ -626,7 +623,6 @@ public class TrcSession : IDDocument
     public virtual bool SendMessage(IDVariant Message, TrcManager TraceManager)
     {
 #pragma warning disable 219
-        System.Text.StringBuilder Rag = new System.Text.StringBuilder();
 #pragma warning restore 219
         try
         {
@@ -642,7 +638,6 @@ public class TrcSession : IDDocument
     public virtual bool Terminate(TrcManager TraceManager)
     {
 #pragma warning disable 219
-        System.Text.StringBuilder Rag = new System.Text.StringBuilder();
 #pragma warning restore 219
         try
         {
@@ -659,7 +654,6 @@ public class TrcSession : IDDocument
     public virtual int OpenDTTFile(TrcManager TraceManager)
     {
 #pragma warning disable 219
-        System.Text.StringBuilder Rag = new System.Text.StringBuilder();
 #pragma warning restore 219
         try
         {
@@ -733,7 +727,6 @@ public class TrcSession : IDDocument
     public virtual bool ResetStats(TrcManager TraceManager)
     {
 #pragma warning disable 219
-        System.Text.StringBuilder Rag = new System.Text.StringBuilder();
 #pragma warning restore 219
         try
         {

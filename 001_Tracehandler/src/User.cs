@@ -563,7 +563,6 @@ public class User : IDDocument
 
 	public virtual bool CanHandleApplication(Application App)
     {
-   		StringBuilder MyErr = new StringBuilder();
 		try
 		{
 	   		// Returns true as soon as any linked ApplicationUser refers to the same application

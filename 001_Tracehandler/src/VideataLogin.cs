@@ -269,7 +269,6 @@ public class VideataLogin : MyWebForm
 
 	private void IntFormLoad()
 	{
-		StringBuilder SQLBuf = new StringBuilder();
 		try
 		{
 			IMDB.set_Value(IMDBDef1.TBL_DATIDILOGIN,IMDBDef1.FLD_DATIDILOGIN_EMAILLOGIN,0,MainFrm.UserName());
@@ -290,7 +289,6 @@ public class VideataLogin : MyWebForm
 
 	private void PAN_DATIDILOGIN_OnUpdatingRow(IDVariant Column,IDVariant FieldModified,IDVariant FieldWasModified,IDVariant RowWasModified,IDVariant Inserting,IDVariant Cancel)
 	{
-		StringBuilder SQLBuf = new StringBuilder();
 		try
 		{
 			PAN_DATIDILOGIN.SetFlags(2,PFL_DATIDILOGIN_LABELERRORE,(((new IDVariant(0))).booleanValue())?2:0, 2);
@@ -308,7 +306,6 @@ public class VideataLogin : MyWebForm
 
 	private void PAN_DATIDILOGIN_OnFrameKeyPress(IDVariant KeySet,IDVariant KeyCode,IDVariant Skip)
 	{
-		StringBuilder SQLBuf = new StringBuilder();
 		try
 		{
 			if (KeySet.equals(new IDVariant(1),true)&&KeyCode.equals(new IDVariant(13),true))
@@ -322,7 +319,6 @@ public class VideataLogin : MyWebForm
 
 	private int BottoneAccedi()
 	{
-		StringBuilder SQLBuf = new StringBuilder();
 		try
 		{
 			MainFrm.CercaPersona(IMDB.Value(IMDBDef1.TBL_DATIDILOGIN,IMDBDef1.FLD_DATIDILOGIN_EMAILLOGIN,0),IMDB.Value(IMDBDef1.TBL_DATIDILOGIN,IMDBDef1.FLD_DATIDILOGIN_PASSWORLOGIN,0));
@@ -511,7 +507,6 @@ public class VideataLogin : MyWebForm
 
 	private void PAN_DATIDILOGIN_InitFields()
 	{
-		StringBuilder SQLBuf = new StringBuilder();
 
 		PAN_DATIDILOGIN.SetRect(2,0,0,4,20,48,56,1,1);
 		PAN_DATIDILOGIN.SetHeaderSize(2,0,0,new IDVariant(0).intValue());

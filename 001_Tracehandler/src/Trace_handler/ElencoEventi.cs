@@ -244,7 +244,6 @@ public static string GetClassName(bool FullName) { return FullName ? typeof(Elen
         */
         public int ApriPer(TrcManager TraceManager)
         {
-            StringBuilder sbLog = new StringBuilder();
 
             try
             {
@@ -286,7 +285,6 @@ public static string GetClassName(bool FullName) { return FullName ? typeof(Elen
        */
         private int BottoneIndietro()
         {
-            StringBuilder sbLog = new StringBuilder();
 
             try
             {
@@ -309,7 +307,6 @@ public static string GetClassName(bool FullName) { return FullName ? typeof(Elen
         */
         private int BottoneRicarica()
         {
-            StringBuilder sbLog = new StringBuilder();
 
             try
             {
@@ -343,7 +340,6 @@ public static string GetClassName(bool FullName) { return FullName ? typeof(Elen
        */
         private int DettagliEvento()
         {
-            StringBuilder sbLog = new StringBuilder();
 
             try
             {
@@ -366,7 +362,6 @@ public static string GetClassName(bool FullName) { return FullName ? typeof(Elen
        */
         private int EliminaEvento()
         {
-            StringBuilder sbLog = new StringBuilder();
 
             try
             {
@@ -536,7 +531,6 @@ PAN_EVENTI.SetFlags(2, PFL_EVENTI_BOTTONRICARI, 16912387, -1);
 }
 private void PAN_EVENTI_InitFields()
 {
-StringBuilder sbLog = new StringBuilder();
 //  rectangles initialization
 PAN_EVENTI.SetRect(2, PFL_EVENTI_ICONA, 0, 20, 20, 48, 56, 1, 1);
 /* fields headers */
