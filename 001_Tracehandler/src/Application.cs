@@ -187,8 +187,8 @@ public class Application: IDDocument
 			MDOApplication.ObjGUID="2C56B910-5FD4-450B-9E96-550C79CC3A6F";
 			MDOApplication.UIName="Application";
 			MDOApplication.Services=0;
-			MDOApplication.BaseProps=0;
-			MDOApplication.BaseColls=0;
+			MDOApplication.BaseProps=BASE_VARS;
+			MDOApplication.BaseColls=BASE_COLLS;
 			com.obrivia.doc.DOMDProp Prop=null;
 			MDOApplication.SetNumProp(MAX_VARS);
 			Prop=new com.obrivia.doc.DOMDProp();

@@ -140,8 +140,8 @@ public class ApplicationUser : IDDocument
             MDOApplicationUser.ObjGUID = "7F8F3773-6E4A-4B66-99C3-4ECCAB1A0375";
             MDOApplicationUser.UIName = "Application User";
             MDOApplicationUser.Services = 0;
-            MDOApplicationUser.BaseProps = 0;
-            MDOApplicationUser.BaseColls = 0;
+            MDOApplicationUser.BaseProps = BASE_VARS;
+            MDOApplicationUser.BaseColls = BASE_COLLS;
             // The property count equals the single property index, so properties are numbered from
             // 1 and MAX_VARS must stay in step with the highest index.
             MDOApplicationUser.SetNumProp(APPLICATUSER_IDAPPLICAZIO);

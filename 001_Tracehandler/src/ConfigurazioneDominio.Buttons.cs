@@ -86,7 +86,7 @@ public partial class ConfigurazioneDominio :MyWebForm
 			IDManagerLib.ImpersonateUser(MainFrm.ROOTSYSTEM.getWEBSERVEUSER().stringValue(), MainFrm.ROOTSYSTEM.getWEBSERVEPASS().stringValue());
 		} catch(System.Exception __ex) {
 			MainFrm.AlertMessage = IDL.FormatMessage(MainFrm.RTCObj.GetConst("A224BCA5-4B8F-4C9C-903D-508FE5410068", new IDVariant("Impossibile impersonare l'utente |1.\n\nMessaggio di errore: |2")), MainFrm.ROOTSYSTEM.getWEBSERVEUSER(), new IDVariant(__ex.Message));
-			PAN_CONFIGURAZIO.SetInput(-1, 4, 2, true);
+			PAN_CONFIGURAZIO.SetInput(-1, PFL_CONFIGURAZIO_WEBSERVEUSER, 2, true);
 			IDManagerLib.DeImpersonateUser();
 			return 0;
 		}
@@ -106,7 +106,7 @@ public partial class ConfigurazioneDominio :MyWebForm
 
 		} catch(System.Exception __ex) {
 			MainFrm.AlertMessage = IDL.FormatMessage(MainFrm.RTCObj.GetConst("84A574AA-93AB-4CEA-AC55-1AACFEA798CF", new IDVariant("Impossibile scrivere un file fuori dalla directory del manager.\n\nMessaggio di errore: |1")), new IDVariant(__ex.Message));
-			PAN_CONFIGURAZIO.SetInput(-1, 4, 2, true);
+			PAN_CONFIGURAZIO.SetInput(-1, PFL_CONFIGURAZIO_WEBSERVEUSER, 2, true);
 			IDManagerLib.DeImpersonateUser();
 			return 0;
 
@@ -117,7 +117,7 @@ public partial class ConfigurazioneDominio :MyWebForm
 			IDManagerLib.CheckIIS();
 		} catch(System.Exception __ex) {
 			MainFrm.AlertMessage = IDL.FormatMessage(MainFrm.RTCObj.GetConst("E425ED02-C3A3-42B2-84F1-F610E2739647", new IDVariant("Impossibile collegarsi ad IIS.\n\nMessaggio di errore: |1")), new IDVariant(__ex.Message));
-			PAN_CONFIGURAZIO.SetInput(-1, 4, 2, true);
+			PAN_CONFIGURAZIO.SetInput(-1, PFL_CONFIGURAZIO_WEBSERVEUSER, 2, true);
 			IDManagerLib.DeImpersonateUser();
 			return 0;
 		}
@@ -147,7 +147,7 @@ public partial class ConfigurazioneDominio :MyWebForm
 //{{
 			if (MainFrm.ROOTSYSTEM.getEMAILSERVNAM().equals(new IDVariant(""), true)) {
 					MainFrm.AlertMessage = MainFrm.RTCObj.GetConst("B144D452-8CC1-4555-8D4D-BD2874F22302", new IDVariant("Occorre specificare il nome o l'indirizzo IP del server SMTP per poter inviare e-mail"));
-					PAN_CONFIGURAZIO.SetInput(-1, 8, 2, true);
+					PAN_CONFIGURAZIO.SetInput(-1, PFL_CONFIGURAZIO_EMAILSERVNAM, 2, true);
 					return 0;
 			}
 			IDVariant tmpRcpt = null;

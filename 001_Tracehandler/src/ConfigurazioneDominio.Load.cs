@@ -19,16 +19,16 @@ public partial class ConfigurazioneDominio :MyWebForm
 
 
 			//
-			PAN_CONFIGURAZIO.SetFlags(2, 3, new IDVariant(0).booleanValue() ? 2 : 0, 2);
+			PAN_CONFIGURAZIO.SetFlags(2, PFL_CONFIGURAZIO_TOMCAMANAURL, new IDVariant(0).booleanValue() ? 2 : 0, 2);
 			//
-			PAN_CONFIGURAZIO.set_ObjRect(2,  4,  1,  1, IDL.Sub(IDL.Sub(new IDVariant(PAN_CONFIGURAZIO.ObjRect(2,  4,  1,  1)), new IDVariant(PAN_CONFIGURAZIO.ObjRect(2,  3,  3,  1))), new IDVariant(4)).intValue());
-			PAN_CONFIGURAZIO.set_ObjRect(2,  5,  1,  1, IDL.Sub(IDL.Sub(new IDVariant(PAN_CONFIGURAZIO.ObjRect(2,  5,  1,  1)), new IDVariant(PAN_CONFIGURAZIO.ObjRect(2,  3,  3,  1))), new IDVariant(4)).intValue());
-			PAN_CONFIGURAZIO.set_ObjRect(2,  6,  1,  1, IDL.Sub(IDL.Sub(new IDVariant(PAN_CONFIGURAZIO.ObjRect(2,  6,  1,  1)), new IDVariant(PAN_CONFIGURAZIO.ObjRect(2,  3,  3,  1))), new IDVariant(4)).intValue());
+			PAN_CONFIGURAZIO.set_ObjRect(2,  PFL_CONFIGURAZIO_WEBSERVEUSER,  1,  1, IDL.Sub(IDL.Sub(new IDVariant(PAN_CONFIGURAZIO.ObjRect(2,  PFL_CONFIGURAZIO_WEBSERVEUSER,  1,  1)), new IDVariant(PAN_CONFIGURAZIO.ObjRect(2,  PFL_CONFIGURAZIO_TOMCAMANAURL,  3,  1))), new IDVariant(4)).intValue());
+			PAN_CONFIGURAZIO.set_ObjRect(2,  PFL_CONFIGURAZIO_WEBSERVEPASS,  1,  1, IDL.Sub(IDL.Sub(new IDVariant(PAN_CONFIGURAZIO.ObjRect(2,  PFL_CONFIGURAZIO_WEBSERVEPASS,  1,  1)), new IDVariant(PAN_CONFIGURAZIO.ObjRect(2,  PFL_CONFIGURAZIO_TOMCAMANAURL,  3,  1))), new IDVariant(4)).intValue());
+			PAN_CONFIGURAZIO.set_ObjRect(2,  PFL_CONFIGURAZIO_LANGUAGE,  1,  1, IDL.Sub(IDL.Sub(new IDVariant(PAN_CONFIGURAZIO.ObjRect(2,  PFL_CONFIGURAZIO_LANGUAGE,  1,  1)), new IDVariant(PAN_CONFIGURAZIO.ObjRect(2,  PFL_CONFIGURAZIO_TOMCAMANAURL,  3,  1))), new IDVariant(4)).intValue());
 			//
-			PAN_CONFIGURAZIO.set_ToolTip(2,  4,  MainFrm.RTCObj.GetConst("760C3EA7-2895-4F91-9AC1-2FD8718DEEC1", new IDVariant("Username dell'utente da utilizzare per creare nuove applicazioni web")).stringValue());
-			PAN_CONFIGURAZIO.set_ToolTip(2,  5,  MainFrm.RTCObj.GetConst("2133EA16-E7F7-4C85-A390-674D2B3C871A", new IDVariant("Password dell'utente da utilizzare per creare nuove applicazioni web")).stringValue());
+			PAN_CONFIGURAZIO.set_ToolTip(2,  PFL_CONFIGURAZIO_WEBSERVEUSER,  MainFrm.RTCObj.GetConst("760C3EA7-2895-4F91-9AC1-2FD8718DEEC1", new IDVariant("Username dell'utente da utilizzare per creare nuove applicazioni web")).stringValue());
+			PAN_CONFIGURAZIO.set_ToolTip(2,  PFL_CONFIGURAZIO_WEBSERVEPASS,  MainFrm.RTCObj.GetConst("2133EA16-E7F7-4C85-A390-674D2B3C871A", new IDVariant("Password dell'utente da utilizzare per creare nuove applicazioni web")).stringValue());
 			// The group is reduced by half of field 3's size, in step with the field shift above.
-			PAN_CONFIGURAZIO.set_ObjRect(1,  1,  1,  1, IDL.Sub(new IDVariant(PAN_CONFIGURAZIO.ObjRect(1,  1,  1,  1)), IDL.Div(new IDVariant(PAN_CONFIGURAZIO.ObjRect(2,  3,  3,  1)), new IDVariant(2))).intValue());
+			PAN_CONFIGURAZIO.set_ObjRect(1,  1,  1,  1, IDL.Sub(new IDVariant(PAN_CONFIGURAZIO.ObjRect(1,  1,  1,  1)), IDL.Div(new IDVariant(PAN_CONFIGURAZIO.ObjRect(2,  PFL_CONFIGURAZIO_TOMCAMANAURL,  3,  1)), new IDVariant(2))).intValue());
 
 
 

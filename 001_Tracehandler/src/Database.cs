@@ -253,8 +253,8 @@ public class Database : com.obrivia.doc.IDDocument
 			MD.ObjGUID ="CFBB94C7-FC61-404D-92AB-0DE5CAF5385A";
 			MD.UIName ="Database";
 			MD.Services =0;
-			MD.BaseProps = 0;
-			MD.BaseColls = 0;
+			MD.BaseProps = BASE_VARS;
+			MD.BaseColls = BASE_COLLS;
 			// Property slots are indexed 1..MAX_VARS, matching the DATABASE_* constants.
 			// DATABASE_BACKUP is a collection index in a separate numbering, so its value 1 does
 			// not clash with DATABASE_ID.

@@ -136,71 +136,71 @@ public partial class DettagliApplicazione : MyWebForm
         // the PFL_APPLICATION_* constants. Every one of those constants must stay below 40, and no
         // two may share a value, or one field's settings would overwrite another's.
         PAN_APPLICATION.SetSize(2, 40);
-        PAN_APPLICATION.SetRTCGuid(2, 0, "BB756698-EB3A-4F46-9020-15FF5FCE3919");
-        PAN_APPLICATION.set_Header(2, 0, "");
+        PAN_APPLICATION.SetRTCGuid(2, PFL_APPLICATION_ICONA, "BB756698-EB3A-4F46-9020-15FF5FCE3919");
+        PAN_APPLICATION.set_Header(2, PFL_APPLICATION_ICONA, "");
         // The two top fields (the image and the explanatory text) take their visual style from the
         // value of PFL_APPLICATION_ETICHETTAJOB, not from a literal.
-        PAN_APPLICATION.set_VisualStyle(2, 0, PFL_APPLICATION_ETICHETTAJOB);
-        PAN_APPLICATION.SetImage(2, 0, 0, "foglia 48x48 immagine 60x60.gif", false);
-        PAN_APPLICATION.SetFlags(2, 0, 393219, -1);
-        PAN_APPLICATION.SetRTCGuid(2, 1, "CAD4F598-64E1-4E1B-A7AA-40526588597E");
-        PAN_APPLICATION.set_Header(2, 1, "In questa videata puoi modificare i dettagli relativi ad una applicazione. Puoi anche vedere, nei gruppi in basso, l'elenco dei database e dei Job relativi a questa applicazione.");
-        PAN_APPLICATION.set_VisualStyle(2, 1, PFL_APPLICATION_ETICHETTAJOB);
-        PAN_APPLICATION.SetFlags(2, 1, 393219, -1);
-        PAN_APPLICATION.SetRTCGuid(2, 2, "35AEAE82-F324-433B-87BC-1A9F0A8E6C26");
-        PAN_APPLICATION.set_Header(2, 2, "Nome");
-        PAN_APPLICATION.set_ToolTip(2, 2, "Indica il nome logico dell'applicazione. Può contenere spazi");
+        PAN_APPLICATION.set_VisualStyle(2, PFL_APPLICATION_ICONA, PFL_APPLICATION_ETICHETTAJOB);
+        PAN_APPLICATION.SetImage(2, PFL_APPLICATION_ICONA, 0, "foglia 48x48 immagine 60x60.gif", false);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_ICONA, 393219, -1);
+        PAN_APPLICATION.SetRTCGuid(2, PFL_APPLICATION_BENVENUTO, "CAD4F598-64E1-4E1B-A7AA-40526588597E");
+        PAN_APPLICATION.set_Header(2, PFL_APPLICATION_BENVENUTO, "In questa videata puoi modificare i dettagli relativi ad una applicazione. Puoi anche vedere, nei gruppi in basso, l'elenco dei database e dei Job relativi a questa applicazione.");
+        PAN_APPLICATION.set_VisualStyle(2, PFL_APPLICATION_BENVENUTO, PFL_APPLICATION_ETICHETTAJOB);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BENVENUTO, 393219, -1);
+        PAN_APPLICATION.SetRTCGuid(2, PFL_APPLICATION_NAME1, "35AEAE82-F324-433B-87BC-1A9F0A8E6C26");
+        PAN_APPLICATION.set_Header(2, PFL_APPLICATION_NAME1, "Nome");
+        PAN_APPLICATION.set_ToolTip(2, PFL_APPLICATION_NAME1, "Indica il nome logico dell'applicazione. Può contenere spazi");
         // Data-entry fields consistently use the value of PFL_APPLICATION_PIATTAFORMA as their
         // visual style, and buttons use the value of PFL_APPLICATION_FRAMEWORKNET. Keeping to that
         // pairing keeps new fields styled like their neighbours.
-        PAN_APPLICATION.set_VisualStyle(2, 2, PFL_APPLICATION_PIATTAFORMA);
-        PAN_APPLICATION.SetFlags(2, 2, 34013187, -1);
-        PAN_APPLICATION.SetRTCGuid(2, 3, "42620022-87D6-437A-9807-ED591896DC15");
-        PAN_APPLICATION.set_Header(2, 3, "Mostra sessioni");
-        PAN_APPLICATION.set_ToolTip(2, 3, "Premi questo tasto per aprire l'elenco delle sessioni attive per l'applicazione");
-        PAN_APPLICATION.set_VisualStyle(2, 3, PFL_APPLICATION_FRAMEWORKNET);
+        PAN_APPLICATION.set_VisualStyle(2, PFL_APPLICATION_NAME1, PFL_APPLICATION_PIATTAFORMA);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_NAME1, 34013187, -1);
+        PAN_APPLICATION.SetRTCGuid(2, PFL_APPLICATION_BOTMOSSESAPP, "42620022-87D6-437A-9807-ED591896DC15");
+        PAN_APPLICATION.set_Header(2, PFL_APPLICATION_BOTMOSSESAPP, "Mostra sessioni");
+        PAN_APPLICATION.set_ToolTip(2, PFL_APPLICATION_BOTMOSSESAPP, "Premi questo tasto per aprire l'elenco delle sessioni attive per l'applicazione");
+        PAN_APPLICATION.set_VisualStyle(2, PFL_APPLICATION_BOTMOSSESAPP, PFL_APPLICATION_FRAMEWORKNET);
         // All command buttons in this panel share the same image and pass true as the last
         // argument. The image-only field 6 and the top image field 0 pass false.
-        PAN_APPLICATION.SetImage(2, 3, 0, "btn96_sm.gif", true);
-        PAN_APPLICATION.SetFlags(2, 3, 17043459, -1);
-        PAN_APPLICATION.SetRTCGuid(2, 4, "A6F07114-6A1B-4F61-9032-A3B85D8FC540");
-        PAN_APPLICATION.set_Header(2, 4, "Personalizza");
+        PAN_APPLICATION.SetImage(2, PFL_APPLICATION_BOTMOSSESAPP, 0, "btn96_sm.gif", true);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTMOSSESAPP, 17043459, -1);
+        PAN_APPLICATION.SetRTCGuid(2, PFL_APPLICATION_BOTTONPERSON, "A6F07114-6A1B-4F61-9032-A3B85D8FC540");
+        PAN_APPLICATION.set_Header(2, PFL_APPLICATION_BOTTONPERSON, "Personalizza");
         // The "|1" in this tooltip is part of the text as stored. It is left exactly as written,
         // since any substitution into it happens outside this method.
-        PAN_APPLICATION.set_ToolTip(2, 4, "Premi questo tasto per personalizzare l'applicazione tramite il modulo RTC. I dati di configurazione saranno salvati nel database |1");
-        PAN_APPLICATION.set_VisualStyle(2, 4, PFL_APPLICATION_FRAMEWORKNET);
-        PAN_APPLICATION.SetImage(2, 4, 0, "btn96_sm.gif", true);
-        PAN_APPLICATION.SetFlags(2, 4, 17043457, -1);
-        PAN_APPLICATION.SetRTCGuid(2, 5, "B3A035D3-06BC-484A-B045-AF39F45B9C86");
-        PAN_APPLICATION.set_Header(2, 5, "Url");
-        PAN_APPLICATION.set_ToolTip(2, 5, "Indica l'URL utilizzato dal Manager per colloquiare con l'applicazione. Per esempio: http://localhost/NomeApp/NomeApp.aspx");
-        PAN_APPLICATION.set_VisualStyle(2, 5, PFL_APPLICATION_PIATTAFORMA);
+        PAN_APPLICATION.set_ToolTip(2, PFL_APPLICATION_BOTTONPERSON, "Premi questo tasto per personalizzare l'applicazione tramite il modulo RTC. I dati di configurazione saranno salvati nel database |1");
+        PAN_APPLICATION.set_VisualStyle(2, PFL_APPLICATION_BOTTONPERSON, PFL_APPLICATION_FRAMEWORKNET);
+        PAN_APPLICATION.SetImage(2, PFL_APPLICATION_BOTTONPERSON, 0, "btn96_sm.gif", true);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONPERSON, 17043457, -1);
+        PAN_APPLICATION.SetRTCGuid(2, PFL_APPLICATION_URL, "B3A035D3-06BC-484A-B045-AF39F45B9C86");
+        PAN_APPLICATION.set_Header(2, PFL_APPLICATION_URL, "Url");
+        PAN_APPLICATION.set_ToolTip(2, PFL_APPLICATION_URL, "Indica l'URL utilizzato dal Manager per colloquiare con l'applicazione. Per esempio: http://localhost/NomeApp/NomeApp.aspx");
+        PAN_APPLICATION.set_VisualStyle(2, PFL_APPLICATION_URL, PFL_APPLICATION_PIATTAFORMA);
         // Url and Percorso share one flag value, and Nome differs from them. The flag values are
         // copied exactly per field, so a new field of the same kind should reuse the value of an
         // existing one instead of composing a new number.
-        PAN_APPLICATION.SetFlags(2, 5, 33947651, -1);
-        PAN_APPLICATION.SetRTCGuid(2, 6, "F2222501-C80C-40BD-A379-D268C2BDB5C6");
-        PAN_APPLICATION.set_Header(2, 6, "");
-        PAN_APPLICATION.set_VisualStyle(2, 6, PFL_APPLICATION_FRAMEWORKNET);
-        PAN_APPLICATION.SetImage(2, 6, 0, "jumpto.gif", false);
-        PAN_APPLICATION.SetFlags(2, 6, 17043459, -1);
-        PAN_APPLICATION.SetRTCGuid(2, 7, "B339BA98-A74F-4286-ABA2-6CD2A062DB69");
-        PAN_APPLICATION.set_Header(2, 7, "Percorso");
-        PAN_APPLICATION.set_ToolTip(2, 7, "E' il percorso fisico dove risiedono i file dell'applicazione");
-        PAN_APPLICATION.set_VisualStyle(2, 7, PFL_APPLICATION_PIATTAFORMA);
-        PAN_APPLICATION.SetFlags(2, 7, 33947651, -1);
-        PAN_APPLICATION.SetRTCGuid(2, 8, "E580FC4C-E5F1-42D5-8C85-5B37AB24FD61");
-        PAN_APPLICATION.set_Header(2, 8, "INDE ID");
-        PAN_APPLICATION.set_ToolTip(2, 8, "GUID dell'oggetto contenuto nel progetto IDP");
-        PAN_APPLICATION.set_VisualStyle(2, 8, PFL_APPLICATION_PIATTAFORMA);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_URL, 33947651, -1);
+        PAN_APPLICATION.SetRTCGuid(2, PFL_APPLICATION_BOTTOVAIAURL, "F2222501-C80C-40BD-A379-D268C2BDB5C6");
+        PAN_APPLICATION.set_Header(2, PFL_APPLICATION_BOTTOVAIAURL, "");
+        PAN_APPLICATION.set_VisualStyle(2, PFL_APPLICATION_BOTTOVAIAURL, PFL_APPLICATION_FRAMEWORKNET);
+        PAN_APPLICATION.SetImage(2, PFL_APPLICATION_BOTTOVAIAURL, 0, "jumpto.gif", false);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTOVAIAURL, 17043459, -1);
+        PAN_APPLICATION.SetRTCGuid(2, PFL_APPLICATION_PATH, "B339BA98-A74F-4286-ABA2-6CD2A062DB69");
+        PAN_APPLICATION.set_Header(2, PFL_APPLICATION_PATH, "Percorso");
+        PAN_APPLICATION.set_ToolTip(2, PFL_APPLICATION_PATH, "E' il percorso fisico dove risiedono i file dell'applicazione");
+        PAN_APPLICATION.set_VisualStyle(2, PFL_APPLICATION_PATH, PFL_APPLICATION_PIATTAFORMA);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_PATH, 33947651, -1);
+        PAN_APPLICATION.SetRTCGuid(2, PFL_APPLICATION_INDEID, "E580FC4C-E5F1-42D5-8C85-5B37AB24FD61");
+        PAN_APPLICATION.set_Header(2, PFL_APPLICATION_INDEID, "INDE ID");
+        PAN_APPLICATION.set_ToolTip(2, PFL_APPLICATION_INDEID, "GUID dell'oggetto contenuto nel progetto IDP");
+        PAN_APPLICATION.set_VisualStyle(2, PFL_APPLICATION_INDEID, PFL_APPLICATION_PIATTAFORMA);
         // This field and field 9 both carry an In.de GUID header, but they have different flags.
         // They are configured independently.
-        PAN_APPLICATION.SetFlags(2, 8, 16384, -1);
-        PAN_APPLICATION.SetRTCGuid(2, 9, "98B7ABC7-F99C-4253-A35C-D0188195408D");
-        PAN_APPLICATION.set_Header(2, 9, "GUID In.de");
-        PAN_APPLICATION.set_ToolTip(2, 9, "GUID dell'oggetto contenuto nel progetto.<br>\nPer ottenerlo puoi utilizzare i tasti CTRL+C dopo aver selezionato l'applicazione nel progetto In.de");
-        PAN_APPLICATION.set_VisualStyle(2, 9, PFL_APPLICATION_PIATTAFORMA);
-        PAN_APPLICATION.SetFlags(2, 9, 475139, -1);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_INDEID, 16384, -1);
+        PAN_APPLICATION.SetRTCGuid(2, PFL_APPLICATION_INDEGUID, "98B7ABC7-F99C-4253-A35C-D0188195408D");
+        PAN_APPLICATION.set_Header(2, PFL_APPLICATION_INDEGUID, "GUID In.de");
+        PAN_APPLICATION.set_ToolTip(2, PFL_APPLICATION_INDEGUID, "GUID dell'oggetto contenuto nel progetto.<br>\nPer ottenerlo puoi utilizzare i tasti CTRL+C dopo aver selezionato l'applicazione nel progetto In.de");
+        PAN_APPLICATION.set_VisualStyle(2, PFL_APPLICATION_INDEGUID, PFL_APPLICATION_PIATTAFORMA);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_INDEGUID, 475139, -1);
         // From here on, field indexes come from named constants, so the order of these blocks does
         // not have to match the order of the indexes.
         PAN_APPLICATION.SetRTCGuid(2, PFL_APPLICATION_INSTTYPE, "AC10A3C8-E5BC-44C8-AD25-D2BBA5383EC7");

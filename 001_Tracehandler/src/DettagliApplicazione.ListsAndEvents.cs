@@ -327,22 +327,22 @@ public partial class DettagliApplicazione : MyWebForm
 	private void PAN_APPLICATION_CellActivated(IDVariant ColIndex, IDVariant Cancel) {
 		// Each handled column sets Cancel to true, which stops the panel's default cell
 		// activation. The column numbers must match the panel layout.
-		if (ColIndex.intValue() == 3) {	// Bottone “Session(s)”.
+		if (ColIndex.intValue() == PFL_APPLICATION_BOTMOSSESAPP) {	// Bottone “Session(s)”.
 			// The active panel and field are recorded before the action runs, so the called method
 			// can tell which cell started it.
 			this.IdxPanelActived = PAN_APPLICATION.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
-			// Column 3 and the PFL_APPLICATION_BOTTMOSTSESS column both open the session view.
+			// The PFL_APPLICATION_BOTMOSSESAPP and PFL_APPLICATION_BOTTMOSTSESS columns both open the session view.
 			BottoneMostraSessioni();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 4) {  // Bottone “Customize”.
+		if (ColIndex.intValue() == PFL_APPLICATION_BOTTONPERSON) {  // Bottone “Customize”.
 			this.IdxPanelActived = PAN_APPLICATION.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			BottonePersonalizza();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 6) {  // Bottone che apre l’indirizzo dell’applicazione nel browser di default.
+		if (ColIndex.intValue() == PFL_APPLICATION_BOTTOVAIAURL) {  // Bottone che apre l’indirizzo dell’applicazione nel browser di default.
 			this.IdxPanelActived = PAN_APPLICATION.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			BottoneApriUrl();

@@ -74,9 +74,9 @@ public partial class DettagliApplicazione : MyWebForm
   {
     try
     {
-      PAN_APPLICATION.set_ToolTip(2, 6, MainFrm.RTCObj.GetConst("7499B3DE-DED9-4234-B353-D7306F4B3244", new IDVariant("Clicca per aprire l'applicazione in una nuova finestra browser")).stringValue());
+      PAN_APPLICATION.set_ToolTip(2, PFL_APPLICATION_BOTTOVAIAURL, MainFrm.RTCObj.GetConst("7499B3DE-DED9-4234-B353-D7306F4B3244", new IDVariant("Clicca per aprire l'applicazione in una nuova finestra browser")).stringValue());
       // Field 9 holds the IN.DE GUID, whose text form has 36 characters.
-      PAN_APPLICATION.set_MaxLength(9, new IDVariant(36).intValue());
+      PAN_APPLICATION.set_MaxLength(PFL_APPLICATION_INDEGUID, new IDVariant(36).intValue());
     }
     catch (Exception ex)
     {
@@ -118,7 +118,7 @@ public partial class DettagliApplicazione : MyWebForm
       if (m_Application != null)
       {
         // The "open in browser" button (field 6) is enabled only when the URL is not empty.
-        PAN_APPLICATION.SetFlags(2, 6, m_Application.getURL().compareTo(new IDVariant(""), true) != 0 ? 2 : 0, 2);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTOVAIAURL, m_Application.getURL().compareTo(new IDVariant(""), true) != 0 ? 2 : 0, 2);
       }
     }
     catch (Exception ex)
@@ -170,7 +170,7 @@ public partial class DettagliApplicazione : MyWebForm
       // RTC host.
       if (m_Database == null || (!m_Database.getHOSTRTC().booleanValue()))
       {
-        PAN_DATABASE.set_VisualStyle(2, 3, new IDVariant(18).intValue());
+        PAN_DATABASE.set_VisualStyle(2, PFL_DATABASE_CONFIGURARTC, new IDVariant(18).intValue());
       }
     }
     catch (Exception ex)
@@ -185,7 +185,7 @@ public partial class DettagliApplicazione : MyWebForm
     try
     {
       // Field 7 is enabled only while a database row is selected.
-      PAN_DATABASE.SetFlags(2, 7, PAN_DATABASE.pDocument() != null ? 2 : 0, 2);
+      PAN_DATABASE.SetFlags(2, PFL_DATABASE_BOTTONDUPLIC, PAN_DATABASE.pDocument() != null ? 2 : 0, 2);
     }
     catch (Exception ex)
     {
@@ -215,7 +215,7 @@ public partial class DettagliApplicazione : MyWebForm
       // reload button.
       if (App.getID().equals(new IDVariant(""), true))
       {
-        PAN_APPLICATION.SetInput(-1, 2, 2, true);
+        PAN_APPLICATION.SetInput(-1, PFL_APPLICATION_NAME1, 2, true);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_VERSION1, new IDVariant(0).booleanValue() ? 1 : 0, 1);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONRICARI, new IDVariant(0).booleanValue() ? 2 : 0, 2);
       }
@@ -246,13 +246,13 @@ public partial class DettagliApplicazione : MyWebForm
         }
         if ((m_DatabaseRTC != null))
         {
-          PAN_APPLICATION.SetFlags(2, 4, new IDVariant(-1).booleanValue() ? 2 : 0, 2);
-          PAN_APPLICATION.set_ToolTip(2, 4, IDL.FormatMessage(MainFrm.RTCObj.GetConst("F484CAE2-E975-422A-9E15-7C18D03FF140", new IDVariant("Premi questo tasto per personalizzare l'applicazione tramite il modulo RTC. I dati di configurazione saranno salvati nel database '|1'")), m_DatabaseRTC.getNAME()).stringValue());
+          PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONPERSON, new IDVariant(-1).booleanValue() ? 2 : 0, 2);
+          PAN_APPLICATION.set_ToolTip(2, PFL_APPLICATION_BOTTONPERSON, IDL.FormatMessage(MainFrm.RTCObj.GetConst("F484CAE2-E975-422A-9E15-7C18D03FF140", new IDVariant("Premi questo tasto per personalizzare l'applicazione tramite il modulo RTC. I dati di configurazione saranno salvati nel database '|1'")), m_DatabaseRTC.getNAME()).stringValue());
         }
         // The show-sessions button and field 3 are enabled only when a trace type is set and
         // differs from the value of the constant whose default is 0.
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTMOSTSESS, !IDL.IsNull(App.getTRACETYPE()) && App.getTRACETYPE().compareTo(MainFrm.RTCObj.GetConst("F993557C-D076-4DC2-A5C2-65FF81203DBF", new IDVariant(0)), true) != 0 ? 2 : 0, 2);
-        PAN_APPLICATION.SetFlags(2, 3, !IDL.IsNull(App.getTRACETYPE()) && App.getTRACETYPE().compareTo(MainFrm.RTCObj.GetConst("F993557C-D076-4DC2-A5C2-65FF81203DBF", new IDVariant(0)), true) != 0 ? 2 : 0, 2);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTMOSSESAPP, !IDL.IsNull(App.getTRACETYPE()) && App.getTRACETYPE().compareTo(MainFrm.RTCObj.GetConst("F993557C-D076-4DC2-A5C2-65FF81203DBF", new IDVariant(0)), true) != 0 ? 2 : 0, 2);
         // Il tasto "duplica" è visibile solo se l'utente è un amministratore
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONDUPLI1, (MainFrm.CURRENTUSER.getROLE().equals(MainFrm.RTCObj.GetConst("44272571-149D-4A53-B518-D111EF69FBA4", new IDVariant(1)), true) ? 2 : 0), 2);
         if ((App.getTRACEEMAIL().compareTo(new IDVariant(""), true) != 0))
@@ -270,13 +270,13 @@ public partial class DettagliApplicazione : MyWebForm
       }
       else
       {
-        PAN_APPLICATION.SetFlags(2, 4, new IDVariant(0).booleanValue() ? 2 : 0, 2);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONPERSON, new IDVariant(0).booleanValue() ? 2 : 0, 2);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONAGGIOR, new IDVariant(0).booleanValue() ? 2 : 0, 2);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONDUPLI1, new IDVariant(0).booleanValue() ? 2 : 0, 2);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONAGGIO1, new IDVariant(0).booleanValue() ? 2 : 0, 2);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONTERMIN, new IDVariant(0).booleanValue() ? 2 : 0, 2);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTMOSTSESS, new IDVariant(0).booleanValue() ? 2 : 0, 2);
-        PAN_APPLICATION.SetFlags(2, 3, new IDVariant(0).booleanValue() ? 2 : 0, 2);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTMOSSESAPP, new IDVariant(0).booleanValue() ? 2 : 0, 2);
       }
       return 0;
     }

@@ -712,7 +712,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_ICONA, 1, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_ICONA, 1, 3);
 					PAN_JOB.SetFieldPage(PFL_JOB_ICONA, -1, -1);
-					PAN_JOB.SetFieldPanel(0, -1,"","ICONA", 0, 0, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_ICONA, -1,"","ICONA", 0, 0, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_BENVENUTO,0, 64,24,520,52, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BENVENUTO, 0, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BENVENUTO, 0, 3);
@@ -720,7 +720,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BENVENUTO, 1, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BENVENUTO, 1, 3);
 					PAN_JOB.SetFieldPage(PFL_JOB_BENVENUTO, -1, -1);
-					PAN_JOB.SetFieldPanel(1, -1,"","BENVENUTO", 0, 0, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_BENVENUTO, -1,"","BENVENUTO", 0, 0, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_BOTTONINDIET,0, 4,332,96,20, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONINDIET, 0, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONINDIET, 0, 1);
@@ -728,7 +728,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONINDIET, 1, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONINDIET, 1, 1);
 					PAN_JOB.SetFieldPage(PFL_JOB_BOTTONINDIET, -1, -1);
-					PAN_JOB.SetFieldPanel(2, -1,"","BOTTONINDIET", 0, 0, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_BOTTONINDIET, -1,"","BOTTONINDIET", 0, 0, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_BOTTONESEGUI,0, 12,340,96,20, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONESEGUI, 0, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONESEGUI, 0, 1);
@@ -736,7 +736,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONESEGUI, 1, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONESEGUI, 1, 1);
 					PAN_JOB.SetFieldPage(PFL_JOB_BOTTONESEGUI, -1, -1);
-					PAN_JOB.SetFieldPanel(3, -1,"","BOTTONESEGUI", 0, 0, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_BOTTONESEGUI, -1,"","BOTTONESEGUI", 0, 0, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_BOTTONCONFER,0, 460,472,112,32, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONCONFER, 0, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONCONFER, 0, 2);
@@ -744,7 +744,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONCONFER, 1, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONCONFER, 1, 1);
 					PAN_JOB.SetFieldPage(PFL_JOB_BOTTONCONFER, -1, -1);
-					PAN_JOB.SetFieldPanel(4, -1,"","BOTTONCONFER", 0, 0, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_BOTTONCONFER, -1,"","BOTTONCONFER", 0, 0, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_BOTTONRICARI,0, 136,352,96,20, 1, 2);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONRICARI, 0, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONRICARI, 0, 1);
@@ -752,7 +752,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONRICARI, 1, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONRICARI, 1, 1);
 					PAN_JOB.SetFieldPage(PFL_JOB_BOTTONRICARI, -1, -1);
-					PAN_JOB.SetFieldPanel(5, -1,"","BOTTONRICARI", 0, 0, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_BOTTONRICARI, -1,"","BOTTONRICARI", 0, 0, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_NUMBER,0, 0,44,84,24, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_NUMBER, 0, 84);
 					PAN_JOB.SetNumRow(2, PFL_JOB_NUMBER, 0, 1);
@@ -762,7 +762,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetNumRow(2, PFL_JOB_NUMBER, 1, 1);
 					PAN_JOB.SetAbbrHeader(2, PFL_JOB_NUMBER, 1, "Number");
 					PAN_JOB.SetFieldPage(PFL_JOB_NUMBER, -1, 0);
-					PAN_JOB.SetFieldPanel(6, 0,"NUMBER","NUMBER", 1, 9, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_NUMBER, 0,"NUMBER","NUMBER", 1, 9, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_EXECUTIOTIME,0, 0,44,144,24, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_EXECUTIOTIME, 0, 96);
 					PAN_JOB.SetNumRow(2, PFL_JOB_EXECUTIOTIME, 0, 1);
@@ -772,7 +772,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetNumRow(2, PFL_JOB_EXECUTIOTIME, 1, 1);
 					PAN_JOB.SetAbbrHeader(2, PFL_JOB_EXECUTIOTIME, 1, "Data/ora di esecuzione");
 					PAN_JOB.SetFieldPage(PFL_JOB_EXECUTIOTIME, -1, 0);
-					PAN_JOB.SetFieldPanel(7, 0,"EXECUTIOTIME","EXECUTIOTIME", 8, 19, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_EXECUTIOTIME, 0,"EXECUTIOTIME","EXECUTIOTIME", 8, 19, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_PARAMETERS,0, 0,44,452,72, 3, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_PARAMETERS, 0, 76);
 					PAN_JOB.SetNumRow(2, PFL_JOB_PARAMETERS, 0, 3);
@@ -782,7 +782,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetNumRow(2, PFL_JOB_PARAMETERS, 1, 6);
 					PAN_JOB.SetAbbrHeader(2, PFL_JOB_PARAMETERS, 1, "Parametri");
 					PAN_JOB.SetFieldPage(PFL_JOB_PARAMETERS, -1, 0);
-					PAN_JOB.SetFieldPanel(8, 0,"PARAMETERS","PARAMETERS", 5, 4096, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_PARAMETERS, 0,"PARAMETERS","PARAMETERS", 5, 4096, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_LOGFILE,0, 0,44,452,72, 3, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_LOGFILE, 0, 56);
 					PAN_JOB.SetNumRow(2, PFL_JOB_LOGFILE, 0, 3);
@@ -792,7 +792,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetNumRow(2, PFL_JOB_LOGFILE, 1, 1);
 					PAN_JOB.SetAbbrHeader(2, PFL_JOB_LOGFILE, 1, "File di log");
 					PAN_JOB.SetFieldPage(PFL_JOB_LOGFILE, -1, 1);
-					PAN_JOB.SetFieldPanel(9, 0,"LOGFILE","LOGFILE", 5, 2048, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_LOGFILE, 0,"LOGFILE","LOGFILE", 5, 2048, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_BOTTOVAIALOG,0, 544,144,40,24, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTOVAIALOG, 0, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTOVAIALOG, 0, 1);
@@ -800,7 +800,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTOVAIALOG, 1, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTOVAIALOG, 1, 1);
 					PAN_JOB.SetFieldPage(PFL_JOB_BOTTOVAIALOG, -1, 1);
-					PAN_JOB.SetFieldPanel(10, -1,"","BOTTOVAIALOG", 0, 0, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_BOTTOVAIALOG, -1,"","BOTTOVAIALOG", 0, 0, 0, -13997);
 					PAN_JOB.set_ImageResizeMode(PFL_JOB_BOTTOVAIALOG, 2);
 					PAN_JOB.SetRect(2,PFL_JOB_STATE,0, 0,44,72,24, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_STATE, 0, 40);
@@ -811,14 +811,14 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetNumRow(2, PFL_JOB_STATE, 1, 1);
 					PAN_JOB.SetAbbrHeader(2, PFL_JOB_STATE, 1, "Stato");
 					PAN_JOB.SetFieldPage(PFL_JOB_STATE, -1, 1);
-					PAN_JOB.SetFieldPanel(11, 0,"STATE","STATE", 1, 9, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_STATE, 0,"STATE","STATE", 1, 9, 0, -13997);
 		// The fixed state values are used only when the runtime configuration gives no value list:
 		// 0 Programmato, 1 In esecuzione, 2 Eseguito. BottoneEsegui compares against value 1.
 		if (MainFrm.RTCObj.PanelValueList(PAN_JOB, PFL_JOB_STATE, "5A1F4F99-A26D-4440-94E0-D021E00C69A0") == false)
 		{
-			PAN_JOB.SetValueListItem(11, new com.obrivia.IDVariant(0L), "Programmato", "Indica che il job è stato programmato e verrà eseguito", "", -1);
-			PAN_JOB.SetValueListItem(11, new com.obrivia.IDVariant(1L), "In esecuzione", "Indica che il job è in esecuzione", "", -1);
-			PAN_JOB.SetValueListItem(11, new com.obrivia.IDVariant(2L), "Eseguito", "Indica che l'esecuzione del job è terminata", "", -1);
+			PAN_JOB.SetValueListItem(PFL_JOB_STATE, new com.obrivia.IDVariant(0L), "Programmato", "Indica che il job è stato programmato e verrà eseguito", "", -1);
+			PAN_JOB.SetValueListItem(PFL_JOB_STATE, new com.obrivia.IDVariant(1L), "In esecuzione", "Indica che il job è in esecuzione", "", -1);
+			PAN_JOB.SetValueListItem(PFL_JOB_STATE, new com.obrivia.IDVariant(2L), "Eseguito", "Indica che l'esecuzione del job è terminata", "", -1);
 		}
 					PAN_JOB.SetRect(2,PFL_JOB_RESULT,0, 0,44,72,24, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_RESULT, 0, 44);
@@ -829,12 +829,12 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetNumRow(2, PFL_JOB_RESULT, 1, 1);
 					PAN_JOB.SetAbbrHeader(2, PFL_JOB_RESULT, 1, "Risultato");
 					PAN_JOB.SetFieldPage(PFL_JOB_RESULT, -1, 1);
-					PAN_JOB.SetFieldPanel(12, 0,"RESULT","RESULT", 1, 9, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_RESULT, 0,"RESULT","RESULT", 1, 9, 0, -13997);
 		// The default result values apply when none are configured: 0 means failed and 1 means OK.
 		if (MainFrm.RTCObj.PanelValueList(PAN_JOB, PFL_JOB_RESULT, "4FD7955B-E7B3-4814-A2DB-0A48D8F0A33F") == false)
 		{
-			PAN_JOB.SetValueListItem(12, new com.obrivia.IDVariant(0L), "FALLITO", "", "", -1);
-			PAN_JOB.SetValueListItem(12, new com.obrivia.IDVariant(1L), "OK", "", "", -1);
+			PAN_JOB.SetValueListItem(PFL_JOB_RESULT, new com.obrivia.IDVariant(0L), "FALLITO", "", "", -1);
+			PAN_JOB.SetValueListItem(PFL_JOB_RESULT, new com.obrivia.IDVariant(1L), "OK", "", "", -1);
 		}
 }
 

@@ -313,7 +313,7 @@ public class RootSystem : IDDocument
             MDORootSystem.BaseColls = BASE_COLLS;
 
             // - Descrizione variabili
-            MDORootSystem.SetNumProp(15);
+            MDORootSystem.SetNumProp(MAX_VARS);
             DOMDProp DomdProp;
 
             // - - DEFAUAPPPATH   String

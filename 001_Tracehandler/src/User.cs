@@ -193,10 +193,10 @@ public class User : IDDocument
 			MDOUser.ObjGUID = "09CCABB2-6BAE-4281-8058-1D80592A19A0";
 			MDOUser.UIName = "User";
 			MDOUser.Services = 0;
-			MDOUser.BaseProps = 0;
-			MDOUser.BaseColls = 0;
+			MDOUser.BaseProps = BASE_VARS;
+			MDOUser.BaseColls = BASE_COLLS;
 			// Must match MAX_VARS and the highest USER_ property index.
-			MDOUser.SetNumProp(7);
+			MDOUser.SetNumProp(MAX_VARS);
 			Prop = new DOMDProp();
 			MDOUser.SetProp(USER_ID, Prop);
 			Prop.Index = USER_ID;
