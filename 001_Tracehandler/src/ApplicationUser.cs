@@ -144,7 +144,7 @@ public class ApplicationUser : IDDocument
             MDOApplicationUser.BaseColls = BASE_COLLS;
             // The property count equals the single property index, so properties are numbered from
             // 1 and MAX_VARS must stay in step with the highest index.
-            MDOApplicationUser.SetNumProp(APPLICATUSER_IDAPPLICAZIO);
+            MDOApplicationUser.SetNumProp(MAX_VARS);
             DOMDProp pProp;
             pProp = new DOMDProp();
             MDOApplicationUser.SetProp(APPLICATUSER_IDAPPLICAZIO, pProp);

@@ -355,7 +355,7 @@ public class Backup :IDDocument
   public override void GetValueSource(com.obrivia.IDVariant SQLStmt,System.Collections.ArrayList ColAssignment,com.obrivia.doc.IDCollection Coll,com.obrivia.doc.IDDocument DummyDoc)
    {
    // The array is freshly allocated and all nulls, so this always takes the base-class path.
-   string[] ArrayQuery=new string[MAX_VARS];
+   string[] ArrayQuery=new string[6];
    if (ArrayQuery[0]==null)
     {
     base.GetValueSource(SQLStmt,ColAssignment,Coll,DummyDoc);
@@ -363,7 +363,7 @@ public class Backup :IDDocument
     }
    
    StringBuilder SQL=new StringBuilder();
-   for (int i=0;i<MAX_VARS;i++)
+   for (int i=0;i<6;i++)
     {
     if (ArrayQuery[i]!=null)
      {

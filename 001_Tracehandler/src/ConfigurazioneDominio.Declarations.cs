@@ -60,9 +60,9 @@ public partial class ConfigurazioneDominio :MyWebForm
 
 	private static void Init_PQRY_ROOTSYSTEM(IMDBObj IMDB)
 	{
-		// The field count reuses the constant 12. This matches the twelve fields registered below,
+		// The field count 12 matches the twelve fields registered below,
 		// from DEFAUAPPPATH through EMAILSECURE. Adding a field here means raising this count too.
-		IMDB.set_TblNumField(IMDBDef1.PQRY_ROOTSYSTEM, PFL_CONFIGURAZIO_EMAILSECURE);
+		IMDB.set_TblNumField(IMDBDef1.PQRY_ROOTSYSTEM, 12);
 		IMDB.set_TblCode(IMDBDef1.PQRY_ROOTSYSTEM, "PQRY_ROOTSYSTEM");
 		IMDB.set_FldCode(IMDBDef1.PQRY_ROOTSYSTEM, IMDBDef1.PQSL_ROOTSYSTEM_DEFAUAPPPATH, "DEFAUAPPPATH");
 		// Type and length here (5, 2048) must match the SetFieldPanel call for the same field in

@@ -389,7 +389,7 @@ public class Database : com.obrivia.doc.IDDocument
 			DOMDp.DataType =1;
 			DOMDp.MaxLength =9;
 			DOMDp.vScale =0;
-			MD.SetNumColl(DATABASE_BACKUP);
+			MD.SetNumColl(1);
 			DOMDc = new com.obrivia.doc.DOMDColl();
 			MD.SetColl(DATABASE_BACKUP,DOMDc);
 			DOMDc.Index =DATABASE_BACKUP;

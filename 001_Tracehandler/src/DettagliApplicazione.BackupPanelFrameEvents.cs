@@ -45,35 +45,35 @@ public partial class DettagliApplicazione : MyWebForm
     PAN_BACKUP.set_ToolTip(2, 0, "Identifica il backup");
     // Numero, Etichetta and Data share one visual style; the two action columns use another, and
     // the delete-all button a third.
-    PAN_BACKUP.set_VisualStyle(2, 0, PFL_APPLICATION_PIATTAFORMA /* 16 */);
+    PAN_BACKUP.set_VisualStyle(2, 0, 16);
     PAN_BACKUP.SetFlags(2, 0, 475138, -1);
     PAN_BACKUP.SetRTCGuid(2, 1, "D4CA8CCD-2FF0-4539-8B7F-DA771F0DD792");
     PAN_BACKUP.set_Header(2, 1, "Etichetta");
     // Etichetta is the only field with an empty tooltip.
     PAN_BACKUP.set_ToolTip(2, 1, "");
-    PAN_BACKUP.set_VisualStyle(2, 1, PFL_APPLICATION_PIATTAFORMA /* 16 */);
+    PAN_BACKUP.set_VisualStyle(2, 1, 16);
     PAN_BACKUP.SetFlags(2, 1, 475139, -1);
     PAN_BACKUP.SetRTCGuid(2, 2, "990F882C-B831-4028-8EAA-F548FCB76EF8");
     PAN_BACKUP.set_Header(2, 2, "Data");
     PAN_BACKUP.set_ToolTip(2, 2, "Data in cui è stato effettuato il backup");
-    PAN_BACKUP.set_VisualStyle(2, 2, PFL_APPLICATION_PIATTAFORMA /* 16 */);
+    PAN_BACKUP.set_VisualStyle(2, 2, 16);
     PAN_BACKUP.SetFlags(2, 2, 475138, -1);
     PAN_BACKUP.SetRTCGuid(2, 3, "2BC195C2-B83A-4FB1-9F22-EDECDA1A2E14");
     PAN_BACKUP.set_Header(2, 3, "Dettagli");
     PAN_BACKUP.set_ToolTip(2, 3, "Mostra i dettagli del backup");
-    PAN_BACKUP.set_VisualStyle(2, 3, PFL_APPLICATION_TRACETYPE /* 26 */);
+    PAN_BACKUP.set_VisualStyle(2, 3, 26);
     // Dettagli and Elimina share the same flag value, which differs from the data columns' values.
     // Keep the two action columns in step.
     PAN_BACKUP.SetFlags(2, 3, 479234, -1);
     PAN_BACKUP.SetRTCGuid(2, 4, "0361941F-6A97-42A6-930A-0BA7CBAAA2FE");
     PAN_BACKUP.set_Header(2, 4, "Elimina");
     PAN_BACKUP.set_ToolTip(2, 4, "Elimina il backup");
-    PAN_BACKUP.set_VisualStyle(2, 4, PFL_APPLICATION_TRACETYPE /* 26 */);
+    PAN_BACKUP.set_VisualStyle(2, 4, 26);
     PAN_BACKUP.SetFlags(2, 4, 479234, -1);
     PAN_BACKUP.SetRTCGuid(2, 5, "D5AE69FC-929C-43D4-BB07-5373314CA2DA");
     PAN_BACKUP.set_Header(2, 5, "Elimina Tutti");
     PAN_BACKUP.set_ToolTip(2, 5, "Premi questo tasto per eliminare tutti i backup");
-    PAN_BACKUP.set_VisualStyle(2, 5, PFL_APPLICATION_FRAMEWORKNET /* 17 */);
+    PAN_BACKUP.set_VisualStyle(2, 5, 17);
     // Only the delete-all button gets an image.
     PAN_BACKUP.SetImage(2, 5, 0, "btn96_sm.gif", true);
     // The button's flag value differs from every data column's; copy it from here when adding
@@ -90,13 +90,13 @@ public partial class DettagliApplicazione : MyWebForm
     // In layout 0 the fields sit side by side on one row. Each x equals the previous x plus the
     // previous width: 0+72=72, 72+172=244, 244+144=388, 388+64=452, and 452+56=508 is where
     // Elimina ends.
-    PAN_BACKUP.SetRect(2, 0, 0, 0, 44, 72, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
+    PAN_BACKUP.SetRect(2, 0, 0, 0, 44, 72, 24, 1, 1);
     PAN_BACKUP.SetHeaderSize(2, 0, 0, 56);
     PAN_BACKUP.SetNumRow(2, 0, 0, 1);
     PAN_BACKUP.SetAbbrHeader(2, 0, 0, "Numero");
     // Layout 1 stacks the fields at the same x of 4 with different y values, so changing one y can
     // make fields overlap.
-    PAN_BACKUP.SetRect(2, 0, 1, 4, 132, 132, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
+    PAN_BACKUP.SetRect(2, 0, 1, 4, 132, 132, 24, 1, 1);
     PAN_BACKUP.SetHeaderSize(2, 0, 1, 56);
     PAN_BACKUP.SetNumRow(2, 0, 1, 1);
     PAN_BACKUP.SetAbbrHeader(2, 0, 1, "Numero");
@@ -104,12 +104,12 @@ public partial class DettagliApplicazione : MyWebForm
     // The first argument is the field index from PAN_BACKUP_Init; NUMBER is the column bound to
     // field 0.
     PAN_BACKUP.SetFieldPanel(0, 0, "NUMBER", "NUMBER", 1, 9, 0, -13997);
-    PAN_BACKUP.SetRect(2, 1, 0, 72, 44, 172, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 3, 1);
+    PAN_BACKUP.SetRect(2, 1, 0, 72, 44, 172, 24, 3, 1);
     PAN_BACKUP.SetHeaderSize(2, 1, 0, 40);
     PAN_BACKUP.SetNumRow(2, 1, 0, 1);
     PAN_BACKUP.SetAbbrHeader(2, 1, 0, "Etichetta");
-    // Unlike the other layout-1 rects, this one passes a plain 72 where the others pass
-    // PFL_APPLICATION_ETICHETTAJOB, and it spans 3 rows (see SetNumRow below).
+    // Unlike the other layout-1 rects, this one is 72 high where the others are 24, and it spans
+    // 3 rows (see SetNumRow below).
     PAN_BACKUP.SetRect(2, 1, 1, 4, 160, 496, 72, 1, 1);
     PAN_BACKUP.SetHeaderSize(2, 1, 1, 40);
     // Etichetta is the only field that takes 3 rows in layout 1, and it also gets the shorter
@@ -120,23 +120,21 @@ public partial class DettagliApplicazione : MyWebForm
     // LABEL is bound with size 2000, much wider than the other columns, which matches the 3-row
     // box in layout 1.
     PAN_BACKUP.SetFieldPanel(1, 0, "LABEL", "LABEL", 5, 2000, 0, -13997);
-    PAN_BACKUP.SetRect(2, 2, 0, 244, 44, 144, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
-    // The header size comes from a named constant here; the other fields use literal numbers.
-    PAN_BACKUP.SetHeaderSize(2, 2, 0, PFL_APPLICATION_POSTBATCH /* 36 */);
+    PAN_BACKUP.SetRect(2, 2, 0, 244, 44, 144, 24, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, 2, 0, 36);
     PAN_BACKUP.SetNumRow(2, 2, 0, 1);
     PAN_BACKUP.SetAbbrHeader(2, 2, 0, "Data");
-    PAN_BACKUP.SetRect(2, 2, 1, 4, 4, 240, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
+    PAN_BACKUP.SetRect(2, 2, 1, 4, 4, 240, 24, 1, 1);
     PAN_BACKUP.SetHeaderSize(2, 2, 1, 72);
     PAN_BACKUP.SetNumRow(2, 2, 1, 1);
     PAN_BACKUP.SetAbbrHeader(2, 2, 1, "Data");
     PAN_BACKUP.SetFieldPage(2, -1, -1);
-    // DATE is bound with a size taken from a named constant rather than a literal.
-    PAN_BACKUP.SetFieldPanel(2, 0, "DATE", "DATE", 8, PFL_APPLICATION_INSTPASS /* 19 */, 0, -13997);
-    PAN_BACKUP.SetRect(2, 3, 0, 388, 44, 64, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
+    PAN_BACKUP.SetFieldPanel(2, 0, "DATE", "DATE", 8, 19, 0, -13997);
+    PAN_BACKUP.SetRect(2, 3, 0, 388, 44, 64, 24, 1, 1);
     PAN_BACKUP.SetHeaderSize(2, 3, 0, 56);
     PAN_BACKUP.SetNumRow(2, 3, 0, 1);
     PAN_BACKUP.SetAbbrHeader(2, 3, 0, "Dettagli");
-    PAN_BACKUP.SetRect(2, 3, 1, 4, 264, 124, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
+    PAN_BACKUP.SetRect(2, 3, 1, 4, 264, 124, 24, 1, 1);
     PAN_BACKUP.SetHeaderSize(2, 3, 1, 56);
     PAN_BACKUP.SetNumRow(2, 3, 1, 1);
     PAN_BACKUP.SetAbbrHeader(2, 3, 1, "Dettagli");
@@ -157,11 +155,11 @@ public partial class DettagliApplicazione : MyWebForm
       PAN_BACKUP.SetValueListItem(3, new com.obrivia.IDVariant("Ripristina"), "Ripristina", "", "refresh.gif", -1);
       PAN_BACKUP.SetValueListItem(3, new com.obrivia.IDVariant("Configura RTC"), "Configura RTC", "", "rtc.gif", -1);
     }
-    PAN_BACKUP.SetRect(2, 4, 0, 452, 44, 56, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
+    PAN_BACKUP.SetRect(2, 4, 0, 452, 44, 56, 24, 1, 1);
     PAN_BACKUP.SetHeaderSize(2, 4, 0, 52);
     PAN_BACKUP.SetNumRow(2, 4, 0, 1);
     PAN_BACKUP.SetAbbrHeader(2, 4, 0, "Elimina");
-    PAN_BACKUP.SetRect(2, 4, 1, 4, 236, 116, PFL_APPLICATION_ETICHETTAJOB /* 24 */, 1, 1);
+    PAN_BACKUP.SetRect(2, 4, 1, 4, 236, 116, 24, 1, 1);
     PAN_BACKUP.SetHeaderSize(2, 4, 1, 52);
     PAN_BACKUP.SetNumRow(2, 4, 1, 1);
     PAN_BACKUP.SetAbbrHeader(2, 4, 1, "Elimina");
@@ -178,14 +176,13 @@ public partial class DettagliApplicazione : MyWebForm
       PAN_BACKUP.SetValueListItem(4, new com.obrivia.IDVariant("Ripristina"), "Ripristina", "", "refresh.gif", -1);
       PAN_BACKUP.SetValueListItem(4, new com.obrivia.IDVariant("Configura RTC"), "Configura RTC", "", "rtc.gif", -1);
     }
-    // The delete-all button has no header (size 0) and uses the PFL_APPLICATION_INSTALLDAY value
-    // where the data fields use PFL_APPLICATION_ETICHETTAJOB.
-    PAN_BACKUP.SetRect(2, 5, 0, 0, 172, 96, PFL_APPLICATION_INSTALLDAY /* 20 */, 1, 1);
+    // The delete-all button has no header (size 0) and is 20 high where the data fields are 24.
+    PAN_BACKUP.SetRect(2, 5, 0, 0, 172, 96, 20, 1, 1);
     PAN_BACKUP.SetHeaderSize(2, 5, 0, 0);
     PAN_BACKUP.SetNumRow(2, 5, 0, 1);
     // In layout 1 the button sits at x 548, to the right of the stacked fields, which end at most
     // at 4+496=500.
-    PAN_BACKUP.SetRect(2, 5, 1, 548, 872, 96, PFL_APPLICATION_INSTALLDAY /* 20 */, 1, 1);
+    PAN_BACKUP.SetRect(2, 5, 1, 548, 872, 96, 20, 1, 1);
     PAN_BACKUP.SetHeaderSize(2, 5, 1, 0);
     PAN_BACKUP.SetNumRow(2, 5, 1, 1);
     PAN_BACKUP.SetFieldPage(5, -1, -1);

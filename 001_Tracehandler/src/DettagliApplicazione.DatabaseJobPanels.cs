@@ -55,50 +55,50 @@ public partial class DettagliApplicazione : MyWebForm
 		PAN_DATABASE.SetRTCGuid(2, 0, "8CCFA61C-B355-4589-9516-5B721D262793");
 		PAN_DATABASE.set_Header(2, 0, "Nome");
 		PAN_DATABASE.set_ToolTip(2, 0, "Nome logico del database");
-		PAN_DATABASE.set_VisualStyle(2, 0, PFL_APPLICATION_PIATTAFORMA);
+		PAN_DATABASE.set_VisualStyle(2, 0, 16);
 		PAN_DATABASE.SetFlags(2, 0, 475139, -1);
 		// IDPanel - component field name  (il testo compreso tra parentesi tonde e' il nome originale)
 		PAN_DATABASE.SetRTCGuid(2, 1, "44A5F253-F029-4DEE-8D6D-18BA183318B9");
 		PAN_DATABASE.set_Header(2, 1, "Tipo");
 		PAN_DATABASE.set_ToolTip(2, 1, "");
-		PAN_DATABASE.set_VisualStyle(2, 1, PFL_APPLICATION_PIATTAFORMA);
+		PAN_DATABASE.set_VisualStyle(2, 1, 16);
 		PAN_DATABASE.SetFlags(2, 1, 475139, -1);
 		// IDPanel - component field name  (il testo compreso tra parentesi tonde e' il nome originale)
 		PAN_DATABASE.SetRTCGuid(2, 2, "558FEF98-4CC5-48A3-8BF2-8906447AC12E");
 		PAN_DATABASE.set_Header(2, 2, "Host RTC");
 		PAN_DATABASE.set_ToolTip(2, 2, "Indica se il database contiene i dati RTC dell'applicazione");
-		PAN_DATABASE.set_VisualStyle(2, 2, PFL_APPLICATION_BOTTONDUPLI1);
+		PAN_DATABASE.set_VisualStyle(2, 2, 11);
 		PAN_DATABASE.SetFlags(2, 2, 475139, -1);
 		// IDPanel - component field name  (il testo compreso tra parentesi tonde e' il nome originale)
 		PAN_DATABASE.SetRTCGuid(2, 3, "902815F1-DCAF-4E22-94BE-6B67AB1008D6");
 		PAN_DATABASE.set_Header(2, 3, "Configura RTC");
 		PAN_DATABASE.set_ToolTip(2, 3, "Clicca per configurare i dati di run-time dell'applicazione");
-		PAN_DATABASE.set_VisualStyle(2, 3, PFL_APPLICATION_TRACETYPE);
+		PAN_DATABASE.set_VisualStyle(2, 3, 26);
 		PAN_DATABASE.SetFlags(2, 3, 479234, -1);
 		// IDPanel - component field name  (il testo compreso tra parentesi tonde e' il nome originale)
 		PAN_DATABASE.SetRTCGuid(2, 4, "A8EA3A38-620D-4B5C-8026-1588723075BF");
 		PAN_DATABASE.set_Header(2, 4, "Dettagli");
 		PAN_DATABASE.set_ToolTip(2, 4, "Mostra i dettagli del database");
-		PAN_DATABASE.set_VisualStyle(2, 4, PFL_APPLICATION_TRACETYPE);
+		PAN_DATABASE.set_VisualStyle(2, 4, 26);
 		PAN_DATABASE.SetFlags(2, 4, 479234, -1);
 		// IDPanel - component field name  (il testo compreso tra parentesi tonde e' il nome originale)
 		PAN_DATABASE.SetRTCGuid(2, 5, "BCBAEE68-25A0-4ECD-870E-159089CC4D32");
 		PAN_DATABASE.set_Header(2, 5, "Elimina");
 		PAN_DATABASE.set_ToolTip(2, 5, "Elimina il database dall'elenco");
-		PAN_DATABASE.set_VisualStyle(2, 5, PFL_APPLICATION_TRACETYPE);
+		PAN_DATABASE.set_VisualStyle(2, 5, 26);
 		PAN_DATABASE.SetFlags(2, 5, 479234, -1);
 		// IDPanel - component field name  (il testo compreso tra parentesi tonde e' il nome originale)
 		PAN_DATABASE.SetRTCGuid(2, 6, "8F28512F-7CE8-4D58-B2A0-29DDE6952AEA");
 		PAN_DATABASE.set_Header(2, 6, "Aggiungi");
 		PAN_DATABASE.set_ToolTip(2, 6, "Premi questo tasto per aggiungere un nuovo database");
-		PAN_DATABASE.set_VisualStyle(2, 6, PFL_APPLICATION_FRAMEWORKNET);
+		PAN_DATABASE.set_VisualStyle(2, 6, 17);
 		PAN_DATABASE.SetImage(2, 6, 0, "btn96_sm.gif", true);
 		PAN_DATABASE.SetFlags(2, 6, 16912387, -1);
 		// IDPanel - component field name  (il testo compreso tra parentesi tonde e' il nome originale)
 		PAN_DATABASE.SetRTCGuid(2, 7, "02D92899-11EC-496E-8508-27E53081F174");
 		PAN_DATABASE.set_Header(2, 7, "Duplica");
 		PAN_DATABASE.set_ToolTip(2, 7, "Premi questo tasto per duplicare il database selezionato");
-		PAN_DATABASE.set_VisualStyle(2, 7, PFL_APPLICATION_FRAMEWORKNET);
+		PAN_DATABASE.set_VisualStyle(2, 7, 17);
 		PAN_DATABASE.SetImage(2, 7, 0, "btn96_sm.gif", true);
 		PAN_DATABASE.SetFlags(2, 7, 16912387, -1);
 	}
@@ -106,11 +106,11 @@ public partial class DettagliApplicazione : MyWebForm
 	private void PAN_DATABASE_InitFields()
 	{
 		// Set field 'NAME'
-		PAN_DATABASE.SetRect(2, 0, 0, 0, 44, 208, PFL_APPLICATION_ETICHETTAJOB, 1, 2);
+		PAN_DATABASE.SetRect(2, 0, 0, 0, 44, 208, 24, 1, 2);
 		PAN_DATABASE.SetHeaderSize(2, 0, 0, 128);
 		PAN_DATABASE.SetNumRow(2, 0, 0, 1);
 		PAN_DATABASE.SetAbbrHeader(2, 0, 0, "Nome");
-		PAN_DATABASE.SetRect(2, 0, 1, 4, 4, 528, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_DATABASE.SetRect(2, 0, 1, 4, 4, 528, 24, 1, 1);
 		PAN_DATABASE.SetHeaderSize(2, 0, 1, 128);
 		PAN_DATABASE.SetNumRow(2, 0, 1, 1);
 		PAN_DATABASE.SetAbbrHeader(2, 0, 1, "Nome");
@@ -120,11 +120,11 @@ public partial class DettagliApplicazione : MyWebForm
 		PAN_DATABASE.SetFieldPanel(0, 0, "NAME", "NAME", 5, 50, 0, -13997);
 
 		// Set field 'TYPE'
-		PAN_DATABASE.SetRect(2, 1, 0, 208, 44, 136, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
-		PAN_DATABASE.SetHeaderSize(2, 1, 0, PFL_APPLICATION_POSTBATCH);
+		PAN_DATABASE.SetRect(2, 1, 0, 208, 44, 136, 24, 1, 1);
+		PAN_DATABASE.SetHeaderSize(2, 1, 0, 36);
 		PAN_DATABASE.SetNumRow(2, 1, 0, 1);
 		PAN_DATABASE.SetAbbrHeader(2, 1, 0, "Tipo");
-		PAN_DATABASE.SetRect(2, 1, 1, 4, PFL_APPLICATION_ETICHETTAMIN, 176, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_DATABASE.SetRect(2, 1, 1, 4, 28, 176, 24, 1, 1);
 		PAN_DATABASE.SetHeaderSize(2, 1, 1, 128);
 		PAN_DATABASE.SetNumRow(2, 1, 1, 1);
 		PAN_DATABASE.SetAbbrHeader(2, 1, 1, "Tipo");
@@ -155,11 +155,11 @@ public partial class DettagliApplicazione : MyWebForm
 		}
 
 		// Set field 'HOSTRTC'
-		PAN_DATABASE.SetRect(2, 2, 0, 344, 44, 64, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_DATABASE.SetRect(2, 2, 0, 344, 44, 64, 24, 1, 1);
 		PAN_DATABASE.SetHeaderSize(2, 2, 0, 64);
 		PAN_DATABASE.SetNumRow(2, 2, 0, 1);
 		PAN_DATABASE.SetAbbrHeader(2, 2, 0, "Host RTC");
-		PAN_DATABASE.SetRect(2, 2, 1, 4, 112, 140, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_DATABASE.SetRect(2, 2, 1, 4, 112, 140, 24, 1, 1);
 		PAN_DATABASE.SetHeaderSize(2, 2, 1, 64);
 		PAN_DATABASE.SetNumRow(2, 2, 1, 1);
 		PAN_DATABASE.SetAbbrHeader(2, 2, 1, "Host RTC");
@@ -174,18 +174,17 @@ public partial class DettagliApplicazione : MyWebForm
 		}
 
 		// Set field 'Configura RTC'
-		PAN_DATABASE.SetRect(2, 3, 0, 408, 44, 68, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_DATABASE.SetRect(2, 3, 0, 408, 44, 68, 24, 1, 1);
 		PAN_DATABASE.SetHeaderSize(2, 3, 0, 92);
 		PAN_DATABASE.SetNumRow(2, 3, 0, 1);
 		PAN_DATABASE.SetAbbrHeader(2, 3, 0, "Configura RTC");
-		PAN_DATABASE.SetRect(2, 3, 1, 4, 140, 196, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_DATABASE.SetRect(2, 3, 1, 4, 140, 196, 24, 1, 1);
 		PAN_DATABASE.SetHeaderSize(2, 3, 1, 92);
 		PAN_DATABASE.SetNumRow(2, 3, 1, 1);
 		PAN_DATABASE.SetAbbrHeader(2, 3, 1, "Configura RTC");
 		PAN_DATABASE.SetFieldPage(3, -1, -1);
-		// Unlike the other columns, this one passes -14013 as the last argument, and it takes its
-		// size from a shared constant.
-		PAN_DATABASE.SetFieldPanel(3, 0, "Configura RTC", "Configura RTC", 5, PFL_APPLICATION_NUMEROSESSIO, 0, -14013);
+		// Unlike the other columns, this one passes -14013 as the last argument.
+		PAN_DATABASE.SetFieldPanel(3, 0, "Configura RTC", "Configura RTC", 5, 13, 0, -14013);
 		// Columns 3, 4 and 5 all use the same list GUID and the same four fallback items. A change
 		// to one copy should be made in all of them, including the job panel's column 4 and 5.
 		if (!MainFrm.RTCObj.PanelValueList(PAN_DATABASE, 3, "25831436-A420-488D-A66C-22E6FBFE7375"))
@@ -197,12 +196,12 @@ public partial class DettagliApplicazione : MyWebForm
 		}
 
 		// Set field 'Dettagli'
-		PAN_DATABASE.SetRect(2, 4, 0, 476, 44, 56, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
-		PAN_DATABASE.SetHeaderSize(2, 4, 0, PFL_APPLICATION_POSTBATCH);
+		PAN_DATABASE.SetRect(2, 4, 0, 476, 44, 56, 24, 1, 1);
+		PAN_DATABASE.SetHeaderSize(2, 4, 0, 36);
 		PAN_DATABASE.SetNumRow(2, 4, 0, 1);
 		PAN_DATABASE.SetAbbrHeader(2, 4, 0, "Dettagli");
-		PAN_DATABASE.SetRect(2, 4, 1, 4, 56, 84, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
-		PAN_DATABASE.SetHeaderSize(2, 4, 1, PFL_APPLICATION_ETICHETTAMIN);
+		PAN_DATABASE.SetRect(2, 4, 1, 4, 56, 84, 24, 1, 1);
+		PAN_DATABASE.SetHeaderSize(2, 4, 1, 28);
 		PAN_DATABASE.SetNumRow(2, 4, 1, 1);
 		PAN_DATABASE.SetAbbrHeader(2, 4, 1, "Dtt.");
 		PAN_DATABASE.SetFieldPage(4, -1, -1);
@@ -216,11 +215,11 @@ public partial class DettagliApplicazione : MyWebForm
 		}
 
 		// Set field 'Elimina'
-		PAN_DATABASE.SetRect(2, 5, 0, 532, 44, 56, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
-		PAN_DATABASE.SetHeaderSize(2, 5, 0, PFL_APPLICATION_POSTBATCH);
+		PAN_DATABASE.SetRect(2, 5, 0, 532, 44, 56, 24, 1, 1);
+		PAN_DATABASE.SetHeaderSize(2, 5, 0, 36);
 		PAN_DATABASE.SetNumRow(2, 5, 0, 1);
 		PAN_DATABASE.SetAbbrHeader(2, 5, 0, "Elimina");
-		PAN_DATABASE.SetRect(2, 5, 1, 4, 84, 116, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_DATABASE.SetRect(2, 5, 1, 4, 84, 116, 24, 1, 1);
 		PAN_DATABASE.SetHeaderSize(2, 5, 1, 52);
 		PAN_DATABASE.SetNumRow(2, 5, 1, 1);
 		PAN_DATABASE.SetAbbrHeader(2, 5, 1, "Elimina");
@@ -235,10 +234,10 @@ public partial class DettagliApplicazione : MyWebForm
 		}
 
 		// Set field 'Aggiungi'
-		PAN_DATABASE.SetRect(2, 6, 0, 0, 148, 96, PFL_APPLICATION_INSTALLDAY, 1, 1);
+		PAN_DATABASE.SetRect(2, 6, 0, 0, 148, 96, 20, 1, 1);
 		PAN_DATABASE.SetHeaderSize(2, 6, 0, 0);
 		PAN_DATABASE.SetNumRow(2, 6, 0, 1);
-		PAN_DATABASE.SetRect(2, 6, 1, PFL_APPLICATION_PIATTAFORMA, 316, 96, PFL_APPLICATION_INSTALLDAY, 1, 1);
+		PAN_DATABASE.SetRect(2, 6, 1, 16, 316, 96, 20, 1, 1);
 		PAN_DATABASE.SetHeaderSize(2, 6, 1, 0);
 		PAN_DATABASE.SetNumRow(2, 6, 1, 1);
 		PAN_DATABASE.SetFieldPage(6, -1, -1);
@@ -247,10 +246,10 @@ public partial class DettagliApplicazione : MyWebForm
 		PAN_DATABASE.SetFieldPanel(6, -1, "", "BOTTONAGGIUN", 0, 0, 0, -13997);
 
 		// Set field 'Duplica'
-		PAN_DATABASE.SetRect(2, 7, 0, 100, 148, 96, PFL_APPLICATION_INSTALLDAY, 1, 1);
+		PAN_DATABASE.SetRect(2, 7, 0, 100, 148, 96, 20, 1, 1);
 		PAN_DATABASE.SetHeaderSize(2, 7, 0, 0);
 		PAN_DATABASE.SetNumRow(2, 7, 0, 1);
-		PAN_DATABASE.SetRect(2, 7, 1, PFL_APPLICATION_ETICHETTAJOB, 324, 96, PFL_APPLICATION_INSTALLDAY, 1, 1);
+		PAN_DATABASE.SetRect(2, 7, 1, 24, 324, 96, 20, 1, 1);
 		PAN_DATABASE.SetHeaderSize(2, 7, 1, 0);
 		PAN_DATABASE.SetNumRow(2, 7, 1, 1);
 		PAN_DATABASE.SetFieldPage(7, -1, -1);
@@ -295,43 +294,43 @@ public partial class DettagliApplicazione : MyWebForm
 		PAN_JOB.SetRTCGuid(2, 0, "4EC80C59-D79E-47A1-8D45-8B6CE2F888F2");
 		PAN_JOB.set_Header(2, 0, "Numero job");
 		PAN_JOB.set_ToolTip(2, 0, "");
-		PAN_JOB.set_VisualStyle(2, 0, PFL_APPLICATION_PIATTAFORMA);
+		PAN_JOB.set_VisualStyle(2, 0, 16);
 		PAN_JOB.SetFlags(2, 0, 475139, -1);
 		// IDPanel - component field name  (il testo compreso tra parentesi tonde e' il nome originale)
 		PAN_JOB.SetRTCGuid(2, 1, "29E82671-8E13-4A5D-8147-E2A4CF1BA9DE");
 		PAN_JOB.set_Header(2, 1, "Data/ora esecuzione");
 		PAN_JOB.set_ToolTip(2, 1, "Data ora in cui è prevista l'esecuzione del job. Se NULL il job viene eseguito nei tempi e modi indicati nell'applicazione");
-		PAN_JOB.set_VisualStyle(2, 1, PFL_APPLICATION_PIATTAFORMA);
+		PAN_JOB.set_VisualStyle(2, 1, 16);
 		PAN_JOB.SetFlags(2, 1, 475139, -1);
 		// IDPanel - component field name  (il testo compreso tra parentesi tonde e' il nome originale)
 		PAN_JOB.SetRTCGuid(2, 2, "0E89D77E-5784-42F4-AF12-A25E8E249470");
 		PAN_JOB.set_Header(2, 2, "Stato");
 		PAN_JOB.set_ToolTip(2, 2, "Indica in quale stato si trova il JOB");
-		PAN_JOB.set_VisualStyle(2, 2, PFL_APPLICATION_PIATTAFORMA);
+		PAN_JOB.set_VisualStyle(2, 2, 16);
 		PAN_JOB.SetFlags(2, 2, 475139, -1);
 		// IDPanel - component field name  (il testo compreso tra parentesi tonde e' il nome originale)
 		PAN_JOB.SetRTCGuid(2, 3, "FCF960A5-03F6-4B41-8CE4-6E14929709B4");
 		PAN_JOB.set_Header(2, 3, "Risultato");
 		PAN_JOB.set_ToolTip(2, 3, "Indica se il job è stato eseguito correttamente o la sua esecuzione è terminata con errore");
-		PAN_JOB.set_VisualStyle(2, 3, PFL_APPLICATION_PIATTAFORMA);
+		PAN_JOB.set_VisualStyle(2, 3, 16);
 		PAN_JOB.SetFlags(2, 3, 475139, -1);
 		// IDPanel - component field name  (il testo compreso tra parentesi tonde e' il nome originale)
 		PAN_JOB.SetRTCGuid(2, 4, "94541228-F006-4242-B720-17EAFAA83F07");
 		PAN_JOB.set_Header(2, 4, "Dettagli");
 		PAN_JOB.set_ToolTip(2, 4, "Mostra i dettagli del job");
-		PAN_JOB.set_VisualStyle(2, 4, PFL_APPLICATION_TRACETYPE);
+		PAN_JOB.set_VisualStyle(2, 4, 26);
 		PAN_JOB.SetFlags(2, 4, 479234, -1);
 		// IDPanel - component field name  (il testo compreso tra parentesi tonde e' il nome originale)
 		PAN_JOB.SetRTCGuid(2, 5, "9D750113-9CD2-4648-B094-DE7652735C73");
 		PAN_JOB.set_Header(2, 5, "Elimina");
 		PAN_JOB.set_ToolTip(2, 5, "Elimina il JOB dall'elenco");
-		PAN_JOB.set_VisualStyle(2, 5, PFL_APPLICATION_TRACETYPE);
+		PAN_JOB.set_VisualStyle(2, 5, 26);
 		PAN_JOB.SetFlags(2, 5, 479234, -1);
 		// IDPanel - component field name  (il testo compreso tra parentesi tonde e' il nome originale)
 		PAN_JOB.SetRTCGuid(2, 6, "42CF5A6F-9588-43BF-A251-09ED25E83CEE");
 		PAN_JOB.set_Header(2, 6, "Elimina Tutti");
 		PAN_JOB.set_ToolTip(2, 6, "Premi questo tasto per eliminare tutti i job");
-		PAN_JOB.set_VisualStyle(2, 6, PFL_APPLICATION_FRAMEWORKNET);
+		PAN_JOB.set_VisualStyle(2, 6, 17);
 		PAN_JOB.SetImage(2, 6, 0, "btn96_sm.gif", true);
 		PAN_JOB.SetFlags(2, 6, 16912387, -1);
 	}
@@ -339,11 +338,11 @@ public partial class DettagliApplicazione : MyWebForm
 	private void PAN_JOB_InitFields()
 	{
 		// Set field 'NUMBER'
-		PAN_JOB.SetRect(2, 0, 0, 0, 44, 76, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_JOB.SetRect(2, 0, 0, 0, 44, 76, 24, 1, 1);
 		PAN_JOB.SetHeaderSize(2, 0, 0, 84);
 		PAN_JOB.SetNumRow(2, 0, 0, 1);
 		PAN_JOB.SetAbbrHeader(2, 0, 0, "Numero job");
-		PAN_JOB.SetRect(2, 0, 1, 4, 4, 200, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_JOB.SetRect(2, 0, 1, 4, 4, 200, 24, 1, 1);
 		PAN_JOB.SetHeaderSize(2, 0, 1, 112);
 		PAN_JOB.SetNumRow(2, 0, 1, 1);
 		PAN_JOB.SetAbbrHeader(2, 0, 1, "Numero job");
@@ -351,23 +350,23 @@ public partial class DettagliApplicazione : MyWebForm
 		PAN_JOB.SetFieldPanel(0, 0, "NUMBER", "NUMBER", 1, 9, 0, -13997);
 
 		// Set field 'EXECUTIOTIME'
-		PAN_JOB.SetRect(2, 1, 0, 76, 44, 148, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_JOB.SetRect(2, 1, 0, 76, 44, 148, 24, 1, 1);
 		PAN_JOB.SetHeaderSize(2, 1, 0, 96);
 		PAN_JOB.SetNumRow(2, 1, 0, 1);
 		PAN_JOB.SetAbbrHeader(2, 1, 0, "Data/ora esecuzione");
-		PAN_JOB.SetRect(2, 1, 1, 4, PFL_APPLICATION_ETICHETTAMIN, 280, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_JOB.SetRect(2, 1, 1, 4, 28, 280, 24, 1, 1);
 		PAN_JOB.SetHeaderSize(2, 1, 1, 112);
 		PAN_JOB.SetNumRow(2, 1, 1, 1);
 		PAN_JOB.SetAbbrHeader(2, 1, 1, "Dt. ora esecuz.");
 		PAN_JOB.SetFieldPage(1, -1, -1);
-		PAN_JOB.SetFieldPanel(1, 0, "EXECUTIOTIME", "EXECUTIOTIME", 8, PFL_APPLICATION_INSTPASS, 0, -13997);
+		PAN_JOB.SetFieldPanel(1, 0, "EXECUTIOTIME", "EXECUTIOTIME", 8, 19, 0, -13997);
 
 		// Set field 'STATE'
-		PAN_JOB.SetRect(2, 2, 0, 224, 44, 116, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_JOB.SetRect(2, 2, 0, 224, 44, 116, 24, 1, 1);
 		PAN_JOB.SetHeaderSize(2, 2, 0, 40);
 		PAN_JOB.SetNumRow(2, 2, 0, 1);
 		PAN_JOB.SetAbbrHeader(2, 2, 0, "Stato");
-		PAN_JOB.SetRect(2, 2, 1, 4, 76, 200, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_JOB.SetRect(2, 2, 1, 4, 76, 200, 24, 1, 1);
 		PAN_JOB.SetHeaderSize(2, 2, 1, 112);
 		PAN_JOB.SetNumRow(2, 2, 1, 1);
 		PAN_JOB.SetAbbrHeader(2, 2, 1, "Stato");
@@ -383,11 +382,11 @@ public partial class DettagliApplicazione : MyWebForm
 		}
 
 		// Set field 'RESULT'
-		PAN_JOB.SetRect(2, 3, 0, 340, 44, 64, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_JOB.SetRect(2, 3, 0, 340, 44, 64, 24, 1, 1);
 		PAN_JOB.SetHeaderSize(2, 3, 0, 44);
 		PAN_JOB.SetNumRow(2, 3, 0, 1);
 		PAN_JOB.SetAbbrHeader(2, 3, 0, "Risultato");
-		PAN_JOB.SetRect(2, 3, 1, 4, 148, 200, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_JOB.SetRect(2, 3, 1, 4, 148, 200, 24, 1, 1);
 		PAN_JOB.SetHeaderSize(2, 3, 1, 112);
 		PAN_JOB.SetNumRow(2, 3, 1, 1);
 		PAN_JOB.SetAbbrHeader(2, 3, 1, "Risultato");
@@ -401,12 +400,12 @@ public partial class DettagliApplicazione : MyWebForm
 		}
 
 		// Set field 'Dettagli'
-		PAN_JOB.SetRect(2, 4, 0, 404, 44, 56, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
-		PAN_JOB.SetHeaderSize(2, 4, 0, PFL_APPLICATION_ETICHETTAMIN);
+		PAN_JOB.SetRect(2, 4, 0, 404, 44, 56, 24, 1, 1);
+		PAN_JOB.SetHeaderSize(2, 4, 0, 28);
 		PAN_JOB.SetNumRow(2, 4, 0, 1);
 		PAN_JOB.SetAbbrHeader(2, 4, 0, "Dettagli");
-		PAN_JOB.SetRect(2, 4, 1, 4, 176, 84, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
-		PAN_JOB.SetHeaderSize(2, 4, 1, PFL_APPLICATION_ETICHETTAMIN);
+		PAN_JOB.SetRect(2, 4, 1, 4, 176, 84, 24, 1, 1);
+		PAN_JOB.SetHeaderSize(2, 4, 1, 28);
 		PAN_JOB.SetNumRow(2, 4, 1, 1);
 		PAN_JOB.SetAbbrHeader(2, 4, 1, "Dtt.");
 		PAN_JOB.SetFieldPage(4, -1, -1);
@@ -420,11 +419,11 @@ public partial class DettagliApplicazione : MyWebForm
 		}
 
 		// Set field 'Elimina'
-		PAN_JOB.SetRect(2, 5, 0, 460, 44, 56, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_JOB.SetRect(2, 5, 0, 460, 44, 56, 24, 1, 1);
 		PAN_JOB.SetHeaderSize(2, 5, 0, 52);
 		PAN_JOB.SetNumRow(2, 5, 0, 1);
 		PAN_JOB.SetAbbrHeader(2, 5, 0, "Elimina");
-		PAN_JOB.SetRect(2, 5, 1, 4, 204, 116, PFL_APPLICATION_ETICHETTAJOB, 1, 1);
+		PAN_JOB.SetRect(2, 5, 1, 4, 204, 116, 24, 1, 1);
 		PAN_JOB.SetHeaderSize(2, 5, 1, 52);
 		PAN_JOB.SetNumRow(2, 5, 1, 1);
 		PAN_JOB.SetAbbrHeader(2, 5, 1, "Elimina");
@@ -439,10 +438,10 @@ public partial class DettagliApplicazione : MyWebForm
 		}
 
 		// Set field 'Elimina Tutti'
-		PAN_JOB.SetRect(2, 6, 0, 0, 172, 96, PFL_APPLICATION_INSTALLDAY, 1, 1);
+		PAN_JOB.SetRect(2, 6, 0, 0, 172, 96, 20, 1, 1);
 		PAN_JOB.SetHeaderSize(2, 6, 0, 0);
 		PAN_JOB.SetNumRow(2, 6, 0, 1);
-		PAN_JOB.SetRect(2, 6, 1, 548, 872, 96, PFL_APPLICATION_INSTALLDAY, 1, 1);
+		PAN_JOB.SetRect(2, 6, 1, 548, 872, 96, 20, 1, 1);
 		PAN_JOB.SetHeaderSize(2, 6, 1, 0);
 		PAN_JOB.SetNumRow(2, 6, 1, 1);
 		PAN_JOB.SetFieldPage(6, -1, -1);

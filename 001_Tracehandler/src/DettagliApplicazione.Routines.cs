@@ -39,7 +39,7 @@ public partial class DettagliApplicazione : MyWebForm
     // ABORT BEGIN
     if ((flAbort.isTrue()) && (MainFrm != null))
     {
-      MainFrm.DTTObj.AddMsg(3, RTCGuid, PFL_APPLICATION_TRACETYPE, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
+      MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
     }
   }
   // Form method SearchBook

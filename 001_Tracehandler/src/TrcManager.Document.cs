@@ -165,9 +165,9 @@ public partial class TrcManager: com.obrivia.doc.IDDocument {
             MDOTrcManager.Services = 0;
             MDOTrcManager.BaseProps = BASE_VARS;
             MDOTrcManager.BaseColls = BASE_COLLS;
-            // SetNumProp receives the highest property index, 5, so any new property needs its own
-            // constant and this call updated as well.
-            MDOTrcManager.SetNumProp(TRCMANAGER_COMERRORS);
+            // SetNumProp receives the number of properties, 5, the highest property index; any new
+            // property needs its own constant and MAX_VARS raised as well.
+            MDOTrcManager.SetNumProp(MAX_VARS);
             // ID_APPLICATION
             com.obrivia.doc.DOMDProp tmpIDAPPLICATIO;
             tmpIDAPPLICATIO = new com.obrivia.doc.DOMDProp();
@@ -232,9 +232,8 @@ public partial class TrcManager: com.obrivia.doc.IDDocument {
             tmpCOMERRORS.DataType = 1;
             tmpCOMERRORS.MaxLength = 9;
             tmpCOMERRORS.vScale = 0;
-            // The number of collections is taken from the last collection index, 2; adding a
-            // collection means changing this call.
-            MDOTrcManager.SetNumColl(TRCMANAGER_TraceEvents);
+            // Two collections, numbered 1 and 2; adding a collection means changing this call.
+            MDOTrcManager.SetNumColl(2);
             // TraceSessions
             com.obrivia.doc.DOMDColl tmpTraceSessions;
             tmpTraceSessions = new com.obrivia.doc.DOMDColl();
