@@ -433,15 +433,15 @@ public class Backup :IDDocument
        }
       else
        {  
-       string num=ClassName.Substring(0,ClassName.LastIndexOf('.'));
-       com.obrivia.ids.WebEntryPoint MyWEP=WEP.GetCompFromNameSpace(num);
+       string CompName=ClassName.Substring(0,ClassName.LastIndexOf('.'));
+       com.obrivia.ids.WebEntryPoint MyWEP=WEP.GetCompFromNameSpace(CompName);
        if (MyWEP!=null)
         {
         doc=(Backup) MyWEP.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.')+1));
         }
        else
         {
-        WEP.getDTTObj().AddMsg(1,"",191,"CreateBackup","Can't find component "+num+" while handling Backup class factory");
+        WEP.getDTTObj().AddMsg(1,"",191,"CreateBackup","Can't find component "+CompName+" while handling Backup class factory");
         WEP.getDTTObj().AddParameter("","","ClassName",ClassName);
         }
        }

@@ -566,9 +566,9 @@ public class Database : com.obrivia.doc.IDDocument
 					else
 					{
 						string CompName = ClassName.Substring(0,ClassName.LastIndexOf('.'));
-						com.obrivia.ids.WebEntryPoint cpwew = app.GetCompFromNameSpace(CompName);
-						if (cpwew!=null)
-							doc = (Database)cpwew.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.')+1));
+						com.obrivia.ids.WebEntryPoint comp = app.GetCompFromNameSpace(CompName);
+						if (comp!=null)
+							doc = (Database)comp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.')+1));
 						else
 						{
 							app.getDTTObj().AddMsg(1,"",191,"CreateDatabase","Can't find component " + CompName + " while handling Database class factory");

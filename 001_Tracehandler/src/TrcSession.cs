@@ -42,9 +42,9 @@ public class TrcSession : IDDocument
                     else
                     {
                         String cns = ClassName.Substring(0, ClassName.LastIndexOf('.'));
-                        com.obrivia.ids.WebEntryPoint mom = app.GetCompFromNameSpace(cns);
-                        if (mom != null)
-                            oRet = (TrcSession)mom.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
+                        com.obrivia.ids.WebEntryPoint comp = app.GetCompFromNameSpace(cns);
+                        if (comp != null)
+                            oRet = (TrcSession)comp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
                         else
                         {
                             app.getDTTObj().AddMsg(1, "", 191, "CreateTrcSession", "Can't find component " + cns + " while handling TrcSession class factory");
