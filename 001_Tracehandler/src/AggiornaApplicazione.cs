@@ -16,7 +16,7 @@ using static com.obrivia.IDL;
 
 
 /// <remarks>
-/// Generated class.
+/// The form that updates an application from an uploaded ZIP file.
 /// </remarks>
 [Serializable]
 public partial class AggiornaApplicazione : MyWebForm

@@ -364,7 +364,7 @@ public class DettagliDatabase : MyWebForm
 	{
 		try
 		{
-			// Field index 7 is PFL_DATABASE_INDEGUID. A limit of 36 fits a hyphenated GUID: 32 hex
+			// A limit of 36 fits a hyphenated GUID: 32 hex
 			// digits plus 4 hyphens, e.g. 8-4-4-4-12.
 			PAN_DATABASE.set_MaxLength(PFL_DATABASE_INDEGUID, 36);
 			PAN_DATABASE.set_ToolTip(2, PFL_DATABASE_SVUOTAPASSWO, MainFrm.RTCObj.GetConst("AD259C19-8685-4531-B2C5-AF47E7A19C1D", new IDVariant("Svuota la password")).stringValue());

@@ -40,7 +40,7 @@ using com.obrivia.ids;
   private const int PFL_SESSIOERRORS_DETTAGLI = 2;
   private const int PPQRY_TRCERROR = 0;
 
-  // Generated virtual methods
+  // Form methods called by the runtime
 
   public static void ImdbInit(IMDBObj IMDB) {
     Init_PQRY_TRCSESSION(IMDB);
