@@ -406,7 +406,7 @@ void PAN_ALLEGATO_AfterBlobUpdate(IDVariant Column, IDVariant Size, IDVariant Ex
         // Field 4 is the "Aggiorna" button; bit 1 << 1 (value 2) is the only bit touched, thanks
         // to the mask in the last argument. It is set only for a positive size, so a zero-byte
         // upload also leaves the button in its initial state from PAN_ALLEGATO_Init.
-        PAN_ALLEGATO.SetFlags(2, 4, ((Size.gt(0)) ? (1 << 1) : (0)), 1 << 1);
+        PAN_ALLEGATO.SetFlags(2, PFL_ALLEGATO_BOTTONAGGIOR, ((Size.gt(0)) ? (1 << 1) : (0)), 1 << 1);
     }
     catch (Exception e)
     {
@@ -576,17 +576,16 @@ void AGGIORAPPLIC_ALLEGATO1()
     #region PAN_ALLEGATO_CellActivated
     void PAN_ALLEGATO_CellActivated(IDVariant ColIndex, IDVariant Cancel)
     {
-        // Column 3 is the "Torna indietro" button and column 4 the "Aggiorna" button (see the
-        // PFL_ALLEGATO_ constants). Setting Cancel stops the panel's default cell activation once
-        // the click has been handled here.
-        if (ColIndex.eq(3))
+        // The "Torna indietro" and "Aggiorna" buttons. Setting Cancel stops the panel's default
+        // cell activation once the click has been handled here.
+        if (ColIndex.eq(PFL_ALLEGATO_BOTTONINDIET))
         {
             IdxPanelActived = PAN_ALLEGATO.FrIndex;
             IdxFieldActived = ColIndex.intValue();
             BottoneIndietro();
             Cancel.set(IDVariant.TRUE);
         }
-        if (ColIndex.eq(4))
+        if (ColIndex.eq(PFL_ALLEGATO_BOTTONAGGIOR))
         {
             IdxPanelActived = PAN_ALLEGATO.FrIndex;
             IdxFieldActived = ColIndex.intValue();
@@ -614,81 +613,81 @@ void AGGIORAPPLIC_ALLEGATO1()
         PAN_ALLEGATO.SetSize(0, 0);
         PAN_ALLEGATO.SetSize(1, 0);
         PAN_ALLEGATO.SetSize(2, 5);
-        PAN_ALLEGATO.SetRTCGuid(2, 0, "A6C3E7A5-53E5-4221-BAA1-94A11FBD97C8");
-        PAN_ALLEGATO.set_Header(2, 0, "");
-        PAN_ALLEGATO.set_VisualStyle(2, 0, 24);
-        PAN_ALLEGATO.SetImage(2, 0, 0, "foglia 48x48 immagine 60x60.gif", false);
-        PAN_ALLEGATO.SetFlags(2, 0, 393219, -1);
-        PAN_ALLEGATO.SetRTCGuid(2, 1, "C25804E3-C92D-461D-A7F7-B38D1E2CECF7");
-        PAN_ALLEGATO.set_Header(2, 1, "Questa videata permette di aggiornare l'applicazione caricando un file ZIP prodotto da Instant Developer.");
-        PAN_ALLEGATO.set_VisualStyle(2, 1, 24);
-        PAN_ALLEGATO.SetFlags(2, 1, 393219, -1);
-        PAN_ALLEGATO.SetRTCGuid(2, 2, "BB39473D-27A2-4F41-924E-D604525F2E6E");
-        PAN_ALLEGATO.set_Header(2, 2, "File ZIP");
-        PAN_ALLEGATO.set_ToolTip(2, 2, "Archivio ZIP contenente gli aggiornamenti");
-        PAN_ALLEGATO.set_VisualStyle(2, 2, 19);
-        PAN_ALLEGATO.SetFlags(2, 2, 17043459, -1);
-        PAN_ALLEGATO.SetRTCGuid(2, 3, "97BBEDE1-A782-4171-BC01-8AE2A2783EC0");
-        PAN_ALLEGATO.set_Header(2, 3, "Torna indietro");
-        PAN_ALLEGATO.set_ToolTip(2, 3, "Premi questo tasto per tornare all'elenco delle applicazioni");
-        PAN_ALLEGATO.set_VisualStyle(2, 3, 17);
-        PAN_ALLEGATO.SetImage(2, 3, 0, "btn96_sm.gif", true);
-        PAN_ALLEGATO.SetFlags(2, 3, 17043459, -1);
-        PAN_ALLEGATO.SetRTCGuid(2, 4, "70844810-C70C-4406-8572-569C5273B59A");
-        PAN_ALLEGATO.set_Header(2, 4, "Aggiorna");
-        PAN_ALLEGATO.set_ToolTip(2, 4, "Premi questo tasto per aggiornare l'applicazione");
-        PAN_ALLEGATO.set_VisualStyle(2, 4, 17);
-        PAN_ALLEGATO.SetImage(2, 4, 0, "btn96_sm.gif", true);
+        PAN_ALLEGATO.SetRTCGuid(2, PFL_ALLEGATO_ICONA, "A6C3E7A5-53E5-4221-BAA1-94A11FBD97C8");
+        PAN_ALLEGATO.set_Header(2, PFL_ALLEGATO_ICONA, "");
+        PAN_ALLEGATO.set_VisualStyle(2, PFL_ALLEGATO_ICONA, 24);
+        PAN_ALLEGATO.SetImage(2, PFL_ALLEGATO_ICONA, 0, "foglia 48x48 immagine 60x60.gif", false);
+        PAN_ALLEGATO.SetFlags(2, PFL_ALLEGATO_ICONA, 393219, -1);
+        PAN_ALLEGATO.SetRTCGuid(2, PFL_ALLEGATO_BENVENUTO, "C25804E3-C92D-461D-A7F7-B38D1E2CECF7");
+        PAN_ALLEGATO.set_Header(2, PFL_ALLEGATO_BENVENUTO, "Questa videata permette di aggiornare l'applicazione caricando un file ZIP prodotto da Instant Developer.");
+        PAN_ALLEGATO.set_VisualStyle(2, PFL_ALLEGATO_BENVENUTO, 24);
+        PAN_ALLEGATO.SetFlags(2, PFL_ALLEGATO_BENVENUTO, 393219, -1);
+        PAN_ALLEGATO.SetRTCGuid(2, PFL_ALLEGATO_FILEZIP, "BB39473D-27A2-4F41-924E-D604525F2E6E");
+        PAN_ALLEGATO.set_Header(2, PFL_ALLEGATO_FILEZIP, "File ZIP");
+        PAN_ALLEGATO.set_ToolTip(2, PFL_ALLEGATO_FILEZIP, "Archivio ZIP contenente gli aggiornamenti");
+        PAN_ALLEGATO.set_VisualStyle(2, PFL_ALLEGATO_FILEZIP, 19);
+        PAN_ALLEGATO.SetFlags(2, PFL_ALLEGATO_FILEZIP, 17043459, -1);
+        PAN_ALLEGATO.SetRTCGuid(2, PFL_ALLEGATO_BOTTONINDIET, "97BBEDE1-A782-4171-BC01-8AE2A2783EC0");
+        PAN_ALLEGATO.set_Header(2, PFL_ALLEGATO_BOTTONINDIET, "Torna indietro");
+        PAN_ALLEGATO.set_ToolTip(2, PFL_ALLEGATO_BOTTONINDIET, "Premi questo tasto per tornare all'elenco delle applicazioni");
+        PAN_ALLEGATO.set_VisualStyle(2, PFL_ALLEGATO_BOTTONINDIET, 17);
+        PAN_ALLEGATO.SetImage(2, PFL_ALLEGATO_BOTTONINDIET, 0, "btn96_sm.gif", true);
+        PAN_ALLEGATO.SetFlags(2, PFL_ALLEGATO_BOTTONINDIET, 17043459, -1);
+        PAN_ALLEGATO.SetRTCGuid(2, PFL_ALLEGATO_BOTTONAGGIOR, "70844810-C70C-4406-8572-569C5273B59A");
+        PAN_ALLEGATO.set_Header(2, PFL_ALLEGATO_BOTTONAGGIOR, "Aggiorna");
+        PAN_ALLEGATO.set_ToolTip(2, PFL_ALLEGATO_BOTTONAGGIOR, "Premi questo tasto per aggiornare l'applicazione");
+        PAN_ALLEGATO.set_VisualStyle(2, PFL_ALLEGATO_BOTTONAGGIOR, 17);
+        PAN_ALLEGATO.SetImage(2, PFL_ALLEGATO_BOTTONAGGIOR, 0, "btn96_sm.gif", true);
         // Flags for the "Aggiorna" button: 17043457 is 17043459 minus 2, so the button starts with
         // the same bit cleared that PAN_ALLEGATO_AfterBlobUpdate later sets once a ZIP of positive
         // size is loaded. Keep the two values in step.
-        PAN_ALLEGATO.SetFlags(2, 4, 17043457, -1);
+        PAN_ALLEGATO.SetFlags(2, PFL_ALLEGATO_BOTTONAGGIOR, 17043457, -1);
     }
     #endregion
 
     #region PAN_ALLEGATO_InitFields
     void PAN_ALLEGATO_InitFields()
     {
-        PAN_ALLEGATO.SetRect(2, 0, 0, 4, 20, 48, 56, 1, 1);
-        PAN_ALLEGATO.SetHeaderSize(2, 0, 0, 0);
-        PAN_ALLEGATO.SetNumRow(2, 0, 0, 3);
-        PAN_ALLEGATO.SetRect(2, 0, 1, 20, 20, 48, 56, 1, 1);
-        PAN_ALLEGATO.SetHeaderSize(2, 0, 1, 0);
-        PAN_ALLEGATO.SetNumRow(2, 0, 1, 3);
+        PAN_ALLEGATO.SetRect(2, PFL_ALLEGATO_ICONA, 0, 4, 20, 48, 56, 1, 1);
+        PAN_ALLEGATO.SetHeaderSize(2, PFL_ALLEGATO_ICONA, 0, 0);
+        PAN_ALLEGATO.SetNumRow(2, PFL_ALLEGATO_ICONA, 0, 3);
+        PAN_ALLEGATO.SetRect(2, PFL_ALLEGATO_ICONA, 1, 20, 20, 48, 56, 1, 1);
+        PAN_ALLEGATO.SetHeaderSize(2, PFL_ALLEGATO_ICONA, 1, 0);
+        PAN_ALLEGATO.SetNumRow(2, PFL_ALLEGATO_ICONA, 1, 3);
         PAN_ALLEGATO.SetFieldPage(PFL_ALLEGATO_ICONA, -1, -1);
         PAN_ALLEGATO.SetFieldPanel(PFL_ALLEGATO_ICONA, -1, "", "ICONA", 0, 0, 0, -13997);
-        PAN_ALLEGATO.SetRect(2, 1, 0, 64, 24, 520, 52, 1, 1);
-        PAN_ALLEGATO.SetHeaderSize(2, 1, 0, 0);
-        PAN_ALLEGATO.SetNumRow(2, 1, 0, 3);
-        PAN_ALLEGATO.SetRect(2, 1, 1, 80, 20, 520, 56, 1, 1);
-        PAN_ALLEGATO.SetHeaderSize(2, 1, 1, 0);
-        PAN_ALLEGATO.SetNumRow(2, 1, 1, 3);
+        PAN_ALLEGATO.SetRect(2, PFL_ALLEGATO_BENVENUTO, 0, 64, 24, 520, 52, 1, 1);
+        PAN_ALLEGATO.SetHeaderSize(2, PFL_ALLEGATO_BENVENUTO, 0, 0);
+        PAN_ALLEGATO.SetNumRow(2, PFL_ALLEGATO_BENVENUTO, 0, 3);
+        PAN_ALLEGATO.SetRect(2, PFL_ALLEGATO_BENVENUTO, 1, 80, 20, 520, 56, 1, 1);
+        PAN_ALLEGATO.SetHeaderSize(2, PFL_ALLEGATO_BENVENUTO, 1, 0);
+        PAN_ALLEGATO.SetNumRow(2, PFL_ALLEGATO_BENVENUTO, 1, 3);
         PAN_ALLEGATO.SetFieldPage(PFL_ALLEGATO_BENVENUTO, -1, -1);
         PAN_ALLEGATO.SetFieldPanel(PFL_ALLEGATO_BENVENUTO, -1, "", "BENVENUTO", 0, 0, 0, -13997);
-        PAN_ALLEGATO.SetRect(2, 2, 0, 4, 164, 128, 24, 1, 2);
-        PAN_ALLEGATO.SetHeaderSize(2, 2, 0, 80);
-        PAN_ALLEGATO.SetNumRow(2, 2, 0, 1);
-        PAN_ALLEGATO.SetAbbrHeader(2, 2, 0, "File ZIP");
-        PAN_ALLEGATO.SetRect(2, 2, 1, 20, 92, 472, 160, 1, 1);
-        PAN_ALLEGATO.SetHeaderSize(2, 2, 1, 64);
-        PAN_ALLEGATO.SetNumRow(2, 2, 1, 9);
-        PAN_ALLEGATO.SetAbbrHeader(2, 2, 1, "File ZIP");
+        PAN_ALLEGATO.SetRect(2, PFL_ALLEGATO_FILEZIP, 0, 4, 164, 128, 24, 1, 2);
+        PAN_ALLEGATO.SetHeaderSize(2, PFL_ALLEGATO_FILEZIP, 0, 80);
+        PAN_ALLEGATO.SetNumRow(2, PFL_ALLEGATO_FILEZIP, 0, 1);
+        PAN_ALLEGATO.SetAbbrHeader(2, PFL_ALLEGATO_FILEZIP, 0, "File ZIP");
+        PAN_ALLEGATO.SetRect(2, PFL_ALLEGATO_FILEZIP, 1, 20, 92, 472, 160, 1, 1);
+        PAN_ALLEGATO.SetHeaderSize(2, PFL_ALLEGATO_FILEZIP, 1, 64);
+        PAN_ALLEGATO.SetNumRow(2, PFL_ALLEGATO_FILEZIP, 1, 9);
+        PAN_ALLEGATO.SetAbbrHeader(2, PFL_ALLEGATO_FILEZIP, 1, "File ZIP");
         PAN_ALLEGATO.SetFieldPage(PFL_ALLEGATO_FILEZIP, -1, -1);
         PAN_ALLEGATO.SetFieldPanel(PFL_ALLEGATO_FILEZIP, 0, "A.FILEZIPALLEG", "FILEZIPALLEG", 10, Int32.MinValue, 0, -13997);
-        PAN_ALLEGATO.SetRect(2, 3, 0, 484, 496, 112, 32, 1, 1);
-        PAN_ALLEGATO.SetHeaderSize(2, 3, 0, 0);
-        PAN_ALLEGATO.SetNumRow(2, 3, 0, 2);
-        PAN_ALLEGATO.SetRect(2, 3, 1, 88, 264, 96, 20, 1, 1);
-        PAN_ALLEGATO.SetHeaderSize(2, 3, 1, 0);
-        PAN_ALLEGATO.SetNumRow(2, 3, 1, 1);
+        PAN_ALLEGATO.SetRect(2, PFL_ALLEGATO_BOTTONINDIET, 0, 484, 496, 112, 32, 1, 1);
+        PAN_ALLEGATO.SetHeaderSize(2, PFL_ALLEGATO_BOTTONINDIET, 0, 0);
+        PAN_ALLEGATO.SetNumRow(2, PFL_ALLEGATO_BOTTONINDIET, 0, 2);
+        PAN_ALLEGATO.SetRect(2, PFL_ALLEGATO_BOTTONINDIET, 1, 88, 264, 96, 20, 1, 1);
+        PAN_ALLEGATO.SetHeaderSize(2, PFL_ALLEGATO_BOTTONINDIET, 1, 0);
+        PAN_ALLEGATO.SetNumRow(2, PFL_ALLEGATO_BOTTONINDIET, 1, 1);
         PAN_ALLEGATO.SetFieldPage(PFL_ALLEGATO_BOTTONINDIET, -1, -1);
         PAN_ALLEGATO.SetFieldPanel(PFL_ALLEGATO_BOTTONINDIET, -1, "", "BOTTONINDIET", 0, 0, 0, -13997);
-        PAN_ALLEGATO.SetRect(2, 4, 0, 492, 504, 112, 32, 1, 1);
-        PAN_ALLEGATO.SetHeaderSize(2, 4, 0, 0);
-        PAN_ALLEGATO.SetNumRow(2, 4, 0, 2);
-        PAN_ALLEGATO.SetRect(2, 4, 1, 204, 264, 96, 20, 1, 1);
-        PAN_ALLEGATO.SetHeaderSize(2, 4, 1, 0);
-        PAN_ALLEGATO.SetNumRow(2, 4, 1, 1);
+        PAN_ALLEGATO.SetRect(2, PFL_ALLEGATO_BOTTONAGGIOR, 0, 492, 504, 112, 32, 1, 1);
+        PAN_ALLEGATO.SetHeaderSize(2, PFL_ALLEGATO_BOTTONAGGIOR, 0, 0);
+        PAN_ALLEGATO.SetNumRow(2, PFL_ALLEGATO_BOTTONAGGIOR, 0, 2);
+        PAN_ALLEGATO.SetRect(2, PFL_ALLEGATO_BOTTONAGGIOR, 1, 204, 264, 96, 20, 1, 1);
+        PAN_ALLEGATO.SetHeaderSize(2, PFL_ALLEGATO_BOTTONAGGIOR, 1, 0);
+        PAN_ALLEGATO.SetNumRow(2, PFL_ALLEGATO_BOTTONAGGIOR, 1, 1);
         PAN_ALLEGATO.SetFieldPage(PFL_ALLEGATO_BOTTONAGGIOR, -1, -1);
         PAN_ALLEGATO.SetFieldPanel(PFL_ALLEGATO_BOTTONAGGIOR, -1, "", "BOTTONAGGIOR", 0, 0, 0, -13997);
     }

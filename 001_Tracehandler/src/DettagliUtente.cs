@@ -358,7 +358,7 @@ public class DettagliUtente : MyWebForm {
 				if (EDITINGUSER == MainFrm.CURRENTUSER) {
 					PAN_PERSONA.SetFlags(2, PFL_PERSONA_BOTTONANNUL1, ((new IDVariant(0).isTrue())? 2:0), 2);
 				}
-				PAN_PERSONA.SetInput(-1, 2, 2, true);
+				PAN_PERSONA.SetInput(-1, PFL_PERSONA_USERNAME, 2, true);
 			}
 			PAN_PERSONA.SetFlags(2, PFL_PERSONA_BOTTONLOGOUT, ((EDITINGUSER == MainFrm.CURRENTUSER && EDITINGUSER.getID().compareTo(new IDVariant(""), true) != 0)? 2:0), 2);
 			IMDB.set_Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_USERNAMEUTEN, 0, EDITINGUSER.getUSERNAME());
@@ -370,8 +370,8 @@ public class DettagliUtente : MyWebForm {
 			}
 			else {
 				IMDB.set_Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_PASSWOPERSON, 0, new IDVariant("???"));
-				PAN_PERSONA.set_VisualStyle(2, 3, new IDVariant(13).intValue());
-				PAN_PERSONA.SetFlags(2, 9, ((new IDVariant(-1).isTrue())? 2:0), 2);
+				PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_PASSWORD, new IDVariant(13).intValue());
+				PAN_PERSONA.SetFlags(2, PFL_PERSONA_LABELPASSWOR, ((new IDVariant(-1).isTrue())? 2:0), 2);
 			}
 			IMDB.set_Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_NOMEPERSONA, 0, EDITINGUSER.getNAME());
 			IMDB.set_Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_COGNNOMEUTEN, 0, EDITINGUSER.getLASTNAME());
@@ -425,32 +425,32 @@ public class DettagliUtente : MyWebForm {
         try{
 			if (IDL.Length(IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_USERNAMEUTEN, 0)).compareTo(new IDVariant(8), true) < 0) {
 				MainFrm.AlertMessage = MainFrm.RTCObj.GetConst("8309A531-C2BF-4905-BC19-2AA8171FF1C8", new IDVariant("Lo User Name indicato è troppo corto, almeno otto caratteri"));
-				PAN_PERSONA.SetInput(-1, 2, 2, true, (new IDVariant(-1).isTrue()));
+				PAN_PERSONA.SetInput(-1, PFL_PERSONA_USERNAME, 2, true, (new IDVariant(-1).isTrue()));
 				return 0;
 			}
 			if (IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_PASSWOPERSON, 0).compareTo(IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_PASSWO1PERSO, 0), true) != 0) {
 				MainFrm.AlertMessage = MainFrm.RTCObj.GetConst("A5865BC6-E1A6-4BE2-9234-D4EEC47021ED", new IDVariant("La password indicata non corrisponde"));
-				PAN_PERSONA.SetInput(-1, 4, 2, true, (new IDVariant(-1).isTrue()));
+				PAN_PERSONA.SetInput(-1, PFL_PERSONA_CONFERMAPWD, 2, true, (new IDVariant(-1).isTrue()));
 				return 0;
 			}
 			if (IDL.Length(IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_PASSWOPERSON, 0)).compareTo(new IDVariant(8), true) < 0 && IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_PASSWO1PERSO, 0).compareTo(new IDVariant("???"), true) != 0) {
 				MainFrm.AlertMessage = MainFrm.RTCObj.GetConst("25385202-839F-46C5-8530-1CFE8C64D1E2", new IDVariant("La password indicata è troppo corta, almeno otto caratteri"));
-				PAN_PERSONA.SetInput(-1, 3, 2, true, (new IDVariant(-1).isTrue()));
+				PAN_PERSONA.SetInput(-1, PFL_PERSONA_PASSWORD, 2, true, (new IDVariant(-1).isTrue()));
 				return 0;
 			}
 			if (IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_COGNNOMEUTEN, 0).equals(new IDVariant(""), true)) {
 				MainFrm.AlertMessage = MainFrm.RTCObj.GetConst("28FCE557-E709-47CE-861C-95B7CABAAA24", new IDVariant("Devi indicare un cognome"));
-				PAN_PERSONA.SetInput(-1, 6, 2, true, (new IDVariant(-1).isTrue()));
+				PAN_PERSONA.SetInput(-1, PFL_PERSONA_COGNOME, 2, true, (new IDVariant(-1).isTrue()));
 				return 0;
 			}
 			if (IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_NOMEPERSONA, 0).equals(new IDVariant(""), true)) {
 				MainFrm.AlertMessage = MainFrm.RTCObj.GetConst("33DC51FB-334A-4D06-B015-CDAE94FAAA35", new IDVariant("Devi indicare un nome"));
-				PAN_PERSONA.SetInput(-1, 5, 2, true, (new IDVariant(-1).isTrue()));
+				PAN_PERSONA.SetInput(-1, PFL_PERSONA_NOME, 2, true, (new IDVariant(-1).isTrue()));
 				return 0;
 			}
 			if (IDL.IsNull(IMDB.Value(IMDBDef1.TBL_PERSONA, IMDBDef1.FLD_PERSONA_RUOLOPERSONA, 0))) {
 				MainFrm.AlertMessage = MainFrm.RTCObj.GetConst("0BEC7564-8B36-41E6-A66D-868ED8BD777D", new IDVariant("Devi indicare un ruolo utente"));
-				PAN_PERSONA.SetInput(-1, 7, 2, true, (new IDVariant(-1).isTrue()));
+				PAN_PERSONA.SetInput(-1, PFL_PERSONA_RUOLO, 2, true, (new IDVariant(-1).isTrue()));
 				return 0;
 			}
 			IDVariant Count = new IDVariant(0);
@@ -462,7 +462,7 @@ public class DettagliUtente : MyWebForm {
 			}
 			if (Count.compareTo(new IDVariant(0), true) > 0) {
 				MainFrm.AlertMessage = MainFrm.RTCObj.GetConst("511EC8B6-AAC1-4EA1-B439-78E2D43A6E0C", new IDVariant("Lo User Name che hai scelto non è disponibile"));
-				PAN_PERSONA.SetInput(-1, 2, 2, true, (new IDVariant(-1).isTrue()));
+				PAN_PERSONA.SetInput(-1, PFL_PERSONA_USERNAME, 2, true, (new IDVariant(-1).isTrue()));
 				return 0;
 			}
 			IDVariant NewUser = new IDVariant(0);
@@ -623,163 +623,163 @@ public class DettagliUtente : MyWebForm {
 		PAN_PERSONA.SetFlags(1, 0, 3, -1);
 		// Rows init
 		PAN_PERSONA.SetSize(2, 14);
-		PAN_PERSONA.SetRTCGuid(2, 0, "3E1A56EB-5DFF-4FEC-B6C5-0D2E98916F27");
-		PAN_PERSONA.set_Header(2, 0, "");
-		PAN_PERSONA.set_VisualStyle(2, 0, 24);
-		PAN_PERSONA.SetImage(2, 0, 0, "omino 38x38.gif", false);
-		PAN_PERSONA.SetFlags(2, 0, 262147, -1);
-		PAN_PERSONA.SetRTCGuid(2, 1, "54F649A2-67B1-4E04-A1EB-EFE1EB347E40");
-		PAN_PERSONA.set_Header(2, 1, "In questa videata puoi inserire o modificare i dati relativi ad un account utente");
-		PAN_PERSONA.set_VisualStyle(2, 1, 24);
-		PAN_PERSONA.SetFlags(2, 1, 262147, -1);
-		PAN_PERSONA.SetRTCGuid(2, 2, "F4A27747-4FD9-4BBD-95BF-63BB2F36E433");
-		PAN_PERSONA.set_Header(2, 2, "E-mail");
-		PAN_PERSONA.set_ToolTip(2, 2, "");
-		PAN_PERSONA.set_VisualStyle(2, 2, 15);
-		PAN_PERSONA.SetFlags(2, 2, 458755, -1);
-		PAN_PERSONA.SetRTCGuid(2, 3, "1A72FC6B-EE7D-4E30-91E9-1AED7870B6F4");
-		PAN_PERSONA.set_Header(2, 3, "Password");
-		PAN_PERSONA.set_ToolTip(2, 3, "Password utilizzata dall'utente per effettuare il login nel manager");
-		PAN_PERSONA.set_VisualStyle(2, 3, 12);
-		PAN_PERSONA.SetFlags(2, 3, 458755, -1);
-		PAN_PERSONA.SetRTCGuid(2, 4, "DAE48E95-80C9-449A-838B-E62AB56E39A1");
-		PAN_PERSONA.set_Header(2, 4, "Conferma Pwd");
-		PAN_PERSONA.set_ToolTip(2, 4, "");
-		PAN_PERSONA.set_VisualStyle(2, 4, 12);
-		PAN_PERSONA.SetFlags(2, 4, 458755, -1);
-		PAN_PERSONA.SetRTCGuid(2, 5, "2E3D5188-1B98-4865-8705-05C70A5A593C");
-		PAN_PERSONA.set_Header(2, 5, "Nome");
-		PAN_PERSONA.set_ToolTip(2, 5, "");
-		PAN_PERSONA.set_VisualStyle(2, 5, 15);
-		PAN_PERSONA.SetFlags(2, 5, 458755, -1);
-		PAN_PERSONA.SetRTCGuid(2, 6, "AB89972B-B7E5-4275-AF30-DF2768E0BF9E");
-		PAN_PERSONA.set_Header(2, 6, "Cognome");
-		PAN_PERSONA.set_ToolTip(2, 6, "");
-		PAN_PERSONA.set_VisualStyle(2, 6, 15);
-		PAN_PERSONA.SetFlags(2, 6, 466947, -1);
-		PAN_PERSONA.SetRTCGuid(2, 7, "10C880FB-C937-4A25-916D-BBCE69A53FEC");
-		PAN_PERSONA.set_Header(2, 7, "Ruolo");
-		PAN_PERSONA.set_ToolTip(2, 7, "Ruolo assegnato all'utente");
-		PAN_PERSONA.set_VisualStyle(2, 7, 15);
-		PAN_PERSONA.SetFlags(2, 7, 458755, -1);
-		PAN_PERSONA.SetRTCGuid(2, 8, "692D2C33-3030-4686-AD13-2B818670B4C0");
-		PAN_PERSONA.set_Header(2, 8, "Crea nuove app");
-		PAN_PERSONA.set_ToolTip(2, 8, "Indica se l'utente può creare nuove applicazioni");
-		PAN_PERSONA.set_VisualStyle(2, 8, 11);
-		PAN_PERSONA.SetFlags(2, 8, 483331, -1);
-		PAN_PERSONA.SetRTCGuid(2, 9, "2E2C8555-AB86-4C23-B8F1-C55DC2881C24");
-		PAN_PERSONA.set_Header(2, 9, "<-- Inserisci nuova password");
-		PAN_PERSONA.set_VisualStyle(2, 9, 6);
-		PAN_PERSONA.SetFlags(2, 9, 262145, -1);
-		PAN_PERSONA.SetRTCGuid(2, 10, "F43EC99D-965B-4AD7-ABFC-9246247DEEF0");
-		PAN_PERSONA.set_Header(2, 10, "<-- Indica se l'utente può creare nuove applicazioni");
-		PAN_PERSONA.set_VisualStyle(2, 10, 6);
-		PAN_PERSONA.SetFlags(2, 10, 262145, -1);
-		PAN_PERSONA.SetRTCGuid(2, 11, "9498832A-34EF-49FA-AA53-E82E65341825");
-		PAN_PERSONA.set_Header(2, 11, "Logout");
-		PAN_PERSONA.set_ToolTip(2, 11, "Premi questo tasto per uscire dal sistema e disattivare il login automatico");
-		PAN_PERSONA.set_VisualStyle(2, 11, 17);
-		PAN_PERSONA.SetImage(2, 11, 0, "btn96_sm.gif", true);
-		PAN_PERSONA.SetFlags(2, 11, 17043459, -1);
-		PAN_PERSONA.SetRTCGuid(2, 12, "2F2E7EF7-06B9-4D93-BAB6-BC93BC0756D9");
-		PAN_PERSONA.set_Header(2, 12, "Torna indietro");
-		PAN_PERSONA.set_ToolTip(2, 12, "Premi questo tasto per chiudere la videata senza salvare i dati che hai inserito o modificato.");
-		PAN_PERSONA.set_VisualStyle(2, 12, 17);
-		PAN_PERSONA.SetImage(2, 12, 0, "btn96_sm.gif", true);
-		PAN_PERSONA.SetFlags(2, 12, 17043459, -1);
-		PAN_PERSONA.SetRTCGuid(2, 13, "371E5957-D79E-438B-83DB-A1B54B0D6D81");
-		PAN_PERSONA.set_Header(2, 13, "Conferma");
-		PAN_PERSONA.set_ToolTip(2, 13, "Premi questo tasto per salvare i dati e chiudere la videata.");
-		PAN_PERSONA.set_VisualStyle(2, 13, 17);
-		PAN_PERSONA.SetImage(2, 13, 0, "btn96_sm.gif", true);
-		PAN_PERSONA.SetFlags(2, 13, 17043459, -1);
+		PAN_PERSONA.SetRTCGuid(2, PFL_PERSONA_ICONA1, "3E1A56EB-5DFF-4FEC-B6C5-0D2E98916F27");
+		PAN_PERSONA.set_Header(2, PFL_PERSONA_ICONA1, "");
+		PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_ICONA1, 24);
+		PAN_PERSONA.SetImage(2, PFL_PERSONA_ICONA1, 0, "omino 38x38.gif", false);
+		PAN_PERSONA.SetFlags(2, PFL_PERSONA_ICONA1, 262147, -1);
+		PAN_PERSONA.SetRTCGuid(2, PFL_PERSONA_INTRODUZION1, "54F649A2-67B1-4E04-A1EB-EFE1EB347E40");
+		PAN_PERSONA.set_Header(2, PFL_PERSONA_INTRODUZION1, "In questa videata puoi inserire o modificare i dati relativi ad un account utente");
+		PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_INTRODUZION1, 24);
+		PAN_PERSONA.SetFlags(2, PFL_PERSONA_INTRODUZION1, 262147, -1);
+		PAN_PERSONA.SetRTCGuid(2, PFL_PERSONA_USERNAME, "F4A27747-4FD9-4BBD-95BF-63BB2F36E433");
+		PAN_PERSONA.set_Header(2, PFL_PERSONA_USERNAME, "E-mail");
+		PAN_PERSONA.set_ToolTip(2, PFL_PERSONA_USERNAME, "");
+		PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_USERNAME, 15);
+		PAN_PERSONA.SetFlags(2, PFL_PERSONA_USERNAME, 458755, -1);
+		PAN_PERSONA.SetRTCGuid(2, PFL_PERSONA_PASSWORD, "1A72FC6B-EE7D-4E30-91E9-1AED7870B6F4");
+		PAN_PERSONA.set_Header(2, PFL_PERSONA_PASSWORD, "Password");
+		PAN_PERSONA.set_ToolTip(2, PFL_PERSONA_PASSWORD, "Password utilizzata dall'utente per effettuare il login nel manager");
+		PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_PASSWORD, 12);
+		PAN_PERSONA.SetFlags(2, PFL_PERSONA_PASSWORD, 458755, -1);
+		PAN_PERSONA.SetRTCGuid(2, PFL_PERSONA_CONFERMAPWD, "DAE48E95-80C9-449A-838B-E62AB56E39A1");
+		PAN_PERSONA.set_Header(2, PFL_PERSONA_CONFERMAPWD, "Conferma Pwd");
+		PAN_PERSONA.set_ToolTip(2, PFL_PERSONA_CONFERMAPWD, "");
+		PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_CONFERMAPWD, 12);
+		PAN_PERSONA.SetFlags(2, PFL_PERSONA_CONFERMAPWD, 458755, -1);
+		PAN_PERSONA.SetRTCGuid(2, PFL_PERSONA_NOME, "2E3D5188-1B98-4865-8705-05C70A5A593C");
+		PAN_PERSONA.set_Header(2, PFL_PERSONA_NOME, "Nome");
+		PAN_PERSONA.set_ToolTip(2, PFL_PERSONA_NOME, "");
+		PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_NOME, 15);
+		PAN_PERSONA.SetFlags(2, PFL_PERSONA_NOME, 458755, -1);
+		PAN_PERSONA.SetRTCGuid(2, PFL_PERSONA_COGNOME, "AB89972B-B7E5-4275-AF30-DF2768E0BF9E");
+		PAN_PERSONA.set_Header(2, PFL_PERSONA_COGNOME, "Cognome");
+		PAN_PERSONA.set_ToolTip(2, PFL_PERSONA_COGNOME, "");
+		PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_COGNOME, 15);
+		PAN_PERSONA.SetFlags(2, PFL_PERSONA_COGNOME, 466947, -1);
+		PAN_PERSONA.SetRTCGuid(2, PFL_PERSONA_RUOLO, "10C880FB-C937-4A25-916D-BBCE69A53FEC");
+		PAN_PERSONA.set_Header(2, PFL_PERSONA_RUOLO, "Ruolo");
+		PAN_PERSONA.set_ToolTip(2, PFL_PERSONA_RUOLO, "Ruolo assegnato all'utente");
+		PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_RUOLO, 15);
+		PAN_PERSONA.SetFlags(2, PFL_PERSONA_RUOLO, 458755, -1);
+		PAN_PERSONA.SetRTCGuid(2, PFL_PERSONA_CREANUOVEAPP, "692D2C33-3030-4686-AD13-2B818670B4C0");
+		PAN_PERSONA.set_Header(2, PFL_PERSONA_CREANUOVEAPP, "Crea nuove app");
+		PAN_PERSONA.set_ToolTip(2, PFL_PERSONA_CREANUOVEAPP, "Indica se l'utente può creare nuove applicazioni");
+		PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_CREANUOVEAPP, 11);
+		PAN_PERSONA.SetFlags(2, PFL_PERSONA_CREANUOVEAPP, 483331, -1);
+		PAN_PERSONA.SetRTCGuid(2, PFL_PERSONA_LABELPASSWOR, "2E2C8555-AB86-4C23-B8F1-C55DC2881C24");
+		PAN_PERSONA.set_Header(2, PFL_PERSONA_LABELPASSWOR, "<-- Inserisci nuova password");
+		PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_LABELPASSWOR, 6);
+		PAN_PERSONA.SetFlags(2, PFL_PERSONA_LABELPASSWOR, 262145, -1);
+		PAN_PERSONA.SetRTCGuid(2, PFL_PERSONA_LABELCREAAPP, "F43EC99D-965B-4AD7-ABFC-9246247DEEF0");
+		PAN_PERSONA.set_Header(2, PFL_PERSONA_LABELCREAAPP, "<-- Indica se l'utente può creare nuove applicazioni");
+		PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_LABELCREAAPP, 6);
+		PAN_PERSONA.SetFlags(2, PFL_PERSONA_LABELCREAAPP, 262145, -1);
+		PAN_PERSONA.SetRTCGuid(2, PFL_PERSONA_BOTTONLOGOUT, "9498832A-34EF-49FA-AA53-E82E65341825");
+		PAN_PERSONA.set_Header(2, PFL_PERSONA_BOTTONLOGOUT, "Logout");
+		PAN_PERSONA.set_ToolTip(2, PFL_PERSONA_BOTTONLOGOUT, "Premi questo tasto per uscire dal sistema e disattivare il login automatico");
+		PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_BOTTONLOGOUT, 17);
+		PAN_PERSONA.SetImage(2, PFL_PERSONA_BOTTONLOGOUT, 0, "btn96_sm.gif", true);
+		PAN_PERSONA.SetFlags(2, PFL_PERSONA_BOTTONLOGOUT, 17043459, -1);
+		PAN_PERSONA.SetRTCGuid(2, PFL_PERSONA_BOTTONANNUL1, "2F2E7EF7-06B9-4D93-BAB6-BC93BC0756D9");
+		PAN_PERSONA.set_Header(2, PFL_PERSONA_BOTTONANNUL1, "Torna indietro");
+		PAN_PERSONA.set_ToolTip(2, PFL_PERSONA_BOTTONANNUL1, "Premi questo tasto per chiudere la videata senza salvare i dati che hai inserito o modificato.");
+		PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_BOTTONANNUL1, 17);
+		PAN_PERSONA.SetImage(2, PFL_PERSONA_BOTTONANNUL1, 0, "btn96_sm.gif", true);
+		PAN_PERSONA.SetFlags(2, PFL_PERSONA_BOTTONANNUL1, 17043459, -1);
+		PAN_PERSONA.SetRTCGuid(2, PFL_PERSONA_BOTTONCONFE1, "371E5957-D79E-438B-83DB-A1B54B0D6D81");
+		PAN_PERSONA.set_Header(2, PFL_PERSONA_BOTTONCONFE1, "Conferma");
+		PAN_PERSONA.set_ToolTip(2, PFL_PERSONA_BOTTONCONFE1, "Premi questo tasto per salvare i dati e chiudere la videata.");
+		PAN_PERSONA.set_VisualStyle(2, PFL_PERSONA_BOTTONCONFE1, 17);
+		PAN_PERSONA.SetImage(2, PFL_PERSONA_BOTTONCONFE1, 0, "btn96_sm.gif", true);
+		PAN_PERSONA.SetFlags(2, PFL_PERSONA_BOTTONCONFE1, 17043459, -1);
 		}
 	private void PAN_PERSONA_InitFields() {
         // Error handler
 		// Centered panel Fields initialization 
-		PAN_PERSONA.SetRect(2, 0, 0, 20, 12, 64, 48, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 0, 0, 0);
-		PAN_PERSONA.SetNumRow(2, 0, 0, 2);
-		PAN_PERSONA.SetRect(2, 0, 1, 20, 12, 36, 48, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 0, 1, 0);
-		PAN_PERSONA.SetNumRow(2, 0, 1, 2);
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_ICONA1, 0, 20, 12, 64, 48, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_ICONA1, 0, 0);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_ICONA1, 0, 2);
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_ICONA1, 1, 20, 12, 36, 48, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_ICONA1, 1, 0);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_ICONA1, 1, 2);
 		PAN_PERSONA.SetFieldPage(PFL_PERSONA_ICONA1, -1, -1);
 		PAN_PERSONA.SetFieldPanel(PFL_PERSONA_ICONA1, -1, "", "ICONA1", 0, 0, 0, -13997);
 
 		
-		PAN_PERSONA.SetRect(2, 1, 0, 72, 16, 556, 40, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 1, 0, 0);
-		PAN_PERSONA.SetNumRow(2, 1, 0, 2);
-		PAN_PERSONA.SetRect(2, 1, 1, 80, 12, 556, 48, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 1, 1, 0);
-		PAN_PERSONA.SetNumRow(2, 1, 1, 2);
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_INTRODUZION1, 0, 72, 16, 556, 40, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_INTRODUZION1, 0, 0);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_INTRODUZION1, 0, 2);
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_INTRODUZION1, 1, 80, 12, 556, 48, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_INTRODUZION1, 1, 0);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_INTRODUZION1, 1, 2);
 		PAN_PERSONA.SetFieldPage(PFL_PERSONA_INTRODUZION1, -1, -1);
 		PAN_PERSONA.SetFieldPanel(PFL_PERSONA_INTRODUZION1, -1, "", "INTRODUZION1", 0, 0, 0, -13997);
 
 		
-		PAN_PERSONA.SetRect(2, 2, 0, 0, 36, 356, 40, 3, 1);
-		PAN_PERSONA.SetHeaderSize(2, 2, 0, 76);
-		PAN_PERSONA.SetNumRow(2, 2, 0, 2);
-		PAN_PERSONA.SetAbbrHeader(2, 2, 0, "E-mail");
-		PAN_PERSONA.SetRect(2, 2, 1, 20, 100, 508, 24, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 2, 1, 112);
-		PAN_PERSONA.SetNumRow(2, 2, 1, 1);
-		PAN_PERSONA.SetAbbrHeader(2, 2, 1, "E-mail");
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_USERNAME, 0, 0, 36, 356, 40, 3, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_USERNAME, 0, 76);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_USERNAME, 0, 2);
+		PAN_PERSONA.SetAbbrHeader(2, PFL_PERSONA_USERNAME, 0, "E-mail");
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_USERNAME, 1, 20, 100, 508, 24, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_USERNAME, 1, 112);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_USERNAME, 1, 1);
+		PAN_PERSONA.SetAbbrHeader(2, PFL_PERSONA_USERNAME, 1, "E-mail");
 		PAN_PERSONA.SetFieldPage(PFL_PERSONA_USERNAME, -1, 0);
 		PAN_PERSONA.SetFieldPanel(PFL_PERSONA_USERNAME, 0, "A.USERNAMEUTEN", "USERNAMEUTEN", 5, 100, 0, -13997);
 		
-		PAN_PERSONA.SetRect(2, 3, 0, 0, 36, 360, 24, 3, 1);
-		PAN_PERSONA.SetHeaderSize(2, 3, 0, 64);
-		PAN_PERSONA.SetNumRow(2, 3, 0, 1);
-		PAN_PERSONA.SetAbbrHeader(2, 3, 0, "Password");
-		PAN_PERSONA.SetRect(2, 3, 1, 20, 128, 328, 24, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 3, 1, 112);
-		PAN_PERSONA.SetNumRow(2, 3, 1, 1);
-		PAN_PERSONA.SetAbbrHeader(2, 3, 1, "Password");
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_PASSWORD, 0, 0, 36, 360, 24, 3, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_PASSWORD, 0, 64);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_PASSWORD, 0, 1);
+		PAN_PERSONA.SetAbbrHeader(2, PFL_PERSONA_PASSWORD, 0, "Password");
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_PASSWORD, 1, 20, 128, 328, 24, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_PASSWORD, 1, 112);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_PASSWORD, 1, 1);
+		PAN_PERSONA.SetAbbrHeader(2, PFL_PERSONA_PASSWORD, 1, "Password");
 		PAN_PERSONA.SetFieldPage(PFL_PERSONA_PASSWORD, -1, 0);
 		PAN_PERSONA.SetFieldPanel(PFL_PERSONA_PASSWORD, 0, "A.PASSWOPERSON", "PASSWOPERSON", 5, 100, 0, -13997);
 		
-		PAN_PERSONA.SetRect(2, 4, 0, 0, 36, 356, 40, 3, 1);
-		PAN_PERSONA.SetHeaderSize(2, 4, 0, 76);
-		PAN_PERSONA.SetNumRow(2, 4, 0, 2);
-		PAN_PERSONA.SetAbbrHeader(2, 4, 0, "Conferma Pwd");
-		PAN_PERSONA.SetRect(2, 4, 1, 20, 156, 328, 24, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 4, 1, 112);
-		PAN_PERSONA.SetNumRow(2, 4, 1, 1);
-		PAN_PERSONA.SetAbbrHeader(2, 4, 1, "Conferma Pwd");
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_CONFERMAPWD, 0, 0, 36, 356, 40, 3, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_CONFERMAPWD, 0, 76);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_CONFERMAPWD, 0, 2);
+		PAN_PERSONA.SetAbbrHeader(2, PFL_PERSONA_CONFERMAPWD, 0, "Conferma Pwd");
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_CONFERMAPWD, 1, 20, 156, 328, 24, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_CONFERMAPWD, 1, 112);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_CONFERMAPWD, 1, 1);
+		PAN_PERSONA.SetAbbrHeader(2, PFL_PERSONA_CONFERMAPWD, 1, "Conferma Pwd");
 		PAN_PERSONA.SetFieldPage(PFL_PERSONA_CONFERMAPWD, -1, 0);
 		PAN_PERSONA.SetFieldPanel(PFL_PERSONA_CONFERMAPWD, 0, "A.PASSWO1PERSO", "PASSWO1PERSO", 5, 100, 0, -13997);
 		
-		PAN_PERSONA.SetRect(2, 5, 0, 0, 36, 352, 24, 3, 1);
-		PAN_PERSONA.SetHeaderSize(2, 5, 0, 44);
-		PAN_PERSONA.SetNumRow(2, 5, 0, 1);
-		PAN_PERSONA.SetAbbrHeader(2, 5, 0, "Nome");
-		PAN_PERSONA.SetRect(2, 5, 1, 20, 184, 328, 24, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 5, 1, 112);
-		PAN_PERSONA.SetNumRow(2, 5, 1, 1);
-		PAN_PERSONA.SetAbbrHeader(2, 5, 1, "Nome");
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_NOME, 0, 0, 36, 352, 24, 3, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_NOME, 0, 44);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_NOME, 0, 1);
+		PAN_PERSONA.SetAbbrHeader(2, PFL_PERSONA_NOME, 0, "Nome");
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_NOME, 1, 20, 184, 328, 24, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_NOME, 1, 112);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_NOME, 1, 1);
+		PAN_PERSONA.SetAbbrHeader(2, PFL_PERSONA_NOME, 1, "Nome");
 		PAN_PERSONA.SetFieldPage(PFL_PERSONA_NOME, -1, 0);
 		PAN_PERSONA.SetFieldPanel(PFL_PERSONA_NOME, 0, "A.NOMEPERSONA", "NOMEPERSONA", 5, 49, 0, -13997);
 		
-		PAN_PERSONA.SetRect(2, 6, 0, 0, 36, 356, 40, 3, 1);
-		PAN_PERSONA.SetHeaderSize(2, 6, 0, 68);
-		PAN_PERSONA.SetNumRow(2, 6, 0, 2);
-		PAN_PERSONA.SetAbbrHeader(2, 6, 0, "Cognome");
-		PAN_PERSONA.SetRect(2, 6, 1, 20, 212, 328, 24, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 6, 1, 112);
-		PAN_PERSONA.SetNumRow(2, 6, 1, 1);
-		PAN_PERSONA.SetAbbrHeader(2, 6, 1, "Cognome");
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_COGNOME, 0, 0, 36, 356, 40, 3, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_COGNOME, 0, 68);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_COGNOME, 0, 2);
+		PAN_PERSONA.SetAbbrHeader(2, PFL_PERSONA_COGNOME, 0, "Cognome");
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_COGNOME, 1, 20, 212, 328, 24, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_COGNOME, 1, 112);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_COGNOME, 1, 1);
+		PAN_PERSONA.SetAbbrHeader(2, PFL_PERSONA_COGNOME, 1, "Cognome");
 		PAN_PERSONA.SetFieldPage(PFL_PERSONA_COGNOME, -1, 0);
 		PAN_PERSONA.SetFieldPanel(PFL_PERSONA_COGNOME, 0, "A.COGNNOMEUTEN", "COGNNOMEUTEN", 5, 100, 0, -13997);
 		
-		PAN_PERSONA.SetRect(2, 7, 0, 0, 36, 52, 24, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 7, 0, 44);
-		PAN_PERSONA.SetNumRow(2, 7, 0, 1);
-		PAN_PERSONA.SetAbbrHeader(2, 7, 0, "Ruolo");
-		PAN_PERSONA.SetRect(2, 7, 1, 20, 240, 328, 24, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 7, 1, 112);
-		PAN_PERSONA.SetNumRow(2, 7, 1, 1);
-		PAN_PERSONA.SetAbbrHeader(2, 7, 1, "Ruolo");
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_RUOLO, 0, 0, 36, 52, 24, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_RUOLO, 0, 44);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_RUOLO, 0, 1);
+		PAN_PERSONA.SetAbbrHeader(2, PFL_PERSONA_RUOLO, 0, "Ruolo");
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_RUOLO, 1, 20, 240, 328, 24, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_RUOLO, 1, 112);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_RUOLO, 1, 1);
+		PAN_PERSONA.SetAbbrHeader(2, PFL_PERSONA_RUOLO, 1, "Ruolo");
 		PAN_PERSONA.SetFieldPage(PFL_PERSONA_RUOLO, -1, 0);
 		PAN_PERSONA.SetFieldPanel(PFL_PERSONA_RUOLO, 0, "A.RUOLOPERSONA", "RUOLOPERSONA", 1, 1, 0, -13997);
 		
@@ -788,14 +788,14 @@ public class DettagliUtente : MyWebForm {
 			PAN_PERSONA.SetValueListItem(PFL_PERSONA_RUOLO, new IDVariant(2), "Amministratore Applicazione", "", "", -1);
 			PAN_PERSONA.SetValueListItem(PFL_PERSONA_RUOLO, new IDVariant(5), "Utente Anonimo", "", "", -1);
 		}
-		PAN_PERSONA.SetRect(2, 8, 0, 0, 36, 64, 24, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 8, 0, 64);
-		PAN_PERSONA.SetNumRow(2, 8, 0, 1);
-		PAN_PERSONA.SetAbbrHeader(2, 8, 0, "Cr. nv. ap.");
-		PAN_PERSONA.SetRect(2, 8, 1, 20, 268, 172, 24, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 8, 1, 112);
-		PAN_PERSONA.SetNumRow(2, 8, 1, 1);
-		PAN_PERSONA.SetAbbrHeader(2, 8, 1, "Crea nuove app");
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_CREANUOVEAPP, 0, 0, 36, 64, 24, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_CREANUOVEAPP, 0, 64);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_CREANUOVEAPP, 0, 1);
+		PAN_PERSONA.SetAbbrHeader(2, PFL_PERSONA_CREANUOVEAPP, 0, "Cr. nv. ap.");
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_CREANUOVEAPP, 1, 20, 268, 172, 24, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_CREANUOVEAPP, 1, 112);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_CREANUOVEAPP, 1, 1);
+		PAN_PERSONA.SetAbbrHeader(2, PFL_PERSONA_CREANUOVEAPP, 1, "Crea nuove app");
 		PAN_PERSONA.SetFieldPage(PFL_PERSONA_CREANUOVEAPP, -1, 0);
 		PAN_PERSONA.SetFieldPanel(PFL_PERSONA_CREANUOVEAPP, 0, "A.NOMESKYPUTEN", "NOMESKYPUTEN", 1, 2, 0, -13997);
 
@@ -803,52 +803,52 @@ public class DettagliUtente : MyWebForm {
 			PAN_PERSONA.SetValueListItem(PFL_PERSONA_CREANUOVEAPP, new IDVariant(-1), "true", "Condizione vera", "", -1);
 			PAN_PERSONA.SetValueListItem(PFL_PERSONA_CREANUOVEAPP, new IDVariant(0), "false", "Condizione falsa", "", -1);
 		}
-		PAN_PERSONA.SetRect(2, 9, 0, 536, 104, 200, 52, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 9, 0, 0);
-		PAN_PERSONA.SetNumRow(2, 9, 0, 2);
-		PAN_PERSONA.SetRect(2, 9, 1, 352, 128, 192, 24, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 9, 1, 0);
-		PAN_PERSONA.SetNumRow(2, 9, 1, 1);
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_LABELPASSWOR, 0, 536, 104, 200, 52, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_LABELPASSWOR, 0, 0);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_LABELPASSWOR, 0, 2);
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_LABELPASSWOR, 1, 352, 128, 192, 24, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_LABELPASSWOR, 1, 0);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_LABELPASSWOR, 1, 1);
 		PAN_PERSONA.SetFieldPage(PFL_PERSONA_LABELPASSWOR, -1, -1);
 		PAN_PERSONA.SetFieldPanel(PFL_PERSONA_LABELPASSWOR, -1, "", "LABELPASSWOR", 0, 0, 0, -13997);
 
 		
-		PAN_PERSONA.SetRect(2, 10, 0, 544, 112, 200, 52, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 10, 0, 0);
-		PAN_PERSONA.SetNumRow(2, 10, 0, 2);
-		PAN_PERSONA.SetRect(2, 10, 1, 196, 268, 324, 24, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 10, 1, 0);
-		PAN_PERSONA.SetNumRow(2, 10, 1, 1);
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_LABELCREAAPP, 0, 544, 112, 200, 52, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_LABELCREAAPP, 0, 0);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_LABELCREAAPP, 0, 2);
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_LABELCREAAPP, 1, 196, 268, 324, 24, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_LABELCREAAPP, 1, 0);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_LABELCREAAPP, 1, 1);
 		PAN_PERSONA.SetFieldPage(PFL_PERSONA_LABELCREAAPP, -1, -1);
 		PAN_PERSONA.SetFieldPanel(PFL_PERSONA_LABELCREAAPP, -1, "", "LABELCREAAPP", 0, 0, 0, -13997);
 
 		
-		PAN_PERSONA.SetRect(2, 11, 0, 484, 496, 112, 32, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 11, 0, 0);
-		PAN_PERSONA.SetNumRow(2, 11, 0, 2);
-		PAN_PERSONA.SetRect(2, 11, 1, 136, 300, 96, 20, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 11, 1, 0);
-		PAN_PERSONA.SetNumRow(2, 11, 1, 1);
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_BOTTONLOGOUT, 0, 484, 496, 112, 32, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_BOTTONLOGOUT, 0, 0);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_BOTTONLOGOUT, 0, 2);
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_BOTTONLOGOUT, 1, 136, 300, 96, 20, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_BOTTONLOGOUT, 1, 0);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_BOTTONLOGOUT, 1, 1);
 		PAN_PERSONA.SetFieldPage(PFL_PERSONA_BOTTONLOGOUT, -1, -1);
 		PAN_PERSONA.SetFieldPanel(PFL_PERSONA_BOTTONLOGOUT, -1, "", "BOTTONLOGOUT", 0, 0, 0, -13997);
 
 		
-		PAN_PERSONA.SetRect(2, 12, 0, 468, 480, 112, 32, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 12, 0, 0);
-		PAN_PERSONA.SetNumRow(2, 12, 0, 2);
-		PAN_PERSONA.SetRect(2, 12, 1, 316, 72, 96, 20, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 12, 1, 0);
-		PAN_PERSONA.SetNumRow(2, 12, 1, 1);
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_BOTTONANNUL1, 0, 468, 480, 112, 32, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_BOTTONANNUL1, 0, 0);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_BOTTONANNUL1, 0, 2);
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_BOTTONANNUL1, 1, 316, 72, 96, 20, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_BOTTONANNUL1, 1, 0);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_BOTTONANNUL1, 1, 1);
 		PAN_PERSONA.SetFieldPage(PFL_PERSONA_BOTTONANNUL1, -1, -1);
 		PAN_PERSONA.SetFieldPanel(PFL_PERSONA_BOTTONANNUL1, -1, "", "BOTTONANNUL1", 0, 0, 0, -13997);
 
 		
-		PAN_PERSONA.SetRect(2, 13, 0, 460, 472, 112, 32, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 13, 0, 0);
-		PAN_PERSONA.SetNumRow(2, 13, 0, 2);
-		PAN_PERSONA.SetRect(2, 13, 1, 432, 72, 96, 20, 1, 1);
-		PAN_PERSONA.SetHeaderSize(2, 13, 1, 0);
-		PAN_PERSONA.SetNumRow(2, 13, 1, 1);
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_BOTTONCONFE1, 0, 460, 472, 112, 32, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_BOTTONCONFE1, 0, 0);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_BOTTONCONFE1, 0, 2);
+		PAN_PERSONA.SetRect(2, PFL_PERSONA_BOTTONCONFE1, 1, 432, 72, 96, 20, 1, 1);
+		PAN_PERSONA.SetHeaderSize(2, PFL_PERSONA_BOTTONCONFE1, 1, 0);
+		PAN_PERSONA.SetNumRow(2, PFL_PERSONA_BOTTONCONFE1, 1, 1);
 		PAN_PERSONA.SetFieldPage(PFL_PERSONA_BOTTONCONFE1, -1, -1);
 		PAN_PERSONA.SetFieldPanel(PFL_PERSONA_BOTTONCONFE1, -1, "", "BOTTONCONFE1", 0, 0, 0, -13997);
 
@@ -884,84 +884,84 @@ public class DettagliUtente : MyWebForm {
 		PAN_APPLICUTENTE.SetSize(1, 0);
 		// Rows init
 		PAN_APPLICUTENTE.SetSize(2, 5);
-		PAN_APPLICUTENTE.SetRTCGuid(2, 0, "E1E85E09-F390-4489-83FB-8849272DB3F0");
-		PAN_APPLICUTENTE.set_Header(2, 0, "");
-		PAN_APPLICUTENTE.set_VisualStyle(2, 0, 24);
-		PAN_APPLICUTENTE.SetImage(2, 0, 0, "omino 38x38.gif", false);
-		PAN_APPLICUTENTE.SetFlags(2, 0, 131075, -1);
-		PAN_APPLICUTENTE.SetRTCGuid(2, 1, "90677FFC-E069-41A0-B223-BD5FF8BA6298");
-		PAN_APPLICUTENTE.set_Header(2, 1, "La lista mostra quali applicazioni possono essere modificate dall'utente. Puoi permettere o revocare l'autorizzazione attivando o disattivando il checkbox nella colonna <i>Può gestire</i>.");
-		PAN_APPLICUTENTE.set_VisualStyle(2, 1, 24);
-		PAN_APPLICUTENTE.SetFlags(2, 1, 131075, -1);
-		PAN_APPLICUTENTE.SetRTCGuid(2, 2, "30784D1C-551D-4F47-AE74-C66C1F84AB3E");
-		PAN_APPLICUTENTE.set_Header(2, 2, "Nome applicazione");
-		PAN_APPLICUTENTE.set_ToolTip(2, 2, "Nome dell'applicazione");
-		PAN_APPLICUTENTE.set_VisualStyle(2, 2, 16);
-		PAN_APPLICUTENTE.SetFlags(2, 2, 475138, -1);
-		PAN_APPLICUTENTE.SetRTCGuid(2, 3, "6AFD3EF1-4EFF-4217-8EDD-77F15B2DE307");
-		PAN_APPLICUTENTE.set_Header(2, 3, "Versione");
-		PAN_APPLICUTENTE.set_ToolTip(2, 3, "Versione corrente dell'applicazione");
-		PAN_APPLICUTENTE.set_VisualStyle(2, 3, 16);
-		PAN_APPLICUTENTE.SetFlags(2, 3, 475138, -1);
-		PAN_APPLICUTENTE.SetRTCGuid(2, 4, "AA9980CF-DCCA-46DB-BFB3-DABA85DCEB93");
-		PAN_APPLICUTENTE.set_Header(2, 4, "Può gestire");
-		PAN_APPLICUTENTE.set_ToolTip(2, 4, "Attivare il check per permettere all'utente di gestire questa applicazione");
-		PAN_APPLICUTENTE.set_VisualStyle(2, 4, 11);
-		PAN_APPLICUTENTE.SetFlags(2, 4, 34029571, -1);
+		PAN_APPLICUTENTE.SetRTCGuid(2, PFL_APPLICUTENTE_ICONA, "E1E85E09-F390-4489-83FB-8849272DB3F0");
+		PAN_APPLICUTENTE.set_Header(2, PFL_APPLICUTENTE_ICONA, "");
+		PAN_APPLICUTENTE.set_VisualStyle(2, PFL_APPLICUTENTE_ICONA, 24);
+		PAN_APPLICUTENTE.SetImage(2, PFL_APPLICUTENTE_ICONA, 0, "omino 38x38.gif", false);
+		PAN_APPLICUTENTE.SetFlags(2, PFL_APPLICUTENTE_ICONA, 131075, -1);
+		PAN_APPLICUTENTE.SetRTCGuid(2, PFL_APPLICUTENTE_INTRODUZIONE, "90677FFC-E069-41A0-B223-BD5FF8BA6298");
+		PAN_APPLICUTENTE.set_Header(2, PFL_APPLICUTENTE_INTRODUZIONE, "La lista mostra quali applicazioni possono essere modificate dall'utente. Puoi permettere o revocare l'autorizzazione attivando o disattivando il checkbox nella colonna <i>Può gestire</i>.");
+		PAN_APPLICUTENTE.set_VisualStyle(2, PFL_APPLICUTENTE_INTRODUZIONE, 24);
+		PAN_APPLICUTENTE.SetFlags(2, PFL_APPLICUTENTE_INTRODUZIONE, 131075, -1);
+		PAN_APPLICUTENTE.SetRTCGuid(2, PFL_APPLICUTENTE_NAME, "30784D1C-551D-4F47-AE74-C66C1F84AB3E");
+		PAN_APPLICUTENTE.set_Header(2, PFL_APPLICUTENTE_NAME, "Nome applicazione");
+		PAN_APPLICUTENTE.set_ToolTip(2, PFL_APPLICUTENTE_NAME, "Nome dell'applicazione");
+		PAN_APPLICUTENTE.set_VisualStyle(2, PFL_APPLICUTENTE_NAME, 16);
+		PAN_APPLICUTENTE.SetFlags(2, PFL_APPLICUTENTE_NAME, 475138, -1);
+		PAN_APPLICUTENTE.SetRTCGuid(2, PFL_APPLICUTENTE_VERSION, "6AFD3EF1-4EFF-4217-8EDD-77F15B2DE307");
+		PAN_APPLICUTENTE.set_Header(2, PFL_APPLICUTENTE_VERSION, "Versione");
+		PAN_APPLICUTENTE.set_ToolTip(2, PFL_APPLICUTENTE_VERSION, "Versione corrente dell'applicazione");
+		PAN_APPLICUTENTE.set_VisualStyle(2, PFL_APPLICUTENTE_VERSION, 16);
+		PAN_APPLICUTENTE.SetFlags(2, PFL_APPLICUTENTE_VERSION, 475138, -1);
+		PAN_APPLICUTENTE.SetRTCGuid(2, PFL_APPLICUTENTE_SELEZIONATA, "AA9980CF-DCCA-46DB-BFB3-DABA85DCEB93");
+		PAN_APPLICUTENTE.set_Header(2, PFL_APPLICUTENTE_SELEZIONATA, "Può gestire");
+		PAN_APPLICUTENTE.set_ToolTip(2, PFL_APPLICUTENTE_SELEZIONATA, "Attivare il check per permettere all'utente di gestire questa applicazione");
+		PAN_APPLICUTENTE.set_VisualStyle(2, PFL_APPLICUTENTE_SELEZIONATA, 11);
+		PAN_APPLICUTENTE.SetFlags(2, PFL_APPLICUTENTE_SELEZIONATA, 34029571, -1);
 	}
 	private void PAN_APPLICUTENTE_InitFields() {
         // Error handler
 		// Centered panel Fields initialization 
-		PAN_APPLICUTENTE.SetRect(2, 0, 0, 20, 12, 36, 48, 1, 1);
-		PAN_APPLICUTENTE.SetHeaderSize(2, 0, 0, 0);
-		PAN_APPLICUTENTE.SetNumRow(2, 0, 0, 2);
-		PAN_APPLICUTENTE.SetRect(2, 0, 1, 20, 12, 36, 48, 1, 1);
-		PAN_APPLICUTENTE.SetHeaderSize(2, 0, 1, 0);
-		PAN_APPLICUTENTE.SetNumRow(2, 0, 1, 2);
+		PAN_APPLICUTENTE.SetRect(2, PFL_APPLICUTENTE_ICONA, 0, 20, 12, 36, 48, 1, 1);
+		PAN_APPLICUTENTE.SetHeaderSize(2, PFL_APPLICUTENTE_ICONA, 0, 0);
+		PAN_APPLICUTENTE.SetNumRow(2, PFL_APPLICUTENTE_ICONA, 0, 2);
+		PAN_APPLICUTENTE.SetRect(2, PFL_APPLICUTENTE_ICONA, 1, 20, 12, 36, 48, 1, 1);
+		PAN_APPLICUTENTE.SetHeaderSize(2, PFL_APPLICUTENTE_ICONA, 1, 0);
+		PAN_APPLICUTENTE.SetNumRow(2, PFL_APPLICUTENTE_ICONA, 1, 2);
 		PAN_APPLICUTENTE.SetFieldPage(PFL_APPLICUTENTE_ICONA, -1, -1);
 		PAN_APPLICUTENTE.SetFieldPanel(PFL_APPLICUTENTE_ICONA, -1, "", "ICONA", 0, 0, 0, -13997);
 
 		
-		PAN_APPLICUTENTE.SetRect(2, 1, 0, 80, 12, 580, 48, 1, 1);
-		PAN_APPLICUTENTE.SetHeaderSize(2, 1, 0, 0);
-		PAN_APPLICUTENTE.SetNumRow(2, 1, 0, 2);
-		PAN_APPLICUTENTE.SetRect(2, 1, 1, 80, 12, 556, 48, 1, 1);
-		PAN_APPLICUTENTE.SetHeaderSize(2, 1, 1, 0);
-		PAN_APPLICUTENTE.SetNumRow(2, 1, 1, 2);
+		PAN_APPLICUTENTE.SetRect(2, PFL_APPLICUTENTE_INTRODUZIONE, 0, 80, 12, 580, 48, 1, 1);
+		PAN_APPLICUTENTE.SetHeaderSize(2, PFL_APPLICUTENTE_INTRODUZIONE, 0, 0);
+		PAN_APPLICUTENTE.SetNumRow(2, PFL_APPLICUTENTE_INTRODUZIONE, 0, 2);
+		PAN_APPLICUTENTE.SetRect(2, PFL_APPLICUTENTE_INTRODUZIONE, 1, 80, 12, 556, 48, 1, 1);
+		PAN_APPLICUTENTE.SetHeaderSize(2, PFL_APPLICUTENTE_INTRODUZIONE, 1, 0);
+		PAN_APPLICUTENTE.SetNumRow(2, PFL_APPLICUTENTE_INTRODUZIONE, 1, 2);
 		PAN_APPLICUTENTE.SetFieldPage(PFL_APPLICUTENTE_INTRODUZIONE, -1, -1);
 		PAN_APPLICUTENTE.SetFieldPanel(PFL_APPLICUTENTE_INTRODUZIONE, -1, "", "INTRODUZIONE", 0, 0, 0, -13997);
 
 		
-		PAN_APPLICUTENTE.SetRect(2, 2, 0, 20, 128, 256, 24, 3, 1);
-		PAN_APPLICUTENTE.SetHeaderSize(2, 2, 0, 44);
-		PAN_APPLICUTENTE.SetNumRow(2, 2, 0, 1);
-		PAN_APPLICUTENTE.SetAbbrHeader(2, 2, 0, "Nome applicazione");
-		PAN_APPLICUTENTE.SetRect(2, 2, 1, 4, 4, 344, 24, 1, 1);
-		PAN_APPLICUTENTE.SetHeaderSize(2, 2, 1, 88);
-		PAN_APPLICUTENTE.SetNumRow(2, 2, 1, 1);
-		PAN_APPLICUTENTE.SetAbbrHeader(2, 2, 1, "Nm. applic.");
+		PAN_APPLICUTENTE.SetRect(2, PFL_APPLICUTENTE_NAME, 0, 20, 128, 256, 24, 3, 1);
+		PAN_APPLICUTENTE.SetHeaderSize(2, PFL_APPLICUTENTE_NAME, 0, 44);
+		PAN_APPLICUTENTE.SetNumRow(2, PFL_APPLICUTENTE_NAME, 0, 1);
+		PAN_APPLICUTENTE.SetAbbrHeader(2, PFL_APPLICUTENTE_NAME, 0, "Nome applicazione");
+		PAN_APPLICUTENTE.SetRect(2, PFL_APPLICUTENTE_NAME, 1, 4, 4, 344, 24, 1, 1);
+		PAN_APPLICUTENTE.SetHeaderSize(2, PFL_APPLICUTENTE_NAME, 1, 88);
+		PAN_APPLICUTENTE.SetNumRow(2, PFL_APPLICUTENTE_NAME, 1, 1);
+		PAN_APPLICUTENTE.SetAbbrHeader(2, PFL_APPLICUTENTE_NAME, 1, "Nm. applic.");
 		PAN_APPLICUTENTE.SetFieldPage(PFL_APPLICUTENTE_NAME, -1, -1);
 		PAN_APPLICUTENTE.SetFieldPanel(PFL_APPLICUTENTE_NAME, 0, "NAME", "NAME", 5, 50, 0, -13997);
 		
-		PAN_APPLICUTENTE.SetRect(2, 3, 0, 276, 128, 132, 24, 3, 1);
-		PAN_APPLICUTENTE.SetHeaderSize(2, 3, 0, 52);
-		PAN_APPLICUTENTE.SetNumRow(2, 3, 0, 1);
-		PAN_APPLICUTENTE.SetAbbrHeader(2, 3, 0, "Versione");
-		PAN_APPLICUTENTE.SetRect(2, 3, 1, 4, 124, 344, 24, 1, 1);
-		PAN_APPLICUTENTE.SetHeaderSize(2, 3, 1, 88);
-		PAN_APPLICUTENTE.SetNumRow(2, 3, 1, 1);
-		PAN_APPLICUTENTE.SetAbbrHeader(2, 3, 1, "Versione");
+		PAN_APPLICUTENTE.SetRect(2, PFL_APPLICUTENTE_VERSION, 0, 276, 128, 132, 24, 3, 1);
+		PAN_APPLICUTENTE.SetHeaderSize(2, PFL_APPLICUTENTE_VERSION, 0, 52);
+		PAN_APPLICUTENTE.SetNumRow(2, PFL_APPLICUTENTE_VERSION, 0, 1);
+		PAN_APPLICUTENTE.SetAbbrHeader(2, PFL_APPLICUTENTE_VERSION, 0, "Versione");
+		PAN_APPLICUTENTE.SetRect(2, PFL_APPLICUTENTE_VERSION, 1, 4, 124, 344, 24, 1, 1);
+		PAN_APPLICUTENTE.SetHeaderSize(2, PFL_APPLICUTENTE_VERSION, 1, 88);
+		PAN_APPLICUTENTE.SetNumRow(2, PFL_APPLICUTENTE_VERSION, 1, 1);
+		PAN_APPLICUTENTE.SetAbbrHeader(2, PFL_APPLICUTENTE_VERSION, 1, "Versione");
 		PAN_APPLICUTENTE.SetFieldPage(PFL_APPLICUTENTE_VERSION, -1, -1);
 		PAN_APPLICUTENTE.SetFieldPanel(PFL_APPLICUTENTE_VERSION, 0, "VERSION", "VERSION", 5, 30, 0, -13997);
 		
-		PAN_APPLICUTENTE.SetRect(2, 4, 0, 408, 128, 80, 24, 1, 1);
-		PAN_APPLICUTENTE.SetHeaderSize(2, 4, 0, 76);
-		PAN_APPLICUTENTE.SetNumRow(2, 4, 0, 1);
-		PAN_APPLICUTENTE.SetAbbrHeader(2, 4, 0, "Può gestire");
-		PAN_APPLICUTENTE.SetRect(2, 4, 1, 4, 152, 224, 24, 1, 1);
-		PAN_APPLICUTENTE.SetHeaderSize(2, 4, 1, 76);
-		PAN_APPLICUTENTE.SetNumRow(2, 4, 1, 1);
-		PAN_APPLICUTENTE.SetAbbrHeader(2, 4, 1, "Può gestire");
+		PAN_APPLICUTENTE.SetRect(2, PFL_APPLICUTENTE_SELEZIONATA, 0, 408, 128, 80, 24, 1, 1);
+		PAN_APPLICUTENTE.SetHeaderSize(2, PFL_APPLICUTENTE_SELEZIONATA, 0, 76);
+		PAN_APPLICUTENTE.SetNumRow(2, PFL_APPLICUTENTE_SELEZIONATA, 0, 1);
+		PAN_APPLICUTENTE.SetAbbrHeader(2, PFL_APPLICUTENTE_SELEZIONATA, 0, "Può gestire");
+		PAN_APPLICUTENTE.SetRect(2, PFL_APPLICUTENTE_SELEZIONATA, 1, 4, 152, 224, 24, 1, 1);
+		PAN_APPLICUTENTE.SetHeaderSize(2, PFL_APPLICUTENTE_SELEZIONATA, 1, 76);
+		PAN_APPLICUTENTE.SetNumRow(2, PFL_APPLICUTENTE_SELEZIONATA, 1, 1);
+		PAN_APPLICUTENTE.SetAbbrHeader(2, PFL_APPLICUTENTE_SELEZIONATA, 1, "Può gestire");
 		PAN_APPLICUTENTE.SetFieldPage(PFL_APPLICUTENTE_SELEZIONATA, -1, -1);
 		PAN_APPLICUTENTE.SetFieldPanel(PFL_APPLICUTENTE_SELEZIONATA, 0, "CANMANAGE", "CANMANAGE", 5, 9, 0, -13997);
 
