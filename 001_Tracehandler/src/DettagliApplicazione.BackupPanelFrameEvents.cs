@@ -40,45 +40,45 @@ public partial class DettagliApplicazione : MyWebForm
     PAN_BACKUP.SetSize(2, 6);
     // Each field gets a fixed GUID. The same GUID must stay with its field, so reordering fields
     // means moving the GUID with them.
-    PAN_BACKUP.SetRTCGuid(2, 0, "CF14D140-F6FC-4C65-9F16-0A25411CFAAA");
-    PAN_BACKUP.set_Header(2, 0, "Numero");
-    PAN_BACKUP.set_ToolTip(2, 0, "Identifica il backup");
+    PAN_BACKUP.SetRTCGuid(2, PFL_BACKUP_NUMBER, "CF14D140-F6FC-4C65-9F16-0A25411CFAAA");
+    PAN_BACKUP.set_Header(2, PFL_BACKUP_NUMBER, "Numero");
+    PAN_BACKUP.set_ToolTip(2, PFL_BACKUP_NUMBER, "Identifica il backup");
     // Numero, Etichetta and Data share one visual style; the two action columns use another, and
     // the delete-all button a third.
-    PAN_BACKUP.set_VisualStyle(2, 0, 16);
-    PAN_BACKUP.SetFlags(2, 0, 475138, -1);
-    PAN_BACKUP.SetRTCGuid(2, 1, "D4CA8CCD-2FF0-4539-8B7F-DA771F0DD792");
-    PAN_BACKUP.set_Header(2, 1, "Etichetta");
+    PAN_BACKUP.set_VisualStyle(2, PFL_BACKUP_NUMBER, 16);
+    PAN_BACKUP.SetFlags(2, PFL_BACKUP_NUMBER, 475138, -1);
+    PAN_BACKUP.SetRTCGuid(2, PFL_BACKUP_LABEL, "D4CA8CCD-2FF0-4539-8B7F-DA771F0DD792");
+    PAN_BACKUP.set_Header(2, PFL_BACKUP_LABEL, "Etichetta");
     // Etichetta is the only field with an empty tooltip.
-    PAN_BACKUP.set_ToolTip(2, 1, "");
-    PAN_BACKUP.set_VisualStyle(2, 1, 16);
-    PAN_BACKUP.SetFlags(2, 1, 475139, -1);
-    PAN_BACKUP.SetRTCGuid(2, 2, "990F882C-B831-4028-8EAA-F548FCB76EF8");
-    PAN_BACKUP.set_Header(2, 2, "Data");
-    PAN_BACKUP.set_ToolTip(2, 2, "Data in cui è stato effettuato il backup");
-    PAN_BACKUP.set_VisualStyle(2, 2, 16);
-    PAN_BACKUP.SetFlags(2, 2, 475138, -1);
-    PAN_BACKUP.SetRTCGuid(2, 3, "2BC195C2-B83A-4FB1-9F22-EDECDA1A2E14");
-    PAN_BACKUP.set_Header(2, 3, "Dettagli");
-    PAN_BACKUP.set_ToolTip(2, 3, "Mostra i dettagli del backup");
-    PAN_BACKUP.set_VisualStyle(2, 3, 26);
+    PAN_BACKUP.set_ToolTip(2, PFL_BACKUP_LABEL, "");
+    PAN_BACKUP.set_VisualStyle(2, PFL_BACKUP_LABEL, 16);
+    PAN_BACKUP.SetFlags(2, PFL_BACKUP_LABEL, 475139, -1);
+    PAN_BACKUP.SetRTCGuid(2, PFL_BACKUP_DATE, "990F882C-B831-4028-8EAA-F548FCB76EF8");
+    PAN_BACKUP.set_Header(2, PFL_BACKUP_DATE, "Data");
+    PAN_BACKUP.set_ToolTip(2, PFL_BACKUP_DATE, "Data in cui è stato effettuato il backup");
+    PAN_BACKUP.set_VisualStyle(2, PFL_BACKUP_DATE, 16);
+    PAN_BACKUP.SetFlags(2, PFL_BACKUP_DATE, 475138, -1);
+    PAN_BACKUP.SetRTCGuid(2, PFL_BACKUP_DETTAGLI, "2BC195C2-B83A-4FB1-9F22-EDECDA1A2E14");
+    PAN_BACKUP.set_Header(2, PFL_BACKUP_DETTAGLI, "Dettagli");
+    PAN_BACKUP.set_ToolTip(2, PFL_BACKUP_DETTAGLI, "Mostra i dettagli del backup");
+    PAN_BACKUP.set_VisualStyle(2, PFL_BACKUP_DETTAGLI, 26);
     // Dettagli and Elimina share the same flag value, which differs from the data columns' values.
     // Keep the two action columns in step.
-    PAN_BACKUP.SetFlags(2, 3, 479234, -1);
-    PAN_BACKUP.SetRTCGuid(2, 4, "0361941F-6A97-42A6-930A-0BA7CBAAA2FE");
-    PAN_BACKUP.set_Header(2, 4, "Elimina");
-    PAN_BACKUP.set_ToolTip(2, 4, "Elimina il backup");
-    PAN_BACKUP.set_VisualStyle(2, 4, 26);
-    PAN_BACKUP.SetFlags(2, 4, 479234, -1);
-    PAN_BACKUP.SetRTCGuid(2, 5, "D5AE69FC-929C-43D4-BB07-5373314CA2DA");
-    PAN_BACKUP.set_Header(2, 5, "Elimina Tutti");
-    PAN_BACKUP.set_ToolTip(2, 5, "Premi questo tasto per eliminare tutti i backup");
-    PAN_BACKUP.set_VisualStyle(2, 5, 17);
+    PAN_BACKUP.SetFlags(2, PFL_BACKUP_DETTAGLI, 479234, -1);
+    PAN_BACKUP.SetRTCGuid(2, PFL_BACKUP_ELIMINA, "0361941F-6A97-42A6-930A-0BA7CBAAA2FE");
+    PAN_BACKUP.set_Header(2, PFL_BACKUP_ELIMINA, "Elimina");
+    PAN_BACKUP.set_ToolTip(2, PFL_BACKUP_ELIMINA, "Elimina il backup");
+    PAN_BACKUP.set_VisualStyle(2, PFL_BACKUP_ELIMINA, 26);
+    PAN_BACKUP.SetFlags(2, PFL_BACKUP_ELIMINA, 479234, -1);
+    PAN_BACKUP.SetRTCGuid(2, PFL_BACKUP_BOTTELIMTUTT, "D5AE69FC-929C-43D4-BB07-5373314CA2DA");
+    PAN_BACKUP.set_Header(2, PFL_BACKUP_BOTTELIMTUTT, "Elimina Tutti");
+    PAN_BACKUP.set_ToolTip(2, PFL_BACKUP_BOTTELIMTUTT, "Premi questo tasto per eliminare tutti i backup");
+    PAN_BACKUP.set_VisualStyle(2, PFL_BACKUP_BOTTELIMTUTT, 17);
     // Only the delete-all button gets an image.
-    PAN_BACKUP.SetImage(2, 5, 0, "btn96_sm.gif", true);
+    PAN_BACKUP.SetImage(2, PFL_BACKUP_BOTTELIMTUTT, 0, "btn96_sm.gif", true);
     // The button's flag value differs from every data column's; copy it from here when adding
     // another button, not from a column.
-    PAN_BACKUP.SetFlags(2, 5, 16912387, -1);
+    PAN_BACKUP.SetFlags(2, PFL_BACKUP_BOTTELIMTUTT, 16912387, -1);
   }
 
   /// <summary>
@@ -90,105 +90,105 @@ public partial class DettagliApplicazione : MyWebForm
     // In layout 0 the fields sit side by side on one row. Each x equals the previous x plus the
     // previous width: 0+72=72, 72+172=244, 244+144=388, 388+64=452, and 452+56=508 is where
     // Elimina ends.
-    PAN_BACKUP.SetRect(2, 0, 0, 0, 44, 72, 24, 1, 1);
-    PAN_BACKUP.SetHeaderSize(2, 0, 0, 56);
-    PAN_BACKUP.SetNumRow(2, 0, 0, 1);
-    PAN_BACKUP.SetAbbrHeader(2, 0, 0, "Numero");
+    PAN_BACKUP.SetRect(2, PFL_BACKUP_NUMBER, 0, 0, 44, 72, 24, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, PFL_BACKUP_NUMBER, 0, 56);
+    PAN_BACKUP.SetNumRow(2, PFL_BACKUP_NUMBER, 0, 1);
+    PAN_BACKUP.SetAbbrHeader(2, PFL_BACKUP_NUMBER, 0, "Numero");
     // Layout 1 stacks the fields at the same x of 4 with different y values, so changing one y can
     // make fields overlap.
-    PAN_BACKUP.SetRect(2, 0, 1, 4, 132, 132, 24, 1, 1);
-    PAN_BACKUP.SetHeaderSize(2, 0, 1, 56);
-    PAN_BACKUP.SetNumRow(2, 0, 1, 1);
-    PAN_BACKUP.SetAbbrHeader(2, 0, 1, "Numero");
-    PAN_BACKUP.SetFieldPage(0, -1, -1);
+    PAN_BACKUP.SetRect(2, PFL_BACKUP_NUMBER, 1, 4, 132, 132, 24, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, PFL_BACKUP_NUMBER, 1, 56);
+    PAN_BACKUP.SetNumRow(2, PFL_BACKUP_NUMBER, 1, 1);
+    PAN_BACKUP.SetAbbrHeader(2, PFL_BACKUP_NUMBER, 1, "Numero");
+    PAN_BACKUP.SetFieldPage(PFL_BACKUP_NUMBER, -1, -1);
     // The first argument is the field index from PAN_BACKUP_Init; NUMBER is the column bound to
     // field 0.
-    PAN_BACKUP.SetFieldPanel(0, 0, "NUMBER", "NUMBER", 1, 9, 0, -13997);
-    PAN_BACKUP.SetRect(2, 1, 0, 72, 44, 172, 24, 3, 1);
-    PAN_BACKUP.SetHeaderSize(2, 1, 0, 40);
-    PAN_BACKUP.SetNumRow(2, 1, 0, 1);
-    PAN_BACKUP.SetAbbrHeader(2, 1, 0, "Etichetta");
+    PAN_BACKUP.SetFieldPanel(PFL_BACKUP_NUMBER, 0, "NUMBER", "NUMBER", 1, 9, 0, -13997);
+    PAN_BACKUP.SetRect(2, PFL_BACKUP_LABEL, 0, 72, 44, 172, 24, 3, 1);
+    PAN_BACKUP.SetHeaderSize(2, PFL_BACKUP_LABEL, 0, 40);
+    PAN_BACKUP.SetNumRow(2, PFL_BACKUP_LABEL, 0, 1);
+    PAN_BACKUP.SetAbbrHeader(2, PFL_BACKUP_LABEL, 0, "Etichetta");
     // Unlike the other layout-1 rects, this one is 72 high where the others are 24, and it spans
     // 3 rows (see SetNumRow below).
-    PAN_BACKUP.SetRect(2, 1, 1, 4, 160, 496, 72, 1, 1);
-    PAN_BACKUP.SetHeaderSize(2, 1, 1, 40);
+    PAN_BACKUP.SetRect(2, PFL_BACKUP_LABEL, 1, 4, 160, 496, 72, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, PFL_BACKUP_LABEL, 1, 40);
     // Etichetta is the only field that takes 3 rows in layout 1, and it also gets the shorter
     // abbreviated header.
-    PAN_BACKUP.SetNumRow(2, 1, 1, 3);
-    PAN_BACKUP.SetAbbrHeader(2, 1, 1, "Etich.");
-    PAN_BACKUP.SetFieldPage(1, -1, -1);
+    PAN_BACKUP.SetNumRow(2, PFL_BACKUP_LABEL, 1, 3);
+    PAN_BACKUP.SetAbbrHeader(2, PFL_BACKUP_LABEL, 1, "Etich.");
+    PAN_BACKUP.SetFieldPage(PFL_BACKUP_LABEL, -1, -1);
     // LABEL is bound with size 2000, much wider than the other columns, which matches the 3-row
     // box in layout 1.
-    PAN_BACKUP.SetFieldPanel(1, 0, "LABEL", "LABEL", 5, 2000, 0, -13997);
-    PAN_BACKUP.SetRect(2, 2, 0, 244, 44, 144, 24, 1, 1);
-    PAN_BACKUP.SetHeaderSize(2, 2, 0, 36);
-    PAN_BACKUP.SetNumRow(2, 2, 0, 1);
-    PAN_BACKUP.SetAbbrHeader(2, 2, 0, "Data");
-    PAN_BACKUP.SetRect(2, 2, 1, 4, 4, 240, 24, 1, 1);
-    PAN_BACKUP.SetHeaderSize(2, 2, 1, 72);
-    PAN_BACKUP.SetNumRow(2, 2, 1, 1);
-    PAN_BACKUP.SetAbbrHeader(2, 2, 1, "Data");
-    PAN_BACKUP.SetFieldPage(2, -1, -1);
-    PAN_BACKUP.SetFieldPanel(2, 0, "DATE", "DATE", 8, 19, 0, -13997);
-    PAN_BACKUP.SetRect(2, 3, 0, 388, 44, 64, 24, 1, 1);
-    PAN_BACKUP.SetHeaderSize(2, 3, 0, 56);
-    PAN_BACKUP.SetNumRow(2, 3, 0, 1);
-    PAN_BACKUP.SetAbbrHeader(2, 3, 0, "Dettagli");
-    PAN_BACKUP.SetRect(2, 3, 1, 4, 264, 124, 24, 1, 1);
-    PAN_BACKUP.SetHeaderSize(2, 3, 1, 56);
-    PAN_BACKUP.SetNumRow(2, 3, 1, 1);
-    PAN_BACKUP.SetAbbrHeader(2, 3, 1, "Dettagli");
-    PAN_BACKUP.SetFieldPage(3, -1, -1);
+    PAN_BACKUP.SetFieldPanel(PFL_BACKUP_LABEL, 0, "LABEL", "LABEL", 5, 2000, 0, -13997);
+    PAN_BACKUP.SetRect(2, PFL_BACKUP_DATE, 0, 244, 44, 144, 24, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, PFL_BACKUP_DATE, 0, 36);
+    PAN_BACKUP.SetNumRow(2, PFL_BACKUP_DATE, 0, 1);
+    PAN_BACKUP.SetAbbrHeader(2, PFL_BACKUP_DATE, 0, "Data");
+    PAN_BACKUP.SetRect(2, PFL_BACKUP_DATE, 1, 4, 4, 240, 24, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, PFL_BACKUP_DATE, 1, 72);
+    PAN_BACKUP.SetNumRow(2, PFL_BACKUP_DATE, 1, 1);
+    PAN_BACKUP.SetAbbrHeader(2, PFL_BACKUP_DATE, 1, "Data");
+    PAN_BACKUP.SetFieldPage(PFL_BACKUP_DATE, -1, -1);
+    PAN_BACKUP.SetFieldPanel(PFL_BACKUP_DATE, 0, "DATE", "DATE", 8, 19, 0, -13997);
+    PAN_BACKUP.SetRect(2, PFL_BACKUP_DETTAGLI, 0, 388, 44, 64, 24, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, PFL_BACKUP_DETTAGLI, 0, 56);
+    PAN_BACKUP.SetNumRow(2, PFL_BACKUP_DETTAGLI, 0, 1);
+    PAN_BACKUP.SetAbbrHeader(2, PFL_BACKUP_DETTAGLI, 0, "Dettagli");
+    PAN_BACKUP.SetRect(2, PFL_BACKUP_DETTAGLI, 1, 4, 264, 124, 24, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, PFL_BACKUP_DETTAGLI, 1, 56);
+    PAN_BACKUP.SetNumRow(2, PFL_BACKUP_DETTAGLI, 1, 1);
+    PAN_BACKUP.SetAbbrHeader(2, PFL_BACKUP_DETTAGLI, 1, "Dettagli");
+    PAN_BACKUP.SetFieldPage(PFL_BACKUP_DETTAGLI, -1, -1);
     // Dettagli and Elimina are bound by name to the action values rather than to a stored backup
     // column.
-    PAN_BACKUP.SetFieldPanel(3, 0, "Dettagli", "Dettagli", 5, 8, 0, -13997);
+    PAN_BACKUP.SetFieldPanel(PFL_BACKUP_DETTAGLI, 0, "Dettagli", "Dettagli", 5, 8, 0, -13997);
     
     // The hard-coded list is used only when PanelValueList returns false. Otherwise that call
     // supplies the list, and these items are not added.
-    if (!MainFrm.RTCObj.PanelValueList(PAN_BACKUP, 3, "25831436-A420-488D-A66C-22E6FBFE7375"))
+    if (!MainFrm.RTCObj.PanelValueList(PAN_BACKUP, PFL_BACKUP_DETTAGLI, "25831436-A420-488D-A66C-22E6FBFE7375"))
     {
       // keep updated search value list with DBLIB: Dettagli
-      PAN_BACKUP.SetValueListItem(3, new com.obrivia.IDVariant("Dettagli"), "Dettagli", "", "search.gif", -1);
+      PAN_BACKUP.SetValueListItem(PFL_BACKUP_DETTAGLI, new com.obrivia.IDVariant("Dettagli"), "Dettagli", "", "search.gif", -1);
       // Columns 3 and 4 get the same four items in the same order; a change to one list should be
       // made to the other.
-      PAN_BACKUP.SetValueListItem(3, new com.obrivia.IDVariant("Elimina"), "Elimina", "", "delete.gif", -1);
-      PAN_BACKUP.SetValueListItem(3, new com.obrivia.IDVariant("Ripristina"), "Ripristina", "", "refresh.gif", -1);
-      PAN_BACKUP.SetValueListItem(3, new com.obrivia.IDVariant("Configura RTC"), "Configura RTC", "", "rtc.gif", -1);
+      PAN_BACKUP.SetValueListItem(PFL_BACKUP_DETTAGLI, new com.obrivia.IDVariant("Elimina"), "Elimina", "", "delete.gif", -1);
+      PAN_BACKUP.SetValueListItem(PFL_BACKUP_DETTAGLI, new com.obrivia.IDVariant("Ripristina"), "Ripristina", "", "refresh.gif", -1);
+      PAN_BACKUP.SetValueListItem(PFL_BACKUP_DETTAGLI, new com.obrivia.IDVariant("Configura RTC"), "Configura RTC", "", "rtc.gif", -1);
     }
-    PAN_BACKUP.SetRect(2, 4, 0, 452, 44, 56, 24, 1, 1);
-    PAN_BACKUP.SetHeaderSize(2, 4, 0, 52);
-    PAN_BACKUP.SetNumRow(2, 4, 0, 1);
-    PAN_BACKUP.SetAbbrHeader(2, 4, 0, "Elimina");
-    PAN_BACKUP.SetRect(2, 4, 1, 4, 236, 116, 24, 1, 1);
-    PAN_BACKUP.SetHeaderSize(2, 4, 1, 52);
-    PAN_BACKUP.SetNumRow(2, 4, 1, 1);
-    PAN_BACKUP.SetAbbrHeader(2, 4, 1, "Elimina");
-    PAN_BACKUP.SetFieldPage(4, -1, -1);
-    PAN_BACKUP.SetFieldPanel(4, 0, "Elimina", "Elimina", 5, 7, 0, -13997);
+    PAN_BACKUP.SetRect(2, PFL_BACKUP_ELIMINA, 0, 452, 44, 56, 24, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, PFL_BACKUP_ELIMINA, 0, 52);
+    PAN_BACKUP.SetNumRow(2, PFL_BACKUP_ELIMINA, 0, 1);
+    PAN_BACKUP.SetAbbrHeader(2, PFL_BACKUP_ELIMINA, 0, "Elimina");
+    PAN_BACKUP.SetRect(2, PFL_BACKUP_ELIMINA, 1, 4, 236, 116, 24, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, PFL_BACKUP_ELIMINA, 1, 52);
+    PAN_BACKUP.SetNumRow(2, PFL_BACKUP_ELIMINA, 1, 1);
+    PAN_BACKUP.SetAbbrHeader(2, PFL_BACKUP_ELIMINA, 1, "Elimina");
+    PAN_BACKUP.SetFieldPage(PFL_BACKUP_ELIMINA, -1, -1);
+    PAN_BACKUP.SetFieldPanel(PFL_BACKUP_ELIMINA, 0, "Elimina", "Elimina", 5, 7, 0, -13997);
     
     // Same fallback as for column 3, keyed by the same GUID, so both columns share one value-list
     // source.
-    if (!MainFrm.RTCObj.PanelValueList(PAN_BACKUP, 4, "25831436-A420-488D-A66C-22E6FBFE7375"))
+    if (!MainFrm.RTCObj.PanelValueList(PAN_BACKUP, PFL_BACKUP_ELIMINA, "25831436-A420-488D-A66C-22E6FBFE7375"))
     {
       // keep updated search value list with DBLIB: Dettagli
-      PAN_BACKUP.SetValueListItem(4, new com.obrivia.IDVariant("Dettagli"), "Dettagli", "", "search.gif", -1);
-      PAN_BACKUP.SetValueListItem(4, new com.obrivia.IDVariant("Elimina"), "Elimina", "", "delete.gif", -1);
-      PAN_BACKUP.SetValueListItem(4, new com.obrivia.IDVariant("Ripristina"), "Ripristina", "", "refresh.gif", -1);
-      PAN_BACKUP.SetValueListItem(4, new com.obrivia.IDVariant("Configura RTC"), "Configura RTC", "", "rtc.gif", -1);
+      PAN_BACKUP.SetValueListItem(PFL_BACKUP_ELIMINA, new com.obrivia.IDVariant("Dettagli"), "Dettagli", "", "search.gif", -1);
+      PAN_BACKUP.SetValueListItem(PFL_BACKUP_ELIMINA, new com.obrivia.IDVariant("Elimina"), "Elimina", "", "delete.gif", -1);
+      PAN_BACKUP.SetValueListItem(PFL_BACKUP_ELIMINA, new com.obrivia.IDVariant("Ripristina"), "Ripristina", "", "refresh.gif", -1);
+      PAN_BACKUP.SetValueListItem(PFL_BACKUP_ELIMINA, new com.obrivia.IDVariant("Configura RTC"), "Configura RTC", "", "rtc.gif", -1);
     }
     // The delete-all button has no header (size 0) and is 20 high where the data fields are 24.
-    PAN_BACKUP.SetRect(2, 5, 0, 0, 172, 96, 20, 1, 1);
-    PAN_BACKUP.SetHeaderSize(2, 5, 0, 0);
-    PAN_BACKUP.SetNumRow(2, 5, 0, 1);
+    PAN_BACKUP.SetRect(2, PFL_BACKUP_BOTTELIMTUTT, 0, 0, 172, 96, 20, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, PFL_BACKUP_BOTTELIMTUTT, 0, 0);
+    PAN_BACKUP.SetNumRow(2, PFL_BACKUP_BOTTELIMTUTT, 0, 1);
     // In layout 1 the button sits at x 548, to the right of the stacked fields, which end at most
     // at 4+496=500.
-    PAN_BACKUP.SetRect(2, 5, 1, 548, 872, 96, 20, 1, 1);
-    PAN_BACKUP.SetHeaderSize(2, 5, 1, 0);
-    PAN_BACKUP.SetNumRow(2, 5, 1, 1);
-    PAN_BACKUP.SetFieldPage(5, -1, -1);
+    PAN_BACKUP.SetRect(2, PFL_BACKUP_BOTTELIMTUTT, 1, 548, 872, 96, 20, 1, 1);
+    PAN_BACKUP.SetHeaderSize(2, PFL_BACKUP_BOTTELIMTUTT, 1, 0);
+    PAN_BACKUP.SetNumRow(2, PFL_BACKUP_BOTTELIMTUTT, 1, 1);
+    PAN_BACKUP.SetFieldPage(PFL_BACKUP_BOTTELIMTUTT, -1, -1);
     // Field 5 passes -1 and an empty first name, unlike the data fields, so it is not tied to a
     // query column like they are.
-    PAN_BACKUP.SetFieldPanel(5, -1, "", "BOTTELIMTUTT", 0, 0, 0, -13997);
+    PAN_BACKUP.SetFieldPanel(PFL_BACKUP_BOTTELIMTUTT, -1, "", "BOTTELIMTUTT", 0, 0, 0, -13997);
   }
 
   /// <summary>

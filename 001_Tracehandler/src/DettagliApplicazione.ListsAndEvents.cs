@@ -418,31 +418,31 @@ public partial class DettagliApplicazione : MyWebForm
 	}
 
 	private void PAN_DATABASE_CellActivated(IDVariant ColIndex, IDVariant Cancel) {
-		if (ColIndex.intValue() == 3) {    // Bottone del menu che apre il designer ed il traduttore.
+		if (ColIndex.intValue() == PFL_DATABASE_CONFIGURARTC) {    // Bottone del menu che apre il designer ed il traduttore.
 			// The popup command set is offset by BaseCmdSetIdx for this form. The "F…C…R…" string
 			// identifies the frame, the column and the active row for the menu.
 			MainFrm.CmdObj.ShowPopup(MyGlb.CMDS_MENURTC + this.BaseCmdSetIdx, "F" + PAN_DATABASE.FrIndex + "C" + ColIndex + "R" + PAN_DATABASE.AttR, this.FormIdx);
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 4) {  // Bottone “Details”.
+		if (ColIndex.intValue() == PFL_DATABASE_DETTAGLI1) {  // Bottone “Details”.
 			this.IdxPanelActived = PAN_DATABASE.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			DettagliDB();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 5) {  // Button “Delete”.
+		if (ColIndex.intValue() == PFL_DATABASE_ELIMINA1) {  // Button “Delete”.
 			this.IdxPanelActived = PAN_DATABASE.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			EliminaDB();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 6) {  // Bottone inserimento di un database nell’applicazione.
+		if (ColIndex.intValue() == PFL_DATABASE_BOTTONAGGIUN) {  // Bottone inserimento di un database nell’applicazione.
 			this.IdxPanelActived = PAN_DATABASE.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			BottoneAggiungiDB();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 7) {  // Bottone duplicazione database.
+		if (ColIndex.intValue() == PFL_DATABASE_BOTTONDUPLIC) {  // Bottone duplicazione database.
 			this.IdxPanelActived = PAN_DATABASE.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			BottoneDuplicaDB();
@@ -463,19 +463,19 @@ public partial class DettagliApplicazione : MyWebForm
 	private void PAN_JOB_CellActivated(IDVariant ColIndex, IDVariant Cancel) {
 		// Job columns 4 to 6 map to details, delete and delete all. The indices must match the
 		// panel layout.
-		if (ColIndex.intValue() == 4) {  // Bottone “Details”
+		if (ColIndex.intValue() == PFL_JOB_DETTAGLI2) {  // Bottone “Details”
 			this.IdxPanelActived = PAN_JOB.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			DettagliJOB();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 5) {  // Bottone “Delete”
+		if (ColIndex.intValue() == PFL_JOB_ELIMINA2) {  // Bottone “Delete”
 			this.IdxPanelActived = PAN_JOB.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			this.EliminaJOB();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 6) {  // Bottone per eliminare tutti i JOB.
+		if (ColIndex.intValue() == PFL_JOB_BOTTELIMTUT1) {  // Bottone per eliminare tutti i JOB.
 			this.IdxPanelActived = PAN_JOB.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			EliminaTuttiJOB();
@@ -495,19 +495,19 @@ public partial class DettagliApplicazione : MyWebForm
 
 	private void PAN_BACKUP_CellActivated(IDVariant ColIndex, IDVariant Cancel) {
 		// Backup columns 3 to 5 map to details, delete and delete all.
-		if (ColIndex.intValue() == 3) {  // Bottone “Details”
+		if (ColIndex.intValue() == PFL_BACKUP_DETTAGLI) {  // Bottone “Details”
 			this.IdxPanelActived = PAN_BACKUP.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			DettagliBackup();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 4) {  // Bottone “Delete”
+		if (ColIndex.intValue() == PFL_BACKUP_ELIMINA) {  // Bottone “Delete”
 			this.IdxPanelActived = PAN_BACKUP.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			EliminaBackup();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 5) {  // Bottone per eliminare tutti i backup.
+		if (ColIndex.intValue() == PFL_BACKUP_BOTTELIMTUTT) {  // Bottone per eliminare tutti i backup.
 			this.IdxPanelActived = PAN_BACKUP.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			EliminaTuttiBackup();
