@@ -187,8 +187,8 @@ public class Application: IDDocument
 			MDOApplication.ObjGUID="2C56B910-5FD4-450B-9E96-550C79CC3A6F";
 			MDOApplication.UIName="Application";
 			MDOApplication.Services=0;
-			MDOApplication.BaseProps=0;
-			MDOApplication.BaseColls=0;
+			MDOApplication.BaseProps=BASE_VARS;
+			MDOApplication.BaseColls=BASE_COLLS;
 			com.obrivia.doc.DOMDProp Prop=null;
 			MDOApplication.SetNumProp(MAX_VARS);
 			Prop=new com.obrivia.doc.DOMDProp();
@@ -710,7 +710,7 @@ public class Application: IDDocument
 					else
 					{
 						string CompNS=ClassName.Substring(0,ClassName.LastIndexOf('.'));
-						com.obrivia.ids.WebEntryPoint Comp=(com.obrivia.ids.WebEntryPoint)MyMainFrm.GetCompFromNameSpace(CompNS);
+						com.obrivia.ids.WebEntryPoint Comp=MyMainFrm.GetCompFromNameSpace(CompNS);
 						if (Comp!=null)
 						{
 							D=(Application)Comp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.')+1));
@@ -774,7 +774,6 @@ public class Application: IDDocument
 	public override void OnGetNamedPropertyDefinition(IDVariant PropertyName,com.obrivia.doc.DOMDProp PropertyDefinition)
 	{
 		//Application_OnGetNamedPropertyDefinition : body
-		StringBuilder L=new StringBuilder();
 		//#UC START# *4475F36F0278_4475F38A0090_802*
 
 		try
@@ -799,7 +798,6 @@ public class Application: IDDocument
 	public override void OnGetNamedPropertyValue(IDVariant PropertyName,IDVariant PropertyValue)
 	{
 		//Application_OnGetNamedPropertyValue : body
-		StringBuilder L=new StringBuilder();
 		//#UC START# *4475F395020A_4475F38A0090_802*
 
 		try
@@ -824,7 +822,6 @@ public class Application: IDDocument
 	public override void OnSetNamedPropertyValue(IDVariant PropertyName,IDVariant PropertyValue)
 	{
 		//Application_OnSetNamedPropertyValue : body
-		StringBuilder L=new StringBuilder();
 		//#UC START# *4475F3940320_4475F38A0090_802*
 
 		try
@@ -863,7 +860,6 @@ public class Application: IDDocument
 	public override void OnChangingProperty(IDVariant PropertyIndex,IDVariant Cancel)
 	{
 		//Application_OnChangingProperty : body
-		StringBuilder L=new StringBuilder();
 		//#UC START# *4476015402BE_4475F38A0090_802*
 
 		try
@@ -890,7 +886,6 @@ public class Application: IDDocument
 	public override void BeforeSave(IDVariant Skip,IDVariant Cancel,IDVariant Phase)
 	{
 		//Application_BeforeSave : body
-		StringBuilder L=new StringBuilder();
 		//#UC START# *447602340122_4475F38A0090_802*
 
 		try
@@ -934,7 +929,6 @@ public class Application: IDDocument
 
 	public virtual IDVariant GetStatus(IDVariant PathToSkip)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *4498A40103B0_4475F38A0090_802*
 
 		try
@@ -949,7 +943,6 @@ public class Application: IDDocument
 					throw new Exception((new IDVariant(1).stringValue()+" - "));
 				}
 			}
-			IDVariant vXML=new IDVariant();
 			com.obrivia.XMLDoc XML=null;
 			XML=new com.obrivia.XMLDoc();
 			com.obrivia.XMLNode Node=null;
@@ -1088,8 +1081,7 @@ public class Application: IDDocument
 					DBNode.SetAttribute(new IDVariant("RS").stringValue(),new IDVariant("").stringValue());
 				}
 			}
-			vXML=new IDVariant(XML.SaveToString(new IDVariant(0).intValue()));
-			return vXML;
+			return new IDVariant(XML.SaveToString(new IDVariant(0).intValue()));
 		}
 		catch (Exception _e_)
 		{
@@ -1100,7 +1092,6 @@ public class Application: IDDocument
 
 	private int CalcLocalFilesHash(com.obrivia.XMLNode Node,IDVariant PathToScan,com.obrivia.IDArray PathToExclude)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *4499830B0371_4475F38A0090_802*
 
 		try
@@ -1169,7 +1160,6 @@ public class Application: IDDocument
 
 	private IDVariant GetDirectoryHash(IDVariant PathToScan,com.obrivia.IDArray FileHASHArr)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44A490110085_4475F38A0090_802*
 
 		try
@@ -1235,7 +1225,6 @@ public class Application: IDDocument
 
 	public virtual int InstallZIPFile(IDVariant ZipFile)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44A4C50902C4_4475F38A0090_802*
 
 		try
@@ -1347,7 +1336,6 @@ public class Application: IDDocument
 
 	public virtual int ExtractZIPFile(IDVariant ZipFile,IDVariant NewVersion)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44C622530208_4475F38A0090_802*
 
 		try
@@ -1417,7 +1405,6 @@ public class Application: IDDocument
 
 	private int CheckPrerequisite(com.obrivia.XMLNode Prereq,IDVariant NewVers,IDVariant NewComPassword)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44A4C52202E9_4475F38A0090_802*
 
 		try
@@ -1567,7 +1554,6 @@ public class Application: IDDocument
 
 	private int ExecuteOperations(com.obrivia.XMLNode Operations,IDVariant WorkDir)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44A4E05F001F_4475F38A0090_802*
 
 		try
@@ -1767,7 +1753,6 @@ public class Application: IDDocument
 
 	private int ExecuteFileOperations(com.obrivia.XMLNode Operations,IDVariant WorkDir,IDVariant LimboDir,com.obrivia.IDArray DoneFileOperations)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44ABEB3802EE_4475F38A0090_802*
 
 		try
@@ -1914,7 +1899,6 @@ public class Application: IDDocument
 
 	private int ExecuteDBOperations(com.obrivia.XMLNode Operations,IDVariant WorkDir,IDVariant flOnlyDELETE)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44ABEE0E03E1_4475F38A0090_802*
 
 		try
@@ -1982,7 +1966,6 @@ public class Application: IDDocument
 
 	private int RollbackFileOperations(com.obrivia.IDArray DoneFileOperations,IDVariant LimboDir)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44B2AA61002E_4475F38A0090_802*
 
 		try
@@ -2071,7 +2054,6 @@ public class Application: IDDocument
 
 	public virtual Backup CreateBackup(IDVariant FileName)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44B64C8A0251_4475F38A0090_802*
 
 		try
@@ -2115,7 +2097,6 @@ public class Application: IDDocument
 
 	private int RecursiveFileOperation(IDVariant SrcDir,IDVariant DestDir)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44B64CD70065_4475F38A0090_802*
 
 		try
@@ -2164,7 +2145,6 @@ public class Application: IDDocument
 
 	public virtual IDVariant SendCommand(IDVariant Command,IDVariant SessionID)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44DB88090177_4475F38A0090_802*
 
 		try
@@ -2215,7 +2195,6 @@ public class Application: IDDocument
 
 	public virtual Job UpdateApp(IDVariant ZipPath,IDVariant Immediate,IDVariant WaitSess)
 	{
-		StringBuilder L=new StringBuilder();
 		//#UC START# *44E840A70274_4475F38A0090_802*
 
 		try

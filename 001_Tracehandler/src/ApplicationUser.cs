@@ -140,11 +140,11 @@ public class ApplicationUser : IDDocument
             MDOApplicationUser.ObjGUID = "7F8F3773-6E4A-4B66-99C3-4ECCAB1A0375";
             MDOApplicationUser.UIName = "Application User";
             MDOApplicationUser.Services = 0;
-            MDOApplicationUser.BaseProps = 0;
-            MDOApplicationUser.BaseColls = 0;
+            MDOApplicationUser.BaseProps = BASE_VARS;
+            MDOApplicationUser.BaseColls = BASE_COLLS;
             // The property count equals the single property index, so properties are numbered from
             // 1 and MAX_VARS must stay in step with the highest index.
-            MDOApplicationUser.SetNumProp(APPLICATUSER_IDAPPLICAZIO);
+            MDOApplicationUser.SetNumProp(MAX_VARS);
             DOMDProp pProp;
             pProp = new DOMDProp();
             MDOApplicationUser.SetProp(APPLICATUSER_IDAPPLICAZIO, pProp);
@@ -327,7 +327,7 @@ public class ApplicationUser : IDDocument
                     else
                     {
                         string cNS = ClassName.Substring(0, ClassName.LastIndexOf('.'));
-                        com.obrivia.ids.WebEntryPoint WebApp = (com.obrivia.ids.WebEntryPoint)oEP.GetCompFromNameSpace(cNS);
+                        com.obrivia.ids.WebEntryPoint WebApp = oEP.GetCompFromNameSpace(cNS);
                         if (WebApp != null)
                             pDoc = (ApplicationUser)WebApp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
                         else

@@ -355,7 +355,7 @@ public class Backup :IDDocument
   public override void GetValueSource(com.obrivia.IDVariant SQLStmt,System.Collections.ArrayList ColAssignment,com.obrivia.doc.IDCollection Coll,com.obrivia.doc.IDDocument DummyDoc)
    {
    // The array is freshly allocated and all nulls, so this always takes the base-class path.
-   string[] ArrayQuery=new string[MAX_VARS];
+   string[] ArrayQuery=new string[6];
    if (ArrayQuery[0]==null)
     {
     base.GetValueSource(SQLStmt,ColAssignment,Coll,DummyDoc);
@@ -363,7 +363,7 @@ public class Backup :IDDocument
     }
    
    StringBuilder SQL=new StringBuilder();
-   for (int i=0;i<MAX_VARS;i++)
+   for (int i=0;i<6;i++)
     {
     if (ArrayQuery[i]!=null)
      {
@@ -433,15 +433,15 @@ public class Backup :IDDocument
        }
       else
        {  
-       string num=ClassName.Substring(0,ClassName.LastIndexOf('.'));
-       com.obrivia.ids.WebEntryPoint MyWEP=WEP.GetCompFromNameSpace(num);
+       string CompName=ClassName.Substring(0,ClassName.LastIndexOf('.'));
+       com.obrivia.ids.WebEntryPoint MyWEP=WEP.GetCompFromNameSpace(CompName);
        if (MyWEP!=null)
         {
         doc=(Backup) MyWEP.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.')+1));
         }
        else
         {
-        WEP.getDTTObj().AddMsg(1,"",191,"CreateBackup","Can't find component "+num+" while handling Backup class factory");
+        WEP.getDTTObj().AddMsg(1,"",191,"CreateBackup","Can't find component "+CompName+" while handling Backup class factory");
         WEP.getDTTObj().AddParameter("","","ClassName",ClassName);
         }
        }
@@ -504,7 +504,6 @@ public class Backup :IDDocument
 
   public override void BeforeSave(IDVariant Skip,IDVariant Cancel,IDVariant Phase)
    {
-   StringBuilder DbgMsg=new StringBuilder();
    try
     {
     if (MainFrm.DocHelper!=null)
@@ -530,7 +529,6 @@ public class Backup :IDDocument
   /// </summary>
   public virtual int Restore()
    {
-   StringBuilder DbgMsg=new StringBuilder();
    try
     {
     IDVariant copy = new IDVariant(0,1);

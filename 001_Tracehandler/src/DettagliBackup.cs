@@ -325,7 +325,6 @@ public class DettagliBackup : MyWebForm
     /// </summary>
     public int ApriPer(Backup Back)
     {
-        StringBuilder rsql = new StringBuilder();
 
         try
         {
@@ -345,7 +344,6 @@ public class DettagliBackup : MyWebForm
 
     private int BottoneConferma()
     {
-        StringBuilder rsql = new StringBuilder();
 
         try
         {
@@ -366,7 +364,7 @@ public class DettagliBackup : MyWebForm
                 // When the document itself carries no error text, the message falls back to the
                 // error recorded on the root system object. Without this fallback, the alert could
                 // show an empty error.
-                if (((com.obrivia.IDVariant)(ErrorMsg)).equals(new com.obrivia.IDVariant(""), true) == true)
+                if (ErrorMsg.equals(new com.obrivia.IDVariant(""), true) == true)
                 {
                     ErrorMsg = MainFrm.GetDocError(((IDDocument)(this.MainFrm.ROOTSYSTEM)));
                 }
@@ -385,7 +383,6 @@ public class DettagliBackup : MyWebForm
 
     private int BottoneIndietro()
     {
-        StringBuilder rsql = new StringBuilder();
 
         try
         {
@@ -405,7 +402,6 @@ public class DettagliBackup : MyWebForm
 
     private int RipristinaBackup()
     {
-        StringBuilder rsql = new StringBuilder();
 
         try
         {
@@ -436,7 +432,6 @@ public class DettagliBackup : MyWebForm
 
     private int BottoneVaiABackup()
     {
-        StringBuilder rsql = new StringBuilder();
 
         try
         {
@@ -561,7 +556,7 @@ public class DettagliBackup : MyWebForm
 
         PAN_BACKUP.set_ToolTip(PAN_BACKUP.SF_GROUPS, GRP_BACKUP_DETTAGBACKUP, "");
         PAN_BACKUP.set_VisualStyle(PAN_BACKUP.SF_GROUPS, GRP_BACKUP_DETTAGBACKUP, 1);
-        PAN_BACKUP.SetRect(PAN_BACKUP.SF_GROUPS, GRP_BACKUP_DETTAGBACKUP, 0, 0, (int)(IDPanel.RF_FIXEDWIDTH), 432, 0, 0, 0);
+        PAN_BACKUP.SetRect(PAN_BACKUP.SF_GROUPS, GRP_BACKUP_DETTAGBACKUP, 0, 0, IDPanel.RF_FIXEDWIDTH, 432, 0, 0, 0);
         PAN_BACKUP.SetRect(PAN_BACKUP.SF_GROUPS, GRP_BACKUP_DETTAGBACKUP, 1, 16, 112, 616, 144, 0, 0);
         PAN_BACKUP.SetHeaderSize(PAN_BACKUP.SF_GROUPS, GRP_BACKUP_DETTAGBACKUP, 0, 87);
         PAN_BACKUP.SetHeaderSize(PAN_BACKUP.SF_GROUPS, GRP_BACKUP_DETTAGBACKUP, 1, 17);
@@ -689,7 +684,6 @@ public class DettagliBackup : MyWebForm
     /// </summary>
     void PAN_BACKUP_InitFields()
     {
-        StringBuilder rsql = new StringBuilder();
 
         PAN_BACKUP.SetRect(PAN_BACKUP.SF_FIELDS, PFL_BACKUP_ICONA, 0, 4, 20, 48, 56, 1, 1);
         PAN_BACKUP.SetHeaderSize(PAN_BACKUP.SF_FIELDS, PFL_BACKUP_ICONA, 0, 0);

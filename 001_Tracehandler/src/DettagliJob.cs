@@ -73,7 +73,7 @@ public override void SetMainFrm(com.obrivia.ids.WebEntryPoint w, com.obrivia.IMD
 				// it as master, so the form's query table PQRY_JOB2 is local but master data stays
 				// reachable. The same steps are repeated in SetSubMainFrm for use as a sub-form.
 				this.IMDB = new com.obrivia.IMDBObj();
-				this.IMDB.set_DBSize((int) w.IwImdb.IMDB.DBSize());
+				this.IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 				ImdbInit(this.IMDB);
 				this.IMDB.SetMaster(w.IwImdb.IMDB);
 				base.SetMainFrm(w, i);
@@ -82,7 +82,7 @@ public override void SetMainFrm(com.obrivia.ids.WebEntryPoint w, com.obrivia.IMD
 public override void SetSubMainFrm(com.obrivia.ids.WebEntryPoint w, com.obrivia.IMDBObj i)
 {
 				this.IMDB = new com.obrivia.IMDBObj();
-				this.IMDB.set_DBSize((int) w.IwImdb.IMDB.DBSize());
+				this.IMDB.set_DBSize(w.IwImdb.IMDB.DBSize());
 				ImdbInit(this.IMDB);
 				this.IMDB.SetMaster(w.IwImdb.IMDB);
 				base.SetSubMainFrm(w, i);
@@ -226,7 +226,7 @@ public override void Init(com.obrivia.ids.WebEntryPoint w, bool flMulti, bool fl
 	this.OrgHeight = Frames[1].Height + this.GetPadding(true);
 	FocusPriority = 0;
 	ActiveElement = "";
-	MainFrm.RolObj.ApplyRoles(FormIdx, (com.obrivia.ids.WebForm) (this));
+	MainFrm.RolObj.ApplyRoles(FormIdx, this);
 	MainFrm.TimerObj.ActivateTimers(FormIdx, true);
 	
 	this.IntFormLoad();
@@ -281,7 +281,7 @@ public override void EndModal(int CallerIdx, bool flRis)
 	
 	// The message is logged only when the modal-end handler asked to cancel and the main frame
 	// exists.
-	if (((com.obrivia.IDVariant) Cancel).isTrue() && (object) MainFrm != null)
+	if (Cancel.isTrue() && (object) MainFrm != null)
 	{
 		MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption.ToString() + " canceled further processing after EndModal event");
 	}
@@ -307,7 +307,6 @@ public static string GetClassName(bool FullName)
 
 private void PAN_JOB_OnChangeRow()
 {
-	StringBuilder sTmp = new StringBuilder();
 	try
 	{
 		// The log button is shown only when the current row has a non-empty log file name; the
@@ -331,7 +330,6 @@ private void PAN_JOB_OnChangeRow()
 /// </summary>
 public int ApriPer(Job J)
 {
-	StringBuilder sTmp = new StringBuilder();
 	try
 	{
 		MainFrm.BringToFront(FormIdx);
@@ -342,7 +340,7 @@ public int ApriPer(Job J)
 		App.setID(J.getIDAPPLICATIO());
 		App =
 			((Application) (MainFrm.ROOTSYSTEM.APPLICATIONS.GetDirect(
-				new com.obrivia.IDVariant((long) MainFrm.ROOTSYSTEM.APPLICATIONS.FindDoc(App)).intValue())));
+				new com.obrivia.IDVariant(MainFrm.ROOTSYSTEM.APPLICATIONS.FindDoc(App)).intValue())));
 		// The caption suffix is added only when the panel has no document yet, so repeated calls
 		// (for example from reload) do not append the application name again.
 		if (PAN_JOB.pDocument() == null)
@@ -364,7 +362,6 @@ public int ApriPer(Job J)
 
 private int BottoneIndietro()
 {
-	StringBuilder sTmp = new StringBuilder();
 	try
 	{
 		// Panel command 32 runs before the form is unloaded, so the panel has handled its current
@@ -384,7 +381,6 @@ private int BottoneIndietro()
 
 private int BottoneConferma()
 {
-	StringBuilder sTmp = new StringBuilder();
 	try
 	{
 			Job J = (Job) PAN_JOB.pDocument();
@@ -424,7 +420,6 @@ private int BottoneConferma()
 
 private int BottoneEsegui()
 {
-	StringBuilder sTmp = new StringBuilder();
 	try
 	{
 		Job J = null;
@@ -468,7 +463,6 @@ private int BottoneEsegui()
 
 private int BottoneVaiALog()
 {
-	StringBuilder sTmp = new StringBuilder();
 	try
 	{
 		Job J = null;
@@ -497,7 +491,6 @@ private int BottoneVaiALog()
 }
 private int BottoneRicarica()
 {
-StringBuilder sTmp = new StringBuilder();
 try
 {
 	// The root data are reloaded before the job is looked up again, so the document found below
@@ -512,7 +505,7 @@ try
 	Job = new Job(MainFrm, IMDB);
 	Job.setID(J.getID());
 	Job = (Job) (
-		MainFrm.ROOTSYSTEM.JOB.GetDirect(new com.obrivia.IDVariant((long) MainFrm.ROOTSYSTEM.JOB.FindDoc(Job)).intValue())
+		MainFrm.ROOTSYSTEM.JOB.GetDirect(new com.obrivia.IDVariant(MainFrm.ROOTSYSTEM.JOB.FindDoc(Job)).intValue())
 	);
 	// Reopening through ApriPer rebinds the panel to the freshly loaded document; the caption is
 	// not extended again because the panel already has a document at that point.
@@ -712,7 +705,6 @@ private void PAN_JOB_Init()
 }
 private void PAN_JOB_InitFields()
 {
-	StringBuilder sTmp = new StringBuilder();
 					PAN_JOB.SetRect(2,PFL_JOB_ICONA,0, 4,20,48,56, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_ICONA, 0, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_ICONA, 0, 3);
@@ -720,7 +712,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_ICONA, 1, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_ICONA, 1, 3);
 					PAN_JOB.SetFieldPage(PFL_JOB_ICONA, -1, -1);
-					PAN_JOB.SetFieldPanel(0, -1,"","ICONA", 0, 0, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_ICONA, -1,"","ICONA", 0, 0, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_BENVENUTO,0, 64,24,520,52, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BENVENUTO, 0, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BENVENUTO, 0, 3);
@@ -728,7 +720,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BENVENUTO, 1, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BENVENUTO, 1, 3);
 					PAN_JOB.SetFieldPage(PFL_JOB_BENVENUTO, -1, -1);
-					PAN_JOB.SetFieldPanel(1, -1,"","BENVENUTO", 0, 0, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_BENVENUTO, -1,"","BENVENUTO", 0, 0, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_BOTTONINDIET,0, 4,332,96,20, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONINDIET, 0, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONINDIET, 0, 1);
@@ -736,7 +728,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONINDIET, 1, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONINDIET, 1, 1);
 					PAN_JOB.SetFieldPage(PFL_JOB_BOTTONINDIET, -1, -1);
-					PAN_JOB.SetFieldPanel(2, -1,"","BOTTONINDIET", 0, 0, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_BOTTONINDIET, -1,"","BOTTONINDIET", 0, 0, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_BOTTONESEGUI,0, 12,340,96,20, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONESEGUI, 0, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONESEGUI, 0, 1);
@@ -744,7 +736,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONESEGUI, 1, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONESEGUI, 1, 1);
 					PAN_JOB.SetFieldPage(PFL_JOB_BOTTONESEGUI, -1, -1);
-					PAN_JOB.SetFieldPanel(3, -1,"","BOTTONESEGUI", 0, 0, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_BOTTONESEGUI, -1,"","BOTTONESEGUI", 0, 0, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_BOTTONCONFER,0, 460,472,112,32, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONCONFER, 0, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONCONFER, 0, 2);
@@ -752,7 +744,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONCONFER, 1, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONCONFER, 1, 1);
 					PAN_JOB.SetFieldPage(PFL_JOB_BOTTONCONFER, -1, -1);
-					PAN_JOB.SetFieldPanel(4, -1,"","BOTTONCONFER", 0, 0, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_BOTTONCONFER, -1,"","BOTTONCONFER", 0, 0, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_BOTTONRICARI,0, 136,352,96,20, 1, 2);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONRICARI, 0, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONRICARI, 0, 1);
@@ -760,7 +752,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTONRICARI, 1, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTONRICARI, 1, 1);
 					PAN_JOB.SetFieldPage(PFL_JOB_BOTTONRICARI, -1, -1);
-					PAN_JOB.SetFieldPanel(5, -1,"","BOTTONRICARI", 0, 0, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_BOTTONRICARI, -1,"","BOTTONRICARI", 0, 0, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_NUMBER,0, 0,44,84,24, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_NUMBER, 0, 84);
 					PAN_JOB.SetNumRow(2, PFL_JOB_NUMBER, 0, 1);
@@ -770,7 +762,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetNumRow(2, PFL_JOB_NUMBER, 1, 1);
 					PAN_JOB.SetAbbrHeader(2, PFL_JOB_NUMBER, 1, "Number");
 					PAN_JOB.SetFieldPage(PFL_JOB_NUMBER, -1, 0);
-					PAN_JOB.SetFieldPanel(6, 0,"NUMBER","NUMBER", 1, 9, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_NUMBER, 0,"NUMBER","NUMBER", 1, 9, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_EXECUTIOTIME,0, 0,44,144,24, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_EXECUTIOTIME, 0, 96);
 					PAN_JOB.SetNumRow(2, PFL_JOB_EXECUTIOTIME, 0, 1);
@@ -780,7 +772,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetNumRow(2, PFL_JOB_EXECUTIOTIME, 1, 1);
 					PAN_JOB.SetAbbrHeader(2, PFL_JOB_EXECUTIOTIME, 1, "Data/ora di esecuzione");
 					PAN_JOB.SetFieldPage(PFL_JOB_EXECUTIOTIME, -1, 0);
-					PAN_JOB.SetFieldPanel(7, 0,"EXECUTIOTIME","EXECUTIOTIME", 8, 19, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_EXECUTIOTIME, 0,"EXECUTIOTIME","EXECUTIOTIME", 8, 19, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_PARAMETERS,0, 0,44,452,72, 3, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_PARAMETERS, 0, 76);
 					PAN_JOB.SetNumRow(2, PFL_JOB_PARAMETERS, 0, 3);
@@ -790,7 +782,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetNumRow(2, PFL_JOB_PARAMETERS, 1, 6);
 					PAN_JOB.SetAbbrHeader(2, PFL_JOB_PARAMETERS, 1, "Parametri");
 					PAN_JOB.SetFieldPage(PFL_JOB_PARAMETERS, -1, 0);
-					PAN_JOB.SetFieldPanel(8, 0,"PARAMETERS","PARAMETERS", 5, 4096, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_PARAMETERS, 0,"PARAMETERS","PARAMETERS", 5, 4096, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_LOGFILE,0, 0,44,452,72, 3, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_LOGFILE, 0, 56);
 					PAN_JOB.SetNumRow(2, PFL_JOB_LOGFILE, 0, 3);
@@ -800,7 +792,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetNumRow(2, PFL_JOB_LOGFILE, 1, 1);
 					PAN_JOB.SetAbbrHeader(2, PFL_JOB_LOGFILE, 1, "File di log");
 					PAN_JOB.SetFieldPage(PFL_JOB_LOGFILE, -1, 1);
-					PAN_JOB.SetFieldPanel(9, 0,"LOGFILE","LOGFILE", 5, 2048, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_LOGFILE, 0,"LOGFILE","LOGFILE", 5, 2048, 0, -13997);
 					PAN_JOB.SetRect(2,PFL_JOB_BOTTOVAIALOG,0, 544,144,40,24, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTOVAIALOG, 0, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTOVAIALOG, 0, 1);
@@ -808,7 +800,7 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_BOTTOVAIALOG, 1, 0);
 					PAN_JOB.SetNumRow(2, PFL_JOB_BOTTOVAIALOG, 1, 1);
 					PAN_JOB.SetFieldPage(PFL_JOB_BOTTOVAIALOG, -1, 1);
-					PAN_JOB.SetFieldPanel(10, -1,"","BOTTOVAIALOG", 0, 0, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_BOTTOVAIALOG, -1,"","BOTTOVAIALOG", 0, 0, 0, -13997);
 					PAN_JOB.set_ImageResizeMode(PFL_JOB_BOTTOVAIALOG, 2);
 					PAN_JOB.SetRect(2,PFL_JOB_STATE,0, 0,44,72,24, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_STATE, 0, 40);
@@ -819,14 +811,14 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetNumRow(2, PFL_JOB_STATE, 1, 1);
 					PAN_JOB.SetAbbrHeader(2, PFL_JOB_STATE, 1, "Stato");
 					PAN_JOB.SetFieldPage(PFL_JOB_STATE, -1, 1);
-					PAN_JOB.SetFieldPanel(11, 0,"STATE","STATE", 1, 9, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_STATE, 0,"STATE","STATE", 1, 9, 0, -13997);
 		// The fixed state values are used only when the runtime configuration gives no value list:
 		// 0 Programmato, 1 In esecuzione, 2 Eseguito. BottoneEsegui compares against value 1.
 		if (MainFrm.RTCObj.PanelValueList(PAN_JOB, PFL_JOB_STATE, "5A1F4F99-A26D-4440-94E0-D021E00C69A0") == false)
 		{
-			PAN_JOB.SetValueListItem(11, new com.obrivia.IDVariant(0L), "Programmato", "Indica che il job è stato programmato e verrà eseguito", "", -1);
-			PAN_JOB.SetValueListItem(11, new com.obrivia.IDVariant(1L), "In esecuzione", "Indica che il job è in esecuzione", "", -1);
-			PAN_JOB.SetValueListItem(11, new com.obrivia.IDVariant(2L), "Eseguito", "Indica che l'esecuzione del job è terminata", "", -1);
+			PAN_JOB.SetValueListItem(PFL_JOB_STATE, new com.obrivia.IDVariant(0L), "Programmato", "Indica che il job è stato programmato e verrà eseguito", "", -1);
+			PAN_JOB.SetValueListItem(PFL_JOB_STATE, new com.obrivia.IDVariant(1L), "In esecuzione", "Indica che il job è in esecuzione", "", -1);
+			PAN_JOB.SetValueListItem(PFL_JOB_STATE, new com.obrivia.IDVariant(2L), "Eseguito", "Indica che l'esecuzione del job è terminata", "", -1);
 		}
 					PAN_JOB.SetRect(2,PFL_JOB_RESULT,0, 0,44,72,24, 1, 1);
 					PAN_JOB.SetHeaderSize(2, PFL_JOB_RESULT, 0, 44);
@@ -837,12 +829,12 @@ private void PAN_JOB_InitFields()
 					PAN_JOB.SetNumRow(2, PFL_JOB_RESULT, 1, 1);
 					PAN_JOB.SetAbbrHeader(2, PFL_JOB_RESULT, 1, "Risultato");
 					PAN_JOB.SetFieldPage(PFL_JOB_RESULT, -1, 1);
-					PAN_JOB.SetFieldPanel(12, 0,"RESULT","RESULT", 1, 9, 0, -13997);
+					PAN_JOB.SetFieldPanel(PFL_JOB_RESULT, 0,"RESULT","RESULT", 1, 9, 0, -13997);
 		// The default result values apply when none are configured: 0 means failed and 1 means OK.
 		if (MainFrm.RTCObj.PanelValueList(PAN_JOB, PFL_JOB_RESULT, "4FD7955B-E7B3-4814-A2DB-0A48D8F0A33F") == false)
 		{
-			PAN_JOB.SetValueListItem(12, new com.obrivia.IDVariant(0L), "FALLITO", "", "", -1);
-			PAN_JOB.SetValueListItem(12, new com.obrivia.IDVariant(1L), "OK", "", "", -1);
+			PAN_JOB.SetValueListItem(PFL_JOB_RESULT, new com.obrivia.IDVariant(0L), "FALLITO", "", "", -1);
+			PAN_JOB.SetValueListItem(PFL_JOB_RESULT, new com.obrivia.IDVariant(1L), "OK", "", "", -1);
 		}
 }
 

@@ -158,7 +158,7 @@ public class ElencoApplicazioni : MyWebForm
         
         base.Init(w, flMulti, flSubForm);
         
-        FormIdx = (int)MyGlb.FRM_ELENCOAPPLIC;
+        FormIdx = MyGlb.FRM_ELENCOAPPLIC;
         
         if (flMulti)
             MainFrm.AddMultipleForm(this, flSubForm);
@@ -169,7 +169,7 @@ public class ElencoApplicazioni : MyWebForm
         bool OldInitializingQueries = MainFrm.InitializingQueries;
         MainFrm.InitializingQueries = true;
         RTCGuid = "1EC5CD0E-070C-4E90-8189-4F6C812421B1";
-        MainFrm.RTCObj.SelectForm((String)RTCGuid);
+        MainFrm.RTCObj.SelectForm(RTCGuid);
         ResModeW = 1;
         ResModeH = 1;
         iVisualFlags = -2081;
@@ -184,7 +184,7 @@ public class ElencoApplicazioni : MyWebForm
         Frames[1].Width = 740;
         Frames[1].Height = 500;
         Frames[1].Vertical = true;
-        Frames[1].FormFactor = (Double)0.808;
+        Frames[1].FormFactor = 0.808;
         Frames[2] = new AFrame(2);
         Frames[2].Parent = this;
         Frames[1].ChildFrame1 = Frames[2];
@@ -381,7 +381,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     public override void Form_Activate()
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {
@@ -424,7 +423,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     private void IntFormLoad()
     {        
-        StringBuilder Message = new StringBuilder();
         
         try
         {                   	
@@ -445,7 +443,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     public int ApriPer(Application App)
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {
@@ -492,7 +489,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     private int DettagliApplicazione()
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {
@@ -512,7 +508,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     private int EliminaApplicazione()
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {
@@ -555,7 +550,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     private int BottoneAggiungi()
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {
@@ -574,7 +568,6 @@ public class ElencoApplicazioni : MyWebForm
     
     private int BottoneDominio()
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {                                   
@@ -591,7 +584,6 @@ public class ElencoApplicazioni : MyWebForm
     
     private int BottoneElencoUtenti()
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {            
@@ -611,7 +603,6 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     private int BottoneRicarica()
     {
-        StringBuilder Message = new StringBuilder();
         
         try
         {                           
@@ -780,58 +771,58 @@ public class ElencoApplicazioni : MyWebForm
 		PAN_ELENCOAPPLIC.SetSize(0,0);
 		PAN_ELENCOAPPLIC.SetSize(1,0);
 		PAN_ELENCOAPPLIC.SetSize(2,12);
-		PAN_ELENCOAPPLIC.SetRTCGuid(2,0,"0BC06AC7-85B7-41AA-B044-E678BB657578");
-		PAN_ELENCOAPPLIC.set_Header(2,0,"");
-		PAN_ELENCOAPPLIC.set_VisualStyle(2,0,24);
-		PAN_ELENCOAPPLIC.SetImage(2,0,0,"foglia 48x48 immagine 60x60.gif",false);					
-		PAN_ELENCOAPPLIC.SetFlags(2,0,393219,-1);
-		PAN_ELENCOAPPLIC.SetRTCGuid(2,1,"53C2DE27-9A9B-4834-8542-67EA3891BECD");
-		PAN_ELENCOAPPLIC.set_Header(2,1,"Nella lista puoi vedere l'elenco delle applicazioni che è possibile gestire tramite il manager. Clicca sulle icone nella lista per vedere i dettagli di una applicazione o per eliminarla dall'elenco.");
-		PAN_ELENCOAPPLIC.set_VisualStyle(2,1,24);
-		PAN_ELENCOAPPLIC.SetFlags(2,1,393219,-1);
-		PAN_ELENCOAPPLIC.SetRTCGuid(2,2,"D7EB2B91-309E-4A94-AD73-400CDDAA7838");
-		PAN_ELENCOAPPLIC.set_Header(2,2,"ID");
-		PAN_ELENCOAPPLIC.set_ToolTip(2,2,"Identifica univocamente l'applicazione");
-		PAN_ELENCOAPPLIC.set_VisualStyle(2,2,16);					
-		PAN_ELENCOAPPLIC.SetFlags(2,2,16384,-1);
-		PAN_ELENCOAPPLIC.SetRTCGuid(2,3,"49082EDC-8030-4797-8DCC-554A9F54EAD7");
-		PAN_ELENCOAPPLIC.set_Header(2,3,"Nome applicazione");
-		PAN_ELENCOAPPLIC.set_ToolTip(2,3,"Nome dell'applicazione");
-		PAN_ELENCOAPPLIC.set_VisualStyle(2,3,16);
-		PAN_ELENCOAPPLIC.SetFlags(2,3,475139,-1);
-		PAN_ELENCOAPPLIC.SetRTCGuid(2,4,"A4327669-8879-48BD-B6E6-E38217043662");
-		PAN_ELENCOAPPLIC.set_Header(2,4,"Versione");
-		PAN_ELENCOAPPLIC.set_ToolTip(2,4,"Versione corrente dell'applicazione");
-		PAN_ELENCOAPPLIC.set_VisualStyle(2,4,16);					
-		PAN_ELENCOAPPLIC.SetFlags(2,4,475139,-1);
-		PAN_ELENCOAPPLIC.SetRTCGuid(2,5,"81258620-7FAD-4A00-855E-83F9FD2329A5");
-		PAN_ELENCOAPPLIC.set_Header(2,5,"Tipo Installazione");
-		PAN_ELENCOAPPLIC.set_ToolTip(2,5,"Codice del tipo installazione (TEST, RELEASE, ...). Non è necessario specificare un valore");
-		PAN_ELENCOAPPLIC.set_VisualStyle(2,5,16);					
-		PAN_ELENCOAPPLIC.SetFlags(2,5,475139,-1);
-		PAN_ELENCOAPPLIC.SetRTCGuid(2,6,"4D05B372-59AA-4F6B-A2E2-C7A426F003B1");
-		PAN_ELENCOAPPLIC.set_Header(2,6,"Tipo Trace");
-		PAN_ELENCOAPPLIC.set_ToolTip(2,6,"Indica quali informazioni di trace devono essere recuperate da IDManager");
-		PAN_ELENCOAPPLIC.set_VisualStyle(2,6,16);					
-		PAN_ELENCOAPPLIC.SetFlags(2,6,475139,-1);
-		PAN_ELENCOAPPLIC.SetRTCGuid(2,7,"D42FDCD4-A2D2-4B71-8E0A-7601994CDC0D");
-		PAN_ELENCOAPPLIC.set_Header(2,7,"Dettagli");
-		PAN_ELENCOAPPLIC.set_ToolTip(2, 7, "Mostra i dettagli dell'applicazione");
-		PAN_ELENCOAPPLIC.set_VisualStyle(2, 7, 26);					
+		PAN_ELENCOAPPLIC.SetRTCGuid(2,PFL_ELENCOAPPLIC_ICONA,"0BC06AC7-85B7-41AA-B044-E678BB657578");
+		PAN_ELENCOAPPLIC.set_Header(2,PFL_ELENCOAPPLIC_ICONA,"");
+		PAN_ELENCOAPPLIC.set_VisualStyle(2,PFL_ELENCOAPPLIC_ICONA,24);
+		PAN_ELENCOAPPLIC.SetImage(2,PFL_ELENCOAPPLIC_ICONA,0,"foglia 48x48 immagine 60x60.gif",false);					
+		PAN_ELENCOAPPLIC.SetFlags(2,PFL_ELENCOAPPLIC_ICONA,393219,-1);
+		PAN_ELENCOAPPLIC.SetRTCGuid(2,PFL_ELENCOAPPLIC_BENVENUTO,"53C2DE27-9A9B-4834-8542-67EA3891BECD");
+		PAN_ELENCOAPPLIC.set_Header(2,PFL_ELENCOAPPLIC_BENVENUTO,"Nella lista puoi vedere l'elenco delle applicazioni che è possibile gestire tramite il manager. Clicca sulle icone nella lista per vedere i dettagli di una applicazione o per eliminarla dall'elenco.");
+		PAN_ELENCOAPPLIC.set_VisualStyle(2,PFL_ELENCOAPPLIC_BENVENUTO,24);
+		PAN_ELENCOAPPLIC.SetFlags(2,PFL_ELENCOAPPLIC_BENVENUTO,393219,-1);
+		PAN_ELENCOAPPLIC.SetRTCGuid(2,PFL_ELENCOAPPLIC_ID,"D7EB2B91-309E-4A94-AD73-400CDDAA7838");
+		PAN_ELENCOAPPLIC.set_Header(2,PFL_ELENCOAPPLIC_ID,"ID");
+		PAN_ELENCOAPPLIC.set_ToolTip(2,PFL_ELENCOAPPLIC_ID,"Identifica univocamente l'applicazione");
+		PAN_ELENCOAPPLIC.set_VisualStyle(2,PFL_ELENCOAPPLIC_ID,16);					
+		PAN_ELENCOAPPLIC.SetFlags(2,PFL_ELENCOAPPLIC_ID,16384,-1);
+		PAN_ELENCOAPPLIC.SetRTCGuid(2,PFL_ELENCOAPPLIC_NAME,"49082EDC-8030-4797-8DCC-554A9F54EAD7");
+		PAN_ELENCOAPPLIC.set_Header(2,PFL_ELENCOAPPLIC_NAME,"Nome applicazione");
+		PAN_ELENCOAPPLIC.set_ToolTip(2,PFL_ELENCOAPPLIC_NAME,"Nome dell'applicazione");
+		PAN_ELENCOAPPLIC.set_VisualStyle(2,PFL_ELENCOAPPLIC_NAME,16);
+		PAN_ELENCOAPPLIC.SetFlags(2,PFL_ELENCOAPPLIC_NAME,475139,-1);
+		PAN_ELENCOAPPLIC.SetRTCGuid(2,PFL_ELENCOAPPLIC_VERSION,"A4327669-8879-48BD-B6E6-E38217043662");
+		PAN_ELENCOAPPLIC.set_Header(2,PFL_ELENCOAPPLIC_VERSION,"Versione");
+		PAN_ELENCOAPPLIC.set_ToolTip(2,PFL_ELENCOAPPLIC_VERSION,"Versione corrente dell'applicazione");
+		PAN_ELENCOAPPLIC.set_VisualStyle(2,PFL_ELENCOAPPLIC_VERSION,16);					
+		PAN_ELENCOAPPLIC.SetFlags(2,PFL_ELENCOAPPLIC_VERSION,475139,-1);
+		PAN_ELENCOAPPLIC.SetRTCGuid(2,PFL_ELENCOAPPLIC_INSTTYPE,"81258620-7FAD-4A00-855E-83F9FD2329A5");
+		PAN_ELENCOAPPLIC.set_Header(2,PFL_ELENCOAPPLIC_INSTTYPE,"Tipo Installazione");
+		PAN_ELENCOAPPLIC.set_ToolTip(2,PFL_ELENCOAPPLIC_INSTTYPE,"Codice del tipo installazione (TEST, RELEASE, ...). Non è necessario specificare un valore");
+		PAN_ELENCOAPPLIC.set_VisualStyle(2,PFL_ELENCOAPPLIC_INSTTYPE,16);					
+		PAN_ELENCOAPPLIC.SetFlags(2,PFL_ELENCOAPPLIC_INSTTYPE,475139,-1);
+		PAN_ELENCOAPPLIC.SetRTCGuid(2,PFL_ELENCOAPPLIC_TRACETYPE,"4D05B372-59AA-4F6B-A2E2-C7A426F003B1");
+		PAN_ELENCOAPPLIC.set_Header(2,PFL_ELENCOAPPLIC_TRACETYPE,"Tipo Trace");
+		PAN_ELENCOAPPLIC.set_ToolTip(2,PFL_ELENCOAPPLIC_TRACETYPE,"Indica quali informazioni di trace devono essere recuperate da IDManager");
+		PAN_ELENCOAPPLIC.set_VisualStyle(2,PFL_ELENCOAPPLIC_TRACETYPE,16);					
+		PAN_ELENCOAPPLIC.SetFlags(2,PFL_ELENCOAPPLIC_TRACETYPE,475139,-1);
+		PAN_ELENCOAPPLIC.SetRTCGuid(2,PFL_ELENCOAPPLIC_DETTAGLI,"D42FDCD4-A2D2-4B71-8E0A-7601994CDC0D");
+		PAN_ELENCOAPPLIC.set_Header(2,PFL_ELENCOAPPLIC_DETTAGLI,"Dettagli");
+		PAN_ELENCOAPPLIC.set_ToolTip(2, PFL_ELENCOAPPLIC_DETTAGLI, "Mostra i dettagli dell'applicazione");
+		PAN_ELENCOAPPLIC.set_VisualStyle(2, PFL_ELENCOAPPLIC_DETTAGLI, 26);					
 		// Dettagli and Elimina use the same flags and visual style, since both are icon columns
 		// driven by a value list.
-		PAN_ELENCOAPPLIC.SetFlags(2, 7, 479234, -1);
-		PAN_ELENCOAPPLIC.SetRTCGuid(2, 8, "7AEE22DB-EE43-4152-8073-23426C704232");
-		PAN_ELENCOAPPLIC.set_Header(2, 8, "Elimina");
-		PAN_ELENCOAPPLIC.set_ToolTip(2, 8, "Elimina l'applicazione");
-		PAN_ELENCOAPPLIC.set_VisualStyle(2, 8, 26);					
-		PAN_ELENCOAPPLIC.SetFlags(2, 8, 479234, -1);
-		PAN_ELENCOAPPLIC.SetRTCGuid(2,9,"A45C20F2-3390-407A-8FFA-9A37C9F584D4");
-		PAN_ELENCOAPPLIC.set_Header(2,9,"Aggiungi");
-		PAN_ELENCOAPPLIC.set_ToolTip(2,9,"Premi questo tasto per aggiungere una nuova applicazione");
-		PAN_ELENCOAPPLIC.set_VisualStyle(2,9,17);					
-		PAN_ELENCOAPPLIC.SetImage(2,9,0,"btn96_sm.gif",true);
-		PAN_ELENCOAPPLIC.SetFlags(2,9,16912387,-1);
+		PAN_ELENCOAPPLIC.SetFlags(2, PFL_ELENCOAPPLIC_DETTAGLI, 479234, -1);
+		PAN_ELENCOAPPLIC.SetRTCGuid(2, PFL_ELENCOAPPLIC_ELIMINA, "7AEE22DB-EE43-4152-8073-23426C704232");
+		PAN_ELENCOAPPLIC.set_Header(2, PFL_ELENCOAPPLIC_ELIMINA, "Elimina");
+		PAN_ELENCOAPPLIC.set_ToolTip(2, PFL_ELENCOAPPLIC_ELIMINA, "Elimina l'applicazione");
+		PAN_ELENCOAPPLIC.set_VisualStyle(2, PFL_ELENCOAPPLIC_ELIMINA, 26);					
+		PAN_ELENCOAPPLIC.SetFlags(2, PFL_ELENCOAPPLIC_ELIMINA, 479234, -1);
+		PAN_ELENCOAPPLIC.SetRTCGuid(2,PFL_ELENCOAPPLIC_BOTTONAGGIUN,"A45C20F2-3390-407A-8FFA-9A37C9F584D4");
+		PAN_ELENCOAPPLIC.set_Header(2,PFL_ELENCOAPPLIC_BOTTONAGGIUN,"Aggiungi");
+		PAN_ELENCOAPPLIC.set_ToolTip(2,PFL_ELENCOAPPLIC_BOTTONAGGIUN,"Premi questo tasto per aggiungere una nuova applicazione");
+		PAN_ELENCOAPPLIC.set_VisualStyle(2,PFL_ELENCOAPPLIC_BOTTONAGGIUN,17);					
+		PAN_ELENCOAPPLIC.SetImage(2,PFL_ELENCOAPPLIC_BOTTONAGGIUN,0,"btn96_sm.gif",true);
+		PAN_ELENCOAPPLIC.SetFlags(2,PFL_ELENCOAPPLIC_BOTTONAGGIUN,16912387,-1);
 		PAN_ELENCOAPPLIC.SetRTCGuid(2,PFL_ELENCOAPPLIC_BOTTONDOMINI,"F879F459-F7E7-45DD-9A31-D4F56DE85A42");
 		PAN_ELENCOAPPLIC.set_Header(2, PFL_ELENCOAPPLIC_BOTTONDOMINI, "Configura Dominio");
 		PAN_ELENCOAPPLIC.set_ToolTip(2, PFL_ELENCOAPPLIC_BOTTONDOMINI, "Premi questo tasto per configurare il manager");
@@ -851,142 +842,141 @@ public class ElencoApplicazioni : MyWebForm
     /// </summary>
     private void PAN_ELENCOAPPLIC_InitFields()
     {
-        StringBuilder Message = new StringBuilder();
         
-        PAN_ELENCOAPPLIC.SetRect( 2, 0, 0, 20, 20, 48, 56, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 0, 0, 0);
-        PAN_ELENCOAPPLIC.SetNumRow(2,0,0,3);
-        PAN_ELENCOAPPLIC.SetRect( 2, 0, 1, 24, 20, 48, 56, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 0, 1, 0);
-        PAN_ELENCOAPPLIC.SetNumRow(2,0,1,3);
-        PAN_ELENCOAPPLIC.SetFieldPage( 0, -1, -1);
-        PAN_ELENCOAPPLIC.SetFieldPanel( 0, -1, "", "ICONA", 0, 0, 0, -13997);
-        PAN_ELENCOAPPLIC.SetRect( 2, 1, 0, 80, 20, 520, 56, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 1, 0, 0);
-        PAN_ELENCOAPPLIC.SetNumRow(2,1,0,3);
-        PAN_ELENCOAPPLIC.SetRect( 2, 1, 1, 84, 24, 520, 52, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 1, 1, 0);
-        PAN_ELENCOAPPLIC.SetNumRow(2,1,1,3);
-        PAN_ELENCOAPPLIC.SetFieldPage( 1, -1, -1);
-        PAN_ELENCOAPPLIC.SetFieldPanel( 1, -1, "", "BENVENUTO", 0, 0, 0, -13997);
-        PAN_ELENCOAPPLIC.SetRect( 2, 2, 0, 4, 124, 148, 24, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 2, 0, 20);
-        PAN_ELENCOAPPLIC.SetNumRow(2,2,0,1);
-        PAN_ELENCOAPPLIC.SetAbbrHeader(2, 2, 0, "ID");
-        PAN_ELENCOAPPLIC.SetRect( 2, 2, 1, 4, 136, 172, 24, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 2, 1, 20);
-        PAN_ELENCOAPPLIC.SetNumRow(2,2,1,1);
-        PAN_ELENCOAPPLIC.SetAbbrHeader(2, 2, 1, "ID");
-        PAN_ELENCOAPPLIC.SetFieldPage( 2, -1, -1);
-        PAN_ELENCOAPPLIC.SetFieldPanel( 2, 0, "ID", "ID", 12, 20, 0, -13997);
-        PAN_ELENCOAPPLIC.SetRect( 2, 3, 0, 20, 124, 244, 24, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 3, 0, 44);
-        PAN_ELENCOAPPLIC.SetNumRow(2,3,0,1);
-        PAN_ELENCOAPPLIC.SetAbbrHeader(2, 3, 0, "Nome applicazione");
-        PAN_ELENCOAPPLIC.SetRect( 2, 3, 1, 4, 80, 268, 24, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 3, 1, 44);
-        PAN_ELENCOAPPLIC.SetNumRow(2,3,1,1);
-        PAN_ELENCOAPPLIC.SetAbbrHeader(2, 3, 1, "N. ap.");
-        PAN_ELENCOAPPLIC.SetFieldPage( 3, -1, -1);
-        PAN_ELENCOAPPLIC.SetFieldPanel( 3, 0, "NAME", "NAME", 5, 50, 0, -13997);
-        PAN_ELENCOAPPLIC.SetRect( 2, 4, 0, 264, 124, 116, 24, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 4, 0, 52);
-        PAN_ELENCOAPPLIC.SetNumRow(2,4,0,1);
-        PAN_ELENCOAPPLIC.SetAbbrHeader(2, 4, 0, "Versione");
-        PAN_ELENCOAPPLIC.SetRect( 2, 4, 1, 4, 108, 276, 24, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 4, 1, 52);
-        PAN_ELENCOAPPLIC.SetNumRow(2,4,1,1);
-        PAN_ELENCOAPPLIC.SetAbbrHeader(2, 4, 1, "Vers.");
-        PAN_ELENCOAPPLIC.SetFieldPage( 4, -1, -1);
-        PAN_ELENCOAPPLIC.SetFieldPanel( 4, 0, "VERSION", "VERSION", 5, 30, 0, -13997);
-        PAN_ELENCOAPPLIC.SetRect( 2, 5, 0, 380, 124, 124, 24, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 5, 0, 60);
-        PAN_ELENCOAPPLIC.SetNumRow(2,5,0,1);
-        PAN_ELENCOAPPLIC.SetAbbrHeader(2, 5, 0, "Tipo Installazione");
-        PAN_ELENCOAPPLIC.SetRect( 2, 5, 1, 4, 220, 144, 24, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 5, 1, 60);
-        PAN_ELENCOAPPLIC.SetNumRow(2,5,1,1);
-        PAN_ELENCOAPPLIC.SetAbbrHeader(2, 5, 1, "Tp. Inst.");
-        PAN_ELENCOAPPLIC.SetFieldPage( 5, -1, -1);
-        PAN_ELENCOAPPLIC.SetFieldPanel( 5, 0, "INSTTYPE", "INSTTYPE", 5, 50, 0, -13997);
-        PAN_ELENCOAPPLIC.SetRect( 2, 6, 0, 504, 124, 72, 24, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 6, 0, 72);
-        PAN_ELENCOAPPLIC.SetNumRow(2,6,0,1);
-        PAN_ELENCOAPPLIC.SetAbbrHeader(2, 6, 0, "Tipo Trace");
-        PAN_ELENCOAPPLIC.SetRect( 2, 6, 1, 4, 248, 128, 24, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 6, 1, 72);
-        PAN_ELENCOAPPLIC.SetNumRow(2,6,1,1);
-        PAN_ELENCOAPPLIC.SetAbbrHeader(2, 6, 1, "Tipo Trace");
-        PAN_ELENCOAPPLIC.SetFieldPage( 6, -1, -1);
-        PAN_ELENCOAPPLIC.SetFieldPanel( 6, 0, "TRACETYPE", "TRACETYPE", 1, 4, 0, -13997);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_ICONA, 0, 20, 20, 48, 56, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_ICONA, 0, 0);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_ICONA,0,3);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_ICONA, 1, 24, 20, 48, 56, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_ICONA, 1, 0);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_ICONA,1,3);
+        PAN_ELENCOAPPLIC.SetFieldPage( PFL_ELENCOAPPLIC_ICONA, -1, -1);
+        PAN_ELENCOAPPLIC.SetFieldPanel( PFL_ELENCOAPPLIC_ICONA, -1, "", "ICONA", 0, 0, 0, -13997);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_BENVENUTO, 0, 80, 20, 520, 56, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_BENVENUTO, 0, 0);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_BENVENUTO,0,3);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_BENVENUTO, 1, 84, 24, 520, 52, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_BENVENUTO, 1, 0);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_BENVENUTO,1,3);
+        PAN_ELENCOAPPLIC.SetFieldPage( PFL_ELENCOAPPLIC_BENVENUTO, -1, -1);
+        PAN_ELENCOAPPLIC.SetFieldPanel( PFL_ELENCOAPPLIC_BENVENUTO, -1, "", "BENVENUTO", 0, 0, 0, -13997);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_ID, 0, 4, 124, 148, 24, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_ID, 0, 20);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_ID,0,1);
+        PAN_ELENCOAPPLIC.SetAbbrHeader(2, PFL_ELENCOAPPLIC_ID, 0, "ID");
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_ID, 1, 4, 136, 172, 24, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_ID, 1, 20);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_ID,1,1);
+        PAN_ELENCOAPPLIC.SetAbbrHeader(2, PFL_ELENCOAPPLIC_ID, 1, "ID");
+        PAN_ELENCOAPPLIC.SetFieldPage( PFL_ELENCOAPPLIC_ID, -1, -1);
+        PAN_ELENCOAPPLIC.SetFieldPanel( PFL_ELENCOAPPLIC_ID, 0, "ID", "ID", 12, 20, 0, -13997);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_NAME, 0, 20, 124, 244, 24, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_NAME, 0, 44);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_NAME,0,1);
+        PAN_ELENCOAPPLIC.SetAbbrHeader(2, PFL_ELENCOAPPLIC_NAME, 0, "Nome applicazione");
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_NAME, 1, 4, 80, 268, 24, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_NAME, 1, 44);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_NAME,1,1);
+        PAN_ELENCOAPPLIC.SetAbbrHeader(2, PFL_ELENCOAPPLIC_NAME, 1, "N. ap.");
+        PAN_ELENCOAPPLIC.SetFieldPage( PFL_ELENCOAPPLIC_NAME, -1, -1);
+        PAN_ELENCOAPPLIC.SetFieldPanel( PFL_ELENCOAPPLIC_NAME, 0, "NAME", "NAME", 5, 50, 0, -13997);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_VERSION, 0, 264, 124, 116, 24, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_VERSION, 0, 52);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_VERSION,0,1);
+        PAN_ELENCOAPPLIC.SetAbbrHeader(2, PFL_ELENCOAPPLIC_VERSION, 0, "Versione");
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_VERSION, 1, 4, 108, 276, 24, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_VERSION, 1, 52);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_VERSION,1,1);
+        PAN_ELENCOAPPLIC.SetAbbrHeader(2, PFL_ELENCOAPPLIC_VERSION, 1, "Vers.");
+        PAN_ELENCOAPPLIC.SetFieldPage( PFL_ELENCOAPPLIC_VERSION, -1, -1);
+        PAN_ELENCOAPPLIC.SetFieldPanel( PFL_ELENCOAPPLIC_VERSION, 0, "VERSION", "VERSION", 5, 30, 0, -13997);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_INSTTYPE, 0, 380, 124, 124, 24, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_INSTTYPE, 0, 60);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_INSTTYPE,0,1);
+        PAN_ELENCOAPPLIC.SetAbbrHeader(2, PFL_ELENCOAPPLIC_INSTTYPE, 0, "Tipo Installazione");
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_INSTTYPE, 1, 4, 220, 144, 24, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_INSTTYPE, 1, 60);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_INSTTYPE,1,1);
+        PAN_ELENCOAPPLIC.SetAbbrHeader(2, PFL_ELENCOAPPLIC_INSTTYPE, 1, "Tp. Inst.");
+        PAN_ELENCOAPPLIC.SetFieldPage( PFL_ELENCOAPPLIC_INSTTYPE, -1, -1);
+        PAN_ELENCOAPPLIC.SetFieldPanel( PFL_ELENCOAPPLIC_INSTTYPE, 0, "INSTTYPE", "INSTTYPE", 5, 50, 0, -13997);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_TRACETYPE, 0, 504, 124, 72, 24, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_TRACETYPE, 0, 72);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_TRACETYPE,0,1);
+        PAN_ELENCOAPPLIC.SetAbbrHeader(2, PFL_ELENCOAPPLIC_TRACETYPE, 0, "Tipo Trace");
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_TRACETYPE, 1, 4, 248, 128, 24, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_TRACETYPE, 1, 72);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_TRACETYPE,1,1);
+        PAN_ELENCOAPPLIC.SetAbbrHeader(2, PFL_ELENCOAPPLIC_TRACETYPE, 1, "Tipo Trace");
+        PAN_ELENCOAPPLIC.SetFieldPage( PFL_ELENCOAPPLIC_TRACETYPE, -1, -1);
+        PAN_ELENCOAPPLIC.SetFieldPanel( PFL_ELENCOAPPLIC_TRACETYPE, 0, "TRACETYPE", "TRACETYPE", 1, 4, 0, -13997);
         // The runtime configuration value list is used when it exists. The built-in trace levels
         // 0, 1 and 2 apply only when it does not.
-        if (!MainFrm.RTCObj.PanelValueList(PAN_ELENCOAPPLIC,6,"DC1B86AF-E425-481C-82DD-3F30F07520CD"))
+        if (!MainFrm.RTCObj.PanelValueList(PAN_ELENCOAPPLIC,PFL_ELENCOAPPLIC_TRACETYPE,"DC1B86AF-E425-481C-82DD-3F30F07520CD"))
         {
-            PAN_ELENCOAPPLIC.SetValueListItem( 6, new IDVariant(0), "No", "IDManager non recupera le informazioni di trace dall'applicazione", "", -1);
-            PAN_ELENCOAPPLIC.SetValueListItem( 6, new IDVariant(1), "Errori", "IDManager recupera tutte le informazioni di trace dall'applicazione eccetto il debug", "", -1);
-            PAN_ELENCOAPPLIC.SetValueListItem( 6, new IDVariant(2), "Completo", "IDManager recupera tutte le informazioni di trace dall'applicazione", "", -1);
+            PAN_ELENCOAPPLIC.SetValueListItem( PFL_ELENCOAPPLIC_TRACETYPE, new IDVariant(0), "No", "IDManager non recupera le informazioni di trace dall'applicazione", "", -1);
+            PAN_ELENCOAPPLIC.SetValueListItem( PFL_ELENCOAPPLIC_TRACETYPE, new IDVariant(1), "Errori", "IDManager recupera tutte le informazioni di trace dall'applicazione eccetto il debug", "", -1);
+            PAN_ELENCOAPPLIC.SetValueListItem( PFL_ELENCOAPPLIC_TRACETYPE, new IDVariant(2), "Completo", "IDManager recupera tutte le informazioni di trace dall'applicazione", "", -1);
         }
-        PAN_ELENCOAPPLIC.SetRect( 2, 7, 0, 576, 124, 60, 24, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 7, 0, 40);
-        PAN_ELENCOAPPLIC.SetNumRow(2,7,0,1);
-        PAN_ELENCOAPPLIC.SetAbbrHeader(2, 7, 0, "Dettagli");
-        PAN_ELENCOAPPLIC.SetRect( 2, 7, 1, 4, 164, 96, 24, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 7, 1, 40);
-        PAN_ELENCOAPPLIC.SetNumRow(2,7,1,1);
-        PAN_ELENCOAPPLIC.SetAbbrHeader(2, 7, 1, "Dett.");
-        PAN_ELENCOAPPLIC.SetFieldPage( 7, -1, -1);
-        PAN_ELENCOAPPLIC.SetFieldPanel( 7, 0, "Dettagli", "Dettagli", 5, 8, 0, -13997);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_DETTAGLI, 0, 576, 124, 60, 24, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_DETTAGLI, 0, 40);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_DETTAGLI,0,1);
+        PAN_ELENCOAPPLIC.SetAbbrHeader(2, PFL_ELENCOAPPLIC_DETTAGLI, 0, "Dettagli");
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_DETTAGLI, 1, 4, 164, 96, 24, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_DETTAGLI, 1, 40);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_DETTAGLI,1,1);
+        PAN_ELENCOAPPLIC.SetAbbrHeader(2, PFL_ELENCOAPPLIC_DETTAGLI, 1, "Dett.");
+        PAN_ELENCOAPPLIC.SetFieldPage( PFL_ELENCOAPPLIC_DETTAGLI, -1, -1);
+        PAN_ELENCOAPPLIC.SetFieldPanel( PFL_ELENCOAPPLIC_DETTAGLI, 0, "Dettagli", "Dettagli", 5, 8, 0, -13997);
         // Dettagli and Elimina share one value list GUID and the same fallback items. The icon
         // shown follows the cell value, "Dettagli" or "Elimina".
-        if (!MainFrm.RTCObj.PanelValueList(PAN_ELENCOAPPLIC, 7, "25831436-A420-488D-A66C-22E6FBFE7375"))
+        if (!MainFrm.RTCObj.PanelValueList(PAN_ELENCOAPPLIC, PFL_ELENCOAPPLIC_DETTAGLI, "25831436-A420-488D-A66C-22E6FBFE7375"))
         {
-            PAN_ELENCOAPPLIC.SetValueListItem(7, new IDVariant("Dettagli"), "Dettagli", "", "search.gif", -1);
-            PAN_ELENCOAPPLIC.SetValueListItem(7, new IDVariant("Elimina"), "Elimina", "", "delete.gif", -1);
-            PAN_ELENCOAPPLIC.SetValueListItem(7, new IDVariant("Ripristina"), "Ripristina", "", "refresh.gif", -1);
-            PAN_ELENCOAPPLIC.SetValueListItem(7, new IDVariant("Configura RTC"), "Configura RTC", "", "rtc.gif", -1);
+            PAN_ELENCOAPPLIC.SetValueListItem(PFL_ELENCOAPPLIC_DETTAGLI, new IDVariant("Dettagli"), "Dettagli", "", "search.gif", -1);
+            PAN_ELENCOAPPLIC.SetValueListItem(PFL_ELENCOAPPLIC_DETTAGLI, new IDVariant("Elimina"), "Elimina", "", "delete.gif", -1);
+            PAN_ELENCOAPPLIC.SetValueListItem(PFL_ELENCOAPPLIC_DETTAGLI, new IDVariant("Ripristina"), "Ripristina", "", "refresh.gif", -1);
+            PAN_ELENCOAPPLIC.SetValueListItem(PFL_ELENCOAPPLIC_DETTAGLI, new IDVariant("Configura RTC"), "Configura RTC", "", "rtc.gif", -1);
         }
-        PAN_ELENCOAPPLIC.SetRect( 2, 8, 0, 636, 124, 60, 24, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 8, 0, 52);
-        PAN_ELENCOAPPLIC.SetNumRow(2,8,0,1);
-        PAN_ELENCOAPPLIC.SetAbbrHeader(2, 8, 0, "Elimina");
-        PAN_ELENCOAPPLIC.SetRect( 2, 8, 1, 4, 192, 116, 24, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 8, 1, 52);
-        PAN_ELENCOAPPLIC.SetNumRow(2,8,1,1);
-        PAN_ELENCOAPPLIC.SetAbbrHeader(2, 8, 1, "Elimina");
-        PAN_ELENCOAPPLIC.SetFieldPage( 8, -1, -1);
-        PAN_ELENCOAPPLIC.SetFieldPanel( 8, 0, "Elimina", "Elimina", 5, 7, 0, -13997);
-        if (!MainFrm.RTCObj.PanelValueList(PAN_ELENCOAPPLIC,8,"25831436-A420-488D-A66C-22E6FBFE7375"))
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_ELIMINA, 0, 636, 124, 60, 24, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_ELIMINA, 0, 52);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_ELIMINA,0,1);
+        PAN_ELENCOAPPLIC.SetAbbrHeader(2, PFL_ELENCOAPPLIC_ELIMINA, 0, "Elimina");
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_ELIMINA, 1, 4, 192, 116, 24, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_ELIMINA, 1, 52);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_ELIMINA,1,1);
+        PAN_ELENCOAPPLIC.SetAbbrHeader(2, PFL_ELENCOAPPLIC_ELIMINA, 1, "Elimina");
+        PAN_ELENCOAPPLIC.SetFieldPage( PFL_ELENCOAPPLIC_ELIMINA, -1, -1);
+        PAN_ELENCOAPPLIC.SetFieldPanel( PFL_ELENCOAPPLIC_ELIMINA, 0, "Elimina", "Elimina", 5, 7, 0, -13997);
+        if (!MainFrm.RTCObj.PanelValueList(PAN_ELENCOAPPLIC,PFL_ELENCOAPPLIC_ELIMINA,"25831436-A420-488D-A66C-22E6FBFE7375"))
         {
-            PAN_ELENCOAPPLIC.SetValueListItem( 8, new IDVariant( "Dettagli"), "Dettagli", "", "search.gif", -1);
-            PAN_ELENCOAPPLIC.SetValueListItem( 8, new IDVariant( "Elimina"), "Elimina", "", "delete.gif", -1);
-            PAN_ELENCOAPPLIC.SetValueListItem( 8, new IDVariant( "Ripristina"), "Ripristina", "", "refresh.gif", -1);
-            PAN_ELENCOAPPLIC.SetValueListItem( 8, new IDVariant( "Configura RTC"), "Configura RTC", "", "rtc.gif", -1);
+            PAN_ELENCOAPPLIC.SetValueListItem( PFL_ELENCOAPPLIC_ELIMINA, new IDVariant( "Dettagli"), "Dettagli", "", "search.gif", -1);
+            PAN_ELENCOAPPLIC.SetValueListItem( PFL_ELENCOAPPLIC_ELIMINA, new IDVariant( "Elimina"), "Elimina", "", "delete.gif", -1);
+            PAN_ELENCOAPPLIC.SetValueListItem( PFL_ELENCOAPPLIC_ELIMINA, new IDVariant( "Ripristina"), "Ripristina", "", "refresh.gif", -1);
+            PAN_ELENCOAPPLIC.SetValueListItem( PFL_ELENCOAPPLIC_ELIMINA, new IDVariant( "Configura RTC"), "Configura RTC", "", "rtc.gif", -1);
         }
-        PAN_ELENCOAPPLIC.SetRect( 2, 9, 0, 20, 352, 96, 20, 1, 2);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 9, 0, 0);
-        PAN_ELENCOAPPLIC.SetNumRow(2,9,0,1);
-        PAN_ELENCOAPPLIC.SetRect( 2, 9, 1, 16, 316, 96, 20, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 9, 1, 0);
-        PAN_ELENCOAPPLIC.SetNumRow(2,9,1,1);
-        PAN_ELENCOAPPLIC.SetFieldPage( 9, -1, -1);
-        PAN_ELENCOAPPLIC.SetFieldPanel( 9, -1, "", "BOTTONAGGIUN", 0, 0, 0, -13997);
-        PAN_ELENCOAPPLIC.SetRect( 2, 10, 0, 252, 352, 128, 20, 1, 2);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 10, 0, 0);
-        PAN_ELENCOAPPLIC.SetNumRow(2,10,0,1);
-        PAN_ELENCOAPPLIC.SetRect( 2, 10, 1, 24, 324, 96, 20, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 10, 1, 0);
-        PAN_ELENCOAPPLIC.SetNumRow(2,10,1,1);
-        PAN_ELENCOAPPLIC.SetFieldPage( 10, -1, -1);
-        PAN_ELENCOAPPLIC.SetFieldPanel( 10, -1, "", "BOTTONDOMINI", 0, 0, 0, -13997);
-        PAN_ELENCOAPPLIC.SetRect( 2, 11, 0, 136, 352, 96, 20, 1, 2);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 11, 0, 0);
-        PAN_ELENCOAPPLIC.SetNumRow(2,11,0,1);
-        PAN_ELENCOAPPLIC.SetRect( 2, 11, 1, 24, 324, 96, 20, 1, 1);
-        PAN_ELENCOAPPLIC.SetHeaderSize( 2, 11, 1, 0);
-        PAN_ELENCOAPPLIC.SetNumRow(2,11,1,1);
-        PAN_ELENCOAPPLIC.SetFieldPage( 11, -1, -1);
-        PAN_ELENCOAPPLIC.SetFieldPanel( 11, -1, "", "BOTTONRICARI", 0, 0, 0, -13997);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_BOTTONAGGIUN, 0, 20, 352, 96, 20, 1, 2);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_BOTTONAGGIUN, 0, 0);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_BOTTONAGGIUN,0,1);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_BOTTONAGGIUN, 1, 16, 316, 96, 20, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_BOTTONAGGIUN, 1, 0);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_BOTTONAGGIUN,1,1);
+        PAN_ELENCOAPPLIC.SetFieldPage( PFL_ELENCOAPPLIC_BOTTONAGGIUN, -1, -1);
+        PAN_ELENCOAPPLIC.SetFieldPanel( PFL_ELENCOAPPLIC_BOTTONAGGIUN, -1, "", "BOTTONAGGIUN", 0, 0, 0, -13997);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_BOTTONDOMINI, 0, 252, 352, 128, 20, 1, 2);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_BOTTONDOMINI, 0, 0);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_BOTTONDOMINI,0,1);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_BOTTONDOMINI, 1, 24, 324, 96, 20, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_BOTTONDOMINI, 1, 0);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_BOTTONDOMINI,1,1);
+        PAN_ELENCOAPPLIC.SetFieldPage( PFL_ELENCOAPPLIC_BOTTONDOMINI, -1, -1);
+        PAN_ELENCOAPPLIC.SetFieldPanel( PFL_ELENCOAPPLIC_BOTTONDOMINI, -1, "", "BOTTONDOMINI", 0, 0, 0, -13997);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_BOTTONRICARI, 0, 136, 352, 96, 20, 1, 2);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_BOTTONRICARI, 0, 0);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_BOTTONRICARI,0,1);
+        PAN_ELENCOAPPLIC.SetRect( 2, PFL_ELENCOAPPLIC_BOTTONRICARI, 1, 24, 324, 96, 20, 1, 1);
+        PAN_ELENCOAPPLIC.SetHeaderSize( 2, PFL_ELENCOAPPLIC_BOTTONRICARI, 1, 0);
+        PAN_ELENCOAPPLIC.SetNumRow(2,PFL_ELENCOAPPLIC_BOTTONRICARI,1,1);
+        PAN_ELENCOAPPLIC.SetFieldPage( PFL_ELENCOAPPLIC_BOTTONRICARI, -1, -1);
+        PAN_ELENCOAPPLIC.SetFieldPanel( PFL_ELENCOAPPLIC_BOTTONRICARI, -1, "", "BOTTONRICARI", 0, 0, 0, -13997);
     }
         
     /// <summary>
@@ -1024,40 +1014,39 @@ public class ElencoApplicazioni : MyWebForm
 		PAN_PERSONE.SetHeaderPos(1,0,1,3);
 		PAN_PERSONE.SetFlags(1,0,3,-1);
 		PAN_PERSONE.SetSize(2,2);
-		PAN_PERSONE.SetRTCGuid(2,0,"4AAF4514-CCEF-40B5-92CC-262DEF2C8A7A");
-		PAN_PERSONE.set_Header(2,0,"Utenti attivi");
-		PAN_PERSONE.set_ToolTip(2,0,"Mostra il numero di utenti ai quali è permesso utilizzare il manager");
-		PAN_PERSONE.set_VisualStyle(2,0,16);					
-		PAN_PERSONE.SetFlags(2,0,409603,-1);
-		PAN_PERSONE.SetRTCGuid(2, 1, "6943CDF3-3BA5-4AB8-95F8-76FB5DADD88A");
-		PAN_PERSONE.set_Header(2, 1, "Gestisci Utenti");
-		PAN_PERSONE.set_ToolTip(2, 1, "Premi questo tasto per aprire la videata di gestione degli utenti");
-		PAN_PERSONE.set_VisualStyle(2, 1, 17);					
-		PAN_PERSONE.SetImage(2, 1, 0, "btn96_sm.gif", true);
-		PAN_PERSONE.SetFlags(2, 1, 17043459, -1);		
+		PAN_PERSONE.SetRTCGuid(2,PFL_PERSONE_UTENTIATTIVI,"4AAF4514-CCEF-40B5-92CC-262DEF2C8A7A");
+		PAN_PERSONE.set_Header(2,PFL_PERSONE_UTENTIATTIVI,"Utenti attivi");
+		PAN_PERSONE.set_ToolTip(2,PFL_PERSONE_UTENTIATTIVI,"Mostra il numero di utenti ai quali è permesso utilizzare il manager");
+		PAN_PERSONE.set_VisualStyle(2,PFL_PERSONE_UTENTIATTIVI,16);					
+		PAN_PERSONE.SetFlags(2,PFL_PERSONE_UTENTIATTIVI,409603,-1);
+		PAN_PERSONE.SetRTCGuid(2, PFL_PERSONE_BOTTELENUTEN, "6943CDF3-3BA5-4AB8-95F8-76FB5DADD88A");
+		PAN_PERSONE.set_Header(2, PFL_PERSONE_BOTTELENUTEN, "Gestisci Utenti");
+		PAN_PERSONE.set_ToolTip(2, PFL_PERSONE_BOTTELENUTEN, "Premi questo tasto per aprire la videata di gestione degli utenti");
+		PAN_PERSONE.set_VisualStyle(2, PFL_PERSONE_BOTTELENUTEN, 17);					
+		PAN_PERSONE.SetImage(2, PFL_PERSONE_BOTTELENUTEN, 0, "btn96_sm.gif", true);
+		PAN_PERSONE.SetFlags(2, PFL_PERSONE_BOTTELENUTEN, 17043459, -1);		
 	}
     private void PAN_PERSONE_InitFields()
     {
-        StringBuilder Message = new StringBuilder();
         
-        PAN_PERSONE.SetRect( 2, 0, 0, 32, 36, 56, 24, 1, 1);
-        PAN_PERSONE.SetHeaderSize( 2, 0, 0, 100);
-        PAN_PERSONE.SetNumRow(2,0,0,1);
-        PAN_PERSONE.SetAbbrHeader(2, 0, 0, "Utenti attivi");
-        PAN_PERSONE.SetRect( 2, 0, 1, 20, 40, 172, 24, 1, 1);
-        PAN_PERSONE.SetHeaderSize( 2, 0, 1, 116);
-        PAN_PERSONE.SetNumRow(2,0,1,1);
-        PAN_PERSONE.SetAbbrHeader(2, 0, 1, "Utenti attivi");
-        PAN_PERSONE.SetFieldPage( 0, -1, 0);
-        PAN_PERSONE.SetFieldPanel( 0, 0, "A.UTENREGIPERS", "UTENREGIPERS", 1, 9, 0, -13997);
-        PAN_PERSONE.SetRect( 2, 1, 0, 20, 300, 96, 24, 1, 1);
-        PAN_PERSONE.SetHeaderSize( 2, 1, 0, 0);
-        PAN_PERSONE.SetNumRow(2,1,0,1);
-        PAN_PERSONE.SetRect( 2, 1, 1, 212, 44, 96, 20, 1, 1);
-        PAN_PERSONE.SetHeaderSize( 2, 1, 1, 0);
-        PAN_PERSONE.SetNumRow(2,1,1,1);
-        PAN_PERSONE.SetFieldPage( 1, -1, 0);
-        PAN_PERSONE.SetFieldPanel( 1, -1, "", "BOTTELENUTEN", 0, 0, 0, -13997);
+        PAN_PERSONE.SetRect( 2, PFL_PERSONE_UTENTIATTIVI, 0, 32, 36, 56, 24, 1, 1);
+        PAN_PERSONE.SetHeaderSize( 2, PFL_PERSONE_UTENTIATTIVI, 0, 100);
+        PAN_PERSONE.SetNumRow(2,PFL_PERSONE_UTENTIATTIVI,0,1);
+        PAN_PERSONE.SetAbbrHeader(2, PFL_PERSONE_UTENTIATTIVI, 0, "Utenti attivi");
+        PAN_PERSONE.SetRect( 2, PFL_PERSONE_UTENTIATTIVI, 1, 20, 40, 172, 24, 1, 1);
+        PAN_PERSONE.SetHeaderSize( 2, PFL_PERSONE_UTENTIATTIVI, 1, 116);
+        PAN_PERSONE.SetNumRow(2,PFL_PERSONE_UTENTIATTIVI,1,1);
+        PAN_PERSONE.SetAbbrHeader(2, PFL_PERSONE_UTENTIATTIVI, 1, "Utenti attivi");
+        PAN_PERSONE.SetFieldPage( PFL_PERSONE_UTENTIATTIVI, -1, 0);
+        PAN_PERSONE.SetFieldPanel( PFL_PERSONE_UTENTIATTIVI, 0, "A.UTENREGIPERS", "UTENREGIPERS", 1, 9, 0, -13997);
+        PAN_PERSONE.SetRect( 2, PFL_PERSONE_BOTTELENUTEN, 0, 20, 300, 96, 24, 1, 1);
+        PAN_PERSONE.SetHeaderSize( 2, PFL_PERSONE_BOTTELENUTEN, 0, 0);
+        PAN_PERSONE.SetNumRow(2,PFL_PERSONE_BOTTELENUTEN,0,1);
+        PAN_PERSONE.SetRect( 2, PFL_PERSONE_BOTTELENUTEN, 1, 212, 44, 96, 20, 1, 1);
+        PAN_PERSONE.SetHeaderSize( 2, PFL_PERSONE_BOTTELENUTEN, 1, 0);
+        PAN_PERSONE.SetNumRow(2,PFL_PERSONE_BOTTELENUTEN,1,1);
+        PAN_PERSONE.SetFieldPage( PFL_PERSONE_BOTTELENUTEN, -1, 0);
+        PAN_PERSONE.SetFieldPanel( PFL_PERSONE_BOTTELENUTEN, -1, "", "BOTTELENUTEN", 0, 0, 0, -13997);
     }
         
     /// <summary>

@@ -510,7 +510,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   public override void Form_Activate()
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -529,7 +528,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   private void PAN_FILTRI_AfterCommit(IDVariant RowsUpdated, IDVariant RowsInErrors)
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -547,7 +545,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   private void PAN_SESSIONI_DynamicProperties()
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -571,7 +568,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   public int ApriPer(Application App)
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -611,7 +607,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   private int DettagliSessione()
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -627,7 +622,6 @@ public class ElencoSessioni : MyWebForm
 
   private int BottoneIndietro()
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -649,7 +643,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   private int BottoneRicarica()
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -750,7 +743,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   private int BottoneMostraEventi()
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -772,7 +764,6 @@ public class ElencoSessioni : MyWebForm
   /// </summary>
   private int FiltraSessioni()
   {
-    StringBuilder ErrMsg = new StringBuilder();
 
     try
     {
@@ -1032,49 +1023,49 @@ public class ElencoSessioni : MyWebForm
     PAN_SESSIONI.SetSize(0, 0);
     PAN_SESSIONI.SetSize(1, 0);
     PAN_SESSIONI.SetSize(2, 13);
-    PAN_SESSIONI.SetRTCGuid(2, 0, "4EF169D6-3CBA-4EA4-9EA4-0C6BDBE616E2");
+    PAN_SESSIONI.SetRTCGuid(2, PFL_SESSIONI_ICONA, "4EF169D6-3CBA-4EA4-9EA4-0C6BDBE616E2");
     PAN_SESSIONI.set_Header(2, PFL_SESSIONI_ICONA, "");
     PAN_SESSIONI.set_VisualStyle(2, PFL_SESSIONI_ICONA, 24);
     PAN_SESSIONI.SetImage(2, PFL_SESSIONI_ICONA, 0, "foglia 48x48 immagine 60x60.gif", false);
     PAN_SESSIONI.SetFlags(2, PFL_SESSIONI_ICONA, 393219, -1);
-    PAN_SESSIONI.SetRTCGuid(2, 1, "43B4ECF1-2337-48E6-B846-4218C876537D");
+    PAN_SESSIONI.SetRTCGuid(2, PFL_SESSIONI_BENVENUTO, "43B4ECF1-2337-48E6-B846-4218C876537D");
     PAN_SESSIONI.set_Header(2, PFL_SESSIONI_BENVENUTO, "Nella lista puoi vedere l'elenco delle sessioni attive per l'applicazione |1.\nClicca sulle icone della lista per vedere i dettagli della singola sessione.");
     PAN_SESSIONI.set_VisualStyle(2, PFL_SESSIONI_BENVENUTO, 24);
     PAN_SESSIONI.SetFlags(2, PFL_SESSIONI_BENVENUTO, 393219, -1);
-    PAN_SESSIONI.SetRTCGuid(2, 2, "876D6D26-3741-4926-B041-F5068DE2C79E");
+    PAN_SESSIONI.SetRTCGuid(2, PFL_SESSIONI_ETICNUMESESS, "876D6D26-3741-4926-B041-F5068DE2C79E");
     PAN_SESSIONI.set_Header(2, PFL_SESSIONI_ETICNUMESESS, "Numero sessioni: |1 Idle, |2 Running, |3 Dead");
     PAN_SESSIONI.set_VisualStyle(2, PFL_SESSIONI_ETICNUMESESS, 6);
     PAN_SESSIONI.SetFlags(2, PFL_SESSIONI_ETICNUMESESS, 131075, -1);
-    PAN_SESSIONI.SetRTCGuid(2, 3, "A16F44FD-BC1D-41B3-9AA6-17F4986A157B");
+    PAN_SESSIONI.SetRTCGuid(2, PFL_SESSIONI_ETICETICFILT, "A16F44FD-BC1D-41B3-9AA6-17F4986A157B");
     PAN_SESSIONI.set_Header(2, PFL_SESSIONI_ETICETICFILT, "");
     PAN_SESSIONI.set_VisualStyle(2, PFL_SESSIONI_ETICETICFILT, 6);
     PAN_SESSIONI.SetFlags(2, PFL_SESSIONI_ETICETICFILT, 131075, -1);
-    PAN_SESSIONI.SetRTCGuid(2, 4, "35D34B7B-1E78-4908-95BF-A7BF55F72838");
+    PAN_SESSIONI.SetRTCGuid(2, PFL_SESSIONI_USERNAME1, "35D34B7B-1E78-4908-95BF-A7BF55F72838");
     PAN_SESSIONI.set_Header(2, PFL_SESSIONI_USERNAME1, "Nome utente");
     PAN_SESSIONI.set_ToolTip(2, PFL_SESSIONI_USERNAME1, "Nome dell'utente che sta utilizzando la sessione");
     PAN_SESSIONI.set_VisualStyle(2, PFL_SESSIONI_USERNAME1, 16);
     PAN_SESSIONI.SetFlags(2, PFL_SESSIONI_USERNAME1, 475139, -1);
-    PAN_SESSIONI.SetRTCGuid(2, 5, "61990634-BEB5-43DF-B048-F46118F10E59");
+    PAN_SESSIONI.SetRTCGuid(2, PFL_SESSIONI_STARTTIME, "61990634-BEB5-43DF-B048-F46118F10E59");
     PAN_SESSIONI.set_Header(2, PFL_SESSIONI_STARTTIME, "Data/ora avvio");
     PAN_SESSIONI.set_ToolTip(2, PFL_SESSIONI_STARTTIME, "Data/ora in cui è stata avviata la sessione");
     PAN_SESSIONI.set_VisualStyle(2, PFL_SESSIONI_STARTTIME, 16);
     PAN_SESSIONI.SetFlags(2, PFL_SESSIONI_STARTTIME, 475139, -1);
-    PAN_SESSIONI.SetRTCGuid(2, 6, "20AA9459-49D4-46F4-B208-DAF4DD7788F0");
+    PAN_SESSIONI.SetRTCGuid(2, PFL_SESSIONI_LASTUITIME, "20AA9459-49D4-46F4-B208-DAF4DD7788F0");
     PAN_SESSIONI.set_Header(2, PFL_SESSIONI_LASTUITIME, "Ultima attivazione");
     PAN_SESSIONI.set_ToolTip(2, PFL_SESSIONI_LASTUITIME, "Data/ora dell'ultima attività della sessione");
     PAN_SESSIONI.set_VisualStyle(2, PFL_SESSIONI_LASTUITIME, 16);
     PAN_SESSIONI.SetFlags(2, PFL_SESSIONI_LASTUITIME, 475139, -1);
-    PAN_SESSIONI.SetRTCGuid(2, 7, "231B5901-C4A0-44CC-9025-9DDE73AEF29E");
+    PAN_SESSIONI.SetRTCGuid(2, PFL_SESSIONI_STATUS1, "231B5901-C4A0-44CC-9025-9DDE73AEF29E");
     PAN_SESSIONI.set_Header(2, PFL_SESSIONI_STATUS1, "Stato");
     PAN_SESSIONI.set_ToolTip(2, PFL_SESSIONI_STATUS1, "Stato della sessione");
     PAN_SESSIONI.set_VisualStyle(2, PFL_SESSIONI_STATUS1, 16);
     PAN_SESSIONI.SetFlags(2, PFL_SESSIONI_STATUS1, 475139, -1);
-    PAN_SESSIONI.SetRTCGuid(2, 8, "A618A403-7428-4048-9D61-3FF829CE929D");
+    PAN_SESSIONI.SetRTCGuid(2, PFL_SESSIONI_NUMERRORS, "A618A403-7428-4048-9D61-3FF829CE929D");
     PAN_SESSIONI.set_Header(2, PFL_SESSIONI_NUMERRORS, "# Errori");
     PAN_SESSIONI.set_ToolTip(2, PFL_SESSIONI_NUMERRORS, "");
     PAN_SESSIONI.set_VisualStyle(2, PFL_SESSIONI_NUMERRORS, 16);
     PAN_SESSIONI.SetFlags(2, PFL_SESSIONI_NUMERRORS, 475139, -1);
-    PAN_SESSIONI.SetRTCGuid(2, 9, "D359E98D-397A-4AC2-A2E6-68782C393D1F");
+    PAN_SESSIONI.SetRTCGuid(2, PFL_SESSIONI_DETTAGLI, "D359E98D-397A-4AC2-A2E6-68782C393D1F");
     PAN_SESSIONI.set_Header(2, PFL_SESSIONI_DETTAGLI, "Dettagli");
     PAN_SESSIONI.set_ToolTip(2, PFL_SESSIONI_DETTAGLI, "");
     PAN_SESSIONI.set_VisualStyle(2, PFL_SESSIONI_DETTAGLI, 26);
@@ -1099,14 +1090,13 @@ public class ElencoSessioni : MyWebForm
 
   private void PAN_SESSIONI_InitFields()
   {
-    StringBuilder ErrMsg = new StringBuilder();
     PAN_SESSIONI.SetRect(2, PFL_SESSIONI_ICONA, 0, 20, 20, 48, 56, 1, 1);
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_ICONA, 0, 0);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_ICONA, 0, 3);
     PAN_SESSIONI.SetRect(2, PFL_SESSIONI_ICONA, 1, 24, 20, 48, 56, 1, 1);
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_ICONA, 1, 0);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_ICONA, 1, 3);
-    PAN_SESSIONI.SetFieldPage(0, -1, -1);
+    PAN_SESSIONI.SetFieldPage(PFL_SESSIONI_ICONA, -1, -1);
     PAN_SESSIONI.SetFieldPanel(PFL_SESSIONI_ICONA, -1, "", "ICONA", 0, 0, 0, -13997);
 
     PAN_SESSIONI.SetRect(2, PFL_SESSIONI_BENVENUTO, 0, 80, 20, 520, 56, 1, 1);
@@ -1115,7 +1105,7 @@ public class ElencoSessioni : MyWebForm
     PAN_SESSIONI.SetRect(2, PFL_SESSIONI_BENVENUTO, 1, 84, 24, 520, 52, 1, 1);
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_BENVENUTO, 1, 0);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_BENVENUTO, 1, 3);
-    PAN_SESSIONI.SetFieldPage(1, -1, -1);
+    PAN_SESSIONI.SetFieldPage(PFL_SESSIONI_BENVENUTO, -1, -1);
     PAN_SESSIONI.SetFieldPanel(PFL_SESSIONI_BENVENUTO, -1, "", "BENVENUTO", 0, 0, 0, -13997);
 
     PAN_SESSIONI.SetRect(2, PFL_SESSIONI_ETICNUMESESS, 0, 80, 56, 432, 24, 1, 1);
@@ -1124,7 +1114,7 @@ public class ElencoSessioni : MyWebForm
     PAN_SESSIONI.SetRect(2, PFL_SESSIONI_ETICNUMESESS, 1, 76, 60, 432, 24, 1, 1);
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_ETICNUMESESS, 1, 0);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_ETICNUMESESS, 1, 1);
-    PAN_SESSIONI.SetFieldPage(2, -1, -1);
+    PAN_SESSIONI.SetFieldPage(PFL_SESSIONI_ETICNUMESESS, -1, -1);
     PAN_SESSIONI.SetFieldPanel(PFL_SESSIONI_ETICNUMESESS, -1, "", "ETICNUMESESS", 0, 0, 0, -13997);
 
     PAN_SESSIONI.SetRect(2, PFL_SESSIONI_ETICETICFILT, 0, 20, 88, 712, 32, 1, 1);
@@ -1133,7 +1123,7 @@ public class ElencoSessioni : MyWebForm
     PAN_SESSIONI.SetRect(2, PFL_SESSIONI_ETICETICFILT, 1, 12, 72, 720, 44, 1, 1);
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_ETICETICFILT, 1, 0);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_ETICETICFILT, 1, 2);
-    PAN_SESSIONI.SetFieldPage(3, -1, -1);
+    PAN_SESSIONI.SetFieldPage(PFL_SESSIONI_ETICETICFILT, -1, -1);
     PAN_SESSIONI.SetFieldPanel(PFL_SESSIONI_ETICETICFILT, -1, "", "ETICETICFILT", 0, 0, 0, -13997);
     PAN_SESSIONI.set_FontModifiers(PFL_SESSIONI_ETICETICFILT, "B");
 
@@ -1145,7 +1135,7 @@ public class ElencoSessioni : MyWebForm
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_USERNAME1, 1, 128);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_USERNAME1, 1, 3);
     PAN_SESSIONI.SetAbbrHeader(2, PFL_SESSIONI_USERNAME1, 1, "Nome utente");
-    PAN_SESSIONI.SetFieldPage(4, -1, -1);
+    PAN_SESSIONI.SetFieldPage(PFL_SESSIONI_USERNAME1, -1, -1);
 
     PAN_SESSIONI.SetFieldPanel(PFL_SESSIONI_USERNAME1, PPQRY_TRCSESSION1, "UserName", "UserName", 5, 255, 0, -13997);
 
@@ -1157,7 +1147,7 @@ public class ElencoSessioni : MyWebForm
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_STARTTIME, 1, 128);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_STARTTIME, 1, 1);
     PAN_SESSIONI.SetAbbrHeader(2, PFL_SESSIONI_STARTTIME, 1, "Data/ora avvio");
-    PAN_SESSIONI.SetFieldPage(5, -1, -1);
+    PAN_SESSIONI.SetFieldPage(PFL_SESSIONI_STARTTIME, -1, -1);
 
     PAN_SESSIONI.SetFieldPanel(PFL_SESSIONI_STARTTIME, PPQRY_TRCSESSION1, "StartTime", "StartTime", 8, 19, 0, -13997);
 
@@ -1169,7 +1159,7 @@ public class ElencoSessioni : MyWebForm
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_LASTUITIME, 1, 128);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_LASTUITIME, 1, 1);
     PAN_SESSIONI.SetAbbrHeader(2, PFL_SESSIONI_LASTUITIME, 1, "Ultima attivazione");
-    PAN_SESSIONI.SetFieldPage(6, -1, -1);
+    PAN_SESSIONI.SetFieldPage(PFL_SESSIONI_LASTUITIME, -1, -1);
 
     PAN_SESSIONI.SetFieldPanel(PFL_SESSIONI_LASTUITIME, PPQRY_TRCSESSION1, "LastUITime", "LastUITime", 8, 19, 0, -13997);
 
@@ -1181,7 +1171,7 @@ public class ElencoSessioni : MyWebForm
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_STATUS1, 1, 128);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_STATUS1, 1, 1);
     PAN_SESSIONI.SetAbbrHeader(2, PFL_SESSIONI_STATUS1, 1, "Stato");
-    PAN_SESSIONI.SetFieldPage(7, -1, -1);
+    PAN_SESSIONI.SetFieldPage(PFL_SESSIONI_STATUS1, -1, -1);
 
     PAN_SESSIONI.SetFieldPanel(PFL_SESSIONI_STATUS1, PPQRY_TRCSESSION1, "Status", "Status", 1, 4, 0, -13997);
     // The value list comes from the RTC when it provides one; otherwise these built-in items are
@@ -1201,7 +1191,7 @@ public class ElencoSessioni : MyWebForm
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_NUMERRORS, 1, 76);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_NUMERRORS, 1, 1);
     PAN_SESSIONI.SetAbbrHeader(2, PFL_SESSIONI_NUMERRORS, 1, "# Errori");
-    PAN_SESSIONI.SetFieldPage(8, -1, -1);
+    PAN_SESSIONI.SetFieldPage(PFL_SESSIONI_NUMERRORS, -1, -1);
 
     // The error count is bound to the "#Err" named property, the same one read in
     // PAN_SESSIONI_DynamicProperties.
@@ -1215,7 +1205,7 @@ public class ElencoSessioni : MyWebForm
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_DETTAGLI, 1, 56);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_DETTAGLI, 1, 1);
     PAN_SESSIONI.SetAbbrHeader(2, PFL_SESSIONI_DETTAGLI, 1, "Dettagli");
-    PAN_SESSIONI.SetFieldPage(9, -1, -1);
+    PAN_SESSIONI.SetFieldPage(PFL_SESSIONI_DETTAGLI, -1, -1);
 
     PAN_SESSIONI.SetFieldPanel(PFL_SESSIONI_DETTAGLI, PPQRY_TRCSESSION1, "Dettagli", "Dettagli", 5, 8, 0, -13997);
     if (!MainFrm.RTCObj.PanelValueList(PAN_SESSIONI, PFL_SESSIONI_DETTAGLI, "25831436-A420-488D-A66C-22E6FBFE7375"))
@@ -1232,7 +1222,7 @@ public class ElencoSessioni : MyWebForm
     PAN_SESSIONI.SetRect(2, PFL_SESSIONI_BOTTONINDIET, 1, 16, 428, 104, 24, 1, 1);
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_BOTTONINDIET, 1, 0);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_BOTTONINDIET, 1, 1);
-    PAN_SESSIONI.SetFieldPage(10, -1, -1);
+    PAN_SESSIONI.SetFieldPage(PFL_SESSIONI_BOTTONINDIET, -1, -1);
     PAN_SESSIONI.SetFieldPanel(PFL_SESSIONI_BOTTONINDIET, -1, "", "BOTTONINDIET", 0, 0, 0, -13997);
 
     PAN_SESSIONI.SetRect(2, PFL_SESSIONI_BOTTONRICARI, 0, 136, 468, 96, 20, 1, 2);
@@ -1241,7 +1231,7 @@ public class ElencoSessioni : MyWebForm
     PAN_SESSIONI.SetRect(2, PFL_SESSIONI_BOTTONRICARI, 1, 24, 324, 96, 20, 1, 1);
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_BOTTONRICARI, 1, 0);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_BOTTONRICARI, 1, 1);
-    PAN_SESSIONI.SetFieldPage(11, -1, -1);
+    PAN_SESSIONI.SetFieldPage(PFL_SESSIONI_BOTTONRICARI, -1, -1);
     PAN_SESSIONI.SetFieldPanel(PFL_SESSIONI_BOTTONRICARI, -1, "", "BOTTONRICARI", 0, 0, 0, -13997);
 
     PAN_SESSIONI.SetRect(2, PFL_SESSIONI_ETICSOTTPANN, 0, 0, 336, 708, 116, 1, 1);
@@ -1250,7 +1240,7 @@ public class ElencoSessioni : MyWebForm
     PAN_SESSIONI.SetRect(2, PFL_SESSIONI_ETICSOTTPANN, 1, 16, 356, 444, 100, 1, 1);
     PAN_SESSIONI.SetHeaderSize(2, PFL_SESSIONI_ETICSOTTPANN, 1, 0);
     PAN_SESSIONI.SetNumRow(2, PFL_SESSIONI_ETICSOTTPANN, 1, 5);
-    PAN_SESSIONI.SetFieldPage(12, -1, -1);
+    PAN_SESSIONI.SetFieldPage(PFL_SESSIONI_ETICSOTTPANN, -1, -1);
     PAN_SESSIONI.SetFieldPanel(PFL_SESSIONI_ETICSOTTPANN, -1, "", "ETICSOTTPANN", 0, 0, 0, -13997);
   }
 
@@ -1284,40 +1274,40 @@ public class ElencoSessioni : MyWebForm
     PAN_FILTRI.SetSize(0, 0);
     PAN_FILTRI.SetSize(1, 0);
     PAN_FILTRI.SetSize(2, 8);
-    PAN_FILTRI.SetRTCGuid(2, 0, "C519D977-E141-42DF-9A42-D7950E5053A6");
+    PAN_FILTRI.SetRTCGuid(2, PFL_FILTRI_USERNAME, "C519D977-E141-42DF-9A42-D7950E5053A6");
     PAN_FILTRI.set_Header(2, PFL_FILTRI_USERNAME, "User Name");
     PAN_FILTRI.set_ToolTip(2, PFL_FILTRI_USERNAME, "Nome dell'utente di cui mostrare le sessioni");
     PAN_FILTRI.set_VisualStyle(2, PFL_FILTRI_USERNAME, 16);
     PAN_FILTRI.SetFlags(2, PFL_FILTRI_USERNAME, 35078147, -1);
-    PAN_FILTRI.SetRTCGuid(2, 1, "FA1885CF-F4A6-4F3B-8010-FA361BF8BD90");
+    PAN_FILTRI.SetRTCGuid(2, PFL_FILTRI_ETICHETTFROM, "FA1885CF-F4A6-4F3B-8010-FA361BF8BD90");
     PAN_FILTRI.set_Header(2, PFL_FILTRI_ETICHETTFROM, "Da");
     PAN_FILTRI.set_VisualStyle(2, PFL_FILTRI_ETICHETTFROM, 9);
     PAN_FILTRI.SetFlags(2, PFL_FILTRI_ETICHETTFROM, 262147, -1);
-    PAN_FILTRI.SetRTCGuid(2, 2, "DE126F2E-E789-4DD9-9B93-AB682FB91F3F");
+    PAN_FILTRI.SetRTCGuid(2, PFL_FILTRI_DATEFROM, "DE126F2E-E789-4DD9-9B93-AB682FB91F3F");
     PAN_FILTRI.set_Header(2, PFL_FILTRI_DATEFROM, "Date From");
     PAN_FILTRI.set_ToolTip(2, PFL_FILTRI_DATEFROM, "");
     PAN_FILTRI.set_VisualStyle(2, PFL_FILTRI_DATEFROM, 16);
     PAN_FILTRI.SetFlags(2, PFL_FILTRI_DATEFROM, 35078147, -1);
-    PAN_FILTRI.SetRTCGuid(2, 3, "BA7AA4B7-F40A-4DFE-9F1F-2DFAFC0ED94C");
+    PAN_FILTRI.SetRTCGuid(2, PFL_FILTRI_ETICHETTATO, "BA7AA4B7-F40A-4DFE-9F1F-2DFAFC0ED94C");
     PAN_FILTRI.set_Header(2, PFL_FILTRI_ETICHETTATO, "A");
     PAN_FILTRI.set_VisualStyle(2, PFL_FILTRI_ETICHETTATO, 9);
     PAN_FILTRI.SetFlags(2, PFL_FILTRI_ETICHETTATO, 262147, -1);
-    PAN_FILTRI.SetRTCGuid(2, 4, "A17874A0-719A-4DB6-AF36-2B83BDEB3606");
+    PAN_FILTRI.SetRTCGuid(2, PFL_FILTRI_DATETO, "A17874A0-719A-4DB6-AF36-2B83BDEB3606");
     PAN_FILTRI.set_Header(2, PFL_FILTRI_DATETO, "Date To");
     PAN_FILTRI.set_ToolTip(2, PFL_FILTRI_DATETO, "");
     PAN_FILTRI.set_VisualStyle(2, PFL_FILTRI_DATETO, 16);
     PAN_FILTRI.SetFlags(2, PFL_FILTRI_DATETO, 35078147, -1);
-    PAN_FILTRI.SetRTCGuid(2, 5, "FEA44B82-BA16-45D2-B799-D370C1EF0388");
+    PAN_FILTRI.SetRTCGuid(2, PFL_FILTRI_ERRORS, "FEA44B82-BA16-45D2-B799-D370C1EF0388");
     PAN_FILTRI.set_Header(2, PFL_FILTRI_ERRORS, "Errors");
     PAN_FILTRI.set_ToolTip(2, PFL_FILTRI_ERRORS, "Indica se mostrare solo le sessioni nelle quali si è manifestato almeno un errore o tutte le sessioni");
     PAN_FILTRI.set_VisualStyle(2, PFL_FILTRI_ERRORS, 11);
     PAN_FILTRI.SetFlags(2, PFL_FILTRI_ERRORS, 35078147, -1);
-    PAN_FILTRI.SetRTCGuid(2, 6, "A63A9C77-5DF0-4E0C-A3BF-CCE30CAB13D8");
+    PAN_FILTRI.SetRTCGuid(2, PFL_FILTRI_STATUS, "A63A9C77-5DF0-4E0C-A3BF-CCE30CAB13D8");
     PAN_FILTRI.set_Header(2, PFL_FILTRI_STATUS, "Status");
     PAN_FILTRI.set_ToolTip(2, PFL_FILTRI_STATUS, "Permette di specificare quali sessioni si desidera vedere");
     PAN_FILTRI.set_VisualStyle(2, PFL_FILTRI_STATUS, 16);
     PAN_FILTRI.SetFlags(2, PFL_FILTRI_STATUS, 35078147, -1);
-    PAN_FILTRI.SetRTCGuid(2, 7, "07BB82B0-BD31-4A01-8EB6-3BC87AF6E7B2");
+    PAN_FILTRI.SetRTCGuid(2, PFL_FILTRI_ETICHETTAPPO, "07BB82B0-BD31-4A01-8EB6-3BC87AF6E7B2");
     PAN_FILTRI.set_Header(2, PFL_FILTRI_ETICHETTAPPO, "");
     PAN_FILTRI.set_VisualStyle(2, PFL_FILTRI_ETICHETTAPPO, 9);
     PAN_FILTRI.SetFlags(2, PFL_FILTRI_ETICHETTAPPO, 262147, -1);
@@ -1325,7 +1315,6 @@ public class ElencoSessioni : MyWebForm
 
   private void PAN_FILTRI_InitFields()
   {
-    StringBuilder ErrMsg = new StringBuilder();
     PAN_FILTRI.SetRect(2, PFL_FILTRI_USERNAME, 0, 0, 44, 184, 24, 3, 1);
     PAN_FILTRI.SetHeaderSize(2, PFL_FILTRI_USERNAME, 0, 88);
     PAN_FILTRI.SetNumRow(2, PFL_FILTRI_USERNAME, 0, 1);
@@ -1334,7 +1323,7 @@ public class ElencoSessioni : MyWebForm
     PAN_FILTRI.SetHeaderSize(2, PFL_FILTRI_USERNAME, 1, 104);
     PAN_FILTRI.SetNumRow(2, PFL_FILTRI_USERNAME, 1, 1);
     PAN_FILTRI.SetAbbrHeader(2, PFL_FILTRI_USERNAME, 1, "User Name");
-    PAN_FILTRI.SetFieldPage(0, -1, -1);
+    PAN_FILTRI.SetFieldPage(PFL_FILTRI_USERNAME, -1, -1);
 
     PAN_FILTRI.SetFieldPanel(PFL_FILTRI_USERNAME, PPQRY_FILTRO1, "A.USERNAMEFILT", "USERNAMEFILT", 5, 40, 0, -13997);
     PAN_FILTRI.set_Watermark(PFL_FILTRI_USERNAME, "Filtra per: nome utente");
@@ -1345,7 +1334,7 @@ public class ElencoSessioni : MyWebForm
     PAN_FILTRI.SetRect(2, PFL_FILTRI_ETICHETTFROM, 1, 236, 0, 32, 24, 1, 1);
     PAN_FILTRI.SetHeaderSize(2, PFL_FILTRI_ETICHETTFROM, 1, 0);
     PAN_FILTRI.SetNumRow(2, PFL_FILTRI_ETICHETTFROM, 1, 1);
-    PAN_FILTRI.SetFieldPage(1, -1, -1);
+    PAN_FILTRI.SetFieldPage(PFL_FILTRI_ETICHETTFROM, -1, -1);
     PAN_FILTRI.SetFieldPanel(PFL_FILTRI_ETICHETTFROM, -1, "", "ETICHETTFROM", 0, 0, 0, -13997);
     PAN_FILTRI.set_Alignment(PFL_FILTRI_ETICHETTFROM, 4);
 
@@ -1357,7 +1346,7 @@ public class ElencoSessioni : MyWebForm
     PAN_FILTRI.SetHeaderSize(2, PFL_FILTRI_DATEFROM, 1, 104);
     PAN_FILTRI.SetNumRow(2, PFL_FILTRI_DATEFROM, 1, 1);
     PAN_FILTRI.SetAbbrHeader(2, PFL_FILTRI_DATEFROM, 1, "Date From");
-    PAN_FILTRI.SetFieldPage(2, -1, -1);
+    PAN_FILTRI.SetFieldPage(PFL_FILTRI_DATEFROM, -1, -1);
 
     PAN_FILTRI.SetFieldPanel(PFL_FILTRI_DATEFROM, PPQRY_FILTRO1, "A.DATEFROMFILT", "DATEFROMFILT", 6, 10, 0, -13997);
     PAN_FILTRI.set_Watermark(PFL_FILTRI_DATEFROM, "Data iniziale");
@@ -1368,7 +1357,7 @@ public class ElencoSessioni : MyWebForm
     PAN_FILTRI.SetRect(2, PFL_FILTRI_ETICHETTATO, 1, 364, 0, 32, 24, 1, 1);
     PAN_FILTRI.SetHeaderSize(2, PFL_FILTRI_ETICHETTATO, 1, 0);
     PAN_FILTRI.SetNumRow(2, PFL_FILTRI_ETICHETTATO, 1, 1);
-    PAN_FILTRI.SetFieldPage(3, -1, -1);
+    PAN_FILTRI.SetFieldPage(PFL_FILTRI_ETICHETTATO, -1, -1);
     PAN_FILTRI.SetFieldPanel(PFL_FILTRI_ETICHETTATO, -1, "", "ETICHETTATO", 0, 0, 0, -13997);
     PAN_FILTRI.set_Alignment(PFL_FILTRI_ETICHETTATO, 4);
 
@@ -1380,7 +1369,7 @@ public class ElencoSessioni : MyWebForm
     PAN_FILTRI.SetHeaderSize(2, PFL_FILTRI_DATETO, 1, 104);
     PAN_FILTRI.SetNumRow(2, PFL_FILTRI_DATETO, 1, 1);
     PAN_FILTRI.SetAbbrHeader(2, PFL_FILTRI_DATETO, 1, "Date To");
-    PAN_FILTRI.SetFieldPage(4, -1, -1);
+    PAN_FILTRI.SetFieldPage(PFL_FILTRI_DATETO, -1, -1);
 
     PAN_FILTRI.SetFieldPanel(PFL_FILTRI_DATETO, PPQRY_FILTRO1, "A.DATETOFILTRO", "DATETOFILTRO", 6, 10, 0, -13997);
     PAN_FILTRI.set_Watermark(PFL_FILTRI_DATETO, "Data finale");
@@ -1393,7 +1382,7 @@ public class ElencoSessioni : MyWebForm
     PAN_FILTRI.SetHeaderSize(2, PFL_FILTRI_ERRORS, 1, 104);
     PAN_FILTRI.SetNumRow(2, PFL_FILTRI_ERRORS, 1, 1);
     PAN_FILTRI.SetAbbrHeader(2, PFL_FILTRI_ERRORS, 1, "Errors");
-    PAN_FILTRI.SetFieldPage(5, -1, -1);
+    PAN_FILTRI.SetFieldPage(PFL_FILTRI_ERRORS, -1, -1);
 
     PAN_FILTRI.SetFieldPanel(PFL_FILTRI_ERRORS, PPQRY_FILTRO1, "A.ERRORSFILTRO", "ERRORSFILTRO", 1, 2, 0, -13997);
     // -1 stands for "true". FiltraSessioni tests exactly this value.
@@ -1411,7 +1400,7 @@ public class ElencoSessioni : MyWebForm
     PAN_FILTRI.SetHeaderSize(2, PFL_FILTRI_STATUS, 1, 104);
     PAN_FILTRI.SetNumRow(2, PFL_FILTRI_STATUS, 1, 1);
     PAN_FILTRI.SetAbbrHeader(2, PFL_FILTRI_STATUS, 1, "Status");
-    PAN_FILTRI.SetFieldPage(6, -1, -1);
+    PAN_FILTRI.SetFieldPage(PFL_FILTRI_STATUS, -1, -1);
 
     PAN_FILTRI.SetFieldPanel(PFL_FILTRI_STATUS, PPQRY_FILTRO1, "A.STATUSFILTRO", "STATUSFILTRO", 1, 2, 0, -13997);
     if (!MainFrm.RTCObj.PanelValueList(PAN_FILTRI, PFL_FILTRI_STATUS, "D1835ED6-617B-453F-9CFD-042C5280FDFC"))
@@ -1428,7 +1417,7 @@ public class ElencoSessioni : MyWebForm
     PAN_FILTRI.SetRect(2, PFL_FILTRI_ETICHETTAPPO, 1, 628, 0, 64, 24, 1, 1);
     PAN_FILTRI.SetHeaderSize(2, PFL_FILTRI_ETICHETTAPPO, 1, 0);
     PAN_FILTRI.SetNumRow(2, PFL_FILTRI_ETICHETTAPPO, 1, 1);
-    PAN_FILTRI.SetFieldPage(7, -1, -1);
+    PAN_FILTRI.SetFieldPage(PFL_FILTRI_ETICHETTAPPO, -1, -1);
     PAN_FILTRI.SetFieldPanel(PFL_FILTRI_ETICHETTAPPO, -1, "", "ETICHETTAPPO", 0, 0, 0, -13997);
     PAN_FILTRI.set_Alignment(PFL_FILTRI_ETICHETTAPPO, 4);
   }
@@ -1509,7 +1498,6 @@ public class ElencoSessioni : MyWebForm
 
   private void PAN_DATISITO_InitFields()
   {
-    StringBuilder ErrMsg = new StringBuilder();
     PAN_DATISITO.SetRect(2, PFL_DATISITO_MEMOCCUPA, 0, 0, 36, 120, 24, 1, 1);
     PAN_DATISITO.SetHeaderSize(2, PFL_DATISITO_MEMOCCUPA, 0, 120);
     PAN_DATISITO.SetNumRow(2, PFL_DATISITO_MEMOCCUPA, 0, 1);
@@ -1518,7 +1506,7 @@ public class ElencoSessioni : MyWebForm
     PAN_DATISITO.SetHeaderSize(2, PFL_DATISITO_MEMOCCUPA, 1, 124);
     PAN_DATISITO.SetNumRow(2, PFL_DATISITO_MEMOCCUPA, 1, 1);
     PAN_DATISITO.SetAbbrHeader(2, PFL_DATISITO_MEMOCCUPA, 1, "Memoria Occupata");
-    PAN_DATISITO.SetFieldPage(0, -1, 0);
+    PAN_DATISITO.SetFieldPage(PFL_DATISITO_MEMOCCUPA, -1, 0);
 
     PAN_DATISITO.SetFieldPanel(PFL_DATISITO_MEMOCCUPA, PPQRY_DATISITO1, "A.MEMOCCDATSIT", "MEMOCCDASIRE", 4, 12, 0, -13997);
 
@@ -1530,7 +1518,7 @@ public class ElencoSessioni : MyWebForm
     PAN_DATISITO.SetHeaderSize(2, PFL_DATISITO_SPAZIODISCO, 1, 124);
     PAN_DATISITO.SetNumRow(2, PFL_DATISITO_SPAZIODISCO, 1, 1);
     PAN_DATISITO.SetAbbrHeader(2, PFL_DATISITO_SPAZIODISCO, 1, "Spazio Disco");
-    PAN_DATISITO.SetFieldPage(1, -1, 0);
+    PAN_DATISITO.SetFieldPage(PFL_DATISITO_SPAZIODISCO, -1, 0);
 
     PAN_DATISITO.SetFieldPanel(PFL_DATISITO_SPAZIODISCO, PPQRY_DATISITO1, "A.SPADISDATSIT", "SPADISDASIRE", 4, 12, 0, -13997);
 
@@ -1542,7 +1530,7 @@ public class ElencoSessioni : MyWebForm
     PAN_DATISITO.SetHeaderSize(2, PFL_DATISITO_NUMEROEVENTI, 1, 124);
     PAN_DATISITO.SetNumRow(2, PFL_DATISITO_NUMEROEVENTI, 1, 1);
     PAN_DATISITO.SetAbbrHeader(2, PFL_DATISITO_NUMEROEVENTI, 1, "Numero Eventi");
-    PAN_DATISITO.SetFieldPage(2, -1, 0);
+    PAN_DATISITO.SetFieldPage(PFL_DATISITO_NUMEROEVENTI, -1, 0);
 
     PAN_DATISITO.SetFieldPanel(PFL_DATISITO_NUMEROEVENTI, PPQRY_DATISITO1, "A.NUMEVEDATSIT", "NUMEVEDASIRE", 1, 4, 0, -13997);
 
@@ -1552,7 +1540,7 @@ public class ElencoSessioni : MyWebForm
     PAN_DATISITO.SetRect(2, PFL_DATISITO_BOTTMOSTEVEN, 1, 212, 84, 96, 20, 1, 1);
     PAN_DATISITO.SetHeaderSize(2, PFL_DATISITO_BOTTMOSTEVEN, 1, 0);
     PAN_DATISITO.SetNumRow(2, PFL_DATISITO_BOTTMOSTEVEN, 1, 1);
-    PAN_DATISITO.SetFieldPage(3, -1, 0);
+    PAN_DATISITO.SetFieldPage(PFL_DATISITO_BOTTMOSTEVEN, -1, 0);
     PAN_DATISITO.SetFieldPanel(PFL_DATISITO_BOTTMOSTEVEN, -1, "", "BOTTMOSTEVEN", 0, 0, 0, -13997);
 
     PAN_DATISITO.SetRect(2, PFL_DATISITO_ETICBYTEMEMO, 0, 248, 20, 44, 20, 1, 1);
@@ -1561,7 +1549,7 @@ public class ElencoSessioni : MyWebForm
     PAN_DATISITO.SetRect(2, PFL_DATISITO_ETICBYTEMEMO, 1, 208, 25, 160, 24, 1, 1);
     PAN_DATISITO.SetHeaderSize(2, PFL_DATISITO_ETICBYTEMEMO, 1, 0);
     PAN_DATISITO.SetNumRow(2, PFL_DATISITO_ETICBYTEMEMO, 1, 1);
-    PAN_DATISITO.SetFieldPage(4, -1, -1);
+    PAN_DATISITO.SetFieldPage(PFL_DATISITO_ETICBYTEMEMO, -1, -1);
     PAN_DATISITO.SetFieldPanel(PFL_DATISITO_ETICBYTEMEMO, -1, "", "ETICBYTEMEMO", 0, 0, 0, -13997);
 
     PAN_DATISITO.SetRect(2, PFL_DATISITO_ETICBYTEDISC, 0, 256, 28, 44, 20, 1, 1);
@@ -1570,7 +1558,7 @@ public class ElencoSessioni : MyWebForm
     PAN_DATISITO.SetRect(2, PFL_DATISITO_ETICBYTEDISC, 1, 208, 53, 160, 24, 1, 1);
     PAN_DATISITO.SetHeaderSize(2, PFL_DATISITO_ETICBYTEDISC, 1, 0);
     PAN_DATISITO.SetNumRow(2, PFL_DATISITO_ETICBYTEDISC, 1, 1);
-    PAN_DATISITO.SetFieldPage(5, -1, -1);
+    PAN_DATISITO.SetFieldPage(PFL_DATISITO_ETICBYTEDISC, -1, -1);
     PAN_DATISITO.SetFieldPanel(PFL_DATISITO_ETICBYTEDISC, -1, "", "ETICBYTEDISC", 0, 0, 0, -13997);
   }
 

@@ -33,7 +33,7 @@ public class TrcSession : IDDocument
             else
             {
                 if (mainfrm == null)
-                    mainfrm = (Object)mainfrmCF;
+                    mainfrm = mainfrmCF;
                 if (mainfrm != null)
                 {
                     IWebEntryPoint app = ((IWebEntryPoint)mainfrm).GetApplication();
@@ -42,9 +42,9 @@ public class TrcSession : IDDocument
                     else
                     {
                         String cns = ClassName.Substring(0, ClassName.LastIndexOf('.'));
-                        com.obrivia.ids.WebEntryPoint mom = app.GetCompFromNameSpace(cns);
-                        if (mom != null)
-                            oRet = (TrcSession)mom.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
+                        com.obrivia.ids.WebEntryPoint comp = app.GetCompFromNameSpace(cns);
+                        if (comp != null)
+                            oRet = (TrcSession)comp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
                         else
                         {
                             app.getDTTObj().AddMsg(1, "", 191, "CreateTrcSession", "Can't find component " + cns + " while handling TrcSession class factory");
@@ -66,7 +66,7 @@ public class TrcSession : IDDocument
 
     public static void SetPropertyConcept(IDVariant PropIdx, IDVariant Concept)
     {
-        DOMDObj mdo = (DOMDObj)GetDOMD_TrcSession();
+        DOMDObj mdo = GetDOMD_TrcSession();
         DOMDProp p = mdo.GetProp(PropIdx.intValue());
         lock (p)
         {
@@ -514,7 +514,7 @@ public class TrcSession : IDDocument
     #region Show
     public override com.obrivia.ids.WebForm Show(int OpenAs)
     {
-        DOMDObj def = (DOMDObj)GetMD();
+        DOMDObj def = GetMD();
         IDVariant FormName = new IDVariant(def.FormName);
         OnShow(FormName);
         if (FormName.stringValue().Length > 0)
@@ -550,7 +550,6 @@ public class TrcSession : IDDocument
     public override void OnGetNamedPropertyDefinition(IDVariant PropertyName, DOMDProp PropertyDefinition)
     {
 #pragma warning disable 219
-        System.Text.StringBuilder Rag = new System.Text.StringBuilder();
 #pragma warning restore 219
         try
         {
@@ -566,7 +565,6 @@ public class TrcSession : IDDocument
     public override void OnGetNamedPropertyValue(IDVariant PropertyName, IDVariant PropertyValue)
     {
 #pragma warning disable 219
-        System.Text.StringBuilder Rag = new System.Text.StringBuilder();
 #pragma warning restore 219
         try
         {
@@ -612,7 +610,6 @@ public class TrcSession : IDDocument
     public override void OnLoadXMLObj(IDVariant NomeInterno, IDVariant TagEsterno, IDVariant Cancel)
     {
 #pragma warning disable 219
-        System.Text.StringBuilder Rag = new System.Text.StringBuilder();
 #pragma warning restore 219
         try
         {
@@ -626,7 +623,6 @@ public class TrcSession : IDDocument
     public virtual bool SendMessage(IDVariant Message, TrcManager TraceManager)
     {
 #pragma warning disable 219
-        System.Text.StringBuilder Rag = new System.Text.StringBuilder();
 #pragma warning restore 219
         try
         {
@@ -642,7 +638,6 @@ public class TrcSession : IDDocument
     public virtual bool Terminate(TrcManager TraceManager)
     {
 #pragma warning disable 219
-        System.Text.StringBuilder Rag = new System.Text.StringBuilder();
 #pragma warning restore 219
         try
         {
@@ -659,7 +654,6 @@ public class TrcSession : IDDocument
     public virtual int OpenDTTFile(TrcManager TraceManager)
     {
 #pragma warning disable 219
-        System.Text.StringBuilder Rag = new System.Text.StringBuilder();
 #pragma warning restore 219
         try
         {
@@ -733,7 +727,6 @@ public class TrcSession : IDDocument
     public virtual bool ResetStats(TrcManager TraceManager)
     {
 #pragma warning disable 219
-        System.Text.StringBuilder Rag = new System.Text.StringBuilder();
 #pragma warning restore 219
         try
         {

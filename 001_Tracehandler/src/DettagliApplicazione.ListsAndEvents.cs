@@ -18,7 +18,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// including a cancel, and -1 only when an exception is caught and logged.
 	/// </summary>
 	private int EliminaDB() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			Database d = null;
 			d = (Database)PAN_DATABASE.pDocument();
@@ -30,11 +29,11 @@ public partial class DettagliApplicazione : MyWebForm
 			d.Deleted = new IDVariant(-1).booleanValue();
 			if (!d.SaveToDB()) {
 				IDVariant mErr = null;
-				mErr = (IDVariant)this.MainFrm.GetDocError(d);
+				mErr = this.MainFrm.GetDocError(d);
 				// An empty document error means the failure was recorded on the root system, so
 				// that error is shown instead.
-				if (((IDVariant)mErr).equals(new IDVariant(""), true)) {
-					mErr = (IDVariant)this.MainFrm.GetDocError(MainFrm.ROOTSYSTEM);
+				if (mErr.equals(new IDVariant(""), true)) {
+					mErr = this.MainFrm.GetDocError(MainFrm.ROOTSYSTEM);
 				}
 				MainFrm.AlertMessage = IDL.FormatMessage(MainFrm.RTCObj.GetConst("FB059C7D-0BDD-48D9-A477-905163BF21FD", new IDVariant("Impossibile eliminare il database.\nErrore: |1")), mErr);
 				// The page reloads only when the save fails, so the list drops the
@@ -54,7 +53,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// and the same error fallback as EliminaDB.
 	/// </summary>
 	private int EliminaJOB() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			Job j = null;
 			j = (Job)PAN_JOB.pDocument();
@@ -64,9 +62,9 @@ public partial class DettagliApplicazione : MyWebForm
 			j.Deleted = new IDVariant(-1).booleanValue();
 			if (!j.SaveToDB()) {
 				IDVariant mErr = null;
-				mErr = (IDVariant)this.MainFrm.GetDocError(j);
-				if (((IDVariant)mErr).equals(new IDVariant(""), true)) {
-					mErr = (IDVariant)this.MainFrm.GetDocError(MainFrm.ROOTSYSTEM);
+				mErr = this.MainFrm.GetDocError(j);
+				if (mErr.equals(new IDVariant(""), true)) {
+					mErr = this.MainFrm.GetDocError(MainFrm.ROOTSYSTEM);
 				}
 				MainFrm.AlertMessage = IDL.FormatMessage(MainFrm.RTCObj.GetConst("DB72EF9C-0BB2-4CA5-8663-23A7DCF39103", new IDVariant("Impossibile eliminare il job.\nErrore: |1")), mErr);
 				this.BottoneRicarica();
@@ -84,7 +82,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// failure through AlertMessage.
 	/// </summary>
 	private int EliminaTuttiJOB() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			if (!this.MainFrm.MessageConfirm(MainFrm.RTCObj.GetConst("1562D7AA-3861-4D81-AFD5-29C97F034902", new IDVariant("Sei sicuro di voler eliminare tutti i job?")))) {
 				return 0;
@@ -122,7 +119,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// form. Nothing is written here; saving happens from that form.
 	/// </summary>
 	private int BottoneAggiungiDB() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			Database n = null;
 			n = new Database(MainFrm, this.IMDB);
@@ -144,7 +140,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// restored data.
 	/// </summary>
 	private int RipristinaBackup() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			Backup b = null;
 			b = (Backup)PAN_BACKUP.pDocument();
@@ -163,7 +158,6 @@ public partial class DettagliApplicazione : MyWebForm
 	}
 
 	private int DettagliBackup() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			((DettagliBackup)MainFrm.GetForm(MyGlb.FRM_DETTAGBACKUP, 0, true, this)).ApriPer((Backup)PAN_BACKUP.pDocument());
 			return 0;
@@ -179,7 +173,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// reload-on-failure as the other single deletes.
 	/// </summary>
 	private int EliminaBackup() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			Backup b = null;
 			b = (Backup)PAN_BACKUP.pDocument();
@@ -189,9 +182,9 @@ public partial class DettagliApplicazione : MyWebForm
 			b.Deleted = new IDVariant(-1).booleanValue();
 			if (!b.SaveToDB()) {
 				IDVariant mErr = null;
-				mErr = (IDVariant)this.MainFrm.GetDocError(b);
-				if (((IDVariant)mErr).equals(new IDVariant(""), true)) {
-					mErr = (IDVariant)this.MainFrm.GetDocError(MainFrm.ROOTSYSTEM);
+				mErr = this.MainFrm.GetDocError(b);
+				if (mErr.equals(new IDVariant(""), true)) {
+					mErr = this.MainFrm.GetDocError(MainFrm.ROOTSYSTEM);
 				}
 				MainFrm.AlertMessage = IDL.FormatMessage(MainFrm.RTCObj.GetConst("55274A0E-8202-4055-8240-F82BBD18E0A7", new IDVariant("Impossibile eliminare il backup.\nErrore: |1")), mErr);
 				this.BottoneRicarica();
@@ -208,13 +201,12 @@ public partial class DettagliApplicazione : MyWebForm
 	/// Deletes every visible backup after one confirmation.
 	/// </summary>
 	private int EliminaTuttiBackup() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			if (!this.MainFrm.MessageConfirm(MainFrm.RTCObj.GetConst("892562FC-D8F8-47B8-910C-E122C172D22B", new IDVariant("Sei sicuro di voler eliminare tutti i backup?")))) {
 				return 0;
 			}
 			IDCollection b = null;
-			b = (IDCollection)PAN_BACKUP.pCollection();
+			b = PAN_BACKUP.pCollection();
 			foreach (Backup bo in b.GetLoopCollection()) {
 				// Hidden backups are skipped, as with jobs. Only visible rows are flagged for
 				// deletion.
@@ -247,7 +239,6 @@ public partial class DettagliApplicazione : MyWebForm
 	/// false.
 	/// </summary>
 	private bool ConfigureRTCComponent() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			Database a = null;
 			a = (Database)PAN_DATABASE.pDocument();
@@ -265,7 +256,6 @@ public partial class DettagliApplicazione : MyWebForm
 	}
 
 	private int Designer() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			if (this.ConfigureRTCComponent()) {
 				MainFrm.RTCDesignerObject.OpenRTCDesigner();
@@ -279,13 +269,12 @@ public partial class DettagliApplicazione : MyWebForm
 	}
 
 	private int Traduzione() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			if (this.ConfigureRTCComponent()) {
 				// The translation keys are read from the root system and must be set before
 				// OpenTranslator runs.
-				IDVariant GoogleKEY = (IDVariant)MainFrm.ROOTSYSTEM.getGOOGLTRANKEY(),
-						  MicroKEY = (IDVariant)MainFrm.ROOTSYSTEM.getMICROTRANKEY();
+				IDVariant GoogleKEY = MainFrm.ROOTSYSTEM.getGOOGLTRANKEY(),
+						  MicroKEY = MainFrm.ROOTSYSTEM.getMICROTRANKEY();
 				MainFrm.RTCDesignerObject.SetTranslationKeys(GoogleKEY, MicroKEY);
 				MainFrm.RTCDesignerObject.OpenTranslator();
 			}
@@ -298,7 +287,6 @@ public partial class DettagliApplicazione : MyWebForm
 	}
 
 	private int Profilazione() {
-		StringBuilder mEr = new StringBuilder();
 		try {
 			if (this.ConfigureRTCComponent()) {
 				MainFrm.RTCDesignerObject.OpenRoleConfigurator();
@@ -339,22 +327,22 @@ public partial class DettagliApplicazione : MyWebForm
 	private void PAN_APPLICATION_CellActivated(IDVariant ColIndex, IDVariant Cancel) {
 		// Each handled column sets Cancel to true, which stops the panel's default cell
 		// activation. The column numbers must match the panel layout.
-		if (ColIndex.intValue() == 3) {	// Bottone “Session(s)”.
+		if (ColIndex.intValue() == PFL_APPLICATION_BOTMOSSESAPP) {	// Bottone “Session(s)”.
 			// The active panel and field are recorded before the action runs, so the called method
 			// can tell which cell started it.
 			this.IdxPanelActived = PAN_APPLICATION.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
-			// Column 3 and the PFL_APPLICATION_BOTTMOSTSESS column both open the session view.
+			// The PFL_APPLICATION_BOTMOSSESAPP and PFL_APPLICATION_BOTTMOSTSESS columns both open the session view.
 			BottoneMostraSessioni();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 4) {  // Bottone “Customize”.
+		if (ColIndex.intValue() == PFL_APPLICATION_BOTTONPERSON) {  // Bottone “Customize”.
 			this.IdxPanelActived = PAN_APPLICATION.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			BottonePersonalizza();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 6) {  // Bottone che apre l’indirizzo dell’applicazione nel browser di default.
+		if (ColIndex.intValue() == PFL_APPLICATION_BOTTOVAIAURL) {  // Bottone che apre l’indirizzo dell’applicazione nel browser di default.
 			this.IdxPanelActived = PAN_APPLICATION.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			BottoneApriUrl();
@@ -430,31 +418,31 @@ public partial class DettagliApplicazione : MyWebForm
 	}
 
 	private void PAN_DATABASE_CellActivated(IDVariant ColIndex, IDVariant Cancel) {
-		if (ColIndex.intValue() == 3) {    // Bottone del menu che apre il designer ed il traduttore.
+		if (ColIndex.intValue() == PFL_DATABASE_CONFIGURARTC) {    // Bottone del menu che apre il designer ed il traduttore.
 			// The popup command set is offset by BaseCmdSetIdx for this form. The "F…C…R…" string
 			// identifies the frame, the column and the active row for the menu.
 			MainFrm.CmdObj.ShowPopup(MyGlb.CMDS_MENURTC + this.BaseCmdSetIdx, "F" + PAN_DATABASE.FrIndex + "C" + ColIndex + "R" + PAN_DATABASE.AttR, this.FormIdx);
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 4) {  // Bottone “Details”.
+		if (ColIndex.intValue() == PFL_DATABASE_DETTAGLI1) {  // Bottone “Details”.
 			this.IdxPanelActived = PAN_DATABASE.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			DettagliDB();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 5) {  // Button “Delete”.
+		if (ColIndex.intValue() == PFL_DATABASE_ELIMINA1) {  // Button “Delete”.
 			this.IdxPanelActived = PAN_DATABASE.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			EliminaDB();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 6) {  // Bottone inserimento di un database nell’applicazione.
+		if (ColIndex.intValue() == PFL_DATABASE_BOTTONAGGIUN) {  // Bottone inserimento di un database nell’applicazione.
 			this.IdxPanelActived = PAN_DATABASE.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			BottoneAggiungiDB();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 7) {  // Bottone duplicazione database.
+		if (ColIndex.intValue() == PFL_DATABASE_BOTTONDUPLIC) {  // Bottone duplicazione database.
 			this.IdxPanelActived = PAN_DATABASE.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			BottoneDuplicaDB();
@@ -475,19 +463,19 @@ public partial class DettagliApplicazione : MyWebForm
 	private void PAN_JOB_CellActivated(IDVariant ColIndex, IDVariant Cancel) {
 		// Job columns 4 to 6 map to details, delete and delete all. The indices must match the
 		// panel layout.
-		if (ColIndex.intValue() == 4) {  // Bottone “Details”
+		if (ColIndex.intValue() == PFL_JOB_DETTAGLI2) {  // Bottone “Details”
 			this.IdxPanelActived = PAN_JOB.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			DettagliJOB();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 5) {  // Bottone “Delete”
+		if (ColIndex.intValue() == PFL_JOB_ELIMINA2) {  // Bottone “Delete”
 			this.IdxPanelActived = PAN_JOB.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			this.EliminaJOB();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 6) {  // Bottone per eliminare tutti i JOB.
+		if (ColIndex.intValue() == PFL_JOB_BOTTELIMTUT1) {  // Bottone per eliminare tutti i JOB.
 			this.IdxPanelActived = PAN_JOB.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			EliminaTuttiJOB();
@@ -507,19 +495,19 @@ public partial class DettagliApplicazione : MyWebForm
 
 	private void PAN_BACKUP_CellActivated(IDVariant ColIndex, IDVariant Cancel) {
 		// Backup columns 3 to 5 map to details, delete and delete all.
-		if (ColIndex.intValue() == 3) {  // Bottone “Details”
+		if (ColIndex.intValue() == PFL_BACKUP_DETTAGLI) {  // Bottone “Details”
 			this.IdxPanelActived = PAN_BACKUP.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			DettagliBackup();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 4) {  // Bottone “Delete”
+		if (ColIndex.intValue() == PFL_BACKUP_ELIMINA) {  // Bottone “Delete”
 			this.IdxPanelActived = PAN_BACKUP.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			EliminaBackup();
 			Cancel.set(IDVariant.TRUE);
 		}
-		if (ColIndex.intValue() == 5) {  // Bottone per eliminare tutti i backup.
+		if (ColIndex.intValue() == PFL_BACKUP_BOTTELIMTUTT) {  // Bottone per eliminare tutti i backup.
 			this.IdxPanelActived = PAN_BACKUP.FrIndex;
 			this.IdxFieldActived = ColIndex.intValue();
 			EliminaTuttiBackup();

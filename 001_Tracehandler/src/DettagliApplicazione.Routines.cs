@@ -39,15 +39,13 @@ public partial class DettagliApplicazione : MyWebForm
     // ABORT BEGIN
     if ((flAbort.isTrue()) && (MainFrm != null))
     {
-      MainFrm.DTTObj.AddMsg(3, RTCGuid, PFL_APPLICATION_TRACETYPE, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
+      MainFrm.DTTObj.AddMsg(3, RTCGuid, 26, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
     }
   }
   // Form method SearchBook
   public override com.obrivia.idre.CIDREObj SearchBook(string Code)
   {
-    com.obrivia.idre.CIDREObj SearchBook_ret = default(com.obrivia.idre.CIDREObj);
-    SearchBook_ret = null;
-    return SearchBook_ret;
+    return null;
   }
 
 
@@ -61,27 +59,24 @@ public partial class DettagliApplicazione : MyWebForm
   // Form method GetClassName
   public static string GetClassName(bool FullName)
   {
-    string GetClassName_ret = default(string);
     if (!FullName)
     {
-      GetClassName_ret = (typeof(DettagliApplicazione).Name);
+      return typeof(DettagliApplicazione).Name;
     }
     else
     {
-      GetClassName_ret = (typeof(DettagliApplicazione).FullName);
+      return typeof(DettagliApplicazione).FullName;
     }
-    return GetClassName_ret;
   }
 
   // Form method IntFormLoad
   private void IntFormLoad()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
-      PAN_APPLICATION.set_ToolTip(2, 6, MainFrm.RTCObj.GetConst("7499B3DE-DED9-4234-B353-D7306F4B3244", new IDVariant("Clicca per aprire l'applicazione in una nuova finestra browser")).stringValue());
+      PAN_APPLICATION.set_ToolTip(2, PFL_APPLICATION_BOTTOVAIAURL, MainFrm.RTCObj.GetConst("7499B3DE-DED9-4234-B353-D7306F4B3244", new IDVariant("Clicca per aprire l'applicazione in una nuova finestra browser")).stringValue());
       // Field 9 holds the IN.DE GUID, whose text form has 36 characters.
-      PAN_APPLICATION.set_MaxLength(9, new IDVariant(36).intValue());
+      PAN_APPLICATION.set_MaxLength(PFL_APPLICATION_INDEGUID, new IDVariant(36).intValue());
     }
     catch (Exception ex)
     {
@@ -92,7 +87,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Form method Event Activate
   public override void Form_Activate()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       Application m_Application = null;
@@ -117,7 +111,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Panel PAN_APPLICATION event OnChangeRow
   private void PAN_APPLICATION_OnChangeRow()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       Application m_Application = null;
@@ -125,7 +118,7 @@ public partial class DettagliApplicazione : MyWebForm
       if (m_Application != null)
       {
         // The "open in browser" button (field 6) is enabled only when the URL is not empty.
-        PAN_APPLICATION.SetFlags(2, 6, m_Application.getURL().compareTo(new IDVariant(""), true) != 0 ? 2 : 0, 2);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTOVAIAURL, m_Application.getURL().compareTo(new IDVariant(""), true) != 0 ? 2 : 0, 2);
       }
     }
     catch (Exception ex)
@@ -137,7 +130,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Panel PAN_APPLICATION event OnUpdatingRow
   private void PAN_APPLICATION_OnUpdatingRow(IDVariant Column, IDVariant FieldModified, IDVariant FieldWasModified, IDVariant RowWasModified, IDVariant Inserting, IDVariant Cancel)
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       // Defaults are filled only for empty values, so a path or URL the user typed is never
@@ -170,7 +162,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Panel PAN_DATABASE event DynamicProperties
   private void PAN_DATABASE_DynamicProperties()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       Database m_Database = null;
@@ -179,7 +170,7 @@ public partial class DettagliApplicazione : MyWebForm
       // RTC host.
       if (m_Database == null || (!m_Database.getHOSTRTC().booleanValue()))
       {
-        PAN_DATABASE.set_VisualStyle(2, 3, new IDVariant(18).intValue());
+        PAN_DATABASE.set_VisualStyle(2, PFL_DATABASE_CONFIGURARTC, new IDVariant(18).intValue());
       }
     }
     catch (Exception ex)
@@ -191,11 +182,10 @@ public partial class DettagliApplicazione : MyWebForm
   // Panel PAN_DATABASE event OnChangeRow
   private void PAN_DATABASE_OnChangeRow()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       // Field 7 is enabled only while a database row is selected.
-      PAN_DATABASE.SetFlags(2, 7, PAN_DATABASE.pDocument() != null ? 2 : 0, 2);
+      PAN_DATABASE.SetFlags(2, PFL_DATABASE_BOTTONDUPLIC, PAN_DATABASE.pDocument() != null ? 2 : 0, 2);
     }
     catch (Exception ex)
     {
@@ -206,7 +196,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Form method ApriPer
   public int ApriPer(Application App)
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       MainFrm.BringToFront(FormIdx);
@@ -226,7 +215,7 @@ public partial class DettagliApplicazione : MyWebForm
       // reload button.
       if (App.getID().equals(new IDVariant(""), true))
       {
-        PAN_APPLICATION.SetInput(-1, 2, 2, true);
+        PAN_APPLICATION.SetInput(-1, PFL_APPLICATION_NAME1, 2, true);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_VERSION1, new IDVariant(0).booleanValue() ? 1 : 0, 1);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONRICARI, new IDVariant(0).booleanValue() ? 2 : 0, 2);
       }
@@ -257,13 +246,13 @@ public partial class DettagliApplicazione : MyWebForm
         }
         if ((m_DatabaseRTC != null))
         {
-          PAN_APPLICATION.SetFlags(2, 4, new IDVariant(-1).booleanValue() ? 2 : 0, 2);
-          PAN_APPLICATION.set_ToolTip(2, 4, IDL.FormatMessage(MainFrm.RTCObj.GetConst("F484CAE2-E975-422A-9E15-7C18D03FF140", new IDVariant("Premi questo tasto per personalizzare l'applicazione tramite il modulo RTC. I dati di configurazione saranno salvati nel database '|1'")), m_DatabaseRTC.getNAME()).stringValue());
+          PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONPERSON, new IDVariant(-1).booleanValue() ? 2 : 0, 2);
+          PAN_APPLICATION.set_ToolTip(2, PFL_APPLICATION_BOTTONPERSON, IDL.FormatMessage(MainFrm.RTCObj.GetConst("F484CAE2-E975-422A-9E15-7C18D03FF140", new IDVariant("Premi questo tasto per personalizzare l'applicazione tramite il modulo RTC. I dati di configurazione saranno salvati nel database '|1'")), m_DatabaseRTC.getNAME()).stringValue());
         }
         // The show-sessions button and field 3 are enabled only when a trace type is set and
         // differs from the value of the constant whose default is 0.
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTMOSTSESS, !IDL.IsNull(App.getTRACETYPE()) && App.getTRACETYPE().compareTo(MainFrm.RTCObj.GetConst("F993557C-D076-4DC2-A5C2-65FF81203DBF", new IDVariant(0)), true) != 0 ? 2 : 0, 2);
-        PAN_APPLICATION.SetFlags(2, 3, !IDL.IsNull(App.getTRACETYPE()) && App.getTRACETYPE().compareTo(MainFrm.RTCObj.GetConst("F993557C-D076-4DC2-A5C2-65FF81203DBF", new IDVariant(0)), true) != 0 ? 2 : 0, 2);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTMOSSESAPP, !IDL.IsNull(App.getTRACETYPE()) && App.getTRACETYPE().compareTo(MainFrm.RTCObj.GetConst("F993557C-D076-4DC2-A5C2-65FF81203DBF", new IDVariant(0)), true) != 0 ? 2 : 0, 2);
         // Il tasto "duplica" è visibile solo se l'utente è un amministratore
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONDUPLI1, (MainFrm.CURRENTUSER.getROLE().equals(MainFrm.RTCObj.GetConst("44272571-149D-4A53-B518-D111EF69FBA4", new IDVariant(1)), true) ? 2 : 0), 2);
         if ((App.getTRACEEMAIL().compareTo(new IDVariant(""), true) != 0))
@@ -281,13 +270,13 @@ public partial class DettagliApplicazione : MyWebForm
       }
       else
       {
-        PAN_APPLICATION.SetFlags(2, 4, new IDVariant(0).booleanValue() ? 2 : 0, 2);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONPERSON, new IDVariant(0).booleanValue() ? 2 : 0, 2);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONAGGIOR, new IDVariant(0).booleanValue() ? 2 : 0, 2);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONDUPLI1, new IDVariant(0).booleanValue() ? 2 : 0, 2);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONAGGIO1, new IDVariant(0).booleanValue() ? 2 : 0, 2);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTONTERMIN, new IDVariant(0).booleanValue() ? 2 : 0, 2);
         PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTTMOSTSESS, new IDVariant(0).booleanValue() ? 2 : 0, 2);
-        PAN_APPLICATION.SetFlags(2, 3, new IDVariant(0).booleanValue() ? 2 : 0, 2);
+        PAN_APPLICATION.SetFlags(2, PFL_APPLICATION_BOTMOSSESAPP, new IDVariant(0).booleanValue() ? 2 : 0, 2);
       }
       return 0;
     }
@@ -301,7 +290,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneApriUrl
   private int BottoneApriUrl()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       MainFrm.RedirectTo = IMDB.Value(IMDBDef1.PQRY_APPLICATION, IMDBDef1.PQSL_APPLICATION_URL, 0);
@@ -319,7 +307,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneIndietro
   private int BottoneIndietro()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       // Runs the panel command on the SMTP label's field before the form is closed.
@@ -337,7 +324,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneAggiornaApp
   private int BottoneAggiornaApp()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       ((AggiornaApplicazione)MainFrm.GetForm(MyGlb.FRM_AGGIORAPPLIC, 0, true, this)).ApriPer((Application)PAN_APPLICATION.pDocument());
@@ -353,7 +339,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneCalcolaSessioni
   private int BottoneCalcolaSessioni()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       // "???" stays shown if the application gives no answer.
@@ -383,7 +368,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneTerminaSessioni
   private int BottoneTerminaSessioni()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       Application m_Application = null;
@@ -426,7 +410,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneMostraSessioni
   private int BottoneMostraSessioni()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       ((ElencoSessioni)MainFrm.GetForm(MyGlb.FRM_ELENCOSESSIO, 0, true, this)).ApriPer((Application)PAN_APPLICATION.pDocument());
@@ -442,7 +425,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneConferma
   private int BottoneConferma()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       // Saving goes ahead only while the panel is in status 2; in any other status the click does
@@ -517,7 +499,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneRicarica
   private int BottoneRicarica()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       // Reloads the whole root from the database, then looks the application up again by ID in the
@@ -547,7 +528,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottonePersonalizza
   private int BottonePersonalizza()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       Application m_Application = null;
@@ -579,7 +559,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneDuplica
   private int BottoneDuplica()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       IDVariant tipoinstallazione = null;
@@ -658,7 +637,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function DettagliDB
   private int DettagliDB()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       ((DettagliDatabase)MainFrm.GetForm(MyGlb.FRM_DETTAGDATABA, 0, true, this)).ApriPer((Database)PAN_DATABASE.pDocument());
@@ -674,7 +652,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function BottoneDuplicaDB
   private int BottoneDuplicaDB()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       Database OldDB = null;
@@ -711,7 +688,6 @@ public partial class DettagliApplicazione : MyWebForm
   // Function DettagliJOB
   private int DettagliJOB()
   {
-    StringBuilder RtcLocalErr = new StringBuilder();
     try
     {
       ((DettagliJob)MainFrm.GetForm(MyGlb.FRM_DETTAGLIJOB, 0, true, this)).ApriPer((Job)PAN_JOB.pDocument());
