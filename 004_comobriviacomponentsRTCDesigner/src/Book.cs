@@ -244,7 +244,7 @@ namespace com.obrivia.components.RTCDesigner
 			MDOBook.DBSchema = "";
 			// Property 7 has Concept "DO_SEQUENCE" further down.
 			MDOBook.SequenceCode = "RTC_Books_$F";
-			MDOBook.DBType = (int)DOM_DB.DBT_BOTH;
+			MDOBook.DBType = DOM_DB.DBT_BOTH;
 			
 			// Predefined query
 			MDOBook.AddQuery("B961C74C-54E8-4CAD-A7DE-AB38E0EDDF3C","RTCBooks_PK","select 1 from RTC_Books where RTC_Guid=~~Guid~~","~~!Guid~~=~~Guid~~",1);
@@ -262,7 +262,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Name = "Guid";
 			domdProp.UIName = "Guid";
 			domdProp.GUID = "F2F86390-A6A9-4D1B-9255-690BA29393F9";
-			domdProp.DataType = (int)IDENUM.DATA_STRING;
+			domdProp.DataType = IDENUM.DATA_STRING;
 			// 36 characters is the length of a GUID string written with hyphens, as in the GUID
 			// literals in this file.
 			domdProp.MaxLength = 36;
@@ -279,7 +279,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Name = "Application";
 			domdProp.UIName = "Application";
 			domdProp.GUID = "C1E1D1F8-1F12-41B2-9B95-41615E864F7A";
-			domdProp.DataType = (int)IDENUM.DATA_STRING;
+			domdProp.DataType = IDENUM.DATA_STRING;
 			domdProp.MaxLength = 36;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Application";
@@ -290,7 +290,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Name = "Form";
 			domdProp.UIName = "Form";
 			domdProp.GUID = "5AE43B40-E808-4D9D-84CB-4F5EC20C8F32";
-			domdProp.DataType = (int)IDENUM.DATA_STRING;
+			domdProp.DataType = IDENUM.DATA_STRING;
 			domdProp.MaxLength = 36;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Form";
@@ -301,7 +301,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Name = "Frame";
 			domdProp.UIName = "Frame";
 			domdProp.GUID = "0A9E19F2-73ED-4CB7-94AD-CB1EF3654188";
-			domdProp.DataType = (int)IDENUM.DATA_STRING;
+			domdProp.DataType = IDENUM.DATA_STRING;
 			domdProp.MaxLength = 36;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Frame";
@@ -312,7 +312,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Name = "Parent";
 			domdProp.UIName = "Parent";
 			domdProp.GUID = "2E2ED76B-1606-4A91-A245-EB9A6490C19B";
-			domdProp.DataType = (int)IDENUM.DATA_STRING;
+			domdProp.DataType = IDENUM.DATA_STRING;
 			domdProp.MaxLength = 36;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Parent";
@@ -323,7 +323,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Name = "Derived";
 			domdProp.UIName = "Derived";
 			domdProp.GUID = "2D99F049-1AEB-4612-BE4F-8E46DBC95EEA";
-			domdProp.DataType = (int)IDENUM.DATA_STRING;
+			domdProp.DataType = IDENUM.DATA_STRING;
 			domdProp.MaxLength = 36;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Derived";
@@ -335,7 +335,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.UIName = "Sequence";
 			domdProp.GUID = "D3B169FC-5EF2-42C9-A5A9-C98FAFAF7136";
 			domdProp.Concept = "DO_SEQUENCE";
-			domdProp.DataType = (int)IDENUM.DATA_INTEGER;
+			domdProp.DataType = IDENUM.DATA_INTEGER;
 			// MaxLength takes the constant BOOK_DESCRIPTION, whose value is 10; the same holds for
 			// the size properties that follow.
 			domdProp.MaxLength = BOOK_DESCRIPTION;
@@ -351,7 +351,7 @@ namespace com.obrivia.components.RTCDesigner
 			// Domain pairs give a display label then the stored value, so "Internal" is stored as
 			// "I" and "User" as "U", which fits MaxLength 1.
 			domdProp.Domain = "\"Internal\",\"I\",\"User\",\"U\"";
-			domdProp.DataType = (int)IDENUM.DATA_STRING;
+			domdProp.DataType = IDENUM.DATA_STRING;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Type";
@@ -366,7 +366,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Group = "Generale";
 			// Name and Description are typed as expressions up to 2000 characters; Name also
 			// describes the row.
-			domdProp.DataType = (int)IDENUM.DATA_EXPRESSION;
+			domdProp.DataType = IDENUM.DATA_EXPRESSION;
 			domdProp.MaxLength = 2000;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Name";
@@ -380,7 +380,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.GUID = "1A073956-56FD-4B4E-97F1-3B0DDCEDDF11";
 			domdProp.Visible = true;
 			domdProp.Group = "Generale";
-			domdProp.DataType = (int)IDENUM.DATA_EXPRESSION;
+			domdProp.DataType = IDENUM.DATA_EXPRESSION;
 			domdProp.MaxLength = 2000;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Description";
@@ -480,7 +480,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.GUID = "2A611FEA-DDA8-4AD1-A0C7-0D6B04CDE6EF";
 			domdProp.Visible = true;
 			domdProp.Group = "Proprietà Riquadro";
-			domdProp.DataType = (int)IDENUM.DATA_INTEGER;
+			domdProp.DataType = IDENUM.DATA_INTEGER;
 			domdProp.MaxLength = BOOK_DESCRIPTION;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_MinWidth";
@@ -493,7 +493,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.GUID = "9C01DEA1-E04D-4141-B9E5-A34CB04E73A0";
 			domdProp.Visible = true;
 			domdProp.Group = "Proprietà Riquadro";
-			domdProp.DataType = (int)IDENUM.DATA_INTEGER;
+			domdProp.DataType = IDENUM.DATA_INTEGER;
 			domdProp.MaxLength = BOOK_DESCRIPTION;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_MinHeight";
@@ -506,7 +506,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.GUID = "C62E9E12-EEDD-410F-A8B3-2DAF8B5E1FB5";
 			domdProp.Visible = true;
 			domdProp.Group = "Proprietà Riquadro";
-			domdProp.DataType = (int)IDENUM.DATA_INTEGER;
+			domdProp.DataType = IDENUM.DATA_INTEGER;
 			domdProp.MaxLength = BOOK_DESCRIPTION;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_MaxWidth";
@@ -519,7 +519,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.GUID = "0BE7D164-44C5-4779-B518-847FD651BCAC";
 			domdProp.Visible = true;
 			domdProp.Group = "Proprietà Riquadro";
-			domdProp.DataType = (int)IDENUM.DATA_INTEGER;
+			domdProp.DataType = IDENUM.DATA_INTEGER;
 			domdProp.MaxLength = BOOK_DESCRIPTION;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_MaxHeight";
@@ -560,7 +560,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.GUID = "BFE790D7-6858-4507-930E-85AD89B9E3DA";
 			domdProp.Visible = true;
 			domdProp.Group = "Proprietà Riquadro";
-			domdProp.DataType = (int)IDENUM.DATA_INTEGER;
+			domdProp.DataType = IDENUM.DATA_INTEGER;
 			domdProp.MaxLength = BOOK_DESCRIPTION;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Width";
@@ -573,7 +573,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.GUID = "E10CDA48-F559-455E-A55C-E7E99FD9F10B";
 			domdProp.Visible = true;
 			domdProp.Group = "Proprietà Riquadro";
-			domdProp.DataType = (int)IDENUM.DATA_INTEGER;
+			domdProp.DataType = IDENUM.DATA_INTEGER;
 			domdProp.MaxLength = BOOK_DESCRIPTION;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Height";
@@ -812,7 +812,7 @@ namespace com.obrivia.components.RTCDesigner
 					if (ix == 2)
 					{
 						IDVariant where = new IDVariant();
-						DummyDoc.OnSQLQuery(new IDVariant(sb.ToString()), new IDVariant((long)DMQueryType.GET_WHERE), where);
+						DummyDoc.OnSQLQuery(new IDVariant(sb.ToString()), new IDVariant(DMQueryType.GET_WHERE), where);
 						if (where.stringValue().Length > 0)
 						{
 							if (components[ix].Length == 0) sb.Append(" where ");

@@ -1280,7 +1280,7 @@ namespace com.obrivia.components.RTCDesigner {
         OnShow(formname);
         // An empty form name means no window is opened and null is returned.
         if(formname.stringValue().Length>0) {
-            return WebForm.NewInstance((WebEntryPoint)(Object)(GetMainFrm()      ),(IMDBObj)(Object)(GetIMDB()      ),formname.stringValue(),OpenAs          ,this);
+            return WebForm.NewInstance((WebEntryPoint)GetMainFrm(),(IMDBObj)GetIMDB(),formname.stringValue(),OpenAs          ,this);
         }
         else {
             return null;

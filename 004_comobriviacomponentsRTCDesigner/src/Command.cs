@@ -352,7 +352,7 @@ namespace com.obrivia.components.RTCDesigner
                 for (int i = 1; i <= (MyMD.GetNumColl()); i++)
                 {
                     IDCollection myColl = GetCollByIndex(i);
-                    myColl.MainFrm = (MyWebEntryPoint)MainFrm;
+                    myColl.MainFrm = MainFrm;
                     myColl.imdb = imdb;
                 }
 				// The base class is bound last, after the collections already point at the new
@@ -366,11 +366,11 @@ namespace com.obrivia.components.RTCDesigner
         }
         override public IDDocHelper GetDocHelper()
         {
-            return (MainFrm != null) ? (IDDocHelper)MainFrm.DocHelper : null;
+            return (MainFrm != null) ? MainFrm.DocHelper : null;
         }
         override public Object GetIMDB()
         {
-            return (IMDBObj)IMDB;
+            return IMDB;
         }
         override public void RefreshUI()
         {

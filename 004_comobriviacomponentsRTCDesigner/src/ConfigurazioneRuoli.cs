@@ -203,7 +203,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetRect(-1,0,0,0,0,412,324,3,3);
             PAN_ROLEITEMS.set_VisualStyle(-1,0,1);
             PAN_ROLEITEMS.SetHeaderSize(-1,0,0,32);
-            PAN_ROLEITEMS.SetFlags(-1,0,MainFrm.GlbPanelFlags | (int)(GBV.RTC_FORM_PANELSFLAGS.PFL_SQLGROUPMODE | GBV.RTC_FORM_PANELSFLAGS.PFL_SHOWCOLORS | GBV.RTC_FORM_PANELSFLAGS.PFL_PARTIALSAVE | GBV.RTC_FORM_PANELSFLAGS.PFL_SAVETHRESHOLD | GBV.RTC_FORM_PANELSFLAGS.PFL_SHOWHEADERPIN | GBV.RTC_FORM_PANELSFLAGS.PFL_NODRAGDROPROWS | GBV.RTC_FORM_PANELSFLAGS.PFL_SENSITIVEHEADERS | GBV.RTC_FORM_PANELSFLAGS.PFL_LIST_QBE),-1);
+            PAN_ROLEITEMS.SetFlags(-1,0,MainFrm.GlbPanelFlags | (GBV.RTC_FORM_PANELSFLAGS.PFL_SQLGROUPMODE | GBV.RTC_FORM_PANELSFLAGS.PFL_SHOWCOLORS | GBV.RTC_FORM_PANELSFLAGS.PFL_PARTIALSAVE | GBV.RTC_FORM_PANELSFLAGS.PFL_SAVETHRESHOLD | GBV.RTC_FORM_PANELSFLAGS.PFL_SHOWHEADERPIN | GBV.RTC_FORM_PANELSFLAGS.PFL_NODRAGDROPROWS | GBV.RTC_FORM_PANELSFLAGS.PFL_SENSITIVEHEADERS | GBV.RTC_FORM_PANELSFLAGS.PFL_LIST_QBE),-1);
             PAN_ROLEITEMS.InitStatus = 3;
 						PAN_ROLEITEMS_Init();
             PAN_ROLEITEMS_InitFields();
@@ -262,7 +262,7 @@ namespace com.obrivia.components.RTCDesigner
             IntFormLoad();
             if (!flSubForm)
             {
-                if (!MainFrm.ParamsObj().TruePopup || OpenAs == (int)GBV.RTC_FORM_SHOWMODE.SM_MODAL) //No popup-> resize subito
+                if (!MainFrm.ParamsObj().TruePopup || OpenAs == GBV.RTC_FORM_SHOWMODE.SM_MODAL) //No popup-> resize subito
                 {
                     this.Resize(w.ScreenW(), w.ScreenH());
                 }
@@ -346,7 +346,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             IDVariant Cancel = new IDVariant();
             IntEndModal(new IDVariant(CallerIdx), new IDVariant(flRis), Cancel);
-            if (Cancel.isTrue() && MainFrm != null) MainFrm.DTTObj.AddMsg((int)GBV.MSG_TYPE.MSG_REMARK, RTCGuid, (int)GBV.MSG_REPORTSECTION.MSRT_EVENTS, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
+            if (Cancel.isTrue() && MainFrm != null) MainFrm.DTTObj.AddMsg(GBV.MSG_TYPE.MSG_REMARK, RTCGuid, GBV.MSG_REPORTSECTION.MSRT_EVENTS, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
         }
 
         public override CIDREObj SearchBook(string Code)
@@ -862,7 +862,7 @@ namespace com.obrivia.components.RTCDesigner
                 }
                 else
                 {
-                    PAN_ROLEITEMS.PanelCommand((new IDVariant((int)GBV.RTC_PAN_COMMANDS.PANELCMD_RELOAD)).intValue());
+                    PAN_ROLEITEMS.PanelCommand((new IDVariant(GBV.RTC_PAN_COMMANDS.PANELCMD_RELOAD)).intValue());
                 }
             }
             catch (Exception e)
@@ -910,10 +910,10 @@ namespace com.obrivia.components.RTCDesigner
                 
                 // Delete, go-to-first, sort and commit are switched off on the limits panel, so
                 // rows are added only by dragging and removed only through the role operations.
-                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant((int)GBV.RTC_PAN_COMMANDS.PANELCMD_DELETE)).intValue(), (new IDVariant(0)).booleanValue());
-                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant((int)GBV.RTC_PAN_COMMANDS.PANELCMD_GOTOFIRST)).intValue(), (new IDVariant(0)).booleanValue());
-                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant((int)GBV.RTC_PAN_COMMANDS.PANELCMD_SORT)).intValue(), (new IDVariant(0)).booleanValue());
-                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant((int)GBV.RTC_PAN_COMMANDS.PANELCMD_COMMIT)).intValue(), (new IDVariant(0)).booleanValue());
+                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant(GBV.RTC_PAN_COMMANDS.PANELCMD_DELETE)).intValue(), (new IDVariant(0)).booleanValue());
+                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant(GBV.RTC_PAN_COMMANDS.PANELCMD_GOTOFIRST)).intValue(), (new IDVariant(0)).booleanValue());
+                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant(GBV.RTC_PAN_COMMANDS.PANELCMD_SORT)).intValue(), (new IDVariant(0)).booleanValue());
+                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant(GBV.RTC_PAN_COMMANDS.PANELCMD_COMMIT)).intValue(), (new IDVariant(0)).booleanValue());
                 PAN_ROLEITEMS.Collapsable = (new IDVariant(0)).booleanValue();
                 PAN_ROLEITEMS.ShowInfoMessages = (new IDVariant(0)).booleanValue();
             }
@@ -1136,7 +1136,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,0,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,0,1,"Guid");
             PAN_ROLEITEMS.SetFieldPage(0,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(0,0,"RTC_Guid","RIGUID",5,36,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE | GBV.DF_FLDFLAGS.DF_NOCOLOR | GBV.DF_FLDFLAGS.DF_PRIMARYKEY | GBV.DF_FLDFLAGS.DF_KEY | GBV.DF_FLDFLAGS.DF_HIDEBLANK));
+            PAN_ROLEITEMS.SetFieldPanel(0,0,"RTC_Guid","RIGUID",5,36,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE | GBV.DF_FLDFLAGS.DF_NOCOLOR | GBV.DF_FLDFLAGS.DF_PRIMARYKEY | GBV.DF_FLDFLAGS.DF_KEY | GBV.DF_FLDFLAGS.DF_HIDEBLANK);
             
             PAN_ROLEITEMS.SetRect(2,1,0,0,36,160,20,3,1);
             PAN_ROLEITEMS.SetHeaderSize(2,1,0,40);
@@ -1147,7 +1147,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,1,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,1,1,"Object");
             PAN_ROLEITEMS.SetFieldPage(1,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(1,0,"RTC_Object","OBJECT",5,36,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE | GBV.DF_FLDFLAGS.DF_NOCOLOR | GBV.DF_FLDFLAGS.DF_PRIMARYKEY | GBV.DF_FLDFLAGS.DF_KEY | GBV.DF_FLDFLAGS.DF_HIDEBLANK));
+            PAN_ROLEITEMS.SetFieldPanel(1,0,"RTC_Object","OBJECT",5,36,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE | GBV.DF_FLDFLAGS.DF_NOCOLOR | GBV.DF_FLDFLAGS.DF_PRIMARYKEY | GBV.DF_FLDFLAGS.DF_KEY | GBV.DF_FLDFLAGS.DF_HIDEBLANK);
             
             PAN_ROLEITEMS.SetRect(2,2,0,0,36,60,20,1,1);
             PAN_ROLEITEMS.SetHeaderSize(2,2,0,60);
@@ -1158,7 +1158,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,2,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,2,1,"Itm. Type");
             PAN_ROLEITEMS.SetFieldPage(2,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(2,0,"RTC_ItemType","ITEMTYPE",1,5,0,(int)GBV.DF_FLDFLAGS.DF_CALCONSAVE);
+            PAN_ROLEITEMS.SetFieldPanel(2,0,"RTC_ItemType","ITEMTYPE",1,5,0,GBV.DF_FLDFLAGS.DF_CALCONSAVE);
             // The codes 1 to 8 are the values compared in the dynamic properties; 6 is the panel
             // type that unlocks the row permission columns.
             PAN_ROLEITEMS.SetValueListItem(2,new IDVariant(1),"Command","","Command.jpg",-1);
@@ -1179,7 +1179,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,3,1,2);
             PAN_ROLEITEMS.SetAbbrHeader(2,3,1,"Oggetto");
             PAN_ROLEITEMS.SetFieldPage(3,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(3,0,"RTC_Name","OBJECTNAME",9,2000,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE | GBV.DF_FLDFLAGS.DF_CANORQUERY | GBV.DF_FLDFLAGS.DF_PRIMARYKEY | GBV.DF_FLDFLAGS.DF_KEY | GBV.DF_FLDFLAGS.DF_HIDEBLANK | GBV.DF_FLDFLAGS.DF_NOWORDWRAP));
+            PAN_ROLEITEMS.SetFieldPanel(3,0,"RTC_Name","OBJECTNAME",9,2000,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE | GBV.DF_FLDFLAGS.DF_CANORQUERY | GBV.DF_FLDFLAGS.DF_PRIMARYKEY | GBV.DF_FLDFLAGS.DF_KEY | GBV.DF_FLDFLAGS.DF_HIDEBLANK | GBV.DF_FLDFLAGS.DF_NOWORDWRAP);
             // The "=" mask is applied to the Oggetto column only.
             PAN_ROLEITEMS.set_Mask(3,"=");
             
@@ -1192,7 +1192,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,4,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,4,1,"Vis");
             PAN_ROLEITEMS.SetFieldPage(4,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(4,0,"RTC_Visible","VISIBLE",12,1,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE));
+            PAN_ROLEITEMS.SetFieldPanel(4,0,"RTC_Visible","VISIBLE",12,1,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE);
             PAN_ROLEITEMS.SetValueListItem(4,new IDVariant("Y"),"Yes","","",-1);
             PAN_ROLEITEMS.SetValueListItem(4,new IDVariant("N"),"No","","",-1);
             PAN_ROLEITEMS.set_Alignment(4,3);
@@ -1206,7 +1206,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,5,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,5,1,"Abil");
             PAN_ROLEITEMS.SetFieldPage(5,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(5,0,"RTC_Enabled","ENABLED",12,1,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE));
+            PAN_ROLEITEMS.SetFieldPanel(5,0,"RTC_Enabled","ENABLED",12,1,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE);
             PAN_ROLEITEMS.SetValueListItem(5,new IDVariant("Y"),"Yes","","",-1);
             PAN_ROLEITEMS.SetValueListItem(5,new IDVariant("N"),"No","","",-1);
             PAN_ROLEITEMS.set_Alignment(5,3);
@@ -1220,7 +1220,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,6,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,6,1,"Agg");
             PAN_ROLEITEMS.SetFieldPage(6,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(6,0,"RTC_CanUpdate","CANUPDATE",12,1,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE));
+            PAN_ROLEITEMS.SetFieldPanel(6,0,"RTC_CanUpdate","CANUPDATE",12,1,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE);
             PAN_ROLEITEMS.SetValueListItem(6,new IDVariant("Y"),"Yes","","",-1);
             PAN_ROLEITEMS.SetValueListItem(6,new IDVariant("N"),"No","","",-1);
             PAN_ROLEITEMS.set_Alignment(6,3);
@@ -1234,7 +1234,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,7,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,7,1,"Eli");
             PAN_ROLEITEMS.SetFieldPage(7,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(7,0,"RTC_CanDelete","CANDELETE",12,1,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE));
+            PAN_ROLEITEMS.SetFieldPanel(7,0,"RTC_CanDelete","CANDELETE",12,1,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE);
             PAN_ROLEITEMS.SetValueListItem(7,new IDVariant("Y"),"Yes","","",-1);
             PAN_ROLEITEMS.SetValueListItem(7,new IDVariant("N"),"No","","",-1);
             PAN_ROLEITEMS.set_Alignment(7,3);
@@ -1248,7 +1248,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,8,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,8,1,"Ins");
             PAN_ROLEITEMS.SetFieldPage(8,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(8,0,"RTC_CanInsert","CANINSERT",12,1,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE));
+            PAN_ROLEITEMS.SetFieldPanel(8,0,"RTC_CanInsert","CANINSERT",12,1,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE);
             PAN_ROLEITEMS.SetValueListItem(8,new IDVariant("Y"),"Yes","","",-1);
             PAN_ROLEITEMS.SetValueListItem(8,new IDVariant("N"),"No","","",-1);
             PAN_ROLEITEMS.set_Alignment(8,3);
@@ -1262,7 +1262,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,9,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,9,1,"Ric");
             PAN_ROLEITEMS.SetFieldPage(9,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(9,0,"RTC_CanSelect","CANSELECT",12,1,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE));
+            PAN_ROLEITEMS.SetFieldPanel(9,0,"RTC_CanSelect","CANSELECT",12,1,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE);
             PAN_ROLEITEMS.SetValueListItem(9,new IDVariant("Y"),"Yes","","",-1);
             PAN_ROLEITEMS.SetValueListItem(9,new IDVariant("N"),"No","","",-1);
             PAN_ROLEITEMS.set_Alignment(9,3);
@@ -1276,7 +1276,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,10,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,10,1,"Type");
             PAN_ROLEITEMS.SetFieldPage(10,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(10,0,"RTC_Type","TYPE",5,1,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_NOCOLOR | GBV.DF_FLDFLAGS.DF_READONLY | GBV.DF_FLDFLAGS.DF_HIDEBLANK));
+            PAN_ROLEITEMS.SetFieldPanel(10,0,"RTC_Type","TYPE",5,1,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_NOCOLOR | GBV.DF_FLDFLAGS.DF_READONLY | GBV.DF_FLDFLAGS.DF_HIDEBLANK);
             // "I" marks the rows that the dynamic properties make read-only.
             PAN_ROLEITEMS.SetValueListItem(10,new IDVariant("I"),"Internal","RTC record generated by Instant Developer","",-1);
             PAN_ROLEITEMS.SetValueListItem(10,new IDVariant("U"),"User","RTC record created by a user","",-1);
@@ -1292,12 +1292,12 @@ namespace com.obrivia.components.RTCDesigner
             // The first search runs only when the panel is already in its effective state. QBE in
             // list mode is turned off for the FIND and restored afterwards, so the query runs
             // without the list criteria.
-            if (PAN_ROLEITEMS.Status() == (int)GBV.RTC_PAN_STATUS.PST_EFFECTIVE) //ricerca iniziale
+            if (PAN_ROLEITEMS.Status() == GBV.RTC_PAN_STATUS.PST_EFFECTIVE) //ricerca iniziale
             {
                 int OldUseListQBE = PAN_ROLEITEMS.iUseListQBE;
                 PAN_ROLEITEMS.iUseListQBE = 0;
-                PAN_ROLEITEMS.PanelCommand((int)GBV.RTC_PAN_COMMANDS.PANELCMD_FIND);
-                PAN_ROLEITEMS.PanelCommand((int)GBV.RTC_PAN_COMMANDS.PANELCMD_GOTOFIRST);
+                PAN_ROLEITEMS.PanelCommand(GBV.RTC_PAN_COMMANDS.PANELCMD_FIND);
+                PAN_ROLEITEMS.PanelCommand(GBV.RTC_PAN_COMMANDS.PANELCMD_GOTOFIRST);
                 PAN_ROLEITEMS.iUseListQBE = OldUseListQBE;
             }
         }

@@ -704,11 +704,11 @@ namespace com.obrivia.components.RTCDesigner {
         MainFrm.Show(MyGlb.FRM_SCEGLICONFIG, new IDVariant(1L).intValue(), this);
         object [] temp100 = new object[4] {new IDVariant("point-tr").stringValue(), ":", new IDVariant(250L).intValue(), "!"};
         MainFrm.GetForm(MyGlb.FRM_SCEGLICONFIG, 1).ModalAnimationDef = String.Concat(temp100);
-        MainFrm.GetForm(MyGlb.FRM_SCEGLICONFIG, 1).FormTopPosition = IDL.Add(new IDVariant((long)MainFrm.MDITop()), new IDVariant(32L)).intValue();
+        MainFrm.GetForm(MyGlb.FRM_SCEGLICONFIG, 1).FormTopPosition = IDL.Add(new IDVariant(MainFrm.MDITop()), new IDVariant(32L)).intValue();
         // Right-aligns the dialog with this form: left position is the form width plus the MDI
         // left, minus the dialog width. For example 916 + 10 − 300 gives 626.
-        MainFrm.GetForm(MyGlb.FRM_SCEGLICONFIG, 1).FormLeftPosition = IDL.Sub(IDL.Add(new IDVariant((long)FormWidthSize()), new IDVariant((long)MainFrm.MDILeft())), new IDVariant((long)MainFrm.GetForm(MyGlb.FRM_SCEGLICONFIG, 1).FormWidthSize())).intValue();
-        MainFrm.DTTObj.Add(new IDVariant((long)MainFrm.MDILeft()).stringValue(), new IDVariant(999L).intValue(), new IDVariant(2L).intValue());
+        MainFrm.GetForm(MyGlb.FRM_SCEGLICONFIG, 1).FormLeftPosition = IDL.Sub(IDL.Add(new IDVariant(FormWidthSize()), new IDVariant(MainFrm.MDILeft())), new IDVariant(MainFrm.GetForm(MyGlb.FRM_SCEGLICONFIG, 1).FormWidthSize())).intValue();
+        MainFrm.DTTObj.Add(new IDVariant(MainFrm.MDILeft()).stringValue(), new IDVariant(999L).intValue(), new IDVariant(2L).intValue());
         // Makes the properties window visible after the dialog is set up.
         if (PROPERWINDOW != null) {
           PROPERWINDOW.Visible = new IDVariant(-1L).booleanValue();
@@ -948,7 +948,7 @@ namespace com.obrivia.components.RTCDesigner {
         SHOWPROPERTI = new IDVariant(0L);
         OggettoRTC O = null;
         O = OggettoRTC.CreateObjectByType(ObjectType, MainFrm, IMDB);
-        O.SetPropByIndex(new IDVariant((long)O.GetPropertyIndex(new IDVariant("RTC_Guid").stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue())).intValue(), ObjectGuid);
+        O.SetPropByIndex(new IDVariant(O.GetPropertyIndex(new IDVariant("RTC_Guid").stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue())).intValue(), ObjectGuid);
         O.LoadFromDB(new IDVariant(0L).intValue());
         var Trace = new IDArray();
         // Walks from the object up through its parents, so Trace ends up ordered from the leaf to
@@ -988,11 +988,11 @@ namespace com.obrivia.components.RTCDesigner {
         // Walks Trace backwards, from the root to the leaf. The top element is looked up in the
         // tree's root collection and each later element among the children of the one before, so O
         // ends as the matching tree node and not the freshly loaded copy.
-        i = IDL.Sub(new IDVariant((long)Trace.Size()), new IDVariant(1L));
+        i = IDL.Sub(new IDVariant(Trace.Size()), new IDVariant(1L));
         while (i.compareTo(new IDVariant(0L), true) >= 0) {
           O = (OggettoRTC) Trace.get_Object(i);
           if (curO == null) {
-            O = (OggettoRTC) TREECOLLECTI.GetDirect(new IDVariant((long)TREECOLLECTI.FindDoc(O)).intValue());
+            O = (OggettoRTC) TREECOLLECTI.GetDirect(new IDVariant(TREECOLLECTI.FindDoc(O)).intValue());
           }
           else {
             O = curO.FindChild(O);

@@ -562,11 +562,11 @@ try {
            ).stringValue()
          );  
   // Three commands of the use panel are turned off, and the panel cannot be collapsed.
-  PAN_UTILIZZFRASI.SetCommandEnabled( new IDVariant(128L).intValue(), new IDVariant((int)(0)).booleanValue());
-  PAN_UTILIZZFRASI.SetCommandEnabled( new IDVariant(131072L).intValue(), new IDVariant((int)(0)).booleanValue());
-  PAN_UTILIZZFRASI.SetCommandEnabled( new IDVariant(64L).intValue(), new IDVariant((int)(0)).booleanValue());
-  PAN_UTILIZZFRASI.Collapsable = new IDVariant((int)(0)).booleanValue();
-  CloseOnSelection= new IDVariant((int)(0)).booleanValue();
+  PAN_UTILIZZFRASI.SetCommandEnabled( new IDVariant(128L).intValue(), new IDVariant(0).booleanValue());
+  PAN_UTILIZZFRASI.SetCommandEnabled( new IDVariant(131072L).intValue(), new IDVariant(0).booleanValue());
+  PAN_UTILIZZFRASI.SetCommandEnabled( new IDVariant(64L).intValue(), new IDVariant(0).booleanValue());
+  PAN_UTILIZZFRASI.Collapsable = new IDVariant(0).booleanValue();
+  CloseOnSelection= new IDVariant(0).booleanValue();
 } catch(Exception e) {
 MainFrm.ErrObj.ProcError("DettaglioTraduzione","Load",e);
 }
@@ -611,7 +611,7 @@ if(idUnico.equals(new IDVariant(
 // When no matching glossary row exists and this is the first distinct translation of the pass, the
 // phrase keeps its current id. Its glossary text is overwritten with this translation instead of a
 // new row being created.
-if(new IDVariant((long)(ids.Size())).equals(new IDVariant(0L),true)) {
+if(new IDVariant(ids.Size()).equals(new IDVariant(0L),true)) {
 idUnico=new IDVariant(IMDB.Value(IMDBDef1.QRY_UTILIZZFRAS4, IMDBDef1.QSL_UTILIZZFRAS4_IDFRASUTIRIS));
 UNLOAD_FRASIUPDATE();
 } else {
@@ -619,7 +619,7 @@ UNLOAD_FRASIUPDATE();
 // translation management form plus one, and the tag is written back straight away so the next
 // allocation does not repeat it. For example, MaxID 120 gives 121, and the tag becomes 121.
 idUnico =IDL.Add(IDL.ToInteger(MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0 )
-.GetTag(new IDVariant("MaxID"))),new IDVariant((int)(1)));
+.GetTag(new IDVariant("MaxID"))),new IDVariant(1));
 MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0 ).SetTag(new IDVariant("MaxID"),idUnico);
 UNLOAD_FRASINSEINTO(idUnico);
 IMDB.set_Value(IMDBDef1.QRY_UTILIZZFRAS4,IMDBDef1.QSL_UTILIZZFRAS4_IDFRASUTIRIS, new IDVariant( idUnico));
@@ -761,7 +761,7 @@ private
         StringBuilder SB = new StringBuilder(1000);
 try {
 // Marks the window as edited so that closing it runs the merge pass in IntFormUnload.
-SetTag(new IDVariant("checkFrase"),new IDVariant((int)(-1)));
+SetTag(new IDVariant("checkFrase"),new IDVariant(-1));
 // The translation management form is fetched, possibly by opening it, and handles the saving of
 // the glossary translation.
 GestioneTraduzioni panAfterUpdate= ((GestioneTraduzioni)MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0, true, this));
@@ -784,7 +784,7 @@ try {
 GestioneTraduzioni panAfterUpdate= ((GestioneTraduzioni)MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0, true, this));
 // 0 is the argument CambiaRisorsa takes for the previous phrase and -1 the one for the next (see
 // Successiva). These values have to stay paired with that method.
-panAfterUpdate.CambiaRisorsa( new IDVariant((int)(0)));
+panAfterUpdate.CambiaRisorsa( new IDVariant(0));
 retVal=0;
 return retVal;
 } catch(Exception e) {
@@ -803,7 +803,7 @@ private
 int retVal=0;
 try {
 // Unloading the form triggers IntFormUnload, and with it the merge pass when an edit was made.
-MainFrm.UnloadForm(FormIdx, new IDVariant((int)(0)).booleanValue());
+MainFrm.UnloadForm(FormIdx, new IDVariant(0).booleanValue());
 retVal=0;
 return retVal;
 } catch(Exception e) {
@@ -822,7 +822,7 @@ private
 int retVal=0;
 try {
 GestioneTraduzioni panAfterUpdate= ((GestioneTraduzioni)MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0, true, this));
-panAfterUpdate.CambiaRisorsa( new IDVariant((int)(-1)));
+panAfterUpdate.CambiaRisorsa( new IDVariant(-1));
 retVal=0;
 return retVal;
 } catch(Exception e) {
@@ -892,23 +892,23 @@ ris = new IDVariant(panAfterUpdate.SalvaOccorrenzaStringa(IMDB.Value(IMDBDef1.PQ
 // Merging and the edited mark happen only if the save reports success.
 if (ris.booleanValue()) {
 IDVariant checkValue=null;
-checkValue=new IDVariant((int)(-1));
+checkValue=new IDVariant(-1);
 // With zero or one use rows, checkValue stays -1, so the glossary simply takes the edited
 // translation.
-if (new IDVariant((long)(PAN_UTILIZZFRASI.GetNumRows())).compareTo(new IDVariant((int)(1)),true)>0) {
+if (new IDVariant((long)(PAN_UTILIZZFRASI.GetNumRows())).compareTo(new IDVariant(1),true)>0) {
 UTIFRAAFTUPD_UTILIZZFRAS3();
 while (!IMDB.Eof(IMDBDef1.QRY_UTILIZZFRAS3,0)) {
 // One use whose translation differs from the row just edited is enough to mark the uses as
 // disagreeing. In that case the glossary text is set to an empty value.
 if (IMDB.Value(IMDBDef1.QRY_UTILIZZFRAS3, IMDBDef1.QSL_UTILIZZFRAS3_TESTOTRADOTT).compareTo(
 IMDB.Value(IMDBDef1.PQRY_UTILIZZFRAS2, IMDBDef1.PQSL_UTILIZZFRAS2_TESTRAUTIRIS),true)!=0) {
-checkValue=new IDVariant((int)(0));
+checkValue=new IDVariant(0);
 break;
 }
 IMDB.TblMoveNext(IMDBDef1.QRY_UTILIZZFRAS3,0);
 }
 }
-SetTag(new IDVariant("checkFrase"),new IDVariant((int)(-1)));
+SetTag(new IDVariant("checkFrase"),new IDVariant(-1));
 UTIFRAAFTUPD_FRASIUPDATE(checkValue);
 }
 } catch(Exception e) {

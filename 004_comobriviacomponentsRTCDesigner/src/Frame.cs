@@ -98,7 +98,7 @@ namespace com.obrivia.components.RTCDesigner
         // each collection the same frame and database as this document.
         for (i = 1; i <= MD.GetNumColl(); i++)
         {
-          Coll = (IDCollection)GetCollByIndex(i);
+          Coll = GetCollByIndex(i);
           Coll.MainFrm = MainFrm;
           Coll.imdb = imdb;
         }

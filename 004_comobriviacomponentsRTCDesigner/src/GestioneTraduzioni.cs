@@ -187,8 +187,8 @@ namespace com.obrivia.components.RTCDesigner {
 			Boolean oldInitializingQueries = MainFrm.InitializingQueries;
 			MainFrm.InitializingQueries = true;
 			RTCGuid = "C7DC11B8-EFA9-43C5-B4F8-8E05A75422A7";
-			ResModeW = (int)ResModeWConst.ALIGN_LEFT;
-			ResModeH = (int)ResModeHConst.ALIGN_TOP;
+			ResModeW = ResModeWConst.ALIGN_LEFT;
+			ResModeH = ResModeHConst.ALIGN_TOP;
 			iVisualFlags = -2049;
 			DesignWidth = 780;
 			DesignHeight = 494;
@@ -206,7 +206,7 @@ namespace com.obrivia.components.RTCDesigner {
 			Frames[1].Content = PAN_FRASI;
 			PAN_FRASI.ShowRowSelector = false;
 			PAN_FRASI.CanResizeColumn = true;
-			PAN_FRASI.set_VisualFlag((int)PanelFlags.PNV_ENHANCED_COL_RESIZING, true);
+			PAN_FRASI.set_VisualFlag(PanelFlags.PNV_ENHANCED_COL_RESIZING, true);
 			PAN_FRASI.VS = MainFrm.VisualStyleList;
 			PAN_FRASI.SetRect(-2, 0, 0, 0, 0, 772, 444, 0, 0);
 			PAN_FRASI.SetRTCGuid(-1, 0, "8E1CF14C-5FB7-4FEA-8ECF-11296D6D4E82");
@@ -222,10 +222,10 @@ namespace com.obrivia.components.RTCDesigner {
 			MainFrm.InitializingQueries = false;
 
 			if (MainFrm.IsSmartPhone()) {
-				DockType = (int)AlignType.AL_NONE;
+				DockType = AlignType.AL_NONE;
 				Docked = false;
-				ResModeW = (int)ResModeWConst.ALIGN_CENTER;
-				ResModeH = (int)ResModeHConst.ALIGN_MIDDLE;
+				ResModeW = ResModeWConst.ALIGN_CENTER;
+				ResModeH = ResModeHConst.ALIGN_MIDDLE;
 			}
 			for (i = 1; i < Frames.Length; i++) {
 				if (Frames[i].Content is com.obrivia.ids.IDPanel) {
@@ -487,8 +487,8 @@ namespace com.obrivia.components.RTCDesigner {
 				 // height + MDI top + 32 when visual flag 1 is set, + 2, and left = field left +
 				 // MDI left + 3.
 				 MainFrm.GetForm(MyGlb.FRM_SCELTALINGUA, 1).ModalAnimationDef = new IDVariant("point-tl").stringValue() + ":" + new IDVariant(250).intValue() + "!";
-				MainFrm.GetForm(MyGlb.FRM_SCELTALINGUA, 1).FormTopPosition = IDL.Add(IDL.Add(IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 6, 1, 0)), new IDVariant((long) PAN_FRASI.ObjRect(2, 6, 3, 0))), new IDVariant((long) MainFrm.MDITop())), (bVisualFlag(1) ? new IDVariant(32) : new IDVariant(0))), new IDVariant(2)).intValue();
-				MainFrm.GetForm(MyGlb.FRM_SCELTALINGUA, 1).FormLeftPosition = IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 6, 0, 0)), new IDVariant((long) MainFrm.MDILeft())), new IDVariant(3)).intValue();
+				MainFrm.GetForm(MyGlb.FRM_SCELTALINGUA, 1).FormTopPosition = IDL.Add(IDL.Add(IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 6, 1, 0)), new IDVariant((long) PAN_FRASI.ObjRect(2, 6, 3, 0))), new IDVariant(MainFrm.MDITop())), (bVisualFlag(1) ? new IDVariant(32) : new IDVariant(0))), new IDVariant(2)).intValue();
+				MainFrm.GetForm(MyGlb.FRM_SCELTALINGUA, 1).FormLeftPosition = IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 6, 0, 0)), new IDVariant(MainFrm.MDILeft())), new IDVariant(3)).intValue();
 				return 0;
 			} catch (Exception __exc) {
 				MainFrm.ErrObj.ProcError("GestioneTraduzioni", "ScegliLingua", __exc);
@@ -500,10 +500,10 @@ namespace com.obrivia.components.RTCDesigner {
 			try {
 				MainFrm.Show(MyGlb.FRM_TRADUZAUTOMA, new IDVariant(1).intValue(), this);
 				 MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).ModalAnimationDef = new IDVariant("point-tr").stringValue() + ":" + new IDVariant(250).intValue() + "!";
-				MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).FormTopPosition = IDL.Add(IDL.Add(IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 1, 0)), new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 3, 0))), new IDVariant((long) MainFrm.MDITop())), (bVisualFlag(1) ? new IDVariant(32) : new IDVariant(0))), new IDVariant(2)).intValue();
+				MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).FormTopPosition = IDL.Add(IDL.Add(IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 1, 0)), new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 3, 0))), new IDVariant(MainFrm.MDITop())), (bVisualFlag(1) ? new IDVariant(32) : new IDVariant(0))), new IDVariant(2)).intValue();
 				// The popup's right edge is aligned with the button's. Example: left 232, MDI left
 				// 0, popup width 300, field width 160 gives 232 + 3 - 140 = 95.
-				MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).FormLeftPosition = IDL.Sub(IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 0, 0)), new IDVariant((long) MainFrm.MDILeft())), new IDVariant(3)), IDL.Sub(new IDVariant((long) MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).FormWidthSize()), new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 2, 0)))).intValue();
+				MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).FormLeftPosition = IDL.Sub(IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 0, 0)), new IDVariant(MainFrm.MDILeft())), new IDVariant(3)), IDL.Sub(new IDVariant(MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).FormWidthSize()), new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 2, 0)))).intValue();
 				return 0;
 			} catch (Exception __exc) {
 				MainFrm.ErrObj.ProcError("GestioneTraduzioni", "Traduci", __exc);
@@ -832,7 +832,7 @@ namespace com.obrivia.components.RTCDesigner {
 				    IDArray Keys;
 				    Keys = new IDArray();
 				    Keys = Entities.GetKeys();
-				    for (IDVariant i = new IDVariant(0, 1); i.compareTo(new IDVariant((long) Entities.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
+				    for (IDVariant i = new IDVariant(0, 1); i.compareTo(new IDVariant(Entities.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
 				        Decoded = IDL.Replace(Decoded, Keys.get_Value(i), Entities.get_Value(Keys.get_Value(i)));
 				    }
 				}
@@ -1017,7 +1017,7 @@ namespace com.obrivia.components.RTCDesigner {
 				ItemsArray = MyArr.GetKeys();
 				IDVariant Idx;
 				Idx = new IDVariant();
-				for (Idx = new IDVariant(0, 1); Idx.compareTo(new IDVariant((long) ItemsArray.Size()), true) < 0; Idx = IDL.Add(Idx, new IDVariant(1))) {
+				for (Idx = new IDVariant(0, 1); Idx.compareTo(new IDVariant(ItemsArray.Size()), true) < 0; Idx = IDL.Add(Idx, new IDVariant(1))) {
 				    IDVariant s;
 				    s = new IDVariant();
 				    s = ItemsArray.get_Value(Idx);
@@ -1040,7 +1040,7 @@ namespace com.obrivia.components.RTCDesigner {
 				    // IDs run 0..n-1 in key order, so MaxID is n-1. With no keys it is -1.
 				    CARICADATI_FRASINSEINTO(Idx, TESTODATRAD, TESTOTRADOTT, ITEMS);
 				    IDVariant j;
-				    for (j = new IDVariant(0, 1); j.compareTo(new IDVariant((long) ITEMS.Size()), true) < 0; j = IDL.Add(j, new IDVariant(1))) {
+				    for (j = new IDVariant(0, 1); j.compareTo(new IDVariant(ITEMS.Size()), true) < 0; j = IDL.Add(j, new IDVariant(1))) {
 				        IDArray ITEM;
 				        ITEM = new IDArray();
 				        ITEM = (IDArray) ITEMS.get_Object(j);
@@ -1049,7 +1049,7 @@ namespace com.obrivia.components.RTCDesigner {
 				}
 				// MaxID equals the highest phrase ID assigned above. It is -1 when nothing was
 				// loaded.
-				SetTag(new IDVariant("MaxID"), IDL.Sub(new IDVariant((long) ItemsArray.Size()), new IDVariant(1)));
+				SetTag(new IDVariant("MaxID"), IDL.Sub(new IDVariant(ItemsArray.Size()), new IDVariant(1)));
 				return 0;
 			} catch (Exception __exc) {
 				MainFrm.ErrObj.ProcError("GestioneTraduzioni", "CaricaDati", __exc);
@@ -1069,7 +1069,7 @@ namespace com.obrivia.components.RTCDesigner {
 			IMDB.set_Value(IMDBDef1.TBL_FRASI, IMDBDef1.FLD_FRASI_IDRISORSA, 0, I);
 			IMDB.set_Value(IMDBDef1.TBL_FRASI, IMDBDef1.FLD_FRASI_TESTDATRARIS, 0, v_TESTODATRADU);
 			IMDB.set_Value(IMDBDef1.TBL_FRASI, IMDBDef1.FLD_FRASI_TESTTRADRISO, 0, v_TESTOTRADOTT);
-			IMDB.set_Value(IMDBDef1.TBL_FRASI, IMDBDef1.FLD_FRASI_COUNTRISORSA, 0, new IDVariant((long) v_ITEMS.Size()));
+			IMDB.set_Value(IMDBDef1.TBL_FRASI, IMDBDef1.FLD_FRASI_COUNTRISORSA, 0, new IDVariant(v_ITEMS.Size()));
 
 		}
 		private void CARICADATI_UTIFRAINSINT(IDVariant I, IDArray v_ITEM, IDVariant v_TESTOTRADOTT) {
@@ -1097,7 +1097,7 @@ namespace com.obrivia.components.RTCDesigner {
 				IDVariant AddCons;
 				AddCons = new IDVariant(MyGlb.NO);
 				IDVariant i;
-				for (i = new IDVariant(0, 1); i.compareTo(new IDVariant((long) _tables.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
+				for (i = new IDVariant(0, 1); i.compareTo(new IDVariant(_tables.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
 				    IDVariant TableName;
 				    TableName = new IDVariant();
 				    TableName = _tables.get_Value(i);
@@ -1155,7 +1155,7 @@ namespace com.obrivia.components.RTCDesigner {
 				        FieldName.add_Value(IDL.Length(StrFive).compareTo(new IDVariant(0), true) > 0 ? (IDL.Add(new IDVariant("D."), StrFive)) : new IDVariant("NULL"));
 				    }
 				    IDVariant j;
-				    for (j = new IDVariant(0, 1); j.compareTo(new IDVariant((long) FieldName.Size()), true) < 0; j = IDL.Add(j, new IDVariant(1))) {
+				    for (j = new IDVariant(0, 1); j.compareTo(new IDVariant(FieldName.Size()), true) < 0; j = IDL.Add(j, new IDVariant(1))) {
 				        if(j.equals(new IDVariant(MyGlb.NO), true)) {
 				            if(i.equals(new IDVariant(MyGlb.NO), true)) {
 				                SQLString = new IDVariant("SELECT DISTINCT");
@@ -1163,7 +1163,7 @@ namespace com.obrivia.components.RTCDesigner {
 				                SQLString = IDL.Add(SQLString, new IDVariant("\nUNION ALL SELECT"));
 				            }
 				        }
-				        SQLString = IDL.Add(IDL.Add(IDL.Add(SQLString, new IDVariant("\n  ")), FieldName.get_Value(j)), (j.compareTo(IDL.Sub(new IDVariant((long) FieldName.Size()), new IDVariant(1)), true) < 0 ? new IDVariant(",") : new IDVariant("")));
+				        SQLString = IDL.Add(IDL.Add(IDL.Add(SQLString, new IDVariant("\n  ")), FieldName.get_Value(j)), (j.compareTo(IDL.Sub(new IDVariant(FieldName.Size()), new IDVariant(1)), true) < 0 ? new IDVariant(",") : new IDVariant("")));
 				    }
 				    SQLString = IDL.Add(SQLString, new IDVariant("\nFROM\n"));
 				    if(From.booleanValue()) {
@@ -1199,7 +1199,7 @@ namespace com.obrivia.components.RTCDesigner {
 					    Where.add_Value(new IDVariant("U.RTC_Group = 0"));
 					    Where.add_Value(new IDVariant("U.RTC_User = 0"));
 					}
-				    for (j = new IDVariant(0, 1); j.compareTo(new IDVariant((long) Where.Size()), true) < 0; j = IDL.Add(j, new IDVariant(1))) {
+				    for (j = new IDVariant(0, 1); j.compareTo(new IDVariant(Where.Size()), true) < 0; j = IDL.Add(j, new IDVariant(1))) {
 				        if(j.equals(new IDVariant(MyGlb.NO), true)) {
 				            SQLString = IDL.Add(SQLString, new IDVariant("\nWHERE\n  "));
 				        } else {
@@ -1668,7 +1668,7 @@ namespace com.obrivia.components.RTCDesigner {
 				}
 				IDVariant MyTestoDatrad;
 				MyTestoDatrad = new IDVariant();
-				if(new IDVariant((long) TranslatMap.Size()).compareTo(new IDVariant(MyGlb.NO), true) != 0) {
+				if(new IDVariant(TranslatMap.Size()).compareTo(new IDVariant(MyGlb.NO), true) != 0) {
 				    if(new IDVariant(RootElem.GetAttribute(new IDVariant("COMPLETE").stringValue())).equals(new IDVariant("-1"), true)) {
 				        // Detailed-import writes are grouped in one transaction and committed at
 				        // the end. A failing row only makes SalvaOccorrenzaStringa return false.
@@ -1809,7 +1809,7 @@ namespace com.obrivia.components.RTCDesigner {
 				IDVariant SQLString;
 				SQLString = new IDVariant(0, 5);
 				IDVariant i;
-				for (i = new IDVariant(0, 1); i.compareTo(new IDVariant((long) Key.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
+				for (i = new IDVariant(0, 1); i.compareTo(new IDVariant(Key.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
 				    if(i.compareTo(new IDVariant(0), true) > 0) {
 				        SQLString = IDL.Add(SQLString, new IDVariant(" UNION "));
 				    }
@@ -1979,7 +1979,7 @@ namespace com.obrivia.components.RTCDesigner {
 				    // others back and returns false.
 				    MainFrm.RTCDBObject.BeginTrans();
 				    IDVariant i;
-				    for (i = new IDVariant(0, 1); i.compareTo(new IDVariant((long) Tables.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
+				    for (i = new IDVariant(0, 1); i.compareTo(new IDVariant(Tables.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
 				        IDVariant SQLString;
 				        SQLString = new IDVariant();
 				        SQLString = IDL.FormatMessage(new IDVariant("delete from RTCU_|1 where RTC_language = |2"), Tables.get_Value(i), new IDVariant(IDL.CSql(Lingua, 0, MainFrm.RTCDBObject.DBO())));

@@ -86,7 +86,7 @@ namespace com.obrivia.components.RTCDesigner {
     /// <summary>See base class IDDocument</summary>
     public override object GetIMDB() { return this.IMDB;  }
     /// <summary>See base class IDDocument</summary>
-    public override void RefreshUI() { if (this.MainFrm != null) { ((MyWebEntryPoint)MainFrm).RefreshUI = true; } }
+    public override void RefreshUI() { if (this.MainFrm != null) { MainFrm.RefreshUI = true; } }
     /// <summary>See base class IDDocument</summary>
     public override System.Collections.ArrayList GetModifiedList() { return MainFrm != null ? MainFrm.DOModifiedList : null; }
     /// <summary>See base class IDDocument</summary>

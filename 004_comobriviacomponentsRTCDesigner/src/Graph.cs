@@ -829,7 +829,7 @@ namespace com.obrivia.components.RTCDesigner
 		public override DOMDObj GetMD()
 		{
 		  DOMDObj re=GetDOMD_Graph();
-		  com.obrivia.doc.IOTConnector.InitMetadata((object)GetMainFrm(), re);
+		  com.obrivia.doc.IOTConnector.InitMetadata(GetMainFrm(), re);
 		  return re;
 		}
 		/// <summary>

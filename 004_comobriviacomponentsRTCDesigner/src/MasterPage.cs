@@ -182,7 +182,7 @@ namespace com.obrivia.components.RTCDesigner
 		public override IDDocHelper GetDocHelper()
 		{
 			if(MainFrm != null)
-				return ((IDDocHelper)MainFrm.DocHelper);
+				return MainFrm.DocHelper;
 			else
 				return null;
 		}

@@ -98,7 +98,7 @@ namespace com.obrivia.components.RTCDesigner
                 // class attaches, so children created later inherit them.
                 for (int ColIdx = 1 ; ColIdx <= md.GetNumColl() ; ++ColIdx)
                 {
-                    IDCollection Coll = (IDCollection) GetCollByIndex(ColIdx);
+                    IDCollection Coll = GetCollByIndex(ColIdx);
                     Coll.MainFrm = MainFrm;
                     Coll.imdb    = imdb;
                 }
@@ -545,7 +545,7 @@ namespace com.obrivia.components.RTCDesigner
                     // when the parameters themselves are "." or 0.
                     if  (RTCUrLanguage.equals(IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_LANGUAPARAME, 0), true) && RTCUrGroup.equals(IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_GROUPPARAMET, 0), true) && RTCUrUser.equals(IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_USERPARAMETE, 0), true))
                     {
-                        CurParams = (IDDocument)Rtcu;
+                        CurParams = Rtcu;
                         break;
                     }
                 }
@@ -575,12 +575,12 @@ namespace com.obrivia.components.RTCDesigner
                 // document's property of the same DBCode. Only visible properties whose current
                 // value differs from the original value are written, so the row stores just the
                 // settings actually changed in this transaction.
-                for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant((long)CurParamsMD.GetNumProp()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
+                for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant(CurParamsMD.GetNumProp()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
                 {
                     DOMDProp prop = null;
                     prop = CurParamsMD.GetProp(liRow.intValue());
                     IDVariant idxPropParam = null;
-                    idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant((String)prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                    idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant(prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
                     if  (idxPropParam.compareTo(new IDVariant(1), true) >= 0)
                     {
                         if  (GetPropOrigValue(idxPropParam.intValue()).compareTo(GetPropByIndex(idxPropParam.intValue()), true) != 0 && prop.Visible)
@@ -700,9 +700,9 @@ namespace com.obrivia.components.RTCDesigner
                     // Its children name is passed back through childrenName, which is how
                     // ConfigureDocForParameters learns which class to create. Callers that pass a
                     // throwaway variant ignore it.
-                    if  (!Coll.Visible && IDL.Find(new IDVariant((String)Coll.ChildrenName), new IDVariant("RTCU")).compareTo(new IDVariant(0), true) > 0)
+                    if  (!Coll.Visible && IDL.Find(new IDVariant(Coll.ChildrenName), new IDVariant("RTCU")).compareTo(new IDVariant(0), true) > 0)
                     {
-                        childrenName.set(new IDVariant((String)Coll.ChildrenName));
+                        childrenName.set(new IDVariant(Coll.ChildrenName));
                         RTCUCol = GetCollByIndex(liRow.intValue());
                         break;
                     }
@@ -743,14 +743,14 @@ namespace com.obrivia.components.RTCDesigner
                     DOMDObj RTCUOBJEORIGMD = null;
                     RTCUOBJEORIGMD = RTCUOBJEORIG.GetMD();
                     IDVariant liRow = new IDVariant(0, 1);
-                    for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant((long)RTCUOBJEORIGMD.GetNumProp()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
+                    for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant(RTCUOBJEORIGMD.GetNumProp()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
                     {
                         DOMDProp prop = null;
                         prop = RTCUOBJEORIGMD.GetProp(liRow.intValue());
-                        if  (prop.Visible || new IDVariant((String)prop.DBCode).equals(new IDVariant("RTC_Guid"), true))
+                        if  (prop.Visible || new IDVariant(prop.DBCode).equals(new IDVariant("RTC_Guid"), true))
                         {
                             IDVariant idxPropParam = null;
-                            idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant((String)prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                            idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant(prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
                             if  (idxPropParam.compareTo(new IDVariant(0), true) > 0)
                                 RTCUOBJEORIG.SetPropByIndex(liRow.intValue(), GetPropByIndex(idxPropParam.intValue()));
                         }
@@ -819,12 +819,12 @@ namespace com.obrivia.components.RTCDesigner
                                 DOMDObj RTCURefMD = null;
                                 RTCURefMD = RTCURef.GetMD();
                                 IDVariant liRow = new IDVariant(0, 1);
-                                for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant((long)RTCURefMD.GetNumProp()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
+                                for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant(RTCURefMD.GetNumProp()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
                                 {
                                     DOMDProp prop = null;
                                     prop = RTCURefMD.GetProp(liRow.intValue());
                                     IDVariant idxPropParam = null;
-                                    idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant((String)prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                                    idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant(prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
                                     if  (idxPropParam.compareTo(new IDVariant(1), true) >= 0)
                                     {
                                     if  (prop.Visible && RTCURef.GetPropOrigValue(liRow.intValue()).compareTo(RTCURef.GetPropByIndex(liRow.intValue()), true) != 0)
@@ -898,12 +898,12 @@ namespace com.obrivia.components.RTCDesigner
                 DOMDObj SourceMD = null;
                 SourceMD = Source.GetMD();
                 IDVariant liRow = new IDVariant(0, 1);
-                for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant((long)SourceMD.GetNumProp()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
+                for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant(SourceMD.GetNumProp()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
                 {
                     DOMDProp prop = null;
                     prop = SourceMD.GetProp(liRow.intValue());
                     IDVariant idxPropParam = null;
-                    idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant((String)prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                    idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant(prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
                     if  (prop.Visible && idxPropParam.compareTo(new IDVariant(0), true) > 0)
                     {
                         // A null in a configuration row means "not configured here", so it leaves
@@ -1030,7 +1030,7 @@ namespace com.obrivia.components.RTCDesigner
                         // The role list is walked with indices 0 to Size-1. Each role contributes
                         // at most its first item whose OBJECT equals this object's GUID. If
                         // RTC_Guid is missing, the existing tag is left as it was.
-                        for (; liRole.compareTo(new IDVariant((long)RoleList.Size()), true) < 0; liRole = IDL.Add(liRole, new IDVariant(1)))
+                        for (; liRole.compareTo(new IDVariant(RoleList.Size()), true) < 0; liRole = IDL.Add(liRole, new IDVariant(1)))
                         {
                             Role Ruolo = null;
                             Ruolo = (Role)RoleList.get_Object(liRole);
@@ -1262,7 +1262,7 @@ namespace com.obrivia.components.RTCDesigner
                 guid = GetPropByIndex(new IDVariant(GetPropertyIndex(new IDVariant("RTC_Parent").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue())).intValue());
                 IDVariant safeGuid = IDL.Replace(guid, new IDVariant("'"), new IDVariant("''"));
                 IDVariant liRow = new IDVariant(0, 1);
-                for (; liRow.compareTo(new IDVariant((long)aClasses.Size()), true) < 0; liRow = IDL.Add(liRow, new IDVariant(1)))
+                for (; liRow.compareTo(new IDVariant(aClasses.Size()), true) < 0; liRow = IDL.Add(liRow, new IDVariant(1)))
                 {
                     if  (liRow.compareTo(new IDVariant(0), true) > 0)
                         SQL = IDL.Add(SQL, new IDVariant(" UNION "));
@@ -1278,7 +1278,7 @@ namespace com.obrivia.components.RTCDesigner
                 // UNION removes duplicate rows, so several matches in the same table count as one.
                 // A parent is returned only when exactly one table matches; no match or an
                 // ambiguous match gives null.
-                if  (new IDVariant((long)RTCRowSet.RecordCount()).equals(new IDVariant(1), true))
+                if  (new IDVariant(RTCRowSet.RecordCount()).equals(new IDVariant(1), true))
                 {
                     RTCRowSet.MoveFirst();
                     OggettoRTC aObj = null;
@@ -1321,7 +1321,7 @@ namespace com.obrivia.components.RTCDesigner
                     col = GetCollByIndex(IDL.Add(liRow, new IDVariant(1)).intValue());
                     IDCollection res = null;
                     res = col.FindDocs(child);
-                    if  (new IDVariant((long)res.Count()).equals(new IDVariant(1), true))
+                    if  (new IDVariant(res.Count()).equals(new IDVariant(1), true))
                     {
                         return (OggettoRTC)res.GetDirect(new IDVariant(1).intValue());
                     }

@@ -2493,7 +2493,7 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "GetBounds", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "GetBounds", Exc);
                 return -1;
             }
         }
@@ -2514,7 +2514,7 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "HasAdvancedTabOrder", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "HasAdvancedTabOrder", Exc);
                 return false;
             }
         }
@@ -2540,11 +2540,11 @@ namespace com.obrivia.components.RTCDesigner
                 base.OnGetName(Name, NameType, CallerCollection, CallerForm, CallerFrame);
                 // The base name is computed first and is then passed through the role-application
                 // helper, which may enrich it.
-                Name.set(RoleItem.ArricchisciNomeXApplicazioneRuoli(this, Name, (MyWebEntryPoint)MainFrm, IMDB));
+                Name.set(RoleItem.ArricchisciNomeXApplicazioneRuoli(this, Name, MainFrm, IMDB));
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "OnGetName", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "OnGetName", Exc);
             }
         }
         public override void OnGetTooltip(IDVariant Tooltip, IDVariant TooltipType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
@@ -2555,11 +2555,11 @@ namespace com.obrivia.components.RTCDesigner
                 // The tooltip starts as a copy of the description and is then passed through the
                 // role-application helper.
                 Tooltip.set(new IDVariant(getDESCRIPTION()));
-                Tooltip.set(RoleItem.ArricchisciTooltipXApplicazioneRuoli(this, Tooltip, (MyWebEntryPoint)MainFrm, IMDB));
+                Tooltip.set(RoleItem.ArricchisciTooltipXApplicazioneRuoli(this, Tooltip, MainFrm, IMDB));
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "OnGetTooltip", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "OnGetTooltip", Exc);
             }
         }
         public override void OnChange()
@@ -2712,7 +2712,7 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "OnChange", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "OnChange", Exc);
             }
         }
         public override void AfterLoad(IDVariant AlreadyLoaded, IDArray LoadedCollections)
@@ -2730,7 +2730,7 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "AfterLoad", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "AfterLoad", Exc);
             }
 
         }
@@ -2763,7 +2763,7 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "EnableAdvancedTabOrder", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "EnableAdvancedTabOrder", Exc);
                 return -1;
             }
         }
@@ -2790,7 +2790,7 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "GetPanelFields", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "GetPanelFields", Exc);
                 return null;
             }
         }
@@ -2806,7 +2806,7 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "GetEditor", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "GetEditor", Exc);
                 return null;
             }
         }
@@ -2828,7 +2828,7 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "GetPagesCount", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "GetPagesCount", Exc);
                 // On error an empty IDVariant is returned instead of a count.
                 return new IDVariant();
             }
@@ -2863,7 +2863,7 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "GetListWidth", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "GetListWidth", Exc);
                 return new IDVariant();
             }
         }
@@ -2888,7 +2888,7 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "GetPageGUID", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "GetPageGUID", Exc);
                 return new IDVariant();
             }
         }
@@ -2926,7 +2926,7 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "GetPanelFieldsForTabOrder", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "GetPanelFieldsForTabOrder", Exc);
                 return null;
             }
         }

@@ -65,8 +65,8 @@ namespace com.obrivia.components.RTCDesigner
                                 IDVariant DocValueList = new IDVariant(0, 1);
                                 // A property index of 0 means the property was not found, so the
                                 // copy only happens when both properties exist.
-                                ParGuid = new IDVariant((long)Parent.GetPropertyIndex(new IDVariant("GUID").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
-                                DocValueList = new IDVariant((long)Doc.GetPropertyIndex(new IDVariant("VALUELIST").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
+                                ParGuid = new IDVariant(Parent.GetPropertyIndex(new IDVariant("GUID").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
+                                DocValueList = new IDVariant(Doc.GetPropertyIndex(new IDVariant("VALUELIST").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
                                 if ((ParGuid.compareTo((new IDVariant(0L)), true) != 0 && DocValueList.compareTo((new IDVariant(0L)), true) != 0))
                                 {
                                     Doc.SetTag(new IDVariant("SKIP"), new IDVariant(-1L));
@@ -79,8 +79,8 @@ namespace com.obrivia.components.RTCDesigner
                             {
                                 IDVariant ParGuid = new IDVariant(0, 1);
                                 IDVariant DocParent = new IDVariant(0, 1);
-                                ParGuid = new IDVariant((long)Parent.GetPropertyIndex(new IDVariant("GUID").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
-                                DocParent = new IDVariant((long)Doc.GetPropertyIndex(new IDVariant("PARENT").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
+                                ParGuid = new IDVariant(Parent.GetPropertyIndex(new IDVariant("GUID").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
+                                DocParent = new IDVariant(Doc.GetPropertyIndex(new IDVariant("PARENT").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
                                 if ((ParGuid.compareTo((new IDVariant(0L)), true) != 0 && DocParent.compareTo((new IDVariant(0L)), true) != 0))
                                 {
                                     Doc.SetTag(new IDVariant("SKIP"), new IDVariant(-1L));
@@ -94,8 +94,8 @@ namespace com.obrivia.components.RTCDesigner
                         {
                             IDVariant ParGuid = new IDVariant(0, 1);
                             IDVariant DocApplication = new IDVariant(0, 1);
-                            ParGuid = new IDVariant((long)Parent.GetPropertyIndex(new IDVariant("GUID").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
-                            DocApplication = new IDVariant((long)Doc.GetPropertyIndex(new IDVariant("APPLICATION").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
+                            ParGuid = new IDVariant(Parent.GetPropertyIndex(new IDVariant("GUID").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
+                            DocApplication = new IDVariant(Doc.GetPropertyIndex(new IDVariant("APPLICATION").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
                             if ((ParGuid.compareTo((new IDVariant(0L)), true) != 0 && DocApplication.compareTo((new IDVariant(0L)), true) != 0))
                             {
                                 Doc.SetTag(new IDVariant("SKIP"), new IDVariant(-1L));
@@ -113,13 +113,13 @@ namespace com.obrivia.components.RTCDesigner
                     {
                         IDVariant ParentGuid = new IDVariant(0, 1);
                         IDVariant DocGuid = new IDVariant(0, 1);
-                        ParentGuid = new IDVariant((long)Parent.GetPropertyIndex(new IDVariant("GUID").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
-                        DocGuid = new IDVariant((long)Doc.GetPropertyIndex(new IDVariant("GUID").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
+                        ParentGuid = new IDVariant(Parent.GetPropertyIndex(new IDVariant("GUID").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
+                        DocGuid = new IDVariant(Doc.GetPropertyIndex(new IDVariant("GUID").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
                         if (DocGuid.equals(new IDVariant(0L), true))
                         {
                             // RTCGUID is used as a fallback when the document has no GUID
                             // property.
-                            DocGuid = new IDVariant((long)Doc.GetPropertyIndex(new IDVariant("RTCGUID").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
+                            DocGuid = new IDVariant(Doc.GetPropertyIndex(new IDVariant("RTCGUID").stringValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue(), new IDVariant((-1L)).booleanValue()));
                         }
                         if ((ParentGuid.compareTo((new IDVariant(0L)), true) != 0 && DocGuid.compareTo((new IDVariant(0L)), true) != 0))
                         {

@@ -189,7 +189,7 @@ namespace com.obrivia.components.RTCDesigner
     /// </summary>
     public override IDConnection GetDBObj(bool Open) {
       try {
-        return Open ? MainFrm.RTCDBObject.DBO() : (IDConnection)MainFrm.RTCDBObject.GetDB();
+        return Open ? MainFrm.RTCDBObject.DBO() : MainFrm.RTCDBObject.GetDB();
       } catch (Exception) {
         return base.GetDBObj(Open);
       }

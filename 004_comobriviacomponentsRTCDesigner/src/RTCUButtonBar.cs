@@ -48,7 +48,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getGUID()
     {
-        return (IDVariant) GetPropDirect(1);
+        return GetPropDirect(1);
     }
 
     public void setGUID(IDVariant NewValue)
@@ -58,7 +58,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getPARENT()
     {
-        return (IDVariant) GetPropDirect(2);
+        return GetPropDirect(2);
     }
 
     public void setPARENT(IDVariant NewValue)
@@ -68,7 +68,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getLANGUAGE()
     {
-        return (IDVariant) GetPropDirect(3);
+        return GetPropDirect(3);
     }
 
     public void setLANGUAGE(IDVariant NewValue)
@@ -78,7 +78,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getGROUP()
     {
-        return (IDVariant) GetPropDirect(4);
+        return GetPropDirect(4);
     }
 
     public void setGROUP(IDVariant NewValue)
@@ -88,7 +88,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getUSER()
     {
-        return (IDVariant) GetPropDirect(5);
+        return GetPropDirect(5);
     }
 
     public void setUSER(IDVariant NewValue)
@@ -98,7 +98,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getSEQUENCE()
     {
-        return (IDVariant) GetPropDirect(6);
+        return GetPropDirect(6);
     }
 
     public void setSEQUENCE(IDVariant NewValue)
@@ -108,7 +108,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getNAME()
     {
-        return (IDVariant) GetPropDirect(7);
+        return GetPropDirect(7);
     }
 
     public void setNAME(IDVariant NewValue)
@@ -118,7 +118,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getNAMEOLD()
     {
-        return (IDVariant) GetPropDirect(8);
+        return GetPropDirect(8);
     }
 
     public void setNAMEOLD(IDVariant NewValue)
@@ -128,7 +128,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getDESCRIPTION()
     {
-        return (IDVariant) GetPropDirect(9);
+        return GetPropDirect(9);
     }
 
     public void setDESCRIPTION(IDVariant NewValue)
@@ -138,7 +138,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getDESCRIPTIOLD()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_DESCRIPTIOLD);
+        return GetPropDirect(RTCUBUTTOBAR_DESCRIPTIOLD);
     }
 
     public void setDESCRIPTIOLD(IDVariant NewValue)
@@ -148,7 +148,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getMINIMUMWIDTH()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_MINIMUMWIDTH);
+        return GetPropDirect(RTCUBUTTOBAR_MINIMUMWIDTH);
     }
 
     public void setMINIMUMWIDTH(IDVariant NewValue)
@@ -158,7 +158,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getMINIMUHEIGHT()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_MINIMUHEIGHT);
+        return GetPropDirect(RTCUBUTTOBAR_MINIMUHEIGHT);
     }
 
     public void setMINIMUHEIGHT(IDVariant NewValue)
@@ -168,7 +168,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getMAXIMUMWIDTH()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_MAXIMUMWIDTH);
+        return GetPropDirect(RTCUBUTTOBAR_MAXIMUMWIDTH);
     }
 
     public void setMAXIMUMWIDTH(IDVariant NewValue)
@@ -178,7 +178,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getMAXIMUHEIGHT()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_MAXIMUHEIGHT);
+        return GetPropDirect(RTCUBUTTOBAR_MAXIMUHEIGHT);
     }
 
     public void setMAXIMUHEIGHT(IDVariant NewValue)
@@ -188,7 +188,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getVISIBLE()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_VISIBLE);
+        return GetPropDirect(RTCUBUTTOBAR_VISIBLE);
     }
 
     public void setVISIBLE(IDVariant NewValue)
@@ -198,7 +198,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getENABLED()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_ENABLED);
+        return GetPropDirect(RTCUBUTTOBAR_ENABLED);
     }
 
     public void setENABLED(IDVariant NewValue)
@@ -208,7 +208,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getFIXEDWIDTH()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_FIXEDWIDTH);
+        return GetPropDirect(RTCUBUTTOBAR_FIXEDWIDTH);
     }
 
     public void setFIXEDWIDTH(IDVariant NewValue)
@@ -218,7 +218,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getFIXEDHEIGHT()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_FIXEDHEIGHT);
+        return GetPropDirect(RTCUBUTTOBAR_FIXEDHEIGHT);
     }
 
     public void setFIXEDHEIGHT(IDVariant NewValue)
@@ -228,7 +228,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getWIDTH()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_WIDTH);
+        return GetPropDirect(RTCUBUTTOBAR_WIDTH);
     }
 
     public void setWIDTH(IDVariant NewValue)
@@ -238,7 +238,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getHEIGHT()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_HEIGHT);
+        return GetPropDirect(RTCUBUTTOBAR_HEIGHT);
     }
 
     public void setHEIGHT(IDVariant NewValue)
@@ -248,7 +248,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getCOLLAPSED()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_COLLAPSED);
+        return GetPropDirect(RTCUBUTTOBAR_COLLAPSED);
     }
 
     public void setCOLLAPSED(IDVariant NewValue)
@@ -258,7 +258,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getHIDDENBORDER()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_HIDDENBORDER);
+        return GetPropDirect(RTCUBUTTOBAR_HIDDENBORDER);
     }
 
     public void setHIDDENBORDER(IDVariant NewValue)
@@ -268,7 +268,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getRTCFRAMEBORD()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_RTCFRAMEBORD);
+        return GetPropDirect(RTCUBUTTOBAR_RTCFRAMEBORD);
     }
 
     public void setRTCFRAMEBORD(IDVariant NewValue)
@@ -278,7 +278,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getRTCUSESMALLI()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_RTCUSESMALLI);
+        return GetPropDirect(RTCUBUTTOBAR_RTCUSESMALLI);
     }
 
     public void setRTCUSESMALLI(IDVariant NewValue)

@@ -301,7 +301,7 @@ namespace com.obrivia.components.RTCDesigner
                 DOMDObj MD = GetMD();
                 for (int i = 1; i <= MD.GetNumColl(); i++)
                 {
-                    IDCollection Coll = (IDCollection)GetCollByIndex(i);
+                    IDCollection Coll = GetCollByIndex(i);
                     Coll.MainFrm = MainFrm;
                     Coll.imdb = imdb;
                 }
@@ -371,7 +371,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             try
             {
-                return Open ? ((MyWebEntryPoint)MainFrm).RTCDBObject.DBO() : ((MyWebEntryPoint)MainFrm).RTCDBObject.GetDB();
+                return Open ? MainFrm.RTCDBObject.DBO() : MainFrm.RTCDBObject.GetDB();
             }
             catch
             {
@@ -835,7 +835,7 @@ namespace com.obrivia.components.RTCDesigner
         static public void SetPropertyConcept(IDVariant PropIdx, IDVariant Concept)
         {
             DOMDObj Meta = GetDOMD_RTCUErrorMessage();
-            DOMDProp PropDef = (DOMDProp)Meta.GetProp(PropIdx.intValue());
+            DOMDProp PropDef = Meta.GetProp(PropIdx.intValue());
             lock (PropDef)
             {
                 PropDef.Concept = Concept.stringValue();

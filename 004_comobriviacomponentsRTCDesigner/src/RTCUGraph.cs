@@ -501,7 +501,7 @@ public class RTCUGraph : IDDocument {
     /// <summary>Access method for DocHelper object in MainFrm. </summary>
     public override IDDocHelper GetDocHelper() {
         if (MainFrm != null)
-            return ((MyWebEntryPoint)MainFrm).DocHelper;
+            return MainFrm.DocHelper;
         return null;
     }
 

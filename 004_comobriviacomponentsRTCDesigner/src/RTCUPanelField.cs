@@ -1726,10 +1726,10 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public override IDDocument CreateDocument(String ClassName) {
             try {
-                IDDocument doc = (IDDocument) MyMDOInit.CreateDocument(ClassName);
+                IDDocument doc = MyMDOInit.CreateDocument(ClassName);
                 if (doc == null) {
 					if (MainFrm != null) {
-						doc = (IDDocument) MainFrm.CreateDocument(ClassName);						
+						doc = MainFrm.CreateDocument(ClassName);						
 					}                    
                 }
                 doc.SetMainFrm(MainFrm, IMDB);

@@ -641,7 +641,7 @@ public class RTCUTimer: IDDocument
     public static void SetPropertyConcept(IDVariant PropIdx, IDVariant Concept) {
         DOMDObj m = GetDOMD_RTCUTimer();
         DOMDProp o = m.GetProp(PropIdx.intValue());
-        lock ((DOMDProp)o) {
+        lock (o) {
             o.Concept = Concept.stringValue();
         }
     } // SetPropertyConcept()

@@ -4508,7 +4508,7 @@ namespace com.obrivia.components.RTCDesigner
 			OnShow(FormName);
 			if(FormName.stringValue().Length>0)
 			{
-				return (WebForm) WebForm.NewInstance((WebEntryPoint) GetMainFrm(),(IMDBObj) GetIMDB(),FormName.stringValue(),OpenAs,this);
+				return WebForm.NewInstance((WebEntryPoint) GetMainFrm(),(IMDBObj) GetIMDB(),FormName.stringValue(),OpenAs,this);
 			}
 			return null;
 		}

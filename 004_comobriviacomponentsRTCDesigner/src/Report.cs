@@ -743,7 +743,7 @@ namespace com.obrivia.components.RTCDesigner
 		/// <returns>a new Report instance</returns>
 		public static Report CreateReport() { 
 			// The overloads chain down to the three-argument version, which holds the lock.
-			return (Report) CreateReport(null, null);
+			return CreateReport(null, null);
 		}
 
 		/// <summary>
@@ -753,7 +753,7 @@ namespace com.obrivia.components.RTCDesigner
 		/// <param name="imdb">the local data base impelmentation for the report</param>
 		/// <returns>a new Report instance</returns>
 		public static Report CreateReport(Object mainfrm, Object imdb) {
-			return (Report) CreateReport(mainfrm, imdb, null);
+			return CreateReport(mainfrm, imdb, null);
 		}
 
 		/// <summary>

@@ -1031,7 +1031,7 @@ namespace com.obrivia.components.RTCDesigner
 						RI.PopolaNome();
 					}
 					ROLEITEMS.Add(RI);
-					POSIZIONE = new IDVariant((long)ROLEITEMS.Count());
+					POSIZIONE = new IDVariant(ROLEITEMS.Count());
 				}
 				else 
 				{
@@ -1064,7 +1064,7 @@ namespace com.obrivia.components.RTCDesigner
             // Copies every item from r2's position to the end into OC, then appends r1 and
             // re-appends the copied items, so r1 lands just before r2. The loop depends on GetAt
             // advancing the cursor; r1 is not removed from any earlier position here.
-            ROLEITEMS.AbsolutePosition = new IDVariant((long)ROLEITEMS.FindIndex(r2)).intValue();
+            ROLEITEMS.AbsolutePosition = new IDVariant(ROLEITEMS.FindIndex(r2)).intValue();
 				while (!ROLEITEMS.IsEof()) 
 				{
 					OC.Add(ROLEITEMS.GetAt());

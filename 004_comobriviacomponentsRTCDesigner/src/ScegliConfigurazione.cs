@@ -374,7 +374,7 @@ namespace com.obrivia.components.RTCDesigner
 					}
 					// The message header's "|1" placeholder is replaced by the formatted
 					// configuration text, and the result is written back as the new header text.
-					PAN_SCEGLICONFIG.set_Header(2, (int)(PFL_SCEGLICONFIG_MESSAGGIO & 0xffff), IDL.FormatMessage(new IDVariant(PAN_SCEGLICONFIG.Header(2, (int)(PFL_SCEGLICONFIG_MESSAGGIO & 0xffff))), f3).stringValue());
+					PAN_SCEGLICONFIG.set_Header(2, PFL_SCEGLICONFIG_MESSAGGIO & 0xffff, IDL.FormatMessage(new IDVariant(PAN_SCEGLICONFIG.Header(2, PFL_SCEGLICONFIG_MESSAGGIO & 0xffff)), f3).stringValue());
 				}
 				else
 				{
@@ -396,15 +396,15 @@ namespace com.obrivia.components.RTCDesigner
 					tbl = new IDVariant("originale");
 				}
 
-				PAN_SCEGLICONFIG.set_Header(2, (int)(PFL_SCEGLICONFIG_CAMBIACONFIG & 0xffff), IDL.FormatMessage(new IDVariant("Configurazione |1"), tbl).stringValue());
+				PAN_SCEGLICONFIG.set_Header(2, PFL_SCEGLICONFIG_CAMBIACONFIG & 0xffff, IDL.FormatMessage(new IDVariant("Configurazione |1"), tbl).stringValue());
 
 				//-- Enable gestione lingua,gruppo,utente
-				PAN_SCEGLICONFIG.SetFlags(2, (int)(PFL_SCEGLICONFIG_LANGUAGE & 0xffff), IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(0L), true) ?  2 : 0, 2);
-				PAN_SCEGLICONFIG.SetFlags(2, (int)(PFL_SCEGLICONFIG_GROUP & 0xffff), IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(0L), true) ?  2 : 0, 2);
-				PAN_SCEGLICONFIG.SetFlags(2, (int)(PFL_SCEGLICONFIG_USER & 0xffff), IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(0L), true) ?  2 : 0, 2);
-				PAN_SCEGLICONFIG.SetFlags(2, (int)(PFL_SCEGLICONFIG_INTESTLINGUA & 0xffff), IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(0L), true) ?  2 : 0, 2);
-				PAN_SCEGLICONFIG.SetFlags(2, (int)(PFL_SCEGLICONFIG_INTESTGRUPPO & 0xffff), IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(0L), true) ?  2 : 0, 2);
-				PAN_SCEGLICONFIG.SetFlags(2, (int)(PFL_SCEGLICONFIG_INTESTUTENTE & 0xffff), IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(0L), true) ?  2 : 0, 2);
+				PAN_SCEGLICONFIG.SetFlags(2, PFL_SCEGLICONFIG_LANGUAGE & 0xffff, IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(0L), true) ?  2 : 0, 2);
+				PAN_SCEGLICONFIG.SetFlags(2, PFL_SCEGLICONFIG_GROUP & 0xffff, IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(0L), true) ?  2 : 0, 2);
+				PAN_SCEGLICONFIG.SetFlags(2, PFL_SCEGLICONFIG_USER & 0xffff, IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(0L), true) ?  2 : 0, 2);
+				PAN_SCEGLICONFIG.SetFlags(2, PFL_SCEGLICONFIG_INTESTLINGUA & 0xffff, IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(0L), true) ?  2 : 0, 2);
+				PAN_SCEGLICONFIG.SetFlags(2, PFL_SCEGLICONFIG_INTESTGRUPPO & 0xffff, IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(0L), true) ?  2 : 0, 2);
+				PAN_SCEGLICONFIG.SetFlags(2, PFL_SCEGLICONFIG_INTESTUTENTE & 0xffff, IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(0L), true) ?  2 : 0, 2);
 
 				//-- Estensione dell'altezza della form
 				FormHeightSize = ((IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(0L), true) ?  new IDVariant(376L) : new IDVariant(134L))).intValue();

@@ -207,9 +207,9 @@ namespace com.obrivia.components.RTCDesigner
       PAN_SCELTALINGUA.SetRect(-2, 0, 0, 0, 0, 344, 340, 0, 0);
       PAN_SCELTALINGUA.SetRTCGuid(-1, 0, "E2E45C26-7059-46FA-9B31-5CA5DB77C998");
       PAN_SCELTALINGUA.SetRect(-1, 0, 0, 0, 0, 376, 156, 3, 3);
-      PAN_SCELTALINGUA.set_VisualStyle(-1, (int)(0), (int)(1));
+      PAN_SCELTALINGUA.set_VisualStyle(-1, 0, 1);
       PAN_SCELTALINGUA.SetHeaderSize(-1, 0, 0, 40);
-      PAN_SCELTALINGUA.SetFlags(-1, 0, MainFrm.GlbPanelFlags|131072|262144|1048576|2097152|16777216|33554432|(int)(2|1), - 1);
+      PAN_SCELTALINGUA.SetFlags(-1, 0, MainFrm.GlbPanelFlags|131072|262144|1048576|2097152|16777216|33554432|(2|1), - 1);
       PAN_SCELTALINGUA.InitStatus=1;
       this.PAN_SCELTALINGUA_Init();
       this.PAN_SCELTALINGUA_InitFields();
@@ -230,9 +230,9 @@ namespace com.obrivia.components.RTCDesigner
       PAN_LANGUAGES.VS = MainFrm.VisualStyleList;
       PAN_LANGUAGES.SetRTCGuid(-1, 0, "54DD53AD-1385-49C0-AB75-0F5B502EAF52");
       PAN_LANGUAGES.SetRect(-1, 0, 0, 0, 0, 68, 72, 3, 3);
-      PAN_LANGUAGES.set_VisualStyle(-1, (int)(0), (int)(1));
+      PAN_LANGUAGES.set_VisualStyle(-1, 0, 1);
       PAN_LANGUAGES.SetHeaderSize(-1, 0, 0, 0);
-      PAN_LANGUAGES.SetFlags(-1, 0, MainFrm.GlbPanelFlags|131072|524288|33554432|(int)(2|1), - 1);
+      PAN_LANGUAGES.SetFlags(-1, 0, MainFrm.GlbPanelFlags|131072|524288|33554432|(2|1), - 1);
       PAN_LANGUAGES.InitStatus=1;
       this.PAN_LANGUAGES_Init();
       this.PAN_LANGUAGES_InitFields();
@@ -250,7 +250,7 @@ namespace com.obrivia.components.RTCDesigner
       }
       // Wires every frame's content to this form and to its IMDB, and computes panel layout. This
       // must run before IntFormLoad, which changes field flags and values on the bound panel.
-      for (_i = 1; _i <= (int)Frames.Length - 1; _i++)
+      for (_i = 1; _i <= Frames.Length - 1; _i++)
       {
         if (Frames[_i].Content is IDPanel)
         {
@@ -274,7 +274,7 @@ namespace com.obrivia.components.RTCDesigner
       }
       // Sub-frame fields can only be positioned after every panel has been laid out by the
       // previous loop.
-      for (_i = 1; _i <= (int)Frames.Length - 1; _i++)
+      for (_i = 1; _i <= Frames.Length - 1; _i++)
       {
         if (Frames[_i].Content is IDPanel)
         {
@@ -284,18 +284,18 @@ namespace com.obrivia.components.RTCDesigner
           }
         }
       }
-      for (_i = 1; _i <= (int)Frames.Length - 1; _i++)
+      for (_i = 1; _i <= Frames.Length - 1; _i++)
       {
         if (Frames[_i].Content is OTabView)
         {
-          ((OTabView)Frames[_i].Content).SelectTab((int) (1), true);
+          ((OTabView)Frames[_i].Content).SelectTab(1, true);
         }
       }
       // The base size is frame 1's design size plus padding. For example, 352 wide plus the
       // horizontal padding.
       OrgWidth = Frames[1].Width + GetPadding(false);
       OrgHeight = Frames[1].Height + GetPadding(true);
-      FocusPriority = (int) (0);
+      FocusPriority = 0;
       this.ActiveElement = "";
       MainFrm.RolObj.ApplyRoles(FormIdx, this);
       MainFrm.TimerObj.ActivateTimers(FormIdx, true);
@@ -495,13 +495,13 @@ namespace com.obrivia.components.RTCDesigner
             IMDB.set_Value(IMDBDef1.TBL_TRANSLPARAME, IMDBDef1.FLD_TRANSLPARAME_APPGUITRAPAR, 0, new IDVariant(_MINGUIRTCAPP));
           }
         }
-        ((IDPanel)PAN_SCELTALINGUA).KeyHandle=new IDVariant(1).intValue();
+        PAN_SCELTALINGUA.KeyHandle=new IDVariant(1).intValue();
         // Fills the "from" language choices. Field 3 is PFL_SCELTALINGUA_LANGUAGEFROM. Each
         // language code is used as both the stored value and the shown text.
         LOAD_LANGUAGES2();
         while (!IMDB.Eof(IMDBDef1.QRY_LANGUAGES2, 0))
         {
-          PAN_SCELTALINGUA.SetValueListItem((int)(3), IMDB.Value(IMDBDef1.QRY_LANGUAGES2, IMDBDef1.QSL_LANGUAGES2_LANGUAGE1, 0), IMDB.Value(IMDBDef1.QRY_LANGUAGES2, IMDBDef1.QSL_LANGUAGES2_LANGUAGE1, 0).stringValue(), new IDVariant("").stringValue(), new IDVariant("").stringValue(), new IDVariant(- 1).intValue());
+          PAN_SCELTALINGUA.SetValueListItem(3, IMDB.Value(IMDBDef1.QRY_LANGUAGES2, IMDBDef1.QSL_LANGUAGES2_LANGUAGE1, 0), IMDB.Value(IMDBDef1.QRY_LANGUAGES2, IMDBDef1.QSL_LANGUAGES2_LANGUAGE1, 0).stringValue(), new IDVariant("").stringValue(), new IDVariant("").stringValue(), new IDVariant(- 1).intValue());
           IMDB.TblMoveNext(IMDBDef1.QRY_LANGUAGES2, 0);
         }
         // The form stays open after a selection. It closes only through Chiudi or Annulla.
@@ -765,54 +765,54 @@ namespace com.obrivia.components.RTCDesigner
     /// </summary>
     private void PAN_SCELTALINGUA_Init()
     {
-      PAN_SCELTALINGUA.SetSize((int)(0),(int)( 0));
-      PAN_SCELTALINGUA.SetSize((int)( 1),(int)( 0));
-      PAN_SCELTALINGUA.SetSize((int)( 2),(int)( 10));
-      PAN_SCELTALINGUA.SetRTCGuid((int)( 2),(int)( 0),"94C5B647-7DEB-4635-A858-B54ADC724E0D");
-      PAN_SCELTALINGUA.set_Header((int)( 2),(int)( 0),"Scegli l'applicazione di cui vuoi tradurre le frasi:");
-      PAN_SCELTALINGUA.set_VisualStyle((int)( 2),(int)( 0),(int)(24));
-      PAN_SCELTALINGUA.SetFlags((int)( 2),(int)( 0),(int)(262147),-1);
-      PAN_SCELTALINGUA.SetRTCGuid((int)( 2),(int)(PFL_SCELTALINGUA_APPLICAZIONE),"2D3446CA-B92C-44AB-B9BF-AF98EF03854B");
-      PAN_SCELTALINGUA.set_Header((int)( 2),(int)(PFL_SCELTALINGUA_APPLICAZIONE),"Applicazione");
-      PAN_SCELTALINGUA.set_ToolTip((int)( 2),(int)(PFL_SCELTALINGUA_APPLICAZIONE),"GUID of the Application");
-      PAN_SCELTALINGUA.set_VisualStyle((int)( 2),(int)(PFL_SCELTALINGUA_APPLICAZIONE),(int)(14));
-      PAN_SCELTALINGUA.SetFlags((int)( 2),(int)(PFL_SCELTALINGUA_APPLICAZIONE),(int)(9912323),-1);
-      PAN_SCELTALINGUA.SetRTCGuid((int)( 2),(int)(PFL_SCELTALINGUA_SCELLINGFROM),"364559A5-9241-4AB3-B7D5-0F86721506D0");
-      PAN_SCELTALINGUA.set_Header((int)( 2),(int)(PFL_SCELTALINGUA_SCELLINGFROM),"Indica la lingua in cui vuoi vedere le frasi da tradurre;\nper indicare che vuoi vederle nella lingua con cui è stata compilata l'applicazione lascia vuoto il campo:");
-      PAN_SCELTALINGUA.set_VisualStyle((int)( 2),(int)(PFL_SCELTALINGUA_SCELLINGFROM),(int)(24));
-      PAN_SCELTALINGUA.SetFlags((int)( 2),(int)(PFL_SCELTALINGUA_SCELLINGFROM),(int)(262147),-1);
-      PAN_SCELTALINGUA.SetRTCGuid((int)( 2),(int)(PFL_SCELTALINGUA_LANGUAGEFROM),"E229A4DD-7A0B-4F10-B9FC-1297B662CC75");
-      PAN_SCELTALINGUA.set_Header((int)( 2),(int)(PFL_SCELTALINGUA_LANGUAGEFROM),"Lingua iniziale");
-      PAN_SCELTALINGUA.set_ToolTip((int)( 2),(int)(PFL_SCELTALINGUA_LANGUAGEFROM),"");
-      PAN_SCELTALINGUA.set_VisualStyle((int)( 2),(int)(PFL_SCELTALINGUA_LANGUAGEFROM),(int)(14));
-      PAN_SCELTALINGUA.SetFlags((int)( 2),(int)(PFL_SCELTALINGUA_LANGUAGEFROM),(int)(475139),-1);
-      PAN_SCELTALINGUA.SetRTCGuid((int)( 2),(int)(PFL_SCELTALINGUA_SCELTLINGUTO),"7AB05D1F-F889-41EF-BD94-CF59C9908821");
-      PAN_SCELTALINGUA.set_Header((int)( 2),(int)(PFL_SCELTALINGUA_SCELTLINGUTO),"Indica la lingua in cui vuoi tradurre le frasi:");
-      PAN_SCELTALINGUA.set_VisualStyle((int)( 2),(int)(PFL_SCELTALINGUA_SCELTLINGUTO),(int)(24));
-      PAN_SCELTALINGUA.SetFlags((int)( 2),(int)(PFL_SCELTALINGUA_SCELTLINGUTO),(int)(262147),-1);
-      PAN_SCELTALINGUA.SetRTCGuid((int)( 2),(int)(PFL_SCELTALINGUA_LANGUAGETO),"5631779F-C6AB-4949-A096-34D3E61A87D3");
-      PAN_SCELTALINGUA.set_Header((int)( 2),(int)(PFL_SCELTALINGUA_LANGUAGETO),"Lingua traduzione");
-      PAN_SCELTALINGUA.set_ToolTip((int)( 2),(int)(PFL_SCELTALINGUA_LANGUAGETO),"");
-      PAN_SCELTALINGUA.set_VisualStyle((int)( 2),(int)(PFL_SCELTALINGUA_LANGUAGETO),(int)(14));
-      PAN_SCELTALINGUA.SetFlags((int)( 2),(int)(PFL_SCELTALINGUA_LANGUAGETO),(int)(475139),-1);
-      PAN_SCELTALINGUA.SetRTCGuid((int)( 2),(int)(PFL_SCELTALINGUA_CHIUDI),"648B1BE3-64F7-4942-A41D-C288B98D224F");
-      PAN_SCELTALINGUA.set_Header((int)( 2),(int)(PFL_SCELTALINGUA_CHIUDI),"Chiudi");
-      PAN_SCELTALINGUA.set_VisualStyle((int)( 2),(int)(PFL_SCELTALINGUA_CHIUDI),(int)(15));
-      PAN_SCELTALINGUA.SetImage((int)( 2),(int)(PFL_SCELTALINGUA_CHIUDI),(int)( 0),"btn96_sm.gif", true);
-      PAN_SCELTALINGUA.SetFlags((int)( 2),(int)(PFL_SCELTALINGUA_CHIUDI),(int)(266243),-1);
-      PAN_SCELTALINGUA.SetRTCGuid((int)( 2),(int)(PFL_SCELTALINGUA_LISTALINGUE),"A9CC0009-D352-4649-94D4-E8889A6618FD");
-      PAN_SCELTALINGUA.set_Header((int)( 2),(int)(PFL_SCELTALINGUA_LISTALINGUE),"");
-      PAN_SCELTALINGUA.set_VisualStyle((int)( 2),(int)(PFL_SCELTALINGUA_LISTALINGUE),(int)(7));
-      PAN_SCELTALINGUA.SetFlags((int)( 2),(int)(PFL_SCELTALINGUA_LISTALINGUE),(int)(262147),-1);
-      PAN_SCELTALINGUA.SetRTCGuid((int)( 2),(int)(PFL_SCELTALINGUA_ANNULLA),"DAC4A703-87CE-416B-9D0F-37AB8233A524");
-      PAN_SCELTALINGUA.set_Header((int)( 2),(int)(PFL_SCELTALINGUA_ANNULLA),"Annulla");
-      PAN_SCELTALINGUA.set_VisualStyle((int)( 2),(int)(PFL_SCELTALINGUA_ANNULLA),(int)(15));
-      PAN_SCELTALINGUA.SetImage((int)( 2),(int)(PFL_SCELTALINGUA_ANNULLA),(int)( 0),"btn96_sm.gif", true);
-      PAN_SCELTALINGUA.SetFlags((int)( 2),(int)(PFL_SCELTALINGUA_ANNULLA),(int)(266243),-1);
-      PAN_SCELTALINGUA.SetRTCGuid((int)( 2),(int)(PFL_SCELTALINGUA_ETICLINGDEFI),"B15BC6AC-D300-44B0-BFC7-7F0218DF1937");
-      PAN_SCELTALINGUA.set_Header((int)( 2),(int)(PFL_SCELTALINGUA_ETICLINGDEFI),"Lingue presenti");
-      PAN_SCELTALINGUA.set_VisualStyle((int)( 2),(int)(PFL_SCELTALINGUA_ETICLINGDEFI),(int)(24));
-      PAN_SCELTALINGUA.SetFlags((int)( 2),(int)(PFL_SCELTALINGUA_ETICLINGDEFI),(int)(262147),-1);
+      PAN_SCELTALINGUA.SetSize(0,0);
+      PAN_SCELTALINGUA.SetSize(1,0);
+      PAN_SCELTALINGUA.SetSize(2,10);
+      PAN_SCELTALINGUA.SetRTCGuid(2,0,"94C5B647-7DEB-4635-A858-B54ADC724E0D");
+      PAN_SCELTALINGUA.set_Header(2,0,"Scegli l'applicazione di cui vuoi tradurre le frasi:");
+      PAN_SCELTALINGUA.set_VisualStyle(2,0,24);
+      PAN_SCELTALINGUA.SetFlags(2,0,262147,-1);
+      PAN_SCELTALINGUA.SetRTCGuid(2,PFL_SCELTALINGUA_APPLICAZIONE,"2D3446CA-B92C-44AB-B9BF-AF98EF03854B");
+      PAN_SCELTALINGUA.set_Header(2,PFL_SCELTALINGUA_APPLICAZIONE,"Applicazione");
+      PAN_SCELTALINGUA.set_ToolTip(2,PFL_SCELTALINGUA_APPLICAZIONE,"GUID of the Application");
+      PAN_SCELTALINGUA.set_VisualStyle(2,PFL_SCELTALINGUA_APPLICAZIONE,14);
+      PAN_SCELTALINGUA.SetFlags(2,PFL_SCELTALINGUA_APPLICAZIONE,9912323,-1);
+      PAN_SCELTALINGUA.SetRTCGuid(2,PFL_SCELTALINGUA_SCELLINGFROM,"364559A5-9241-4AB3-B7D5-0F86721506D0");
+      PAN_SCELTALINGUA.set_Header(2,PFL_SCELTALINGUA_SCELLINGFROM,"Indica la lingua in cui vuoi vedere le frasi da tradurre;\nper indicare che vuoi vederle nella lingua con cui è stata compilata l'applicazione lascia vuoto il campo:");
+      PAN_SCELTALINGUA.set_VisualStyle(2,PFL_SCELTALINGUA_SCELLINGFROM,24);
+      PAN_SCELTALINGUA.SetFlags(2,PFL_SCELTALINGUA_SCELLINGFROM,262147,-1);
+      PAN_SCELTALINGUA.SetRTCGuid(2,PFL_SCELTALINGUA_LANGUAGEFROM,"E229A4DD-7A0B-4F10-B9FC-1297B662CC75");
+      PAN_SCELTALINGUA.set_Header(2,PFL_SCELTALINGUA_LANGUAGEFROM,"Lingua iniziale");
+      PAN_SCELTALINGUA.set_ToolTip(2,PFL_SCELTALINGUA_LANGUAGEFROM,"");
+      PAN_SCELTALINGUA.set_VisualStyle(2,PFL_SCELTALINGUA_LANGUAGEFROM,14);
+      PAN_SCELTALINGUA.SetFlags(2,PFL_SCELTALINGUA_LANGUAGEFROM,475139,-1);
+      PAN_SCELTALINGUA.SetRTCGuid(2,PFL_SCELTALINGUA_SCELTLINGUTO,"7AB05D1F-F889-41EF-BD94-CF59C9908821");
+      PAN_SCELTALINGUA.set_Header(2,PFL_SCELTALINGUA_SCELTLINGUTO,"Indica la lingua in cui vuoi tradurre le frasi:");
+      PAN_SCELTALINGUA.set_VisualStyle(2,PFL_SCELTALINGUA_SCELTLINGUTO,24);
+      PAN_SCELTALINGUA.SetFlags(2,PFL_SCELTALINGUA_SCELTLINGUTO,262147,-1);
+      PAN_SCELTALINGUA.SetRTCGuid(2,PFL_SCELTALINGUA_LANGUAGETO,"5631779F-C6AB-4949-A096-34D3E61A87D3");
+      PAN_SCELTALINGUA.set_Header(2,PFL_SCELTALINGUA_LANGUAGETO,"Lingua traduzione");
+      PAN_SCELTALINGUA.set_ToolTip(2,PFL_SCELTALINGUA_LANGUAGETO,"");
+      PAN_SCELTALINGUA.set_VisualStyle(2,PFL_SCELTALINGUA_LANGUAGETO,14);
+      PAN_SCELTALINGUA.SetFlags(2,PFL_SCELTALINGUA_LANGUAGETO,475139,-1);
+      PAN_SCELTALINGUA.SetRTCGuid(2,PFL_SCELTALINGUA_CHIUDI,"648B1BE3-64F7-4942-A41D-C288B98D224F");
+      PAN_SCELTALINGUA.set_Header(2,PFL_SCELTALINGUA_CHIUDI,"Chiudi");
+      PAN_SCELTALINGUA.set_VisualStyle(2,PFL_SCELTALINGUA_CHIUDI,15);
+      PAN_SCELTALINGUA.SetImage(2,PFL_SCELTALINGUA_CHIUDI,0,"btn96_sm.gif", true);
+      PAN_SCELTALINGUA.SetFlags(2,PFL_SCELTALINGUA_CHIUDI,266243,-1);
+      PAN_SCELTALINGUA.SetRTCGuid(2,PFL_SCELTALINGUA_LISTALINGUE,"A9CC0009-D352-4649-94D4-E8889A6618FD");
+      PAN_SCELTALINGUA.set_Header(2,PFL_SCELTALINGUA_LISTALINGUE,"");
+      PAN_SCELTALINGUA.set_VisualStyle(2,PFL_SCELTALINGUA_LISTALINGUE,7);
+      PAN_SCELTALINGUA.SetFlags(2,PFL_SCELTALINGUA_LISTALINGUE,262147,-1);
+      PAN_SCELTALINGUA.SetRTCGuid(2,PFL_SCELTALINGUA_ANNULLA,"DAC4A703-87CE-416B-9D0F-37AB8233A524");
+      PAN_SCELTALINGUA.set_Header(2,PFL_SCELTALINGUA_ANNULLA,"Annulla");
+      PAN_SCELTALINGUA.set_VisualStyle(2,PFL_SCELTALINGUA_ANNULLA,15);
+      PAN_SCELTALINGUA.SetImage(2,PFL_SCELTALINGUA_ANNULLA,0,"btn96_sm.gif", true);
+      PAN_SCELTALINGUA.SetFlags(2,PFL_SCELTALINGUA_ANNULLA,266243,-1);
+      PAN_SCELTALINGUA.SetRTCGuid(2,PFL_SCELTALINGUA_ETICLINGDEFI,"B15BC6AC-D300-44B0-BFC7-7F0218DF1937");
+      PAN_SCELTALINGUA.set_Header(2,PFL_SCELTALINGUA_ETICLINGDEFI,"Lingue presenti");
+      PAN_SCELTALINGUA.set_VisualStyle(2,PFL_SCELTALINGUA_ETICLINGDEFI,24);
+      PAN_SCELTALINGUA.SetFlags(2,PFL_SCELTALINGUA_ETICLINGDEFI,262147,-1);
     }
     /// <summary>
     /// For each field there are two rectangles: layout 0 and layout 1. Fields bound to
@@ -822,98 +822,98 @@ namespace com.obrivia.components.RTCDesigner
     private void PAN_SCELTALINGUA_InitFields()
     {
       StringBuilder _Sb = new StringBuilder();
-      PAN_SCELTALINGUA.SetRect((int)(2), (int)(PFL_SCELTALINGUA_SCELTAAPPLIC), (int)(0), 8, 8, 412, 28, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2), (int)(PFL_SCELTALINGUA_SCELTAAPPLIC), (int)(0), 0);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_SCELTAAPPLIC), (int)(0), 1);
-      PAN_SCELTALINGUA.SetRect((int)(2), (int)(PFL_SCELTALINGUA_SCELTAAPPLIC), (int)(1), 4, 4, 304, 28, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2), (int)(PFL_SCELTALINGUA_SCELTAAPPLIC), (int)(1), 0);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_SCELTAAPPLIC), (int)(1), 1);
-      PAN_SCELTALINGUA.SetFieldPage((int)(PFL_SCELTALINGUA_SCELTAAPPLIC), - 1, - 1);
-      PAN_SCELTALINGUA.SetFieldPanel((int)(PFL_SCELTALINGUA_SCELTAAPPLIC), - 1, "", "SCELTAAPPLIC", (int)(0), (int)(0), (int)(0),(int) (- 13997));
+      PAN_SCELTALINGUA.SetRect(2, PFL_SCELTALINGUA_SCELTAAPPLIC, 0, 8, 8, 412, 28, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2, PFL_SCELTALINGUA_SCELTAAPPLIC, 0, 0);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_SCELTAAPPLIC, 0, 1);
+      PAN_SCELTALINGUA.SetRect(2, PFL_SCELTALINGUA_SCELTAAPPLIC, 1, 4, 4, 304, 28, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2, PFL_SCELTALINGUA_SCELTAAPPLIC, 1, 0);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_SCELTAAPPLIC, 1, 1);
+      PAN_SCELTALINGUA.SetFieldPage(PFL_SCELTALINGUA_SCELTAAPPLIC, - 1, - 1);
+      PAN_SCELTALINGUA.SetFieldPanel(PFL_SCELTALINGUA_SCELTAAPPLIC, - 1, "", "SCELTAAPPLIC", 0, 0, 0,- 13997);
 
-      PAN_SCELTALINGUA.SetRect((int)(2),(int)(PFL_SCELTALINGUA_APPLICAZIONE),(int)(0), 0, 44, 296, 24, 3, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2),(int)(PFL_SCELTALINGUA_APPLICAZIONE), (int)(0),76);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_APPLICAZIONE), (int)(0), 1);
-      PAN_SCELTALINGUA.SetAbbrHeader((int)(2), (int)(PFL_SCELTALINGUA_APPLICAZIONE), (int)(0), "Applicazione");
-      PAN_SCELTALINGUA.SetRect((int)(2),(int)(PFL_SCELTALINGUA_APPLICAZIONE),(int)(1), 8, 32, 336, 24, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2),(int)(PFL_SCELTALINGUA_APPLICAZIONE), (int)(1),84);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_APPLICAZIONE), (int)(1), 1);
-      PAN_SCELTALINGUA.SetAbbrHeader((int)(2), (int)(PFL_SCELTALINGUA_APPLICAZIONE), (int)(1), "Applicazione");
-      PAN_SCELTALINGUA.SetFieldPage((int)(PFL_SCELTALINGUA_APPLICAZIONE), - 1, - 1);
-      PAN_SCELTALINGUA.SetFieldPanel((int)(PFL_SCELTALINGUA_APPLICAZIONE),(int)( 0), "A.APPGUITRAPAR", "APPGUITRAPAR", (int)(5),(int)( 36),(int)(0), (int)(- 13997));
-      PAN_SCELTALINGUA.SetRect((int)(2), (int)(PFL_SCELTALINGUA_SCELLINGFROM), (int)(0), 16, 16, 412, 28, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2), (int)(PFL_SCELTALINGUA_SCELLINGFROM), (int)(0), 0);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_SCELLINGFROM), (int)(0), 1);
-      PAN_SCELTALINGUA.SetRect((int)(2), (int)(PFL_SCELTALINGUA_SCELLINGFROM), (int)(1), 4, 76, 340, 56, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2), (int)(PFL_SCELTALINGUA_SCELLINGFROM), (int)(1), 0);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_SCELLINGFROM), (int)(1), 3);
-      PAN_SCELTALINGUA.SetFieldPage((int)(PFL_SCELTALINGUA_SCELLINGFROM), - 1, - 1);
-      PAN_SCELTALINGUA.SetFieldPanel((int)(PFL_SCELTALINGUA_SCELLINGFROM), - 1, "", "SCELLINGFROM", (int)(0), (int)(0), (int)(0),(int) (- 13997));
+      PAN_SCELTALINGUA.SetRect(2,PFL_SCELTALINGUA_APPLICAZIONE,0, 0, 44, 296, 24, 3, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2,PFL_SCELTALINGUA_APPLICAZIONE, 0,76);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_APPLICAZIONE, 0, 1);
+      PAN_SCELTALINGUA.SetAbbrHeader(2, PFL_SCELTALINGUA_APPLICAZIONE, 0, "Applicazione");
+      PAN_SCELTALINGUA.SetRect(2,PFL_SCELTALINGUA_APPLICAZIONE,1, 8, 32, 336, 24, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2,PFL_SCELTALINGUA_APPLICAZIONE, 1,84);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_APPLICAZIONE, 1, 1);
+      PAN_SCELTALINGUA.SetAbbrHeader(2, PFL_SCELTALINGUA_APPLICAZIONE, 1, "Applicazione");
+      PAN_SCELTALINGUA.SetFieldPage(PFL_SCELTALINGUA_APPLICAZIONE, - 1, - 1);
+      PAN_SCELTALINGUA.SetFieldPanel(PFL_SCELTALINGUA_APPLICAZIONE,0, "A.APPGUITRAPAR", "APPGUITRAPAR", 5,36,0, - 13997);
+      PAN_SCELTALINGUA.SetRect(2, PFL_SCELTALINGUA_SCELLINGFROM, 0, 16, 16, 412, 28, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2, PFL_SCELTALINGUA_SCELLINGFROM, 0, 0);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_SCELLINGFROM, 0, 1);
+      PAN_SCELTALINGUA.SetRect(2, PFL_SCELTALINGUA_SCELLINGFROM, 1, 4, 76, 340, 56, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2, PFL_SCELTALINGUA_SCELLINGFROM, 1, 0);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_SCELLINGFROM, 1, 3);
+      PAN_SCELTALINGUA.SetFieldPage(PFL_SCELTALINGUA_SCELLINGFROM, - 1, - 1);
+      PAN_SCELTALINGUA.SetFieldPanel(PFL_SCELTALINGUA_SCELLINGFROM, - 1, "", "SCELLINGFROM", 0, 0, 0,- 13997);
 
-      PAN_SCELTALINGUA.SetRect((int)(2),(int)(PFL_SCELTALINGUA_LANGUAGEFROM),(int)(0), 0, 44, 40, 24, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2),(int)(PFL_SCELTALINGUA_LANGUAGEFROM), (int)(0),100);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_LANGUAGEFROM), (int)(0), 1);
-      PAN_SCELTALINGUA.SetAbbrHeader((int)(2), (int)(PFL_SCELTALINGUA_LANGUAGEFROM), (int)(0), "Ling. iniz.");
-      PAN_SCELTALINGUA.SetRect((int)(2),(int)(PFL_SCELTALINGUA_LANGUAGEFROM),(int)(1), 4, 136, 160, 24, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2),(int)(PFL_SCELTALINGUA_LANGUAGEFROM), (int)(1),112);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_LANGUAGEFROM), (int)(1), 1);
-      PAN_SCELTALINGUA.SetAbbrHeader((int)(2), (int)(PFL_SCELTALINGUA_LANGUAGEFROM), (int)(1), "Lingua iniziale");
-      PAN_SCELTALINGUA.SetFieldPage((int)(PFL_SCELTALINGUA_LANGUAGEFROM), - 1, - 1);
-      PAN_SCELTALINGUA.SetFieldPanel((int)(PFL_SCELTALINGUA_LANGUAGEFROM),(int)( 0), "A.LANFROTRAPAR", "LANFROTRAPAR", (int)(5),(int)( 4),(int)(0), (int)(- 13997));
-      PAN_SCELTALINGUA.SetRect((int)(2), (int)(PFL_SCELTALINGUA_SCELTLINGUTO), (int)(0), 24, 24, 412, 28, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2), (int)(PFL_SCELTALINGUA_SCELTLINGUTO), (int)(0), 0);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_SCELTLINGUTO), (int)(0), 1);
-      PAN_SCELTALINGUA.SetRect((int)(2), (int)(PFL_SCELTALINGUA_SCELTLINGUTO), (int)(1), 4, 180, 340, 24, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2), (int)(PFL_SCELTALINGUA_SCELTLINGUTO), (int)(1), 0);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_SCELTLINGUTO), (int)(1), 1);
-      PAN_SCELTALINGUA.SetFieldPage((int)(PFL_SCELTALINGUA_SCELTLINGUTO), - 1, - 1);
-      PAN_SCELTALINGUA.SetFieldPanel((int)(PFL_SCELTALINGUA_SCELTLINGUTO), - 1, "", "SCELTLINGUTO", (int)(0), (int)(0), (int)(0),(int) (- 13997));
+      PAN_SCELTALINGUA.SetRect(2,PFL_SCELTALINGUA_LANGUAGEFROM,0, 0, 44, 40, 24, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2,PFL_SCELTALINGUA_LANGUAGEFROM, 0,100);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_LANGUAGEFROM, 0, 1);
+      PAN_SCELTALINGUA.SetAbbrHeader(2, PFL_SCELTALINGUA_LANGUAGEFROM, 0, "Ling. iniz.");
+      PAN_SCELTALINGUA.SetRect(2,PFL_SCELTALINGUA_LANGUAGEFROM,1, 4, 136, 160, 24, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2,PFL_SCELTALINGUA_LANGUAGEFROM, 1,112);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_LANGUAGEFROM, 1, 1);
+      PAN_SCELTALINGUA.SetAbbrHeader(2, PFL_SCELTALINGUA_LANGUAGEFROM, 1, "Lingua iniziale");
+      PAN_SCELTALINGUA.SetFieldPage(PFL_SCELTALINGUA_LANGUAGEFROM, - 1, - 1);
+      PAN_SCELTALINGUA.SetFieldPanel(PFL_SCELTALINGUA_LANGUAGEFROM,0, "A.LANFROTRAPAR", "LANFROTRAPAR", 5,4,0, - 13997);
+      PAN_SCELTALINGUA.SetRect(2, PFL_SCELTALINGUA_SCELTLINGUTO, 0, 24, 24, 412, 28, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2, PFL_SCELTALINGUA_SCELTLINGUTO, 0, 0);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_SCELTLINGUTO, 0, 1);
+      PAN_SCELTALINGUA.SetRect(2, PFL_SCELTALINGUA_SCELTLINGUTO, 1, 4, 180, 340, 24, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2, PFL_SCELTALINGUA_SCELTLINGUTO, 1, 0);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_SCELTLINGUTO, 1, 1);
+      PAN_SCELTALINGUA.SetFieldPage(PFL_SCELTALINGUA_SCELTLINGUTO, - 1, - 1);
+      PAN_SCELTALINGUA.SetFieldPanel(PFL_SCELTALINGUA_SCELTLINGUTO, - 1, "", "SCELTLINGUTO", 0, 0, 0,- 13997);
 
-      PAN_SCELTALINGUA.SetRect((int)(2),(int)(PFL_SCELTALINGUA_LANGUAGETO),(int)(0), 0, 44, 40, 24, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2),(int)(PFL_SCELTALINGUA_LANGUAGETO), (int)(0),84);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_LANGUAGETO), (int)(0), 1);
-      PAN_SCELTALINGUA.SetAbbrHeader((int)(2), (int)(PFL_SCELTALINGUA_LANGUAGETO), (int)(0), "Lng. trad.");
-      PAN_SCELTALINGUA.SetRect((int)(2),(int)(PFL_SCELTALINGUA_LANGUAGETO),(int)(1), 4, 208, 160, 24, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2),(int)(PFL_SCELTALINGUA_LANGUAGETO), (int)(1),112);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_LANGUAGETO), (int)(1), 1);
-      PAN_SCELTALINGUA.SetAbbrHeader((int)(2), (int)(PFL_SCELTALINGUA_LANGUAGETO), (int)(1), "Lingua traduzione");
-      PAN_SCELTALINGUA.SetFieldPage((int)(PFL_SCELTALINGUA_LANGUAGETO), - 1, - 1);
-      PAN_SCELTALINGUA.SetFieldPanel((int)(PFL_SCELTALINGUA_LANGUAGETO),(int)( 0), "A.LANGTOTRAPAR", "LANGTOTRAPAR", (int)(5),(int)( 4),(int)(0), (int)(- 13997));
-      PAN_SCELTALINGUA.SetRect((int)(2), (int)(PFL_SCELTALINGUA_CHIUDI), (int)(0), 92, 240, 116, 28, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2), (int)(PFL_SCELTALINGUA_CHIUDI), (int)(0), 0);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_CHIUDI), (int)(0), 2);
-      PAN_SCELTALINGUA.SetRect((int)(2), (int)(PFL_SCELTALINGUA_CHIUDI), (int)(1), 44, 336, 96, 20, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2), (int)(PFL_SCELTALINGUA_CHIUDI), (int)(1), 0);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_CHIUDI), (int)(1), 1);
-      PAN_SCELTALINGUA.SetFieldPage((int)(PFL_SCELTALINGUA_CHIUDI), - 1, - 1);
-      PAN_SCELTALINGUA.SetFieldPanel((int)(PFL_SCELTALINGUA_CHIUDI), - 1, "", "CHIUDI", (int)(0), (int)(0), (int)(0),(int) (- 13997));
+      PAN_SCELTALINGUA.SetRect(2,PFL_SCELTALINGUA_LANGUAGETO,0, 0, 44, 40, 24, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2,PFL_SCELTALINGUA_LANGUAGETO, 0,84);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_LANGUAGETO, 0, 1);
+      PAN_SCELTALINGUA.SetAbbrHeader(2, PFL_SCELTALINGUA_LANGUAGETO, 0, "Lng. trad.");
+      PAN_SCELTALINGUA.SetRect(2,PFL_SCELTALINGUA_LANGUAGETO,1, 4, 208, 160, 24, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2,PFL_SCELTALINGUA_LANGUAGETO, 1,112);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_LANGUAGETO, 1, 1);
+      PAN_SCELTALINGUA.SetAbbrHeader(2, PFL_SCELTALINGUA_LANGUAGETO, 1, "Lingua traduzione");
+      PAN_SCELTALINGUA.SetFieldPage(PFL_SCELTALINGUA_LANGUAGETO, - 1, - 1);
+      PAN_SCELTALINGUA.SetFieldPanel(PFL_SCELTALINGUA_LANGUAGETO,0, "A.LANGTOTRAPAR", "LANGTOTRAPAR", 5,4,0, - 13997);
+      PAN_SCELTALINGUA.SetRect(2, PFL_SCELTALINGUA_CHIUDI, 0, 92, 240, 116, 28, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2, PFL_SCELTALINGUA_CHIUDI, 0, 0);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_CHIUDI, 0, 2);
+      PAN_SCELTALINGUA.SetRect(2, PFL_SCELTALINGUA_CHIUDI, 1, 44, 336, 96, 20, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2, PFL_SCELTALINGUA_CHIUDI, 1, 0);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_CHIUDI, 1, 1);
+      PAN_SCELTALINGUA.SetFieldPage(PFL_SCELTALINGUA_CHIUDI, - 1, - 1);
+      PAN_SCELTALINGUA.SetFieldPanel(PFL_SCELTALINGUA_CHIUDI, - 1, "", "CHIUDI", 0, 0, 0,- 13997);
 
-      PAN_SCELTALINGUA.SetRect((int)(2),(int)(PFL_SCELTALINGUA_LISTALINGUE),(int)(0), 12, 244, 328, 160, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2),(int)(PFL_SCELTALINGUA_LISTALINGUE), (int)(0),0);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_LISTALINGUE), (int)(0), 9);
-      PAN_SCELTALINGUA.SetRect((int)(2),(int)(PFL_SCELTALINGUA_LISTALINGUE),(int)(1), 120, 236, 208, 84, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2),(int)(PFL_SCELTALINGUA_LISTALINGUE), (int)(1),0);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_LISTALINGUE), (int)(1), 4);
-      PAN_SCELTALINGUA.SetFieldPage((int)(PFL_SCELTALINGUA_LISTALINGUE), - 1, - 1);
-      PAN_SCELTALINGUA.SetFieldPanel((int)(PFL_SCELTALINGUA_LISTALINGUE), - 1, "", "LISTALINGUE", (int)(0), (int)(0), (int)(0),(int) (- 13997));
+      PAN_SCELTALINGUA.SetRect(2,PFL_SCELTALINGUA_LISTALINGUE,0, 12, 244, 328, 160, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2,PFL_SCELTALINGUA_LISTALINGUE, 0,0);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_LISTALINGUE, 0, 9);
+      PAN_SCELTALINGUA.SetRect(2,PFL_SCELTALINGUA_LISTALINGUE,1, 120, 236, 208, 84, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2,PFL_SCELTALINGUA_LISTALINGUE, 1,0);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_LISTALINGUE, 1, 4);
+      PAN_SCELTALINGUA.SetFieldPage(PFL_SCELTALINGUA_LISTALINGUE, - 1, - 1);
+      PAN_SCELTALINGUA.SetFieldPanel(PFL_SCELTALINGUA_LISTALINGUE, - 1, "", "LISTALINGUE", 0, 0, 0,- 13997);
 
-      PAN_SCELTALINGUA.SetRect((int)(2), (int)(PFL_SCELTALINGUA_ANNULLA), (int)(0), 100, 248, 116, 28, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2), (int)(PFL_SCELTALINGUA_ANNULLA), (int)(0), 0);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_ANNULLA), (int)(0), 2);
-      PAN_SCELTALINGUA.SetRect((int)(2), (int)(PFL_SCELTALINGUA_ANNULLA), (int)(1), 196, 336, 96, 20, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2), (int)(PFL_SCELTALINGUA_ANNULLA), (int)(1), 0);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_ANNULLA), (int)(1), 1);
-      PAN_SCELTALINGUA.SetFieldPage((int)(PFL_SCELTALINGUA_ANNULLA), - 1, - 1);
-      PAN_SCELTALINGUA.SetFieldPanel((int)(PFL_SCELTALINGUA_ANNULLA), - 1, "", "ANNULLA", (int)(0), (int)(0), (int)(0),(int) (- 13997));
+      PAN_SCELTALINGUA.SetRect(2, PFL_SCELTALINGUA_ANNULLA, 0, 100, 248, 116, 28, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2, PFL_SCELTALINGUA_ANNULLA, 0, 0);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_ANNULLA, 0, 2);
+      PAN_SCELTALINGUA.SetRect(2, PFL_SCELTALINGUA_ANNULLA, 1, 196, 336, 96, 20, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2, PFL_SCELTALINGUA_ANNULLA, 1, 0);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_ANNULLA, 1, 1);
+      PAN_SCELTALINGUA.SetFieldPage(PFL_SCELTALINGUA_ANNULLA, - 1, - 1);
+      PAN_SCELTALINGUA.SetFieldPanel(PFL_SCELTALINGUA_ANNULLA, - 1, "", "ANNULLA", 0, 0, 0,- 13997);
 
-      PAN_SCELTALINGUA.SetRect((int)(2), (int)(PFL_SCELTALINGUA_ETICLINGDEFI), (int)(0), 8, 240, 108, 28, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2), (int)(PFL_SCELTALINGUA_ETICLINGDEFI), (int)(0), 0);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_ETICLINGDEFI), (int)(0), 1);
-      PAN_SCELTALINGUA.SetRect((int)(2), (int)(PFL_SCELTALINGUA_ETICLINGDEFI), (int)(1), 4, 240, 108, 24, 1, 1);
-      PAN_SCELTALINGUA.SetHeaderSize((int)(2), (int)(PFL_SCELTALINGUA_ETICLINGDEFI), (int)(1), 0);
-      PAN_SCELTALINGUA.SetNumRow((int)(2), (int)(PFL_SCELTALINGUA_ETICLINGDEFI), (int)(1), 1);
-      PAN_SCELTALINGUA.SetFieldPage((int)(PFL_SCELTALINGUA_ETICLINGDEFI), - 1, - 1);
-      PAN_SCELTALINGUA.SetFieldPanel((int)(PFL_SCELTALINGUA_ETICLINGDEFI), - 1, "", "ETICLINGDEFI", (int)(0), (int)(0), (int)(0),(int) (- 13997));
+      PAN_SCELTALINGUA.SetRect(2, PFL_SCELTALINGUA_ETICLINGDEFI, 0, 8, 240, 108, 28, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2, PFL_SCELTALINGUA_ETICLINGDEFI, 0, 0);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_ETICLINGDEFI, 0, 1);
+      PAN_SCELTALINGUA.SetRect(2, PFL_SCELTALINGUA_ETICLINGDEFI, 1, 4, 240, 108, 24, 1, 1);
+      PAN_SCELTALINGUA.SetHeaderSize(2, PFL_SCELTALINGUA_ETICLINGDEFI, 1, 0);
+      PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_ETICLINGDEFI, 1, 1);
+      PAN_SCELTALINGUA.SetFieldPage(PFL_SCELTALINGUA_ETICLINGDEFI, - 1, - 1);
+      PAN_SCELTALINGUA.SetFieldPanel(PFL_SCELTALINGUA_ETICLINGDEFI, - 1, "", "ETICLINGDEFI", 0, 0, 0,- 13997);
 
     }
     /// <summary>
@@ -923,7 +923,7 @@ namespace com.obrivia.components.RTCDesigner
     /// </summary>
     private void PAN_SCELTALINGUA_InitQueries()
     {
-      PAN_SCELTALINGUA.SetSize((int)(3), (int)(2));
+      PAN_SCELTALINGUA.SetSize(3, 2);
       //Query PQRY_TRANSLPARAM2
       StringBuilder _sb = new StringBuilder();
       _sb.Append("select ");
@@ -934,7 +934,7 @@ namespace com.obrivia.components.RTCDesigner
       _sb.Append("where (A.RTC_Guid = ~~APPGUITRAPAR~~) ");
       _sb.Append("order by ");
       _sb.Append("  A.RTC_Name ");
-      PAN_SCELTALINGUA.SetQuery((int)(PFL_SCELTALINGUA_APPLICAZIONE), (int)(0), _sb , (int)(1),"");
+      PAN_SCELTALINGUA.SetQuery(PFL_SCELTALINGUA_APPLICAZIONE, 0, _sb , 1,"");
       // Query PQRY_RTCAPPLICATI
       _sb = new StringBuilder();
       _sb.Append("select ");
@@ -944,18 +944,18 @@ namespace com.obrivia.components.RTCDesigner
       _sb.Append("  RTC_Applications A ");
       _sb.Append("order by ");
       _sb.Append("  A.RTC_Name ");
-      PAN_SCELTALINGUA.SetQuery((int)(PFL_SCELTALINGUA_APPLICAZIONE), (int)(1), _sb , (int)(1), "");
-      PAN_SCELTALINGUA.SetQueryDB((int)(PPQRY_RTCAPPLICATI),MainFrm.RTCDBObject.DB,65536);
+      PAN_SCELTALINGUA.SetQuery(PFL_SCELTALINGUA_APPLICAZIONE, 1, _sb , 1, "");
+      PAN_SCELTALINGUA.SetQueryDB(PPQRY_RTCAPPLICATI,MainFrm.RTCDBObject.DB,65536);
       PAN_SCELTALINGUA.SetIMDB(this.IMDB, "com.obrivia.components.RTCDesigner$PQRY_TRANSLPARAM2", true);
       PAN_SCELTALINGUA.set_SetString(-1, "Nome Oggetto");
-      PAN_SCELTALINGUA.SetQueryIMDB((int)( 0),IMDBDef1.PQRY_TRANSLPARAM2_RS,IMDBDef1.TBL_TRANSLPARAME);
+      PAN_SCELTALINGUA.SetQueryIMDB(0,IMDBDef1.PQRY_TRANSLPARAM2_RS,IMDBDef1.TBL_TRANSLPARAME);
       JustLoaded = true;
       // These map panel fields to master-table columns, so edits are written back to
       // TBL_TRANSLPARAME.
       PAN_SCELTALINGUA.SetFieldPrimaryIndex(PFL_SCELTALINGUA_APPLICAZIONE, IMDBDef1.FLD_TRANSLPARAME_APPGUITRAPAR);
       PAN_SCELTALINGUA.SetFieldPrimaryIndex(PFL_SCELTALINGUA_LANGUAGEFROM, IMDBDef1.FLD_TRANSLPARAME_LANFROTRAPAR);
       PAN_SCELTALINGUA.SetFieldPrimaryIndex(PFL_SCELTALINGUA_LANGUAGETO, IMDBDef1.FLD_TRANSLPARAME_LANGTOTRAPAR);
-      PAN_SCELTALINGUA.SetMasterTable((int)( 0),"TRANSLPARAME");
+      PAN_SCELTALINGUA.SetMasterTable(0,"TRANSLPARAME");
       // QBE lists are turned off around the two panel commands, and the previous setting is
       // restored afterwards.
       if (PAN_SCELTALINGUA.Status()== 2 )
@@ -973,47 +973,47 @@ namespace com.obrivia.components.RTCDesigner
     /// </summary>
     private void PAN_LANGUAGES_Init()
     {
-      PAN_LANGUAGES.SetSize((int)(0),(int)( 0));
-      PAN_LANGUAGES.SetSize((int)( 1),(int)( 0));
-      PAN_LANGUAGES.SetSize((int)( 2),(int)( 2));
-      PAN_LANGUAGES.SetRTCGuid((int)( 2),(int)(PFL_LANGUAGES_LINGUA),"5A3F982B-10CF-4C43-86CE-1621F2E9F4A0");
-      PAN_LANGUAGES.set_Header((int)( 2),(int)(PFL_LANGUAGES_LINGUA),"Lingua");
-      PAN_LANGUAGES.set_ToolTip((int)( 2),(int)(PFL_LANGUAGES_LINGUA),"");
-      PAN_LANGUAGES.set_VisualStyle((int)( 2),(int)(PFL_LANGUAGES_LINGUA),(int)(2));
-      PAN_LANGUAGES.SetFlags((int)( 2),(int)(PFL_LANGUAGES_LINGUA),(int)(464898),-1);
-      PAN_LANGUAGES.SetRTCGuid((int)( 2),(int)(PFL_LANGUAGES_ELIMINA),"86BDFFE6-56C4-40C9-9609-BCDD3C0A5257");
-      PAN_LANGUAGES.set_Header((int)( 2),(int)(PFL_LANGUAGES_ELIMINA),"Elimina");
-      PAN_LANGUAGES.set_ToolTip((int)( 2),(int)(PFL_LANGUAGES_ELIMINA),"Elimina tutte le traduzioni in questa lingua");
-      PAN_LANGUAGES.set_VisualStyle((int)( 2),(int)(PFL_LANGUAGES_ELIMINA),(int)(16));
-      PAN_LANGUAGES.SetFlags((int)( 2),(int)(PFL_LANGUAGES_ELIMINA),(int)(479235),-1);
+      PAN_LANGUAGES.SetSize(0,0);
+      PAN_LANGUAGES.SetSize(1,0);
+      PAN_LANGUAGES.SetSize(2,2);
+      PAN_LANGUAGES.SetRTCGuid(2,PFL_LANGUAGES_LINGUA,"5A3F982B-10CF-4C43-86CE-1621F2E9F4A0");
+      PAN_LANGUAGES.set_Header(2,PFL_LANGUAGES_LINGUA,"Lingua");
+      PAN_LANGUAGES.set_ToolTip(2,PFL_LANGUAGES_LINGUA,"");
+      PAN_LANGUAGES.set_VisualStyle(2,PFL_LANGUAGES_LINGUA,2);
+      PAN_LANGUAGES.SetFlags(2,PFL_LANGUAGES_LINGUA,464898,-1);
+      PAN_LANGUAGES.SetRTCGuid(2,PFL_LANGUAGES_ELIMINA,"86BDFFE6-56C4-40C9-9609-BCDD3C0A5257");
+      PAN_LANGUAGES.set_Header(2,PFL_LANGUAGES_ELIMINA,"Elimina");
+      PAN_LANGUAGES.set_ToolTip(2,PFL_LANGUAGES_ELIMINA,"Elimina tutte le traduzioni in questa lingua");
+      PAN_LANGUAGES.set_VisualStyle(2,PFL_LANGUAGES_ELIMINA,16);
+      PAN_LANGUAGES.SetFlags(2,PFL_LANGUAGES_ELIMINA,479235,-1);
     }
     private void PAN_LANGUAGES_InitFields()
     {
       StringBuilder _Sb = new StringBuilder();
-      PAN_LANGUAGES.SetRect((int)(2), (int)(PFL_LANGUAGES_LINGUA), (int)(0), 0, 0, 44, 24, 1, 1);
-      PAN_LANGUAGES.SetHeaderSize((int)(2), (int)(PFL_LANGUAGES_LINGUA), (int)(0),56);
-      PAN_LANGUAGES.SetNumRow((int)(2), (int)(PFL_LANGUAGES_LINGUA), (int)(0), 1);
-      PAN_LANGUAGES.SetAbbrHeader((int)(2), (int)(PFL_LANGUAGES_LINGUA), (int)(0), "Lingua");
-      PAN_LANGUAGES.SetRect((int)(2),(int)(PFL_LANGUAGES_LINGUA),(int)(1), 4, 4, 120, 20, 1, 1);
-      PAN_LANGUAGES.SetHeaderSize((int)(2),(int)(PFL_LANGUAGES_LINGUA), (int)(1),72);
-      PAN_LANGUAGES.SetNumRow((int)(2), (int)(PFL_LANGUAGES_LINGUA), (int)(1), 1);
-      PAN_LANGUAGES.SetAbbrHeader((int)(2), (int)(PFL_LANGUAGES_LINGUA), (int)(1), "Lingua");
-      PAN_LANGUAGES.SetFieldPage((int)(PFL_LANGUAGES_LINGUA), - 1, - 1);
-      PAN_LANGUAGES.SetFieldPanel((int)(PFL_LANGUAGES_LINGUA),(int)( 0), "A.RTC_Language", "LINGUALANGUA", (int)(5),(int)( 4),(int)(0), (int)(- 13885));
-      PAN_LANGUAGES.SetRect((int)(2), (int)(PFL_LANGUAGES_ELIMINA), (int)(0), 44, 0, 24, 24, 1, 1);
-      PAN_LANGUAGES.SetHeaderSize((int)(2), (int)(PFL_LANGUAGES_ELIMINA), (int)(0),40);
-      PAN_LANGUAGES.SetNumRow((int)(2), (int)(PFL_LANGUAGES_ELIMINA), (int)(0), 1);
-      PAN_LANGUAGES.SetAbbrHeader((int)(2), (int)(PFL_LANGUAGES_ELIMINA), (int)(0), "El.");
-      PAN_LANGUAGES.SetRect((int)(2),(int)(PFL_LANGUAGES_ELIMINA),(int)(1), 4, 28, 84, 20, 1, 1);
-      PAN_LANGUAGES.SetHeaderSize((int)(2),(int)(PFL_LANGUAGES_ELIMINA), (int)(1),40);
-      PAN_LANGUAGES.SetNumRow((int)(2), (int)(PFL_LANGUAGES_ELIMINA), (int)(1), 1);
-      PAN_LANGUAGES.SetAbbrHeader((int)(2), (int)(PFL_LANGUAGES_ELIMINA), (int)(1), "Elimina");
-      PAN_LANGUAGES.SetFieldPage((int)(PFL_LANGUAGES_ELIMINA), - 1, - 1);
+      PAN_LANGUAGES.SetRect(2, PFL_LANGUAGES_LINGUA, 0, 0, 0, 44, 24, 1, 1);
+      PAN_LANGUAGES.SetHeaderSize(2, PFL_LANGUAGES_LINGUA, 0,56);
+      PAN_LANGUAGES.SetNumRow(2, PFL_LANGUAGES_LINGUA, 0, 1);
+      PAN_LANGUAGES.SetAbbrHeader(2, PFL_LANGUAGES_LINGUA, 0, "Lingua");
+      PAN_LANGUAGES.SetRect(2,PFL_LANGUAGES_LINGUA,1, 4, 4, 120, 20, 1, 1);
+      PAN_LANGUAGES.SetHeaderSize(2,PFL_LANGUAGES_LINGUA, 1,72);
+      PAN_LANGUAGES.SetNumRow(2, PFL_LANGUAGES_LINGUA, 1, 1);
+      PAN_LANGUAGES.SetAbbrHeader(2, PFL_LANGUAGES_LINGUA, 1, "Lingua");
+      PAN_LANGUAGES.SetFieldPage(PFL_LANGUAGES_LINGUA, - 1, - 1);
+      PAN_LANGUAGES.SetFieldPanel(PFL_LANGUAGES_LINGUA,0, "A.RTC_Language", "LINGUALANGUA", 5,4,0, - 13885);
+      PAN_LANGUAGES.SetRect(2, PFL_LANGUAGES_ELIMINA, 0, 44, 0, 24, 24, 1, 1);
+      PAN_LANGUAGES.SetHeaderSize(2, PFL_LANGUAGES_ELIMINA, 0,40);
+      PAN_LANGUAGES.SetNumRow(2, PFL_LANGUAGES_ELIMINA, 0, 1);
+      PAN_LANGUAGES.SetAbbrHeader(2, PFL_LANGUAGES_ELIMINA, 0, "El.");
+      PAN_LANGUAGES.SetRect(2,PFL_LANGUAGES_ELIMINA,1, 4, 28, 84, 20, 1, 1);
+      PAN_LANGUAGES.SetHeaderSize(2,PFL_LANGUAGES_ELIMINA, 1,40);
+      PAN_LANGUAGES.SetNumRow(2, PFL_LANGUAGES_ELIMINA, 1, 1);
+      PAN_LANGUAGES.SetAbbrHeader(2, PFL_LANGUAGES_ELIMINA, 1, "Elimina");
+      PAN_LANGUAGES.SetFieldPage(PFL_LANGUAGES_ELIMINA, - 1, - 1);
       // The delete cell is not bound to any column. Its content comes only from the value "delete"
       // written in SCELTALINGUA_LANGUAGES1.
-      PAN_LANGUAGES.SetFieldUnbound((int)(PFL_LANGUAGES_ELIMINA),(bool) true);
-      PAN_LANGUAGES.SetFieldPanel((int)(PFL_LANGUAGES_ELIMINA),(int)( 0), "", "ELIMINA", (int)(5),(int)( 6),(int)(0), (int)(- 13997));
-      PAN_LANGUAGES.SetValueListItem((int)(PFL_LANGUAGES_ELIMINA), new IDVariant("delete"), "delete", "", "delete.gif", - 1);
+      PAN_LANGUAGES.SetFieldUnbound(PFL_LANGUAGES_ELIMINA,true);
+      PAN_LANGUAGES.SetFieldPanel(PFL_LANGUAGES_ELIMINA,0, "", "ELIMINA", 5,6,0, - 13997);
+      PAN_LANGUAGES.SetValueListItem(PFL_LANGUAGES_ELIMINA, new IDVariant("delete"), "delete", "", "delete.gif", - 1);
     }
     /// <summary>
     /// The grid reads PQRY_LANGUAGES1_RS, maps the language field to RTC_Language of TBL_LANGUAGES,
@@ -1021,14 +1021,14 @@ namespace com.obrivia.components.RTCDesigner
     /// </summary>
     private void PAN_LANGUAGES_InitQueries()
     {
-      PAN_LANGUAGES.SetSize((int)(3), (int)(1));
+      PAN_LANGUAGES.SetSize(3, 1);
       PAN_LANGUAGES.SetIMDB(this.IMDB, "com.obrivia.components.RTCDesigner$PQRY_LANGUAGES1", true);
       PAN_LANGUAGES.set_SetString(-1, "Language");
-      PAN_LANGUAGES.SetQueryIMDB((int)( 0),IMDBDef1.PQRY_LANGUAGES1_RS,IMDBDef1.TBL_LANGUAGES);
+      PAN_LANGUAGES.SetQueryIMDB(0,IMDBDef1.PQRY_LANGUAGES1_RS,IMDBDef1.TBL_LANGUAGES);
       JustLoaded = true;
       PAN_LANGUAGES.SetFieldPrimaryIndex(PFL_LANGUAGES_LINGUA, IMDBDef1.FLD_LANGUAGES_RTC_Language);
-      PAN_LANGUAGES.SetMasterTable((int)( 0),"LANGUAGES");
-      PAN_LANGUAGES.AddToSortList((int)( 0),true);
+      PAN_LANGUAGES.SetMasterTable(0,"LANGUAGES");
+      PAN_LANGUAGES.AddToSortList(0,true);
       // Same temporary QBE switch as in PAN_SCELTALINGUA_InitQueries, restored afterwards.
       if (PAN_LANGUAGES.Status()== 2 )
       {

@@ -845,7 +845,7 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		public override WebForm Show(int OpenAs)
 		{
-			DOMDObj MD = (DOMDObj)GetMD();
+			DOMDObj MD = GetMD();
 			IDVariant vForm = new IDVariant(MD.FormName);
 			OnShow(vForm);
 			if (vForm.stringValue().Length > 0)

@@ -1010,7 +1010,7 @@ namespace com.obrivia.components.RTCDesigner
             if (Form.stringValue().Length > 0)
             {
                 // The form is created with this document as its data, using the given OpenAs mode.
-                return WebForm.NewInstance((WebEntryPoint)(object)GetMainFrm(), (IMDBObj)(object)GetIMDB(), Form.stringValue(), OpenAs, this);
+                return WebForm.NewInstance((WebEntryPoint)GetMainFrm(), (IMDBObj)GetIMDB(), Form.stringValue(), OpenAs, this);
             }
             return null;
         }
