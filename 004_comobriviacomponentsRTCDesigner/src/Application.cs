@@ -885,8 +885,6 @@ public class Application : OggettoRTC
 	/// </summary>
 	public override void OnGetName(IDVariant Name,IDVariant NameType,IDCollection CallerCollection,IDVariant CallerForm,IDVariant CallerFrame)
 	{
-		// Variables Section
-		StringBuilder strBldr=new StringBuilder();
 		try
 		{// Statement Section
 			Name.set(new IDVariant(getNAME()));
@@ -913,8 +911,6 @@ public class Application : OggettoRTC
 	}
 	public override void AfterLoad(IDVariant AlreadyLoaded,IDArray LoadedCollections)
 	{
-		// Variables Section
-		StringBuilder strBldr=new StringBuilder();
 		try
 		{// Statement Section
 			// The three transient enable flags have no DB column. On the first load they are set
@@ -944,8 +940,6 @@ public class Application : OggettoRTC
 	/// </summary>
 	public override void OnExpand()
 	{
-		// Variables Section
-		StringBuilder strBldr=new StringBuilder();
 		try
 		{// Statement Section
 			if (!PARAMETERS.Loaded())
@@ -974,8 +968,6 @@ public class Application : OggettoRTC
 	/// </summary>
 	public virtual IDArray RoleListToApply()
 	{
-		// Variables Section
-		StringBuilder strBldr=new StringBuilder();
 		try
 		{// Statement Section
 			IDVariant Counter = new IDVariant(0,IDVariant.VT_LONG);
@@ -1068,8 +1060,6 @@ public class Application : OggettoRTC
 	/// </summary>
 	public virtual int FilterChild(IDVariant Filtro)
 	{
-		// Variables Section
-		StringBuilder strBldr=new StringBuilder();
 		try
 		{// Statement Section
 			// Children can only be marked once FORMS is loaded. Until then the filter is kept in

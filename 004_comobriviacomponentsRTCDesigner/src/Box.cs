@@ -1302,7 +1302,6 @@ namespace com.obrivia.components.RTCDesigner {
     }
     public override  void              AfterLoad              (IDVariant AlreadyLoaded,IDArray LoadedCollections){
 // Inizializzazione una tantum dopo il caricamento
-        StringBuilder f  =new StringBuilder();
         try {
             // Loaded() is compared with 0 as an IDVariant. Each list is loaded only if it has not
             // been loaded yet, so running again does not reload a list.

@@ -1114,7 +1114,6 @@ namespace com.obrivia.components.RTCDesigner
 
         public override void OnGetName(IDVariant Name, IDVariant NameType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
         {
-            StringBuilder parRole = new StringBuilder();
             try
             {
                 // The displayed name is the stored name enriched with the roles that may use the
@@ -1131,7 +1130,6 @@ namespace com.obrivia.components.RTCDesigner
 
         public override void OnGetTooltip(IDVariant Tooltip, IDVariant TooltipType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
         {
-            StringBuilder parRole = new StringBuilder();
             try
             {
                 // The tooltip starts from the description and is then enriched with the allowed

@@ -418,7 +418,6 @@ namespace com.obrivia.components.RTCDesigner
 
         private void TRE_APPLICATTREE_OnExpandDoc(IDDocument Doc, IDVariant Cancel)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 // Setting Cancel stops the tree's own expansion, so DOExpand below does it instead
@@ -444,7 +443,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private void TRE_ROLESTREE_OnActivateDoc(IDDocument Doc, IDVariant Cancel)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 Role theDoc = null;
@@ -463,7 +461,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private void TRE_ROLESTREE_OnGenericDrop(IDVariant DragInfo, IDVariant Cancel, IDVariant Button, IDVariant X, IDVariant Y, IDVariant XB, IDVariant YB, IDVariant HashKey, IDDocument Doc)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 Cancel.set(new IDVariant(-1));
@@ -515,7 +512,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private void TRE_ROLESTREE_OnChangeSelDoc(IDDocument Doc, IDVariant Selezionato, IDVariant Cancel, IDVariant Final)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 Application theApp = null;
@@ -561,7 +557,6 @@ namespace com.obrivia.components.RTCDesigner
         
         public void CMDS_POPUROLETREE_OnOpenPopup(IDVariant Direction, IDVariant Cancel)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 Role theRuolo = null;
@@ -579,7 +574,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private int EliminaRuolo()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 Role theRuolo = null;
@@ -597,7 +591,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private int DuplicaRuolo()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 Role theRuolo = null;
@@ -624,7 +617,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private int AggiungiRuoloFiglio()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 AggiungiRuolo(new IDVariant(-1));
@@ -639,7 +631,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private int AggiungiRuoloFratello()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 AggiungiRuolo(new IDVariant(0));
@@ -655,7 +646,6 @@ namespace com.obrivia.components.RTCDesigner
         //figlio = -1->aggiungo figlio, altrimenti fratello
         private int AggiungiRuolo(IDVariant figlio)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 IDVariant nome = null;
@@ -696,7 +686,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private int ModificaValore()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 Role theRuolo = null;
@@ -728,7 +717,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private int Rinomina()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 Role theRuolo = null;
@@ -752,7 +740,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private void PAN_ROLEITEMS_DynamicProperties()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 //agisco su tutti i campi per evitare di lasciarli abilitati se tolgo tutti i flag
@@ -805,7 +792,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private void PAN_ROLEITEMS_OnGenericDrop(IDVariant DragInfo, IDVariant Cancel, IDVariant Button, IDVariant X, IDVariant Y, IDVariant XB, IDVariant YB, IDVariant Column, IDVariant Row, IDDocument Doc)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 Role theRoot = null;
@@ -845,7 +831,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private void PAN_ROLEITEMS_AfterCommit(IDVariant RowsUpdated, IDVariant RowsInErrors)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 Role theRoot = null;
@@ -873,7 +858,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private void IntFormLoad()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 Application theApp = null;
@@ -925,7 +909,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private int CambiaMenuAbilitati(IDVariant OnlyRefresh)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 // With no active role there is no application to read or toggle, so the caption is
@@ -958,7 +941,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private int CambiaSottomenuAbilitati(IDVariant OnlyRefresh)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 if (TRE_ROLESTREE.ActiveDocument() == null) return 0;
@@ -987,7 +969,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private int CambiaComandiAbilitati(IDVariant OnlyRefresh)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 if (TRE_ROLESTREE.ActiveDocument() == null) return 0;
@@ -1126,7 +1107,6 @@ namespace com.obrivia.components.RTCDesigner
 
         private void PAN_ROLEITEMS_InitFields()
         {
-            System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             PAN_ROLEITEMS.SetRect(2,0,0,4,244,384,20,1,2);
             PAN_ROLEITEMS.SetHeaderSize(2,0,0,80);
             PAN_ROLEITEMS.SetNumRow(2,0,0,1);

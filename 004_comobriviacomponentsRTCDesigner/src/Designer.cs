@@ -330,14 +330,12 @@ namespace com.obrivia.components.RTCDesigner {
     /// such menu has some style applied (Tree or PopupMenu)
     /// </summary>
     public void CMDS_TOOLBARFORM_OnOpenPopup(IDVariant Direction, IDVariant Cancel) {
-      StringBuilder sError = new StringBuilder();
     }
 
     #endregion
     
     #region Methods for use by RDTable
     private void IntFormLoad() {
-      var sError = new StringBuilder();
       try {
         Application APP = null;
         APP = new Application(MainFrm, IMDB);
@@ -414,7 +412,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "Load", exc);}
     }
     private void IntEndModal(IDVariant LookupForm, IDVariant Result, IDVariant Cancel) {
-      var sError = new StringBuilder();
       try {
         // Only the return from the configuration-choice form applies a new configuration; returns
         // from other forms are ignored.
@@ -425,7 +422,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "EndModal", exc);}
     }
     public override void OnSendMessage(IDVariant Message, WebForm Sender, IDDocument Doc, IDVariant Par1, IDVariant Par2, IDVariant Par3, IDVariant Par4) {
-      var sError = new StringBuilder();
       try {
         if (Message.equals(new IDVariant("ShowProperties"))) {
           TRE_APPLICATTREE.DOActivate(Doc);
@@ -460,7 +456,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "OnSendMessage", exc);}
     }
     public override void IntFormUnload(IDVariant Cancel, IDVariant Confirm) {
-      var sError = new StringBuilder();
       try {
         // The properties window is a separate form, so it has to be unloaded here or it would
         // outlive the designer.
@@ -471,7 +466,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "Unload", exc);}
     }
     public override void Form_Activate() {
-      var sError = new StringBuilder();
       try {
         // The properties window is shown and hidden together with the designer, so only one
         // designer's window is visible at a time.
@@ -482,7 +476,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "Activate", exc);}
     }
     public override void Form_Deactivate(IDVariant Cancel) {
-      var sError = new StringBuilder();
       try {
         if (PROPERWINDOW != null) {
           PROPERWINDOW.Visible = new IDVariant(0L).booleanValue();
@@ -491,7 +484,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "Deactivate", exc);}
     }
     private void TRE_APPLICATTREE_OnActivateDoc(IDDocument Doc, IDVariant Cancel) {
-      var sError = new StringBuilder();
       try {
         // Nodes that are not customizable objects, such as the folders, have no properties, so the
         // show-properties command is hidden.
@@ -515,7 +507,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "ApplicationTreeOnActivateDoc", exc);}
     }
     private void PAN_PANNEDIFILTR_AfterCommit(IDVariant RowsUpdated, IDVariant RowsInErrors) {
-      var sError = new StringBuilder();
       try {
         // The filter applies only to Application roots; folders and visual styles in the
         // collection are not filtered.
@@ -537,7 +528,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "PannelloDiFiltroAfterCommit", exc);}
     }
     private int CambiaPersonalizzazione() {
-      var sError = new StringBuilder();
       try {
         // Raises the forced-refresh flag while the editor and properties are rebuilt for the new
         // configuration, then lowers it on line 506. If an exception skips line 506 the flag stays
@@ -559,7 +549,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     private int Salva() {
-      var sError = new StringBuilder();
       try {
         // Saves the whole tree collection in one call; unlike Annulla, this path does not refresh
         // the editor or the properties window afterwards.
@@ -570,7 +559,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     private int Annulla() {
-      var sError = new StringBuilder();
       try {
         // Same raise and lower pattern as the configuration change, so editors redraw from the
         // restored values rather than cached ones.
@@ -586,7 +574,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     private int AggiornaEditor(OggettoRTC newDoc, OggettoRTC oldDoc) {
-      var sError = new StringBuilder();
       try {
         if (newDoc == null) {
           return 0;
@@ -624,7 +611,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     private int AggiornaProperties(OggettoRTC Doc) {
-      var sError = new StringBuilder();
       try {
         if (Doc == null) {
         return 0;
@@ -665,7 +651,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     private int AggiornaWebCaption() {
-      var sError = new StringBuilder();
       try {
         IDVariant sNewCap = new IDVariant(0, 5);
         // Caption example: language "it", group 3, user 0 gives "Lingua it; Gruppo 3; Utente
@@ -686,7 +671,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     private int MostraProprietà() {
-      var sError = new StringBuilder();
       try {
         MainFrm.CmdObj.set_CmdVisible(MyGlb.CMD_MOSTRAPROPRI + BaseCmdLinIdx, new IDVariant(0L).booleanValue());
         SHOWPROPERTI = new IDVariant(-1L);
@@ -697,7 +681,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     private int CambiaConfigurazione() {
-      var sError = new StringBuilder();
       try {
         // The configuration-choice form opens modal, mode 1. Its position is set after Show, so it
         // must already exist when GetForm is called.
@@ -719,7 +702,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     public int CheckOggettimodificati() {
-      var sError = new StringBuilder();
       try {
         return 0;
       }
@@ -732,7 +714,6 @@ namespace com.obrivia.components.RTCDesigner {
     /// then reloads the tree with the original configuration.
     /// </summary>
     public int SvuotaConfigurazione() {
-      var sError = new StringBuilder();
       try {
         // In the original configuration there are no per-language, group or user customizations to
         // delete, so the method returns 0 without touching the database.
@@ -941,7 +922,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     public int ShowInTree(IDVariant ObjectGuid, IDVariant ObjectType) {
-      var sError = new StringBuilder();
       try {
         // Activation triggered from here must not open the properties window, so the flag is
         // cleared before the tree is navigated.
@@ -1083,7 +1063,6 @@ namespace com.obrivia.components.RTCDesigner {
     #endregion
     #region Init PAN_PANNEDIFILTR_FLD
     private void PAN_PANNEDIFILTR_InitFields() {
-      var sError = new StringBuilder();
       PAN_PANNEDIFILTR.SetRect( 2 /* panel */,  0 /* cRow */,  0 /* nRec */,  16 /* top */,  8 /* left */,  52 /* width */,  16 /* height */,  1 /* nRows */,  1 /* nCols */);
       PAN_PANNEDIFILTR.SetHeaderSize( 2 /* panel */,  0 /* cRow */,  0 /* nRec */,  0 /* width */);
       PAN_PANNEDIFILTR.SetNumRow( 2 /* panel */,  0 /* cRow */,  0 /* nRec */,  1 /* nRows */);

@@ -545,7 +545,6 @@ public static
 private
         void IntFormLoad() {
 
-        StringBuilder SB = new StringBuilder(1000);
 try {
   PAN_DETTAGTRADUZ.set_ToolTip(
           2, 
@@ -576,7 +575,6 @@ MainFrm.ErrObj.ProcError("DettaglioTraduzione","Load",e);
 public override
         void IntFormUnload(IDVariant Cancel, IDVariant Confirm) {
 
-        StringBuilder SB = new StringBuilder(1000);
 try {
 // The merge runs only if an edit in this window set the "checkFrase" tag to -1. Closing without
 // any save leaves the glossary and use tables untouched.
@@ -758,7 +756,6 @@ private
         void PAN_DETTAGTRADUZ_AfterUpdate(
        ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 try {
 // Marks the window as edited so that closing it runs the merge pass in IntFormUnload.
 SetTag(new IDVariant("checkFrase"),new IDVariant(-1));
@@ -778,7 +775,6 @@ private
         int Precedente(
 ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 int retVal=0;
 try {
 GestioneTraduzioni panAfterUpdate= ((GestioneTraduzioni)MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0, true, this));
@@ -799,7 +795,6 @@ private
         int Chiudi(
 ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 int retVal=0;
 try {
 // Unloading the form triggers IntFormUnload, and with it the merge pass when an edit was made.
@@ -818,7 +813,6 @@ private
         int Successiva(
 ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 int retVal=0;
 try {
 GestioneTraduzioni panAfterUpdate= ((GestioneTraduzioni)MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0, true, this));
@@ -837,7 +831,6 @@ private
         void PAN_UTILIZZFRASI_AfterFind(
 IDVariant Command) {
 
-        StringBuilder SB = new StringBuilder(1000);
 try {
 IMDB.TblMoveFirst(IMDBDef1.PQRY_UTILIZZFRAS2_RS,0);
 while (!IMDB.Eof(IMDBDef1.PQRY_UTILIZZFRAS2_RS,0)) {
@@ -863,7 +856,6 @@ private
         void PAN_UTILIZZFRASI_DynamicProperties(
 ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 try {
 PAN_UTILIZZFRASI.set_FieldText(PFL_UTILIZZFRASI_PROPRIETA,
   IDL.Replace(IMDB.Value(IMDBDef1.PQRY_UTILIZZFRAS2, IMDBDef1.PQSL_UTILIZZFRAS2_PROPRIETA),
@@ -878,7 +870,6 @@ private
         void PAN_UTILIZZFRASI_AfterUpdate(
         ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 try {
 IDVariant ris=null;
 GestioneTraduzioni panAfterUpdate= ((GestioneTraduzioni)MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0));
@@ -956,7 +947,6 @@ public
         int ShowInTree(
         ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 int retVal=0;
 try {
 // A new designer window is opened on this window's database, then asked to show the object with
@@ -1217,7 +1207,6 @@ private
         void PAN_DETTAGTRADUZ_InitFields(
         ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 PAN_DETTAGTRADUZ.SetRect(2,PFL_DETTAGTRADUZ_TESTODATRADU,0,0,36,396,44,1,2);
 PAN_DETTAGTRADUZ.SetHeaderSize(2,PFL_DETTAGTRADUZ_TESTODATRADU,0,128);
 PAN_DETTAGTRADUZ.SetNumRow(2,PFL_DETTAGTRADUZ_TESTODATRADU,0,2);
@@ -1287,7 +1276,6 @@ private
         void PAN_DETTAGTRADUZ_InitQueries(
 ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 PAN_DETTAGTRADUZ.SetSize( 3,PPQRY_GLOSSARIO2+1);
 PAN_DETTAGTRADUZ.SetIMDB(IMDB,"com.obrivia.components.RTCDesigner$PQRY_GLOSSARIO2",true);
 PAN_DETTAGTRADUZ.set_SetString(-1,"Glossario");
@@ -1365,7 +1353,6 @@ private
         void PAN_UTILIZZFRASI_InitFields(
         ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 PAN_UTILIZZFRASI.SetRect(2,PFL_UTILIZZFRASI_IDFRASI,0,0,28,452,72,1,1);
 PAN_UTILIZZFRASI.SetHeaderSize(2,PFL_UTILIZZFRASI_IDFRASI,0,52);
 PAN_UTILIZZFRASI.SetNumRow(2,PFL_UTILIZZFRASI_IDFRASI,0,3);
@@ -1481,7 +1468,6 @@ private
         void PAN_UTILIZZFRASI_InitQueries(
 ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 PAN_UTILIZZFRASI.SetSize( 3,PPQRY_UTILIZZFRAS2+1);
 PAN_UTILIZZFRASI.SetIMDB(IMDB,"com.obrivia.components.RTCDesigner$PQRY_UTILIZZFRAS2",true);
 PAN_UTILIZZFRASI.set_SetString(-1,"Utilizzo Risorsa");

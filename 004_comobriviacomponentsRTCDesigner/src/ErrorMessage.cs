@@ -1352,7 +1352,6 @@ public class ErrorMessage : OggettoRTC
 			IDVariant CallerFrame)
     ///////////////////////////////////////////
 	{
-	    StringBuilder sbName = new StringBuilder();
 		try
 		{
 			// The display name is the message header.
@@ -1367,7 +1366,6 @@ public class ErrorMessage : OggettoRTC
 			IDVariant CallerFrame)
     ///////////////////////////////////////////
 	{
-	    StringBuilder sbName = new StringBuilder();
 		try
 		{
 			// The tooltip shows the message description.

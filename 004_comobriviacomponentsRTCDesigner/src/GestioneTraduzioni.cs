@@ -421,7 +421,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		public override void IntFormUnload(IDVariant Cancel, IDVariant Confirm) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				UNLOAD_FRASIDELETE();//Cancellazione tabelle in memoria
 				UNLOAD_UTILFRASDELE();//Cancellazione tabelle in memoria
@@ -453,7 +452,6 @@ namespace com.obrivia.components.RTCDesigner {
 
 		}
 		private void IntEndModal(IDVariant LookupForm, IDVariant Result, IDVariant Cancel) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				if (LookupForm.equals(new IDVariant((long) MyGlb.FRM_TRADUZAUTOMA))) {
 					if (Result.booleanValue()) {
@@ -480,7 +478,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int ScegliLingua() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				MainFrm.Show(MyGlb.FRM_SCELTALINGUA, new IDVariant(1).intValue(), this);
 				 // The popup opens just below the "Scegli lingua" field: top = field top + field
@@ -496,7 +493,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int Traduci() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				MainFrm.Show(MyGlb.FRM_TRADUZAUTOMA, new IDVariant(1).intValue(), this);
 				 MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).ModalAnimationDef = new IDVariant("point-tr").stringValue() + ":" + new IDVariant(250).intValue() + "!";
@@ -511,7 +507,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int BottoneEsporta(IDVariant Raggruppati) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDVariant MyFileName;
 				MyFileName = new IDVariant();
@@ -613,7 +608,6 @@ namespace com.obrivia.components.RTCDesigner {
 
 		}
 		private int BottoneImporta() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				MainFrm.Show(MyGlb.FRM_IMPORTAXML, new IDVariant(1).intValue(), this);
 				return 0;
@@ -623,7 +617,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int BottoneMostraTradotte() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				// This toggles between all phrases and untranslated ones only. The "!" QBE filter
 				// on the translation column selects empty values. List QBE is turned off for the
@@ -642,7 +635,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int TraduciTutto() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDVariant Tot;
 				Tot = new IDVariant();
@@ -729,7 +721,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private IDVariant AggiustaTraduzione(IDVariant TestoDaTradurre, IDVariant TestoTradotto) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				// Services may insert a space after the "|" of a "|1".."|9" placeholder, which
 				// FormatMessage would no longer match. Example: "Totale | 1 righe" becomes "Totale
@@ -758,7 +749,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int TimerTraduzione() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				// The timer is disabled before translating, so each confirmation runs TraduciTutto
 				// just once.
@@ -776,7 +766,6 @@ namespace com.obrivia.components.RTCDesigner {
 		/// it.
 		/// </summary>
 		public IDVariant FrasiDaTradurre(IDVariant Ricalcola) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDVariant Count;
 				Count = new IDVariant();
@@ -799,7 +788,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private IDVariant HTMLDecode(IDVariant text) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDVariant Decoded;
 				Decoded = new IDVariant();
@@ -843,7 +831,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private IDVariant JSONDecode(IDVariant text) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDVariant out_;
 				out_ = new IDVariant();
@@ -872,7 +859,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int CaricaDati() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				if (IDL.Length(IMDB.Value(IMDBDef1.TBL_TRANSLPARAME, IMDBDef1.FLD_TRANSLPARAME_LANGTOTRAPAR, 0)).equals(new IDVariant(0), true)) {
 				    return 0;
@@ -1084,7 +1070,6 @@ namespace com.obrivia.components.RTCDesigner {
 
 		}
 		private IDCachedRowSet LeggiDati(IDVariant Language, IDVariant From) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDArray _tables = null;
 				_tables = ListaTabelleTraducibili();
@@ -1244,7 +1229,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private IDArray ListaTabelleTraducibili() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDArray ret;
 				ret = new IDArray();
@@ -1277,7 +1261,6 @@ namespace com.obrivia.components.RTCDesigner {
 		/// the table has no such string, which LeggiDati turns into NULL.
 		/// </summary>
 		public IDVariant CampoTraducibile(IDVariant Table, IDVariant StringIndex) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDVariant MyField;
 				MyField = new IDVariant(0, 5);
@@ -1335,7 +1318,6 @@ namespace com.obrivia.components.RTCDesigner {
 		/// are excluded from translation.
 		/// </summary>
 		private Boolean ValoreTraducibile(IDVariant TestoDaTradurre, IDVariant TableName) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				if(IDL.IsNumber(TestoDaTradurre)) {
 				    return new IDVariant(MyGlb.NO).booleanValue();
@@ -1522,7 +1504,6 @@ namespace com.obrivia.components.RTCDesigner {
 			    IMDB.TblMoveFirst(IMDBDef1.QRY_RTCDESSEINV4, 0);
 		}
 		public Boolean CambiaRisorsa(IDVariant Successiva) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDVariant Risultato;
 				Risultato = new IDVariant(0, 1);
@@ -1546,7 +1527,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int ImportaDati() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				if (!VBFiles.FileExists(MainFrm.MainFrm.IMPORTFILE)) {
 				    return 0;
@@ -1791,7 +1771,6 @@ namespace com.obrivia.components.RTCDesigner {
 		/// UNION (not UNION ALL) gives each language defined in any RTCU_ table just once.
 		/// </summary>
 		private int CaricaLingueDefinite() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDMap Tables;
 				IDVariant[] TableLabels = new IDVariant[] {
@@ -1839,7 +1818,6 @@ namespace com.obrivia.components.RTCDesigner {
 
 		}
 		public int SalvaTraduzione(IDVariant IDRisorsa, IDVariant TestoTradotto, IDVariant TestoDaTradurre) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				SALVATRADUZI_UTILIZZFRAS1(IDRisorsa);
 				while (!IMDB.Eof(IMDBDef1.QRY_UTILIZZFRAS1, 0)) {
@@ -1882,7 +1860,6 @@ namespace com.obrivia.components.RTCDesigner {
 
 		}
 		public Boolean SalvaOccorrenzaStringa(IDVariant ObjectGuid, IDVariant TableName, IDVariant StringIndex, IDVariant Translated, IDVariant TestoTradotto, IDVariant TestoOriginale) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDPreparedStatement Stmt = new IDPreparedStatement();
 				IDVariant MyCommand;
@@ -1967,7 +1944,6 @@ namespace com.obrivia.components.RTCDesigner {
 			IMDB.TblMoveFirst(IMDBDef1.TBL_UTILIZZFRASI, 0);
 		}
 		public Boolean RimuoviTraduzioniLingua(IDVariant Lingua) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDArray Tables;
 				Tables = new IDArray();
@@ -2023,7 +1999,6 @@ namespace com.obrivia.components.RTCDesigner {
 
 		}
 		public void CMDS_MENUESPORTAZ_OnCmdSetCommand(IDVariant CommandNumber, IDVariant Index, IDVariant Cancel) {
-			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			try {
 				BottoneEsporta(new IDVariant(CommandNumber.equals(new IDVariant((long) (MyGlb.CMD_XMLRAGGRUPPA + this.BaseCmdLinIdx)), true)));
 			} catch (Exception __exc) {
@@ -2163,7 +2138,6 @@ namespace com.obrivia.components.RTCDesigner {
 			PAN_FRASI.SetFlags(2, 10, 16912387, -1);
 		}
 		private void PAN_FRASI_InitFields() {
-			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			PAN_FRASI.SetRect(2, 0, 0, 24, 20, 48, 56, 1, 1);
 			PAN_FRASI.SetHeaderSize(2, 0, 0, 0);
 			PAN_FRASI.SetNumRow(2, 0, 0, 3);

@@ -931,7 +931,6 @@ namespace com.obrivia.components.RTCDesigner
 		//........................................................................
 		public override WebForm GetEditor()
 		{
-			StringBuilder sb = new StringBuilder();
 			try
 			{
 
@@ -964,7 +963,6 @@ namespace com.obrivia.components.RTCDesigner
 		//........................................................................
         public override void AfterLoad(IDVariant AlreadyLoaded, IDArray LoadedCollections)
         {
-			StringBuilder sb = new StringBuilder();
 			try
 			{
 	        	// A collection is loaded only when Loaded() reports 0, so it is not loaded twice.

@@ -355,7 +355,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         private  int  InitMastro()
         {
-            StringBuilder DataCorrente  = new StringBuilder();
                 try{
                     // The table is emptied first; without this, each reload would add duplicate
                     // rows for every box.
@@ -423,7 +422,6 @@ namespace com.obrivia.components.RTCDesigner
 
         private  void  BUK_MASTRODESIGN_OnBoxTransform(IDVariant BoxID, IDVariant NewX, IDVariant NewY, IDVariant NewWidth, IDVariant NewHeight, IDVariant Cancel)
         {
-            StringBuilder DataCorrente  = new StringBuilder();
                 try {
                     BUK_MASTRODESIGN.ShowDragBox();
                     // The designer reports positions in the drawing unit; stored values are that
@@ -501,7 +499,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         private void  BUK_MASTRODESIGN_OnMouseClick(IDVariant Button, IDVariant X, IDVariant Y, IDVariant XB, IDVariant YB, IDVariant BoxID, IDVariant Cancel)
         {
-            StringBuilder DataCorrente  = new StringBuilder();
                 try{
 					com.obrivia.ids.WebForm myWebForm=null; 
 						 myWebForm = GetParent();
@@ -527,7 +524,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		    private void  BUK_MASTRODESIGN_MST_MASTRO_OnFormattingPage()
         {
-            StringBuilder DataCorrente  = new StringBuilder();
                 try{
 
 
@@ -551,7 +547,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         private void  BUK_MASTRODESIGN_SEC_DETTAGLIO_OnFormattingSection()
         {
-            StringBuilder DataCorrente  = new StringBuilder();
                 try{
                     // The detail section is as tall as the page body, so each box row renders in a
                     // section covering the whole page and its coordinates are page coordinates.
@@ -580,7 +575,6 @@ namespace com.obrivia.components.RTCDesigner
 
         public  override void OnChangeDocument(IDDocument OldDocument) 
         {
-        StringBuilder DataCorrente  = new StringBuilder();
             try{
                 // The editor always works on the document given to the form; a document that is
                 // not a MasterPage raises an error, which is reported.
@@ -595,7 +589,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public override void OnSendMessage(IDVariant Message, com.obrivia.ids.WebForm Sender, IDDocument Doc, IDVariant Par1, IDVariant Par2, IDVariant Par3, IDVariant Par4)
         {
-        StringBuilder DataCorrente  = new StringBuilder();
             try{
                 // Only this message is handled; others are ignored.
                 if (Message.equals(new IDVariant("UpdateScreen"))) 
@@ -620,7 +613,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         private int Print()
         {
-        StringBuilder DataCorrente  = new StringBuilder();
             try{
                 BUK_MASTRODESIGN.PrintDestination = IDL.ToInteger(new IDVariant(3)).intValue();
                 BUK_MASTRODESIGN.RefreshBook(IDL.ToInteger(new IDVariant(1)).intValue(), IDL.ToInteger(new IDVariant(- 1)).intValue()) ;
@@ -773,7 +765,6 @@ namespace com.obrivia.components.RTCDesigner
 
         private void  BUK_MASTRODESIGN_RPT_MASTROREPORT_InitQuery(bool flReport, bool  flGraphs)
         {
-            StringBuilder DataCorrente  = new StringBuilder();
             if(flReport) {
                BUK_MASTRODESIGN.SetReportQuery(BUK_MASTRODESIGN_RPT_MASTROREPORT, (IDConnection)null, IMDBDef1.PQRY_MASTROBOXES_RS, "", "F4E47929-2511-4DFC-8D75-AFF47923D40C");
             }

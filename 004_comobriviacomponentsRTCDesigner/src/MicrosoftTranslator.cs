@@ -456,7 +456,6 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 		/// </summary>
 		public static com.obrivia.IDVariant Translate(com.obrivia.IDVariant TextToTranslate, com.obrivia.IDVariant SourceLanguage, com.obrivia.IDVariant TargetLanguage, MyWebEntryPoint MainFrm, IMDBObj IMDB)
 		{
-			StringBuilder ErrorSource = new StringBuilder();
 			try
 			{
 				com.obrivia.IDVariant lvURL = null;
@@ -507,7 +506,6 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 		private static com.obrivia.IDVariant ExtractTranslation(com.obrivia.IDVariant ResponseText, MyWebEntryPoint MainFrm, IMDBObj IMDB)
 		//----------------------------------------------------------
 		{
-			StringBuilder ErrorSource = new StringBuilder();
 			try
 			{
 				com.obrivia.IDArray lvArrayResult = null;

@@ -482,8 +482,6 @@ namespace com.obrivia.components.RTCDesigner
         /// <param name="AlreadyLoaded">True if the document is already fully initialized</param>
         /// <param name="LoadedCollections">List of collections that have been loaded, or NULL in case you're invoked from a cached copy</param>
         public override void AfterLoad(IDVariant AlreadyLoaded, IDArray LoadedCollections) {
-            StringBuilder Msg = new StringBuilder();
-            
 		
             try {
                 if  (AlreadyLoaded.booleanValue() == false)  {
@@ -503,8 +501,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public override void OnEndTrans ()
         {
-            StringBuilder Msg = new StringBuilder();
-            
     
             try {
                 // Verifica se deve aggiornare la configurazione
@@ -602,8 +598,6 @@ namespace com.obrivia.components.RTCDesigner
         /// <param name="Phase"></param>
         public override void BeforeSave(IDVariant Skip, IDVariant Cancel, IDVariant Phase)
 	    {
-            StringBuilder Msg = new StringBuilder();
-            
             try
             {
             // The document is not saved
@@ -628,8 +622,6 @@ namespace com.obrivia.components.RTCDesigner
         /// <param name="CallerFrame">The Frame where this event happens, if any</param>
         public override void OnGetName (IDVariant Name, IDVariant NameType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
         {
-            StringBuilder Msg = new StringBuilder();
-            
 			
             try {
                 IDVariant idxRow = new IDVariant(0, 1);
@@ -658,8 +650,6 @@ namespace com.obrivia.components.RTCDesigner
         /// <param name="CallerFrame">The Frame where this event happens, if any</param>
         public override void OnGetTooltip (IDVariant Tooltip, IDVariant TooltipType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
         {
-            StringBuilder Msg = new StringBuilder();
-            
     
             try {
                 IDVariant idxRow = new IDVariant(0, 1);
@@ -683,8 +673,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         private IDCollection GetRTCUCollection(IDVariant childrenName)
         {
-            StringBuilder Msg = new StringBuilder();
-            
     
             try {
                 IDCollection RTCUCol = null;
@@ -726,8 +714,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public virtual int ConfigureDocForParameters(IDVariant ConfigureChild)
         {
-            StringBuilder Msg = new StringBuilder();
-            
     
             try {
                 // Carica la collection delle configurazioni
@@ -868,8 +854,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         private int SelectDoc(IDVariant Language, IDVariant Group, IDVariant User)
         {
-            StringBuilder Msg = new StringBuilder();
-            
     
             try {
                 IDDocument RTCU = null;
@@ -891,8 +875,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         private int CopyDoc(IDDocument Source)
         {
-            StringBuilder Msg = new StringBuilder();
-            
 			
             try {
                 DOMDObj SourceMD = null;
@@ -932,8 +914,6 @@ namespace com.obrivia.components.RTCDesigner
 
         private IDDocument GetRTCUDoc(IDVariant Language, IDVariant Group, IDVariant User)
         {
-            StringBuilder Msg = new StringBuilder();
-            
     
             try {
                 // Three empty variants select the original snapshot instead of a stored row, which
@@ -978,8 +958,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public virtual WebForm GetEditor()
         {
-            StringBuilder Msg = new StringBuilder();
-            
     
             try {
                 // The request is handed up the chain of OggettoRTC parents. When the parent is not
@@ -1004,8 +982,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public virtual int ApplyRoles(IDArray RoleList)
         {
-            StringBuilder Msg = new StringBuilder();
-            
     
             try {
                 // The UI is marked modified first, so redraws pick up the new rights. That
@@ -1077,8 +1053,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public override void OnExpand ()
         {
-            StringBuilder Msg = new StringBuilder();
-            
 
             try {
                 // Carica i figli transient
@@ -1107,8 +1081,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public virtual int ClearConfiguration()
         {
-            StringBuilder Msg = new StringBuilder();
-
             try {
                         // Ottiene l'indice delle proprietà rilevanti
                 IDVariant RTCULanguage = null;
@@ -1156,8 +1128,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public static OggettoRTC CreateObjectByType(IDVariant ObjectType, MyWebEntryPoint MainFrm, IMDBObj IMDB)
         {
-            StringBuilder Msg = new StringBuilder();
-            
     
             try {
                 IDVariant className = null;
@@ -1234,8 +1204,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public virtual OggettoRTC GetParent()
         {
-            StringBuilder Msg = new StringBuilder();
-            
     
             try
             {
@@ -1301,8 +1269,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public virtual OggettoRTC FindChild(OggettoRTC child)
         {
-            StringBuilder Msg = new StringBuilder();
-            
     
             try
             {

@@ -2400,7 +2400,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public virtual int GetBounds(IDVariant Layout, IDVariant Width, IDVariant Height, IDVariant Page)
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 // Layout 0 sizes the list layout, and any other value sizes the detail (form)
@@ -2499,7 +2498,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public virtual bool HasAdvancedTabOrder()
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 IDCollection PanelFields;
@@ -2520,7 +2518,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public override void BeforeSave(IDVariant Skip, IDVariant Cancel, IDVariant Phase)
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 // Saving is always skipped for this document, with Skip set to -1. Any failure is
@@ -2534,7 +2531,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public override void OnGetName(IDVariant Name, IDVariant NameType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 base.OnGetName(Name, NameType, CallerCollection, CallerForm, CallerFrame);
@@ -2549,7 +2545,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public override void OnGetTooltip(IDVariant Tooltip, IDVariant TooltipType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 // The tooltip starts as a copy of the description and is then passed through the
@@ -2564,7 +2559,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public override void OnChange()
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 IDVariant TmpOldForm = new IDVariant(0, 1);
@@ -2717,7 +2711,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public override void AfterLoad(IDVariant AlreadyLoaded, IDArray LoadedCollections)
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 // Collections not loaded yet are loaded directly here, before the base AfterLoad,
@@ -2736,7 +2729,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public virtual int EnableAdvancedTabOrder()
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 IDVariant Index = new IDVariant(0, 1);
@@ -2773,7 +2765,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public virtual IDCollection GetPanelFields()
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 IDCollection PanelFieldsTable;
@@ -2796,7 +2787,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public override WebForm GetEditor()
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 // The editor window is created once and reused on later calls.
@@ -2812,7 +2802,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public virtual IDVariant GetPagesCount()
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 // Counts only groups marked ISPAGE "Y". A panel without page groups gives 0.
@@ -2835,7 +2824,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public virtual IDVariant GetListWidth(IDVariant Page)
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 IDVariant Width = new IDVariant(0, 1);
@@ -2869,7 +2857,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public virtual IDVariant GetPageGUID(IDVariant index)
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 // The index is zero-based and counts only page groups, in collection order.
@@ -2894,7 +2881,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public virtual IDCollection GetPanelFieldsForTabOrder()
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 IDCollection PanelFieldsTable;

@@ -483,7 +483,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		private void IntFormLoad()
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				// The form opens in list layout. InitPanel switches to form layout when the panel
@@ -498,7 +497,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void OnChangeDocument(IDDocument OldDocument)
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				//* Questa procedura e' chiamata quando cambia il documento(se ce n'era uno gia' aperto, poi chiuso)
@@ -512,7 +510,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void OnSendMessage(IDVariant Message, WebForm Sender, IDDocument Doc, IDVariant Par1, IDVariant Par2, IDVariant Par3, IDVariant Par4)
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				if (Message.equals(new IDVariant("UpdateScreen")))
@@ -541,7 +538,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		private void BUK_PANEL_MST_MASTRO_OnFormattingPage()
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				if (PANEL == null)
@@ -591,7 +587,6 @@ namespace com.obrivia.components.RTCDesigner
 		}
 		private void BUK_PANEL_SEC_DETTAGLIO_OnFormattingSection()
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				if (SHOWLIST.equals(new IDVariant(-1L), true))
@@ -828,7 +823,6 @@ namespace com.obrivia.components.RTCDesigner
 		}
 		private void BUK_PANEL_OnMouseClick(IDVariant Button, IDVariant X, IDVariant Y, IDVariant XB, IDVariant YB, IDVariant BoxID, IDVariant Cancel )
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				WebForm MyParent = null;
@@ -858,7 +852,6 @@ namespace com.obrivia.components.RTCDesigner
 		}
 		private void BUK_PANEL_OnBoxTransform(IDVariant BoxID, IDVariant NewX, IDVariant NewY, IDVariant NewWidth, IDVariant NewHeight, IDVariant Cancel )
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				// ShowDragBox runs before the early return, so the drag feedback is restored even
@@ -1246,7 +1239,6 @@ namespace com.obrivia.components.RTCDesigner
 		}
 		private void BUK_PANEL_OnGenericDrag(IDVariant DragInfo, IDVariant Button, IDVariant BoxID )
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				if (BUK_PANEL.GetReportColumn(BUK_PANEL_RPT_EDITORREPORT, "GUIDBOXERECO").equals(new IDVariant(), true))
@@ -1265,7 +1257,6 @@ namespace com.obrivia.components.RTCDesigner
 		}
 		private void BUK_PANEL_OnGenericDrop(IDVariant DragInfo, IDVariant Cancel, IDVariant Button, IDVariant X, IDVariant Y, IDVariant XB, IDVariant YB, IDVariant BoxID )
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				// The book reports drop coordinates in millimetres. They are rounded to whole
@@ -1428,7 +1419,6 @@ namespace com.obrivia.components.RTCDesigner
 		}
 		private void BUK_PANEL_SEC_PAGINE_OnFormattingSection()
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				// A single-page panel has no page tabs section.
@@ -1445,7 +1435,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		private void BUK_PANEL_SEC_PAGINA_OnFormattingSection()
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				// The selected page tab takes a different style.
@@ -1462,7 +1451,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public int List()
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				SHOWLIST = new IDVariant(-1L);
@@ -1477,7 +1465,6 @@ namespace com.obrivia.components.RTCDesigner
 		}
 		public int Form()
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				SHOWLIST = new IDVariant(0L);
@@ -1492,7 +1479,6 @@ namespace com.obrivia.components.RTCDesigner
 		}
 		public int ChangePage()
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				// Clicking the tab that is already selected does not reload.
@@ -1517,7 +1503,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		private int InitPanel()
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				PANEL.LoadFromDB();
@@ -1792,7 +1777,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		private int SetGroupFormPosition(PanelGroup Group)
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				IDVariant Found = new IDVariant(0, 1);
@@ -1868,7 +1852,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		private int SetGroupListPosition(PanelGroup Group, IDVariant XLista)
 		{
-			StringBuilder buf = new StringBuilder();
 			try
 			{
 				IDVariant BoxType = null;
@@ -2149,7 +2132,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		private void BUK_PANEL_RPT_EDITORREPORT_InitQuery(bool flReport, bool flGraphs)
 		{
-			StringBuilder buf = new StringBuilder();
 			if (flReport)
 			{
 				// The editor report reads the in-memory row set filled by PANELEDITOR_PANELBOXES1.
@@ -2197,7 +2179,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		private void BUK_PANEL_RPT_REPORTPAGINE_InitQuery(bool flReport, bool flGraphs)
 		{
-			StringBuilder buf = new StringBuilder();
 			if (flReport)
 			{
 				// The page tabs report reads the row set filled by PANELEDITOR_PANELBOXES2.

@@ -2023,7 +2023,6 @@ namespace com.obrivia.components.RTCDesigner
         /// <param name="CallerFrame">Frame chiamante</param>
         public override void OnGetName(IDVariant Name, IDVariant NameType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
         {
-			StringBuilder ObjTag = new StringBuilder();
   		try
 			{			
 				//Modifica il nome senza contesto di renderer.
@@ -2053,7 +2052,6 @@ namespace com.obrivia.components.RTCDesigner
         /// <param name="CallerFrame">Frame chiamante.</param>
         public override void OnGetTooltip(IDVariant Tooltip, IDVariant TooltipType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
         {
-			StringBuilder ObjTag = new StringBuilder();
 		try
 			{
 				//Modifica il tooltip con le informazioni dei ruoli associati all'oggetto
@@ -2073,7 +2071,6 @@ namespace com.obrivia.components.RTCDesigner
 
 			public virtual IDVariant GetPage()
 			{
-	 StringBuilder ObjTag = new StringBuilder();		 
 				  try
 				  {		  
 					// A field sitting directly under a Panel, or with no parent, has no page and
@@ -2104,7 +2101,6 @@ namespace com.obrivia.components.RTCDesigner
 
 			public virtual bool IsVisible()
 			{
-StringBuilder ObjTag = new StringBuilder();
 				try
 				{
 					IDVariant Visible=null;

@@ -305,8 +305,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		private int ConfigurePanel()
 		{
-			StringBuilder ssql = new StringBuilder();
-
 
 			try
 			{
@@ -450,8 +448,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		private void PAN_PROPERTIES_AfterCommit(IDVariant RowsUpdated, IDVariant RowsInErrors)
 		{
-			StringBuilder ssql = new StringBuilder();
-
 
 			try
 			{
@@ -468,8 +464,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		private void PAN_PROPERTIES_DynamicProperties()
 		{
-			StringBuilder ssql = new StringBuilder();
-
 
 			try
 			{
@@ -542,8 +536,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		private void PAN_PROPERTIES_OnMouseDoubleClick(IDVariant Button, IDVariant X, IDVariant Y, IDVariant XB, IDVariant YB, IDVariant Column, IDVariant Row, IDVariant Cancel)
 		{
-			StringBuilder ssql = new StringBuilder();
-
 
 			try
 			{
@@ -611,8 +603,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		private void PAN_PROPERTIES_OnActivateField(IDVariant FieldIndex, IDVariant Cancel)
 		{
-			StringBuilder ssql = new StringBuilder();
-
 
 			try
 			{
@@ -661,8 +651,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void OnChangeDocument(IDDocument OldDocument)
 		{
-			StringBuilder ssql = new StringBuilder();
-		
 			try
 			{
 				// The document is taken before the type check, so OGGETTO is already the new
@@ -687,8 +675,6 @@ namespace com.obrivia.components.RTCDesigner
 		
 		public override void OnSendMessage(IDVariant Message, WebForm Sender, IDDocument Doc, IDVariant Par1, IDVariant Par2, IDVariant Par3, IDVariant Par4)
 		{
-			StringBuilder ssql = new StringBuilder();
-			
 			try
 			{
 				IDPanel l_Panel = null;
@@ -743,8 +729,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		private void IntFormLoad()
 		{
-			StringBuilder ssql = new StringBuilder();
-			
 			try
 			{
 				DockedAnimationDef = new IDVariant("none").stringValue() + ":" + new IDVariant(250).intValue() + "!";
@@ -757,8 +741,6 @@ namespace com.obrivia.components.RTCDesigner
 		
 		public override void IntFormUnload(IDVariant Cancel, IDVariant Confirm)
 		{
-			StringBuilder ssql = new StringBuilder();
-			
 			try
 			{
 				// The message is sent only when a designer form is found.
@@ -773,8 +755,6 @@ namespace com.obrivia.components.RTCDesigner
 		
 		public override void Form_Activate()
 		{
-			StringBuilder ssql = new StringBuilder();
-			
 			try
 			{
 				// Activating this panel brings the designer forward as well.
@@ -792,8 +772,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		private int NotificaModifiche()
 		{
-			StringBuilder ssql = new StringBuilder();
-		
 			try
 			{
 				if      (MainFrm.GetForm(MyGlb.FRM_DESIGNER, 0, false) != null)
@@ -816,8 +794,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		public int Clear()
 		{
-			StringBuilder ssql = new StringBuilder();
-
 
 			try
 			{

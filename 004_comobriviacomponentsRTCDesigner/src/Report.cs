@@ -883,7 +883,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		/// <returns>the UI frame top view on this doc instance</returns>
 		public override WebForm GetEditor() {
-			StringBuilder MacroSB = new StringBuilder();
 			try {		
 				// The editor window is created once and reused on later calls.
 				if (EDITORWINDOW == null) {
@@ -905,7 +904,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// <param name="AlreadyLoaded">already loaded flag</param>
 		/// <param name="LoadedCollections">list of loaded collections</param>
 		public override void AfterLoad(IDVariant AlreadyLoaded, IDArray LoadedCollections) { 
-			StringBuilder macroSb = new StringBuilder();
 			try {
 
 				// A collection is loaded only when Loaded() gives 0, so collections already loaded

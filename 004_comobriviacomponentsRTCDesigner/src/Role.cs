@@ -770,7 +770,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void OnInit()
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				setGUID(new IDVariant(GUID.DocID2GUID(MDOInit.GetNewDocID().stringValue())));
@@ -791,7 +790,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void OnGetName(IDVariant Name, IDVariant NameType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				// The display name is the name followed by the role value in parentheses, for
@@ -808,7 +806,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void OnGetTooltip(IDVariant Tooltip, IDVariant TooltipType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				Tooltip.set(new IDVariant(getDESCRIPTION()));
@@ -823,7 +820,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void OnDuplicate(IDDocument DocumentoOriginale)
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				setGUID(new IDVariant(GUID.DocID2GUID(MDOInit.GetNewDocID().stringValue())));
@@ -842,7 +838,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void BeforeSave(IDVariant Skip, IDVariant Cancel, IDVariant Phase)
 		{
-			StringBuilder  BeforeSave = new StringBuilder();
 			try 
 			{
 				int Iv_Phase = Phase.intValue(); 
@@ -892,7 +887,6 @@ namespace com.obrivia.components.RTCDesigner
 		#region OnExpand
 		public override void OnExpand()
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				// Expanding a node loads only the child roles, not the items.
@@ -908,7 +902,6 @@ namespace com.obrivia.components.RTCDesigner
 		#endregion
 		public virtual IDVariant AggiungiRoleItem(IDDocument obj)
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				// Items may only be added from the same application as this role; the check
@@ -1056,7 +1049,6 @@ namespace com.obrivia.components.RTCDesigner
 	
 		public virtual int SpostaRoleItem(RoleItem r1, RoleItem r2)
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				IDCollection OC = null;
@@ -1087,7 +1079,6 @@ namespace com.obrivia.components.RTCDesigner
 		} /* SpostaRoleItem */
 		public virtual int SetDeleted()
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				// Deletion cascades depth first through child roles, then marks every role item.

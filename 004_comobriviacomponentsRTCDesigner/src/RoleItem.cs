@@ -857,7 +857,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void  OnInit()
 		{
-			System.Text.StringBuilder Script = new System.Text.StringBuilder();
 			try
 			{
 				// >>> Initialize properties
@@ -879,7 +878,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void  AfterLoad(IDVariant AlreadyLoaded, IDArray LoadedCollections)
 		{
-			System.Text.StringBuilder tmpSQL = new System.Text.StringBuilder();
 			try
 			{
 				if (!AlreadyLoaded.booleanValue())
@@ -902,7 +900,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void  OnEndTrans()
 		{
-			System.Text.StringBuilder Script = new System.Text.StringBuilder();
 			try
 			{
 				// An empty TYPE is set to "U" after the transaction. BeforeSave does the same in
@@ -917,7 +914,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void  OnDuplicate(IDDocument DocumentoOriginale)
 		{
-			System.Text.StringBuilder Script = new System.Text.StringBuilder();
 			try
 			{
 				// A duplicate must not share the original's primary key, so it gets a new guid.
@@ -933,7 +929,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void  BeforeSave(IDVariant Skip, IDVariant Cancel, IDVariant Phase)
 		{
-			System.Text.StringBuilder tmpSQL = new System.Text.StringBuilder();
 			try
 			{
 				int tmpPhase = Phase.intValue();
@@ -1187,7 +1182,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public static IDVariant ArricchisciNomeXApplicazioneRuoli(com.obrivia.doc.IDDocument Document, IDVariant Name, MyWebEntryPoint MainFrm, IMDBObj IMDB) //throws Exception
 		{
-			System.Text.StringBuilder tmpSQL = new System.Text.StringBuilder();
 			try
 			{
 				//carico gli item di tipo pagina dei ruoli dell'oggetto corrente
@@ -1296,7 +1290,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public static IDVariant ArricchisciTooltipXApplicazioneRuoli(com.obrivia.doc.IDDocument Document, IDVariant Tooltip, MyWebEntryPoint MainFrm, IMDBObj IMDB) //throws Exception
 		{
-			System.Text.StringBuilder tmpSQL = new System.Text.StringBuilder();
 			try
 			{
 				//carico gli item di tipo ruolo dell'oggetto corrente

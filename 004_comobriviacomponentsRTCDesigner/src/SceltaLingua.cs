@@ -420,7 +420,6 @@ namespace com.obrivia.components.RTCDesigner
     /// </summary>
     private void PAN_LANGUAGES_DynamicProperties()
     {
-      StringBuilder _sb = new StringBuilder();
       try
       {
         PAN_LANGUAGES.set_ToolTip(2, 0, IDL.FormatMessage(new IDVariant("Scegli |1 come lingua in cui tradurre"),IMDB.Value(IMDBDef1.PQRY_LANGUAGES1, IMDBDef1.PQSL_LANGUAGES1_LINGUALANGUA, 0)).stringValue());
@@ -438,7 +437,6 @@ namespace com.obrivia.components.RTCDesigner
     /// </summary>
     private void PAN_SCELTALINGUA_OnFrameKeyPress(IDVariant KeySet, IDVariant KeyCode, IDVariant Skip)
     {
-      StringBuilder _sb = new StringBuilder();
       try
       {
         if ((KeySet.equals(new IDVariant(1), true) && ((KeyCode.equals(new IDVariant(0x0D), true)))))
@@ -553,7 +551,6 @@ namespace com.obrivia.components.RTCDesigner
     /// </summary>
     private int Chiudi()
     {
-      StringBuilder _sb = new StringBuilder();
       try
       {
         // A zero length covers both a null and an empty string for the GUID.
@@ -581,7 +578,6 @@ namespace com.obrivia.components.RTCDesigner
 
     public int Annulla()
     {
-      StringBuilder _sb = new StringBuilder();
       try
       {
         MainFrm.UnloadForm(this.FormIdx, new IDVariant(0).booleanValue());
@@ -600,7 +596,6 @@ namespace com.obrivia.components.RTCDesigner
     /// </summary>
     public int Elimina()
     {
-      StringBuilder _sb = new StringBuilder();
       try
       {
         // The code is read from the current row of PQRY_LANGUAGES1. This is the row whose delete
@@ -624,7 +619,6 @@ namespace com.obrivia.components.RTCDesigner
     /// </summary>
     public int Lingua()
     {
-      StringBuilder _sb = new StringBuilder();
       try
       {
         IMDB.set_Value(IMDBDef1.PQRY_TRANSLPARAM2, IMDBDef1.PQSL_TRANSLPARAM2_LANGTOTRAPAR, 0, IMDB.Value(IMDBDef1.PQRY_LANGUAGES1, IMDBDef1.PQSL_LANGUAGES1_LINGUALANGUA, 0));
@@ -821,7 +815,6 @@ namespace com.obrivia.components.RTCDesigner
     /// </summary>
     private void PAN_SCELTALINGUA_InitFields()
     {
-      StringBuilder _Sb = new StringBuilder();
       PAN_SCELTALINGUA.SetRect(2, PFL_SCELTALINGUA_SCELTAAPPLIC, 0, 8, 8, 412, 28, 1, 1);
       PAN_SCELTALINGUA.SetHeaderSize(2, PFL_SCELTALINGUA_SCELTAAPPLIC, 0, 0);
       PAN_SCELTALINGUA.SetNumRow(2, PFL_SCELTALINGUA_SCELTAAPPLIC, 0, 1);
@@ -989,7 +982,6 @@ namespace com.obrivia.components.RTCDesigner
     }
     private void PAN_LANGUAGES_InitFields()
     {
-      StringBuilder _Sb = new StringBuilder();
       PAN_LANGUAGES.SetRect(2, PFL_LANGUAGES_LINGUA, 0, 0, 0, 44, 24, 1, 1);
       PAN_LANGUAGES.SetHeaderSize(2, PFL_LANGUAGES_LINGUA, 0,56);
       PAN_LANGUAGES.SetNumRow(2, PFL_LANGUAGES_LINGUA, 0, 1);

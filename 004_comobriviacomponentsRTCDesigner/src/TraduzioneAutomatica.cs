@@ -308,7 +308,6 @@ public class TraduzioneAutomatica : MyWebForm
    /// </summary>
    private void IntFormLoad()
    {
-      System.Text.StringBuilder SB = new System.Text.StringBuilder();
       try
    {
       // Replaces the "|1" placeholder in the header with the number of phrases still to translate.
@@ -390,7 +389,6 @@ public class TraduzioneAutomatica : MyWebForm
    /// </summary>
    public override void IntFormUnload(IDVariant Cancel, IDVariant Confirm)
    {
-      System.Text.StringBuilder SB = new System.Text.StringBuilder();
       try
    {
       this.LANGSFROM.set_Value(new IDVariant(1), this.IMDB.Value(IMDBDef1.TBL_TRANSLPARAME, IMDBDef1.FLD_TRANSLPARAME_GOOLANFRTRPA, 0));
@@ -407,7 +405,6 @@ public class TraduzioneAutomatica : MyWebForm
    /// </summary>
    private void PAN_TRADUZAUTOMA_DynamicProperties()
    {
-      System.Text.StringBuilder SB = new System.Text.StringBuilder();
       try
       {
       this.PAN_TRADUZAUTOMA.SetFlags(2, PFL_TRADUZAUTOMA_MICRLANGFROM, ((this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_TRANTRANPARA, 0)).equals(new IDVariant(2),true) ? 2 : 0), 2);
@@ -427,7 +424,6 @@ public class TraduzioneAutomatica : MyWebForm
    /// </summary>
    private void PAN_TRADUZAUTOMA_OnUpdatingRow(IDVariant Column, IDVariant FieldModified, IDVariant FieldWasModified, IDVariant RowWasModified, IDVariant Inserting, IDVariant Cancel)
    {
-      System.Text.StringBuilder SB = new System.Text.StringBuilder();
       try
       {
       // Column 2 is PFL_TRADUZAUTOMA_TRANSLATOR. Edits to any other field leave the codes
@@ -864,7 +860,6 @@ public class TraduzioneAutomatica : MyWebForm
    /// </summary>
    private int Procedi()
    {
-      System.Text.StringBuilder SB = new System.Text.StringBuilder();
       try
       {
       // The service value is read from the panel's query table, but the codes are checked in
@@ -906,7 +901,6 @@ public class TraduzioneAutomatica : MyWebForm
 
    private int Annulla()
    {
-      System.Text.StringBuilder SB = new System.Text.StringBuilder();
       try
       {
       this.MainFrm.UnloadForm(this.FormIdx, (new IDVariant(0)).booleanValue());
@@ -1055,7 +1049,6 @@ public class TraduzioneAutomatica : MyWebForm
    }
    private void PAN_TRADUZAUTOMA_InitFields()
    {
-      System.Text.StringBuilder SB = new System.Text.StringBuilder();
       this.PAN_TRADUZAUTOMA.SetRect(2,0,0,28,20,284,24,1,1);
       this.PAN_TRADUZAUTOMA.SetHeaderSize(2,0,0,0);
       this.PAN_TRADUZAUTOMA.SetNumRow(2,0,0,1);

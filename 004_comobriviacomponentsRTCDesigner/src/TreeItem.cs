@@ -706,7 +706,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public override void OnGetName(IDVariant Name, IDVariant NameType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
         {
-            StringBuilder myCounters = new StringBuilder();
             try
             {
                 Name.set(RoleItem.ArricchisciNomeXApplicazioneRuoli(this, getNAME(), MainFrm, IMDB));
@@ -718,7 +717,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public override void OnGetTooltip(IDVariant Tooltip, IDVariant TooltipType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
         {
-            StringBuilder myCounters = new StringBuilder();
             try
             {
                 // The description is copied first so the role enrichment receives it as the

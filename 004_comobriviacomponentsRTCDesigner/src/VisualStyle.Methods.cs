@@ -12,8 +12,6 @@ namespace com.obrivia.components.RTCDesigner
 		private static Object LockClass = new Object();
 		public virtual int CopiaProprietà(VisAttrObj vs)
 		{
-			StringBuilder JS_CODE = new StringBuilder();
-
 			try
 			{
 				vs.Mask=getMASK().stringValue();
@@ -138,8 +136,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override WebForm GetEditor()
 		{
-			StringBuilder JS_CODE = new StringBuilder();
-
 			try {
 				// The editor is created once per instance and kept. It is built only when the
 				// topmost ancestor has this fixed GUID. For any other root, null is returned and
@@ -165,8 +161,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override int ConfigureDocForParameters(IDVariant ConfigureChild)
 		{
-			StringBuilder JS_CODE = new StringBuilder();
-
 			try {
 				VisualStyle Padre = null;
 				Padre=(VisualStyle)Parent();
@@ -213,8 +207,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		public virtual int GetLookup(IDMap mappa)
 		{
-			StringBuilder JS_CODE = new StringBuilder();
-
 			try {
 				mappa.set_Value(getGUID(), getNAME());
 				// Nested styles are loaded only when the collection has not been loaded yet, so

@@ -356,8 +356,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		private void IntFormLoad()
 		{
-			System.Text.StringBuilder sb = new System.Text.StringBuilder();
-
 			try
 			{
 				LOAD_CLIEINSEINT1();
@@ -428,7 +426,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		public override void OnChangeDocument(IDDocument OldDocument)
 		{
-			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			try
 			{
 				VISUALSTYLE = (VisualStyle)Document();
@@ -440,7 +437,6 @@ namespace com.obrivia.components.RTCDesigner
 		}
 		public override void OnSendMessage(IDVariant Message, WebForm Sender, IDDocument Doc, IDVariant Par1, IDVariant Par2, IDVariant Par3, IDVariant Par4)
 		{
-			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			try
 			{
 				// This is the only message handled; any other message is ignored.
@@ -463,7 +459,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		private int InitVisualStyle()
 		{
-			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			try
 			{
 				// UNLOCK update per la form
@@ -521,7 +516,6 @@ namespace com.obrivia.components.RTCDesigner
 		
 		private void PAN_CLIENTI_OnMouseClick(IDVariant Button, IDVariant X, IDVariant Y, IDVariant XB, IDVariant YB, IDVariant Column, IDVariant Row, IDVariant Cancel)
 		{
-			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 		}
 
 
@@ -691,7 +685,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		private void PAN_CLIENTI_InitFields()
 		{
-			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			PAN_CLIENTI.SetRect(2, 0, 0, 0, 40, 48, 20, 1, 1);
 			PAN_CLIENTI.SetHeaderSize(2, 0, 0, 20);
 			PAN_CLIENTI.SetNumRow(2, 0, 0, 1);
