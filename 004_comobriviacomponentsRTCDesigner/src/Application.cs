@@ -945,8 +945,7 @@ public class Application : OggettoRTC
 			if (!PARAMETERS.Loaded())
 			{
 				LoadCollectionDirect(PARAMETERS);
-				Folder PARAMETRI=null;
-				PARAMETRI=new Folder(MainFrm,IMDB);;
+				Folder PARAMETRI=new Folder(MainFrm,IMDB);;
 				PARAMETRI.setNAME(new IDVariant("Parametri"));
 				PARAMETRI.setDESCRIPTION(new IDVariant("Parametri di compilazione"));
 				FOLDERS.SetLoaded((new IDVariant(true)).booleanValue());
@@ -971,8 +970,7 @@ public class Application : OggettoRTC
 		try
 		{// Statement Section
 			IDVariant Counter = new IDVariant(0,IDVariant.VT_LONG);
-			IDArray Ruoli = null;
-			Ruoli=new IDArray();
+			IDArray Ruoli=new IDArray();
 			{// Begin FOR(1)
 			long istop2=RUOLIAPPLICA.Size();
 			for (IDVariant i=new IDVariant(0,IDVariant.VT_LONG);i.compareTo(new IDVariant(istop2),true)<0;i=IDL.Add(i,new IDVariant(1)))
@@ -988,8 +986,7 @@ public class Application : OggettoRTC
 						// found starts at -1 and is reset to 0 when this ancestor is already one
 						// of the applied roles, or has already been collected in Ruoli. Only an
 						// ancestor still at -1 is appended, so each role appears once.
-						IDVariant found = null;
-						found=new IDVariant(-1);
+						IDVariant found=new IDVariant(-1);
 						Counter=new IDVariant(0);
 						while (Counter.compareTo(new IDVariant(RUOLIAPPLICA.Size()),true)<0)
 						{
@@ -1028,8 +1025,7 @@ public class Application : OggettoRTC
 				}
 			}
 			}
-			IDArray RuoliDaApplicare = null;
-			RuoliDaApplicare=new IDArray();
+			IDArray RuoliDaApplicare=new IDArray();
 			{// Begin FOR(1)
 			// Counter stops at -1, so an empty list adds nothing here.
 			Counter=IDL.Sub(new IDVariant(Ruoli.Size()),new IDVariant(1));

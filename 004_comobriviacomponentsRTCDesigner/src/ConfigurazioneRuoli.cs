@@ -372,8 +372,7 @@ namespace com.obrivia.components.RTCDesigner
             try
             {
                 IDCachedRowSet RS;
-                Application theApp = null;
-                theApp = MainFrm.GetParentApplication(Doc);
+                Application theApp = MainFrm.GetParentApplication(Doc);
                 // Reloading only when the roles collection changes keeps repeated activations of
                 // the same application from resetting the roles tree, the frame caption and the
                 // stored maximum role value.
@@ -425,8 +424,7 @@ namespace com.obrivia.components.RTCDesigner
                 Cancel.set(new IDVariant(-1));
                 TRE_APPLICATTREE.DOExpand(Doc, (new IDVariant(-1)).booleanValue());
                 
-                Application theApp = null;
-                theApp = MainFrm.GetParentApplication(Doc);
+                Application theApp = MainFrm.GetParentApplication(Doc);
                 
                 OggettoRTC theOggetto = null;
                 // The cast assumes every node in the applications tree that can be expanded is an
@@ -445,8 +443,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             try
             {
-                Role theDoc = null;
-                theDoc = (Role)Doc;
+                Role theDoc = (Role)Doc;
                 
                 if (!theDoc.ROLEITEMS.Loaded()) theDoc.LoadCollectionDirect(theDoc.ROLEITEMS, (new IDVariant(0)).intValue());
                 PAN_ROLEITEMS.SetQueryCollection(0, theDoc.ROLEITEMS, (new IDVariant(-1)).booleanValue());
@@ -465,8 +462,7 @@ namespace com.obrivia.components.RTCDesigner
             {
                 Cancel.set(new IDVariant(-1));
                 
-                Role theRole = null;
-                theRole = (Role)Doc;
+                Role theRole = (Role)Doc;
                 
                 //Trascino un RoleItem->aggiungo, trascino qualcos'altro->elimino i vecchi record e aggiungo i nuovi
                 if (Role.IsMyInstance(MainFrm.ActivedDocument))
@@ -481,8 +477,7 @@ namespace com.obrivia.components.RTCDesigner
                 }
                 else
                 {
-                    IDVariant idx = null;
-                    idx = theRole.AggiungiRoleItem(MainFrm.ActivedDocument);
+                    IDVariant idx = theRole.AggiungiRoleItem(MainFrm.ActivedDocument);
                     // The panel moves only when the item was added (index greater than 0) and the
                     // panel is showing this role's items; otherwise the drop on another role would
                     // reposition an unrelated list.
@@ -499,8 +494,7 @@ namespace com.obrivia.components.RTCDesigner
                 {
                     ROLES.SaveToDB();
                     
-                    Application theApp = null;
-                    theApp = MainFrm.GetParentApplication(theRole);
+                    Application theApp = MainFrm.GetParentApplication(theRole);
                     theApp.ApplyRoles(theApp.RoleListToApply());
                 }
             }
@@ -514,8 +508,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             try
             {
-                Application theApp = null;
-                theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
+                Application theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
                 
                 // Non-final events only keep RUOLIAPPLICA in step with the multi-selection. The
                 // roles are applied once, on the final event, so a selection of many nodes is not
@@ -528,8 +521,7 @@ namespace com.obrivia.components.RTCDesigner
                     }
                     else
                     {
-                        IDVariant idx = null;
-                        idx = new IDVariant(theApp.RUOLIAPPLICA.Size());
+                        IDVariant idx = new IDVariant(theApp.RUOLIAPPLICA.Size());
                         // The loop removes only the first matching entry and then stops, so a
                         // document added twice stays in the list once.
                         for (IDVariant i = new IDVariant(0, 1); i.compareTo(idx, true) < 0; i = IDL.Add(i, new IDVariant(1)))
@@ -559,8 +551,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             try
             {
-                Role theRuolo = null;
-                theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
                 
                 // Delete stays hidden only when the active role is top-level and is the only one
                 // at that level, so the last root role can never be removed from this menu.
@@ -576,8 +567,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             try
             {
-                Role theRuolo = null;
-                theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
                 theRuolo.SetDeleted();
                 ROLES.SaveToDB();
                 return 0;
@@ -593,12 +583,10 @@ namespace com.obrivia.components.RTCDesigner
         {
             try
             {
-                Role theRuolo = null;
-                theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
                 theRuolo.LoadFromDB();
                 
-                IDCollection theCollection = null;
-                theCollection = theRuolo.ParentCollection();
+                IDCollection theCollection = theRuolo.ParentCollection();
                 
                 // 9999 is passed as is to Duplicate; the copy is added to the same collection as
                 // the original, so it becomes a sibling. LoadFromDB first makes sure the copy is
@@ -648,19 +636,16 @@ namespace com.obrivia.components.RTCDesigner
         {
             try
             {
-                IDVariant nome = null;
-                nome = MainFrm.InputBox(new IDVariant("Quale nome vuoi dare al nuovo ruolo?"));
+                IDVariant nome = MainFrm.InputBox(new IDVariant("Quale nome vuoi dare al nuovo ruolo?"));
                 // An empty answer, which is also what a cancelled input box gives, leaves the tree
                 // untouched.
                 if (IDL.Length(nome).equals(new IDVariant(0), true)) return 0;
                 
-                Role theDoc = null;
-                theDoc = new Role(MainFrm, IMDB);
+                Role theDoc = new Role(MainFrm, IMDB);
                 theDoc.Init();
                 theDoc.setNAME(new IDVariant(nome));
                 
-                Role selected = null;
-                selected = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role selected = (Role)TRE_ROLESTREE.ActiveDocument();
                 // The new role takes the application and form of the selected role, so both
                 // children and siblings stay in the same application as the node they were created
                 // from.
@@ -688,11 +673,9 @@ namespace com.obrivia.components.RTCDesigner
         {
             try
             {
-                Role theRuolo = null;
-                theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
                 
-                IDVariant valore = null;
-                valore =  MainFrm.InputBox(IDL.FormatMessage(new IDVariant("Quale valore vuoi dare al ruolo '|1'? (il valore attuale è |2)"), theRuolo.getNAME(), theRuolo.getVALUE()));
+                IDVariant valore =  MainFrm.InputBox(IDL.FormatMessage(new IDVariant("Quale valore vuoi dare al ruolo '|1'? (il valore attuale è |2)"), theRuolo.getNAME(), theRuolo.getVALUE()));
                 if (IDL.Length(valore).equals(new IDVariant(0), true)) return 0;
                 
                 theRuolo.setVALUE(new IDVariant(valore));
@@ -719,11 +702,9 @@ namespace com.obrivia.components.RTCDesigner
         {
             try
             {
-                Role theRuolo = null;
-                theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
                 
-                IDVariant nome = null;
-                nome =  MainFrm.InputBox(IDL.FormatMessage(new IDVariant("Come vuoi rinominare il ruolo '|1'?"), theRuolo.getNAME()));
+                IDVariant nome =  MainFrm.InputBox(IDL.FormatMessage(new IDVariant("Come vuoi rinominare il ruolo '|1'?"), theRuolo.getNAME()));
                 if (IDL.Length(nome).equals(new IDVariant(0), true)) return 0;
                 
                 theRuolo.setNAME(new IDVariant(nome));
@@ -794,8 +775,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             try
             {
-                Role theRoot = null;
-                theRoot = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role theRoot = (Role)TRE_ROLESTREE.ActiveDocument();
                 
                 //Trascino un RoleItem->lo sposto in una nuova posizione (se rimane nello stesso ruolo...è risaputo che oldRole==theRole!), trascino qualcos'altro->lo aggiungo
                 if (MainFrm.ActivedDocument is RoleItem && (new IDVariant(theRoot.ROLEITEMS.FindIndex(MainFrm.ActivedDocument)).compareTo(new IDVariant(0), true) > 0))
@@ -804,8 +784,7 @@ namespace com.obrivia.components.RTCDesigner
                 }
                 else
                 {
-                    IDVariant idx = null;
-                    idx = theRoot.AggiungiRoleItem(MainFrm.ActivedDocument);
+                    IDVariant idx = theRoot.AggiungiRoleItem(MainFrm.ActivedDocument);
                     if (idx.compareTo(new IDVariant(0), true) > 0)
                     {
                         //poi aggiorno il pannello e lo metto su quella posizione
@@ -818,8 +797,7 @@ namespace com.obrivia.components.RTCDesigner
                 {
                     ROLES.SaveToDB();
                     
-                    Application theApp = null;
-                    theApp = MainFrm.GetParentApplication(theRoot); //meno chiamate a GetParentApplication
+                    Application theApp = MainFrm.GetParentApplication(theRoot); //meno chiamate a GetParentApplication
                     theApp.ApplyRoles(theApp.RoleListToApply());
                 }
             }
@@ -833,16 +811,14 @@ namespace com.obrivia.components.RTCDesigner
         {
             try
             {
-                Role theRoot = null;
-                theRoot = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role theRoot = (Role)TRE_ROLESTREE.ActiveDocument();
                 
                 // If the role still has changes after the commit, the rows were not all saved, so
                 // the panel reloads to show the stored state instead of applying roles that are
                 // only half saved.
                 if (!theRoot.IsModified())
                 {
-                    Application theApp = null;
-                    theApp = MainFrm.GetParentApplication(PAN_ROLEITEMS.pDocument()); //meno chiamate a GetParentApplication
+                    Application theApp = MainFrm.GetParentApplication(PAN_ROLEITEMS.pDocument()); //meno chiamate a GetParentApplication
                     theApp.ApplyRoles(theApp.RoleListToApply());
                 }
                 else
@@ -860,8 +836,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             try
             {
-                Application theApp = null;
-                theApp = new Application(MainFrm, IMDB);
+                Application theApp = new Application(MainFrm, IMDB);
                 // "*" in the parameters means no single application was chosen, so the GUID stays
                 // unset and LoadCollectionBE loads every application. Any other value limits the
                 // list to that GUID.
@@ -914,8 +889,7 @@ namespace com.obrivia.components.RTCDesigner
                 // With no active role there is no application to read or toggle, so the caption is
                 // left as it was.
                 if (TRE_ROLESTREE.ActiveDocument() == null) return 0;
-                Application theApp = null;
-                theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
+                Application theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
                 if (!OnlyRefresh.booleanValue())
                 {
                     // Switching between "Y" and "N" makes any value other than "Y", including an
@@ -925,8 +899,7 @@ namespace com.obrivia.components.RTCDesigner
                     theApp.ApplyRoles(theApp.RoleListToApply());
                 }
                 
-                IDVariant stato = null;
-                stato = theApp.getCMDSETENABLE().equals(new IDVariant("Y"), true) ? new IDVariant("abilitati") : new IDVariant("disabilitati");
+                IDVariant stato = theApp.getCMDSETENABLE().equals(new IDVariant("Y"), true) ? new IDVariant("abilitati") : new IDVariant("disabilitati");
                 MainFrm.CmdObj.set_CmdCaption(MyGlb.CMD_MENUABILITAT + BaseCmdLinIdx, IDL.FormatMessage(new IDVariant("Menu |1"), stato).stringValue());
                 MainFrm.CmdObj.set_CmdToolTip(MyGlb.CMD_MENUABILITAT + BaseCmdLinIdx, IDL.FormatMessage(new IDVariant("I menu nascono tutti |1; clicca per cambiare il loro stato iniziale."), stato).stringValue());
                 
@@ -944,8 +917,7 @@ namespace com.obrivia.components.RTCDesigner
             try
             {
                 if (TRE_ROLESTREE.ActiveDocument() == null) return 0;
-                Application theApp = null;
-                theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
+                Application theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
                 if (!OnlyRefresh.booleanValue())
                 {
                     // Same toggle rule as the menus: only "Y" counts as enabled.
@@ -953,8 +925,7 @@ namespace com.obrivia.components.RTCDesigner
                     theApp.ApplyRoles(theApp.RoleListToApply());
                 }
                 
-                IDVariant stato = null;
-                stato = theApp.getCMDLINENABLE().equals(new IDVariant("Y"), true) ? new IDVariant("abilitati") : new IDVariant("disabilitati");
+                IDVariant stato = theApp.getCMDLINENABLE().equals(new IDVariant("Y"), true) ? new IDVariant("abilitati") : new IDVariant("disabilitati");
                 MainFrm.CmdObj.set_CmdCaption(MyGlb.CMD_SOTTOMABILIT + BaseCmdLinIdx, IDL.FormatMessage(new IDVariant("Sottomenu |1"), stato).stringValue());
                 MainFrm.CmdObj.set_CmdToolTip(MyGlb.CMD_SOTTOMABILIT + BaseCmdLinIdx, IDL.FormatMessage(new IDVariant("I sottomenu nascono tutti |1; clicca per cambiare il loro stato iniziale."), stato).stringValue());
                 
@@ -972,8 +943,7 @@ namespace com.obrivia.components.RTCDesigner
             try
             {
                 if (TRE_ROLESTREE.ActiveDocument() == null) return 0;
-                Application theApp = null;
-                theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
+                Application theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
                 if (!OnlyRefresh.booleanValue())
                 {
                     // Same toggle rule as the menus: only "Y" counts as enabled.
@@ -981,8 +951,7 @@ namespace com.obrivia.components.RTCDesigner
                     theApp.ApplyRoles(theApp.RoleListToApply());
                 }
                 
-                IDVariant stato = null;
-                stato = theApp.getCOMMANENABLE().equals(new IDVariant("Y"), true) ? new IDVariant("abilitati") : new IDVariant("disabilitati");
+                IDVariant stato = theApp.getCOMMANENABLE().equals(new IDVariant("Y"), true) ? new IDVariant("abilitati") : new IDVariant("disabilitati");
                 MainFrm.CmdObj.set_CmdCaption(MyGlb.CMD_COMANDABILIT + BaseCmdLinIdx, IDL.FormatMessage(new IDVariant("Comandi |1"), stato).stringValue());
                 MainFrm.CmdObj.set_CmdToolTip(MyGlb.CMD_COMANDABILIT + BaseCmdLinIdx, IDL.FormatMessage(new IDVariant("I comandi nascono tutti |1; clicca per cambiare il loro stato iniziale."), stato).stringValue());
                 

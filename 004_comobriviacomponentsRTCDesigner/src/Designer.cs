@@ -337,24 +337,20 @@ namespace com.obrivia.components.RTCDesigner {
     #region Methods for use by RDTable
     private void IntFormLoad() {
       try {
-        Application APP = null;
-        APP = new Application(MainFrm, IMDB);
+        Application APP = new Application(MainFrm, IMDB);
         // The application parameter "*" means no single application, so no GUID is set and every
         // application is loaded.
         if (IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_APPLICPARAME, 0).compareTo(new IDVariant("*"), true) != 0) {
           APP.setGUID(IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_APPLICPARAME, 0));
         }
         APP.LoadCollectionBE(TREECOLLECTI);
-        VisualStyle VS = null;
-        VS = new VisualStyle(MainFrm, IMDB);
+        VisualStyle VS = new VisualStyle(MainFrm, IMDB);
         // The visual-style filter is a semicolon-separated list of two GUIDs.
         VS.setGUID(IDL.Add(IDL.Add(new IDVariant("2CBA05B6-623A-11D4-BDF0-301B4CC10101"), new IDVariant(";")), new IDVariant("EFA25462-6C01-4AB0-A6CA-0A083C3ACE46")));
         VS.LoadCollectionBE(TREECOLLECTI, new IDVariant(-1L).booleanValue());
-        Folder FConstant = null;
-        FConstant = new Folder(MainFrm, IMDB);
+        Folder FConstant = new Folder(MainFrm, IMDB);
         FConstant.setNAME(new IDVariant("Costanti di sistema"));
-        Constant C = null;
-        C = new Constant(MainFrm, IMDB);
+        Constant C = new Constant(MainFrm, IMDB);
         // Constants are restricted by setting application and value list to "!".
         C.setAPPLICATION(new IDVariant("!"));
         C.setVALUELIST(new IDVariant("!"));
@@ -365,24 +361,20 @@ namespace com.obrivia.components.RTCDesigner {
         FConstant.OGGETTIRTC.EnableSort();
         TREECOLLECTI.Add(FConstant);
         FConstant.SetOriginal();
-        Folder FErrore = null;
-        FErrore = new Folder(MainFrm, IMDB);
+        Folder FErrore = new Folder(MainFrm, IMDB);
         FErrore.setNAME(new IDVariant("Messaggi di errore"));
-        ErrorMessage MSGERR = null;
-        MSGERR = new ErrorMessage(MainFrm, IMDB);
+        ErrorMessage MSGERR = new ErrorMessage(MainFrm, IMDB);
         MSGERR.LoadCollectionBE(FErrore.OGGETTIRTC, new IDVariant(0L).booleanValue());
         FErrore.OGGETTIRTC.SortBy(new IDVariant(9L).intValue());
         FErrore.OGGETTIRTC.EnableSort();
         TREECOLLECTI.Add(FErrore);
         FErrore.SetOriginal();
-        Folder FEnumerato = null;
-        FEnumerato = new Folder(MainFrm, IMDB);
+        Folder FEnumerato = new Folder(MainFrm, IMDB);
         FEnumerato.setNAME(new IDVariant("Liste valori"));
         // Unlike the other folders, this one is added to the tree before its children are loaded
         // and gets no sorting.
         TREECOLLECTI.Add(FEnumerato);
-        Enum ENUM = null;
-        ENUM = new Enum(MainFrm, IMDB);
+        Enum ENUM = new Enum(MainFrm, IMDB);
         ENUM.LoadCollectionBE(FEnumerato.OGGETTIRTC);
         FEnumerato.SetOriginal();
         TRE_APPLICATTREE.Collection = TREECOLLECTI;
@@ -438,13 +430,11 @@ namespace com.obrivia.components.RTCDesigner {
         }
         
         if (Message.equals(new IDVariant("DocChanged"))) {
-          OggettoRTC O = null;
-          O = (OggettoRTC) TRE_APPLICATTREE.ActiveDocument();
+          OggettoRTC O = (OggettoRTC) TRE_APPLICATTREE.ActiveDocument();
           // An editor that reports its own change is not asked to redraw; every other sender
           // triggers a redraw of the active object's editor.
           if (Sender != O.EDITORWINDOW) {
-            WebForm W = null;
-            W = O.GetEditor();
+            WebForm W = O.GetEditor();
             if (W != null) {
               W.SendMessage(new IDVariant("UpdateScreen"), this, O, IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0));
             }
@@ -512,13 +502,11 @@ namespace com.obrivia.components.RTCDesigner {
         // collection are not filtered.
         foreach (OggettoRTC O in TREECOLLECTI.GetLoopCollection()) {
           if (Application.IsMyInstance(O)) {
-            Application App = null;
-            App = (Application) O;
+            Application App = (Application) O;
             App.FilterChild(IMDB.Value(IMDBDef1.TBL_TABELLFILTRI, IMDBDef1.FLD_TABELLFILTRI_FILTOGGEFILT, 0));
           }
         }
-        OggettoRTC curO = null;
-        curO = (OggettoRTC) TRE_APPLICATTREE.ActiveDocument();
+        OggettoRTC curO = (OggettoRTC) TRE_APPLICATTREE.ActiveDocument();
         // If the active object was hidden by the filter, activation moves up to its parent
         // application so the tree never keeps a hidden selection.
         if (curO.Hidden) {
@@ -579,8 +567,7 @@ namespace com.obrivia.components.RTCDesigner {
           return 0;
         }
         
-        WebForm Editor = null;
-        Editor = newDoc.GetEditor();
+        WebForm Editor = newDoc.GetEditor();
         if (Editor == null ) {
           TAB_EDITORWINDOW.Visible = new IDVariant(0L).booleanValue();
           // Without an editor the tab view is hidden; the document is reconfigured only when the
@@ -590,8 +577,7 @@ namespace com.obrivia.components.RTCDesigner {
         }
         }
         else {
-          IDVariant FrameIdx = null;
-          FrameIdx = TAB_EDITORWINDOW.GetSubFormIndex(Editor);
+          IDVariant FrameIdx = TAB_EDITORWINDOW.GetSubFormIndex(Editor);
           // A negative index means the editor is not yet a page of the tab view; it is added once
           // and the index is read again, so it must be non-negative before SelectFrameByIndex is
           // called.
@@ -623,14 +609,12 @@ namespace com.obrivia.components.RTCDesigner {
             MainFrm.ShowMultipleForm(PROPERWINDOW, new IDVariant(0L).intValue(), this);
           }
           else {
-            OggettoRTC OldO = null;
-            OldO = (OggettoRTC) PROPERWINDOW.Document();
+            OggettoRTC OldO = (OggettoRTC) PROPERWINDOW.Document();
             // The properties form is tied to a type of object, so a different type replaces the
             // window. The new one is shown before the old is unloaded so the window never
             // disappears in between.
             if (new IDVariant(Doc.TypeName()).compareTo(new IDVariant(OldO.TypeName()), true) != 0) {
-              Properties pNew = null;
-              pNew = new Properties(MainFrm, IMDB);
+              Properties pNew = new Properties(MainFrm, IMDB);
               MainFrm.ShowMultipleForm(pNew, new IDVariant(0L).intValue(), this);
               MainFrm.UnloadForm(PROPERWINDOW.FormIdx, new IDVariant(0L).booleanValue());
               PROPERWINDOW = pNew;
@@ -860,26 +844,21 @@ namespace com.obrivia.components.RTCDesigner {
         // Collapses the whole tree before the collection is swapped, so no expanded node keeps
         // pointing at documents of the collection being replaced.
         TRE_APPLICATTREE.DOExpand(null, new IDVariant(0L).booleanValue());
-        IDCollection TornaSu = null;
-        TornaSu = new IDCollection();
+        IDCollection TornaSu = new IDCollection();
         // From here on the tree is rebuilt from scratch into a new collection; the old one, with
         // any unsaved edits, is dropped rather than restored.
         TREECOLLECTI = TornaSu;
-        Application APP = null;
-        APP = new Application(MainFrm, IMDB);
+        Application APP = new Application(MainFrm, IMDB);
         if (IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_APPLICPARAME, 0).compareTo(new IDVariant("*"), true) != 0) {
           APP.setGUID(IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_APPLICPARAME, 0));
         }
         APP.LoadCollectionBE(TREECOLLECTI);
-        VisualStyle VS = null;
-        VS = new VisualStyle(MainFrm, IMDB);
+        VisualStyle VS = new VisualStyle(MainFrm, IMDB);
         VS.setGUID(IDL.Add(IDL.Add(new IDVariant("2CBA05B6-623A-11D4-BDF0-301B4CC10101"), new IDVariant(";")), new IDVariant("EFA25462-6C01-4AB0-A6CA-0A083C3ACE46")));
         VS.LoadCollectionBE(TREECOLLECTI, new IDVariant(-1L).booleanValue());
-        Folder FConstant = null;
-        FConstant = new Folder(MainFrm, IMDB);
+        Folder FConstant = new Folder(MainFrm, IMDB);
         FConstant.setNAME(new IDVariant("Costanti di sistema"));
-        Constant C = null;
-        C = new Constant(MainFrm, IMDB);
+        Constant C = new Constant(MainFrm, IMDB);
         C.setAPPLICATION(new IDVariant("!"));
         C.setVALUELIST(new IDVariant("!"));
         C.LoadCollectionBE(FConstant.OGGETTIRTC, new IDVariant(-1L).booleanValue());
@@ -887,22 +866,18 @@ namespace com.obrivia.components.RTCDesigner {
         FConstant.OGGETTIRTC.EnableSort();
         TREECOLLECTI.Add(FConstant);
         FConstant.SetOriginal();
-        Folder FErrore = null;
-        FErrore = new Folder(MainFrm, IMDB);
+        Folder FErrore = new Folder(MainFrm, IMDB);
         FErrore.setNAME(new IDVariant("Messaggi di errore"));
-        ErrorMessage MSGERR = null;
-        MSGERR = new ErrorMessage(MainFrm, IMDB);
+        ErrorMessage MSGERR = new ErrorMessage(MainFrm, IMDB);
         MSGERR.LoadCollectionBE(FErrore.OGGETTIRTC, new IDVariant(0L).booleanValue());
         FErrore.OGGETTIRTC.SortBy(new IDVariant(9L).intValue());
         FErrore.OGGETTIRTC.EnableSort();
         TREECOLLECTI.Add(FErrore);
         FErrore.SetOriginal();
-        Folder FEnumerato = null;
-        FEnumerato = new Folder(MainFrm, IMDB);
+        Folder FEnumerato = new Folder(MainFrm, IMDB);
         FEnumerato.setNAME(new IDVariant("Liste valori"));
         TREECOLLECTI.Add(FEnumerato);
-        Enum ENUM = null;
-        ENUM = new Enum(MainFrm, IMDB);
+        Enum ENUM = new Enum(MainFrm, IMDB);
         ENUM.LoadCollectionBE(FEnumerato.OGGETTIRTC);
         FEnumerato.SetOriginal();
         TRE_APPLICATTREE.Collection = TREECOLLECTI;
@@ -926,8 +901,7 @@ namespace com.obrivia.components.RTCDesigner {
         // Activation triggered from here must not open the properties window, so the flag is
         // cleared before the tree is navigated.
         SHOWPROPERTI = new IDVariant(0L);
-        OggettoRTC O = null;
-        O = OggettoRTC.CreateObjectByType(ObjectType, MainFrm, IMDB);
+        OggettoRTC O = OggettoRTC.CreateObjectByType(ObjectType, MainFrm, IMDB);
         O.SetPropByIndex(new IDVariant(O.GetPropertyIndex(new IDVariant("RTC_Guid").stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue())).intValue(), ObjectGuid);
         O.LoadFromDB(new IDVariant(0L).intValue());
         var Trace = new IDArray();
@@ -936,11 +910,9 @@ namespace com.obrivia.components.RTCDesigner {
         // object so the root-to-leaf walk meets the folder first.
         while (O != null) {
           Trace.add_Object(O);
-          Folder F = null;
-          F = new Folder(MainFrm, IMDB);
+          Folder F = new Folder(MainFrm, IMDB);
           if (O is Constant) {
-            Constant c = null;
-            c = (Constant) O;
+            Constant c = (Constant) O;
             // Only a constant with an empty value list belongs under the system-constants folder;
             // other constants get no folder entry.
             if (c.getVALUELIST().equals(new IDVariant(), true)) {

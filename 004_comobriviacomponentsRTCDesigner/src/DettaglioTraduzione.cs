@@ -579,8 +579,7 @@ try {
 // The merge runs only if an edit in this window set the "checkFrase" tag to -1. Closing without
 // any save leaves the glossary and use tables untouched.
 if (GetTag(new IDVariant("checkFrase")).equals(new IDVariant(-1L),true)) {
-IDMap ids=null;
-ids=new IDMap();
+IDMap ids=new IDMap();
 UNLOAD_UTILIZZFRAS4();
 // Merge pass on close: each use row gets one shared glossary id per distinct translation text. The
 // ids map remembers the id chosen for every translation seen so far, so later rows with the same
@@ -627,8 +626,7 @@ IMDB.set_Value(IMDBDef1.QRY_UTILIZZFRAS4,IMDBDef1.QSL_UTILIZZFRAS4_IDFRASUTIRIS,
 // Every use pointing at the old id is then moved to the matching id. The old id is read only after
 // the delete, from the use row, which the delete does not change.
 UNLOAD_FRASIDELETE();
-IDVariant oldId=null;
-oldId=new IDVariant(IMDB.Value(IMDBDef1.QRY_UTILIZZFRAS4, IMDBDef1.QSL_UTILIZZFRAS4_IDFRASUTIRIS));
+IDVariant oldId=new IDVariant(IMDB.Value(IMDBDef1.QRY_UTILIZZFRAS4, IMDBDef1.QSL_UTILIZZFRAS4_IDFRASUTIRIS));
 // UNLOAD_UTILFRASUPDA rewrites every use row with the old id, not only the current one. Later rows
 // of this scan that shared the old id already carry the new id when they are reached.
 UNLOAD_UTILFRASUPDA(idUnico,oldId);
@@ -882,8 +880,7 @@ ris = new IDVariant(panAfterUpdate.SalvaOccorrenzaStringa(IMDB.Value(IMDBDef1.PQ
   ?IMDB.Value(IMDBDef1.PQRY_UTILIZZFRAS2,IMDBDef1.PQSL_UTILIZZFRAS2_TESORIUTIRIS):IMDB.Value(IMDBDef1.PQRY_GLOSSARIO2,IMDBDef1.PQSL_GLOSSARIO2_TESTDATRARIS)));
 // Merging and the edited mark happen only if the save reports success.
 if (ris.booleanValue()) {
-IDVariant checkValue=null;
-checkValue=new IDVariant(-1);
+IDVariant checkValue=new IDVariant(-1);
 // With zero or one use rows, checkValue stays -1, so the glossary simply takes the edited
 // translation.
 if (new IDVariant((long)(PAN_UTILIZZFRASI.GetNumRows())).compareTo(new IDVariant(1),true)>0) {

@@ -1221,34 +1221,27 @@ namespace com.obrivia.components.RTCDesigner
 			{
 				if (FRAMES.Loaded())
 					return 0;
-				Panel dFrame = null;
-				dFrame = new Panel(MainFrm, IMDB);
+				Panel dFrame = new Panel(MainFrm, IMDB);
 				// The GUID is wrapped in a new IDVariant, so each loader gets its own value rather
 				// than this form's stored property object.
 				dFrame.setFORM(new IDVariant(this.getGUID()));
 				dFrame.LoadCollectionBE(FRAMES);
-				TabbedView dTabbedView = null;
-				dTabbedView = new TabbedView(MainFrm, IMDB);
+				TabbedView dTabbedView = new TabbedView(MainFrm, IMDB);
 				dTabbedView.setFORM(new IDVariant(this.getGUID()));
 				dTabbedView.LoadCollectionBE(FRAMES);
-				ButtonBar dButtonBar = null;
-				dButtonBar = new ButtonBar(MainFrm, IMDB);
+				ButtonBar dButtonBar = new ButtonBar(MainFrm, IMDB);
 				dButtonBar.setFORM(new IDVariant(this.getGUID()));
 				dButtonBar.LoadCollectionBE(FRAMES);
-				Tree dTree = null;
-				dTree = new Tree(MainFrm, IMDB);
+				Tree dTree = new Tree(MainFrm, IMDB);
 				dTree.setFORM(new IDVariant(this.getGUID()));
 				dTree.LoadCollectionBE(FRAMES);
-				Graph dGraph = null;
-				dGraph = new Graph(MainFrm, IMDB);
+				Graph dGraph = new Graph(MainFrm, IMDB);
 				dGraph.setFORM(new IDVariant(this.getGUID()));
 				dGraph.LoadCollectionBE(FRAMES);
-				Subform dSubform = null;
-				dSubform = new Subform(MainFrm, IMDB);
+				Subform dSubform = new Subform(MainFrm, IMDB);
 				dSubform.setFORM(new IDVariant(this.getGUID()));
 				dSubform.LoadCollectionBE(FRAMES);
-				Book dBook = null;
-				dBook = new Book(MainFrm, IMDB);
+				Book dBook = new Book(MainFrm, IMDB);
 				dBook.setFORM(new IDVariant(this.getGUID()));
 				dBook.LoadCollectionBE(FRAMES);
 				// Marking the collection as loaded makes later calls return at the first check

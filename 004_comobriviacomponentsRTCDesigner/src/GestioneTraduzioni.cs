@@ -399,14 +399,12 @@ namespace com.obrivia.components.RTCDesigner {
 				        IMDB.set_Value(IMDBDef1.TBL_TRANSLPARAME, IMDBDef1.FLD_TRANSLPARAME_APPGUITRAPAR, 0, new IDVariant(""));
 				    }
 				}
-				IDArray MyArr = null;
-				MyArr = new IDArray();
+				IDArray MyArr = new IDArray();
 				// Each language code maps to a pair of service codes: index 1 and index 2.
 				MyArr.set_Value(new IDVariant(1), new IDVariant("it"));
 				MyArr.set_Value(new IDVariant(2), new IDVariant("it"));
 				MAPLANGUAGES.set_Object(new IDVariant("ITA"), MyArr);
-				IDArray MyArr2 = null;
-				MyArr2 = new IDArray();
+				IDArray MyArr2 = new IDArray();
 				MyArr2.set_Value(new IDVariant(1), new IDVariant("en"));
 				MyArr2.set_Value(new IDVariant(2), new IDVariant("en"));
 				MAPLANGUAGES.set_Object(new IDVariant("ENG"), MyArr2);
@@ -1071,8 +1069,7 @@ namespace com.obrivia.components.RTCDesigner {
 		}
 		private IDCachedRowSet LeggiDati(IDVariant Language, IDVariant From) {
 			try {
-				IDArray _tables = null;
-				_tables = ListaTabelleTraducibili();
+				IDArray _tables = ListaTabelleTraducibili();
 				IDVariant SQLString;
 				SQLString = new IDVariant(0, 5);
 				IDVariant fromtag;

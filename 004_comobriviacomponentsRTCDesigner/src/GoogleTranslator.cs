@@ -258,28 +258,23 @@ namespace com.obrivia.components.RTCDesigner {
     /// </summary>
     public static IDVariant Translate(IDVariant TextToTranslate, IDVariant SourceLanguage, IDVariant TargetLanguage, MyWebEntryPoint MainFrm, IMDBObj IMDB) {
       try {
-        IDVariant URL=null;
-        URL = new IDVariant(ServiceUrl);
-        IDMap Options=null;
-        Options = new IDMap();
+        IDVariant URL = new IDVariant(ServiceUrl);
+        IDMap Options = new IDMap();
        Options.set_Value(new IDVariant(@"ID_TYPE"),new IDVariant(@"POST"));
        Options.set_Value(new IDVariant(@"ID_RESPONSETYPE"),new IDVariant(@"TEXT"));
        Options.set_Value(new IDVariant(@"ID_BODYTYPE"),new IDVariant(@"application/json"));
        Options.set_Value(new IDVariant(@"key"),MainFrm.MainFrm.GOOGLEAPIKEY);
-        IDMap BodyMap=null;
-        BodyMap = new IDMap();
+        IDMap BodyMap = new IDMap();
        BodyMap.set_Value(new IDVariant(@"source"),SourceLanguage);
        BodyMap.set_Value(new IDVariant(@"target"),TargetLanguage);
-        IDArray q=null;
-        q = new IDArray();
+        IDArray q = new IDArray();
        // Only one text is sent per request.
        q.add_Value(TextToTranslate);
        BodyMap.set_Object(new IDVariant(@"q"),q);
        // The body is serialized only after source, target and q are all set. Later changes to
        // BodyMap would not be sent.
        Options.set_Value(new IDVariant(@"ID_BODY"),new IDVariant(IDL.JSON_Stringify(BodyMap)));
-        IDVariant ResponseText=null;
-        ResponseText = IDL.HttpRequest(MainFrm,URL,Options);
+        IDVariant ResponseText = IDL.HttpRequest(MainFrm,URL,Options);
         return ExtractTranslation(ResponseText,MainFrm,IMDB);
       
       } catch (Exception ex) { throw new Exception("Translate - " + ex.Message, ex); }
@@ -292,12 +287,9 @@ namespace com.obrivia.components.RTCDesigner {
     /// </summary>
     private static IDVariant ExtractTranslation(IDVariant ResponseText, MyWebEntryPoint MainFrm, IMDBObj IMDB) {
       try {
-        IDMap ParsedResponse=null;
-        ParsedResponse = (IDMap)IDL.JSON_Parse(ResponseText.stringValue());
-        IDMap Data=null;
-        Data = (IDMap)ParsedResponse.get_Object(new IDVariant(@"data"));
-        IDArray Translations=null;
-        Translations = (IDArray)Data.get_Object(new IDVariant(@"translations"));
+        IDMap ParsedResponse = (IDMap)IDL.JSON_Parse(ResponseText.stringValue());
+        IDMap Data = (IDMap)ParsedResponse.get_Object(new IDVariant(@"data"));
+        IDArray Translations = (IDArray)Data.get_Object(new IDVariant(@"translations"));
         IDMap Translation=null;
         // Index 0 matches the single entry sent in q.
         Translation = (IDMap)Translations.get_Object(new IDVariant(0L));

@@ -500,8 +500,7 @@ namespace com.obrivia.components.RTCDesigner
         private void  BUK_MASTRODESIGN_OnMouseClick(IDVariant Button, IDVariant X, IDVariant Y, IDVariant XB, IDVariant YB, IDVariant BoxID, IDVariant Cancel)
         {
                 try{
-					com.obrivia.ids.WebForm myWebForm=null; 
-						 myWebForm = GetParent();
+					com.obrivia.ids.WebForm myWebForm = GetParent();
 					if((BoxID.compareTo(new IDVariant(- 1), true) != 0) && myWebForm != null) { 
                         System.Collections.IEnumerator enuMastroboxes = MASTERPAGE.MASTROBOXES.GetLoopCollection().GetEnumerator();
                         while(enuMastroboxes.MoveNext())

@@ -458,11 +458,9 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 		{
 			try
 			{
-				com.obrivia.IDVariant lvURL = null;
-				lvURL = new com.obrivia.IDVariant(ServiceUrl);
+				com.obrivia.IDVariant lvURL = new com.obrivia.IDVariant(ServiceUrl);
 
-				com.obrivia.doc.IDMap lvParams = null;
-				lvParams = new com.obrivia.doc.IDMap();
+				com.obrivia.doc.IDMap lvParams = new com.obrivia.doc.IDMap();
 				lvParams.set_Value(new com.obrivia.IDVariant("ID_TYPE"), new com.obrivia.IDVariant("POST"));
 				lvParams.set_Value(new com.obrivia.IDVariant("ID_BODYTYPE"), new com.obrivia.IDVariant("application/json"));
 				lvParams.set_Value(new com.obrivia.IDVariant("ID_RESPONSETYPE"), new com.obrivia.IDVariant("TEXT"));
@@ -472,25 +470,21 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 				lvParams.set_Value(new com.obrivia.IDVariant("to"), TargetLanguage);
 				lvParams.set_Value(new com.obrivia.IDVariant("api-version"), new com.obrivia.IDVariant("3.0"));
 
-				com.obrivia.IDArray lvBodyArray = null;
-				lvBodyArray = new com.obrivia.IDArray();
-				com.obrivia.doc.IDMap lvBodyMap = null;
-				lvBodyMap = new com.obrivia.doc.IDMap();
+				com.obrivia.IDArray lvBodyArray = new com.obrivia.IDArray();
+				com.obrivia.doc.IDMap lvBodyMap = new com.obrivia.doc.IDMap();
 				lvBodyArray.add_Object(lvBodyMap);
 				// The body is a JSON array with a single {"text": ...} element, the shape the v3
 				// translate endpoint expects.
 				lvBodyMap.set_Value(new com.obrivia.IDVariant("text"), TextToTranslate);
 				lvParams.set_Value(new com.obrivia.IDVariant("ID_BODY"), new com.obrivia.IDVariant(com.obrivia.IDL.JSON_Stringify(lvBodyArray)));
 
-				com.obrivia.IDArray lvHeaders = null;
-				lvHeaders = new com.obrivia.IDArray();
+				com.obrivia.IDArray lvHeaders = new com.obrivia.IDArray();
 				// The header is built as one "name:value" string; the key comes from the
 				// application context, so MainFrm must not be null.
 				lvHeaders.add_Value(com.obrivia.IDL.Add(new com.obrivia.IDVariant("Ocp-Apim-Subscription-Key:"), MainFrm.MainFrm.MICROSAPPKEY));
 				lvParams.set_Object(new com.obrivia.IDVariant("ID_HEADERS"), lvHeaders);
 
-				com.obrivia.IDVariant lvResponseText = null;
-				lvResponseText = com.obrivia.IDL.HttpRequest(MainFrm, lvURL, lvParams);
+				com.obrivia.IDVariant lvResponseText = com.obrivia.IDL.HttpRequest(MainFrm, lvURL, lvParams);
 
 				// Parse errors are handled inside ExtractTranslation and do not reach the catch
 				// below.
@@ -513,14 +507,11 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 				// element 0 at both levels.
 				lvArrayResult = (com.obrivia.IDArray)com.obrivia.IDL.JSON_Parse(ResponseText.stringValue());
 
-				com.obrivia.doc.IDMap lvMapResult = null;
-				lvMapResult = (com.obrivia.doc.IDMap)lvArrayResult.get_Object(new com.obrivia.IDVariant((long)(0)));
+				com.obrivia.doc.IDMap lvMapResult = (com.obrivia.doc.IDMap)lvArrayResult.get_Object(new com.obrivia.IDVariant((long)(0)));
 
-				com.obrivia.IDArray lvTranslationsArray = null;
-				lvTranslationsArray = (com.obrivia.IDArray)lvMapResult.get_Object(new com.obrivia.IDVariant("translations"));
+				com.obrivia.IDArray lvTranslationsArray = (com.obrivia.IDArray)lvMapResult.get_Object(new com.obrivia.IDVariant("translations"));
 
-				com.obrivia.doc.IDMap lvMapTranslations = null;
-				lvMapTranslations = (com.obrivia.doc.IDMap)lvTranslationsArray.get_Object(new com.obrivia.IDVariant((long)(0)));
+				com.obrivia.doc.IDMap lvMapTranslations = (com.obrivia.doc.IDMap)lvTranslationsArray.get_Object(new com.obrivia.IDVariant((long)(0)));
 
 				return lvMapTranslations.get_Value(new com.obrivia.IDVariant("text"));
 			}

@@ -507,8 +507,7 @@ namespace com.obrivia.components.RTCDesigner
                 if  (IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0).equals(new IDVariant(-1), true))
                     return;
                 // Carica la collection delle configurazioni
-                IDCollection RTCUCol = null;
-                RTCUCol = GetRTCUCollection(new IDVariant(""));
+                IDCollection RTCUCol = GetRTCUCollection(new IDVariant(""));
                 if  (RTCUCol == null)
                     return;
                     // Ottiene l'indice delle proprietà rilevanti
@@ -516,12 +515,9 @@ namespace com.obrivia.components.RTCDesigner
                 // This relies on RTCUOBJEORIG, which only ConfigureDocForParameters creates. If
                 // that has not run, the exception is caught and logged, and nothing is recorded.
                 RTCUGuid = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Guid").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
-                IDVariant RTCULanguage = null;
-                RTCULanguage = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Language").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
-                IDVariant RTCUGroup = null;
-                RTCUGroup = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Group").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
-                IDVariant RTCUUser = null;
-                RTCUUser = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_User").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                IDVariant RTCULanguage = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Language").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                IDVariant RTCUGroup = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Group").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                IDVariant RTCUUser = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_User").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
                 // A GetPropertyIndex result below 1 means the configuration class lacks the
                 // property, so no row can be matched or created.
                 if  (RTCULanguage.compareTo(new IDVariant(1), true) < 0 || RTCUGroup.compareTo(new IDVariant(1), true) < 0 || RTCUUser.compareTo(new IDVariant(1), true) < 0)
@@ -530,12 +526,9 @@ namespace com.obrivia.components.RTCDesigner
                 IDDocument CurParams = null;
                 foreach (IDDocument Rtcu in RTCUCol.GetLoopCollection())
                 {
-                    IDVariant RTCUrLanguage = null;
-                    RTCUrLanguage = Rtcu.GetPropByIndex(RTCULanguage.intValue());
-                    IDVariant RTCUrGroup = null;
-                    RTCUrGroup = Rtcu.GetPropByIndex(RTCUGroup.intValue());
-                    IDVariant RTCUrUser = null;
-                    RTCUrUser = Rtcu.GetPropByIndex(RTCUUser.intValue());
+                    IDVariant RTCUrLanguage = Rtcu.GetPropByIndex(RTCULanguage.intValue());
+                    IDVariant RTCUrGroup = Rtcu.GetPropByIndex(RTCUGroup.intValue());
+                    IDVariant RTCUrUser = Rtcu.GetPropByIndex(RTCUUser.intValue());
                     // The search looks for the row keyed by the session's current language, group
                     // and user parameters. It compares exact values, so "." and 0 rows match only
                     // when the parameters themselves are "." or 0.
@@ -552,8 +545,7 @@ namespace com.obrivia.components.RTCDesigner
                     // cleared and initialised. It receives only the GUID and the key triple, so
                     // every property it does not record stays null and inherits from the less
                     // specific layers.
-                    IDDocument d = null;
-                    d = RTCUOBJEORIG.Duplicate(new IDVariant(0).intValue(), null, new IDVariant(0).booleanValue());
+                    IDDocument d = RTCUOBJEORIG.Duplicate(new IDVariant(0).intValue(), null, new IDVariant(0).booleanValue());
                     d.Clear();
                     d.Init();
                     d.SetPropByIndex(RTCUGuid.intValue(), RTCUOBJEORIG.GetPropByIndex(RTCUGuid.intValue()));
@@ -564,8 +556,7 @@ namespace com.obrivia.components.RTCDesigner
                     CurParams = d;
                 }
                 // Aggiorna il valore di riferimento
-                DOMDObj CurParamsMD = null;
-                CurParamsMD = CurParams.GetMD();
+                DOMDObj CurParamsMD = CurParams.GetMD();
                 IDVariant liRow = new IDVariant(0, 1);
                 // The loop walks the configuration row's properties and pairs each one with this
                 // document's property of the same DBCode. Only visible properties whose current
@@ -573,10 +564,8 @@ namespace com.obrivia.components.RTCDesigner
                 // settings actually changed in this transaction.
                 for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant(CurParamsMD.GetNumProp()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
                 {
-                    DOMDProp prop = null;
-                    prop = CurParamsMD.GetProp(liRow.intValue());
-                    IDVariant idxPropParam = null;
-                    idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant(prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                    DOMDProp prop = CurParamsMD.GetProp(liRow.intValue());
+                    IDVariant idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant(prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
                     if  (idxPropParam.compareTo(new IDVariant(1), true) >= 0)
                     {
                         if  (GetPropOrigValue(idxPropParam.intValue()).compareTo(GetPropByIndex(idxPropParam.intValue()), true) != 0 && prop.Visible)
@@ -676,13 +665,11 @@ namespace com.obrivia.components.RTCDesigner
     
             try {
                 IDCollection RTCUCol = null;
-                DOMDObj md = null;
-                md = GetMD();
+                DOMDObj md = GetMD();
                 IDVariant liRow = new IDVariant(0, 1);
                 for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant((long)md.GetNumColl()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
                 {
-                    DOMDColl Coll = null;
-                    Coll = md.GetColl(liRow.intValue());
+                    DOMDColl Coll = md.GetColl(liRow.intValue());
                     // The configuration collection is the first hidden collection whose children
                     // name contains "RTCU"; Find returns a 1-based position, so 0 means absent.
                     // Its children name is passed back through childrenName, which is how
@@ -718,37 +705,30 @@ namespace com.obrivia.components.RTCDesigner
             try {
                 // Carica la collection delle configurazioni
                 IDVariant childrenName = new IDVariant(0, 5);
-                IDCollection RTCUCol = null;
-                RTCUCol = GetRTCUCollection(childrenName);
+                IDCollection RTCUCol = GetRTCUCollection(childrenName);
                 if  (RTCUCol == null)
                     return 0;
                     // Copia il parametro guid
                 if  (RTCUOBJEORIG == null)
                 {
                     RTCUOBJEORIG = CreateDocument(childrenName.stringValue());
-                    DOMDObj RTCUOBJEORIGMD = null;
-                    RTCUOBJEORIGMD = RTCUOBJEORIG.GetMD();
+                    DOMDObj RTCUOBJEORIGMD = RTCUOBJEORIG.GetMD();
                     IDVariant liRow = new IDVariant(0, 1);
                     for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant(RTCUOBJEORIGMD.GetNumProp()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
                     {
-                        DOMDProp prop = null;
-                        prop = RTCUOBJEORIGMD.GetProp(liRow.intValue());
+                        DOMDProp prop = RTCUOBJEORIGMD.GetProp(liRow.intValue());
                         if  (prop.Visible || new IDVariant(prop.DBCode).equals(new IDVariant("RTC_Guid"), true))
                         {
-                            IDVariant idxPropParam = null;
-                            idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant(prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                            IDVariant idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant(prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
                             if  (idxPropParam.compareTo(new IDVariant(0), true) > 0)
                                 RTCUOBJEORIG.SetPropByIndex(liRow.intValue(), GetPropByIndex(idxPropParam.intValue()));
                         }
                     }
                 }
                 // Ottiene l'indice delle proprietà rilevanti
-                IDVariant RTCULanguage = null;
-                RTCULanguage = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Language").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
-                IDVariant RTCUGroup = null;
-                RTCUGroup = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Group").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
-                IDVariant RTCUUser = null;
-                RTCUUser = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_User").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                IDVariant RTCULanguage = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Language").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                IDVariant RTCUGroup = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Group").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                IDVariant RTCUUser = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_User").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
                 // If the configuration class lacks any of the three key properties, configuration
                 // is skipped and the method still returns 0.
                 if  (RTCULanguage.compareTo(new IDVariant(1), true) < 0 || RTCUGroup.compareTo(new IDVariant(1), true) < 0 || RTCUUser.compareTo(new IDVariant(1), true) < 0)
@@ -802,15 +782,12 @@ namespace com.obrivia.components.RTCDesigner
                             RTCURef = GetRTCUDoc(LANGUAGE, GROUP, USER);
                             if  (RTCURef != null)
                             {
-                                DOMDObj RTCURefMD = null;
-                                RTCURefMD = RTCURef.GetMD();
+                                DOMDObj RTCURefMD = RTCURef.GetMD();
                                 IDVariant liRow = new IDVariant(0, 1);
                                 for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant(RTCURefMD.GetNumProp()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
                                 {
-                                    DOMDProp prop = null;
-                                    prop = RTCURefMD.GetProp(liRow.intValue());
-                                    IDVariant idxPropParam = null;
-                                    idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant(prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                                    DOMDProp prop = RTCURefMD.GetProp(liRow.intValue());
+                                    IDVariant idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant(prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
                                     if  (idxPropParam.compareTo(new IDVariant(1), true) >= 0)
                                     {
                                     if  (prop.Visible && RTCURef.GetPropOrigValue(liRow.intValue()).compareTo(RTCURef.GetPropByIndex(liRow.intValue()), true) != 0)
@@ -825,13 +802,11 @@ namespace com.obrivia.components.RTCDesigner
                     // Ripete per i figli della collection delle configurazioni
                 if  (ConfigureChild.booleanValue())
                 {
-                    DOMDObj md = null;
-                    md = GetMD();
+                    DOMDObj md = GetMD();
                     IDVariant liRow = new IDVariant(0, 1);
                     for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant((long)md.GetNumColl()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
                     {
-                        IDCollection Coll = null;
-                        Coll = GetCollByIndex(liRow.intValue());
+                        IDCollection Coll = GetCollByIndex(liRow.intValue());
                         if  (Coll != RTCUCol)
                         {
                             foreach (OggettoRTC Doc in Coll.GetLoopCollection())
@@ -856,8 +831,7 @@ namespace com.obrivia.components.RTCDesigner
         {
     
             try {
-                IDDocument RTCU = null;
-                RTCU = GetRTCUDoc(Language, Group, User);
+                IDDocument RTCU = GetRTCUDoc(Language, Group, User);
                 // If no row matches the key, the document is left unchanged and 0 is still
                 // returned.
                 if  (RTCU != null)
@@ -877,15 +851,12 @@ namespace com.obrivia.components.RTCDesigner
         {
 			
             try {
-                DOMDObj SourceMD = null;
-                SourceMD = Source.GetMD();
+                DOMDObj SourceMD = Source.GetMD();
                 IDVariant liRow = new IDVariant(0, 1);
                 for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant(SourceMD.GetNumProp()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
                 {
-                    DOMDProp prop = null;
-                    prop = SourceMD.GetProp(liRow.intValue());
-                    IDVariant idxPropParam = null;
-                    idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant(prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                    DOMDProp prop = SourceMD.GetProp(liRow.intValue());
+                    IDVariant idxPropParam = new IDVariant(GetPropertyIndex(new IDVariant(prop.DBCode).stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
                     if  (prop.Visible && idxPropParam.compareTo(new IDVariant(0), true) > 0)
                     {
                         // A null in a configuration row means "not configured here", so it leaves
@@ -921,25 +892,18 @@ namespace com.obrivia.components.RTCDesigner
                 if  (Language.equals(new IDVariant(), true) && Group.equals(new IDVariant(), true) && User.equals(new IDVariant(), true))
                     return RTCUOBJEORIG;
                     // Ottiene l'indice delle proprietà rilevanti
-                IDVariant idxLanguage = null;
-                idxLanguage = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Language").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
-                IDVariant idxGroup = null;
-                idxGroup = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Group").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
-                IDVariant idxUser = null;
-                idxUser = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_User").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                IDVariant idxLanguage = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Language").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                IDVariant idxGroup = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Group").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                IDVariant idxUser = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_User").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
                 if  (idxLanguage.compareTo(new IDVariant(1), true) < 0 || idxGroup.compareTo(new IDVariant(1), true) < 0 || idxUser.compareTo(new IDVariant(1), true) < 0)
                     return null;
                     // Carica la collection delle configurazioni
-                IDCollection RtcuCol = null;
-                RtcuCol = GetRTCUCollection(new IDVariant(""));
+                IDCollection RtcuCol = GetRTCUCollection(new IDVariant(""));
                 foreach (IDDocument Rtcu in RtcuCol.GetLoopCollection())
                 {
-                    IDVariant RTCULanguage = null;
-                    RTCULanguage = Rtcu.GetPropByIndex(idxLanguage.intValue());
-                    IDVariant RTCUGroup = null;
-                    RTCUGroup = Rtcu.GetPropByIndex(idxGroup.intValue());
-                    IDVariant RTCUUser = null;
-                    RTCUUser = Rtcu.GetPropByIndex(idxUser.intValue());
+                    IDVariant RTCULanguage = Rtcu.GetPropByIndex(idxLanguage.intValue());
+                    IDVariant RTCUGroup = Rtcu.GetPropByIndex(idxGroup.intValue());
+                    IDVariant RTCUUser = Rtcu.GetPropByIndex(idxUser.intValue());
                     // Keys must match exactly and the first matching row is returned, so duplicate
                     // rows with the same key beyond the first are never applied.
                     if  (RTCULanguage.equals(Language, true) && RTCUGroup.equals(Group, true) && RTCUUser.equals(User, true))
@@ -965,8 +929,7 @@ namespace com.obrivia.components.RTCDesigner
                 // chain with a form.
                 if  (IsMyInstance(Parent()))
                 {
-                    OggettoRTC Editor = null;
-                    Editor = (OggettoRTC)Parent();
+                    OggettoRTC Editor = (OggettoRTC)Parent();
                     return Editor.GetEditor();
                 }
                 return null;
@@ -994,22 +957,18 @@ namespace com.obrivia.components.RTCDesigner
                 }
                 else
                 {
-                    IDArray RoleItemList = null;
-                    RoleItemList = new IDArray();
-                    IDVariant idxGuid = null;
-                    idxGuid = new IDVariant(GetPropertyIndex(new IDVariant("RTC_Guid").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                    IDArray RoleItemList = new IDArray();
+                    IDVariant idxGuid = new IDVariant(GetPropertyIndex(new IDVariant("RTC_Guid").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
                     if  (idxGuid.compareTo(new IDVariant(0), true) > 0)
                     {
-                        IDVariant idGuid = null;
-                        idGuid = GetPropByIndex(idxGuid.intValue());
+                        IDVariant idGuid = GetPropByIndex(idxGuid.intValue());
                         IDVariant liRole = new IDVariant(0, 1);
                         // The role list is walked with indices 0 to Size-1. Each role contributes
                         // at most its first item whose OBJECT equals this object's GUID. If
                         // RTC_Guid is missing, the existing tag is left as it was.
                         for (; liRole.compareTo(new IDVariant(RoleList.Size()), true) < 0; liRole = IDL.Add(liRole, new IDVariant(1)))
                         {
-                            Role Ruolo = null;
-                            Ruolo = (Role)RoleList.get_Object(liRole);
+                            Role Ruolo = (Role)RoleList.get_Object(liRole);
                             if  (!Ruolo.ROLEITEMS.Loaded())
                                 Ruolo.LoadCollectionDirect(Ruolo.ROLEITEMS);
                             foreach (RoleItem Diritto in Ruolo.ROLEITEMS.GetLoopCollection())
@@ -1025,13 +984,11 @@ namespace com.obrivia.components.RTCDesigner
                     }
                 }
                 // Ripete per i figli della collection delle configurazioni
-                DOMDObj md = null;
-                md = GetMD();
+                DOMDObj md = GetMD();
                 IDVariant liRow = new IDVariant(0, 1);
                 for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant((long)md.GetNumColl()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
                 {
-                    IDCollection Coll = null;
-                    Coll = GetCollByIndex(liRow.intValue());
+                    IDCollection Coll = GetCollByIndex(liRow.intValue());
                         // The same RoleList is pushed down through every visible collection, so
                         // the whole visible subtree gets its rights from one call.
                         if (Coll.Visible()) {
@@ -1056,15 +1013,12 @@ namespace com.obrivia.components.RTCDesigner
 
             try {
                 // Carica i figli transient
-                DOMDObj md = null;
-                md = GetMD();
+                DOMDObj md = GetMD();
                 IDVariant liRow = new IDVariant(0, 1);
                 for (liRow = new IDVariant(1); liRow.compareTo(new IDVariant((long)md.GetNumColl()), true) <= 0; liRow = IDL.Add(liRow, new IDVariant(1)))
                 {
-                    DOMDColl Coll = null;
-                    Coll = md.GetColl(liRow.intValue());
-                    IDCollection Col = null;
-                    Col = GetCollByIndex(liRow.intValue());
+                    DOMDColl Coll = md.GetColl(liRow.intValue());
+                    IDCollection Col = GetCollByIndex(liRow.intValue());
                     // Only visible, transient collections that are not yet loaded are loaded.
                     // Hidden or persistent collections keep their own loading.
                     if  (Coll.Visible && Coll.Transient && !Col.Loaded())
@@ -1083,25 +1037,18 @@ namespace com.obrivia.components.RTCDesigner
         {
             try {
                         // Ottiene l'indice delle proprietà rilevanti
-                IDVariant RTCULanguage = null;
-                RTCULanguage = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Language").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
-                IDVariant RTCUGroup = null;
-                RTCUGroup = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Group").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
-                IDVariant RTCUUser = null;
-                RTCUUser = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_User").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
-                IDCollection RTCUCol = null;
-                RTCUCol = GetRTCUCollection(new IDVariant(""));
+                IDVariant RTCULanguage = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Language").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                IDVariant RTCUGroup = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_Group").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                IDVariant RTCUUser = new IDVariant(RTCUOBJEORIG.GetPropertyIndex(new IDVariant("RTC_User").stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(0).booleanValue()));
+                IDCollection RTCUCol = GetRTCUCollection(new IDVariant(""));
                 // Only rows whose key equals the last applied triple are deleted. Rows for other
                 // languages, groups or users are kept. This method uses RTCUOBJEORIG, so
                 // ConfigureDocForParameters must have run first.
                 foreach (IDDocument Rtcu in RTCUCol.GetLoopCollection())
                 {
-                    IDVariant RTCULang = null;
-                    RTCULang = Rtcu.GetPropByIndex(RTCULanguage.intValue());
-                    IDVariant RTCUGrou = null;
-                    RTCUGrou = Rtcu.GetPropByIndex(RTCUGroup.intValue());
-                    IDVariant RTCUUse = null;
-                    RTCUUse = Rtcu.GetPropByIndex(RTCUUser.intValue());
+                    IDVariant RTCULang = Rtcu.GetPropByIndex(RTCULanguage.intValue());
+                    IDVariant RTCUGrou = Rtcu.GetPropByIndex(RTCUGroup.intValue());
+                    IDVariant RTCUUse = Rtcu.GetPropByIndex(RTCUUser.intValue());
                     if  (RTCULang.equals(LANGUAGE, true) && RTCUGrou.equals(GROUP, true) && RTCUUse.equals(USER, true))
                     {
                         Rtcu.Deleted = new IDVariant(-1).booleanValue();
@@ -1130,8 +1077,7 @@ namespace com.obrivia.components.RTCDesigner
         {
     
             try {
-                IDVariant className = null;
-                    className = ObjectType.equals(new IDVariant("Applications"))
+                IDVariant className = ObjectType.equals(new IDVariant("Applications"))
                     ? new IDVariant("Application")
                 : ObjectType.equals(new IDVariant("CmdSets"))
                     ? new IDVariant("Command Set")
@@ -1187,8 +1133,7 @@ namespace com.obrivia.components.RTCDesigner
                 // temporary instance exists only to reach the factory with this MainFrm and IMDB.
                 if  (className.compareTo(new IDVariant(), true) != 0)
                 {
-                    OggettoRTC obj = null;
-                    obj = new OggettoRTC(MainFrm, IMDB);
+                    OggettoRTC obj = new OggettoRTC(MainFrm, IMDB);
                     return (OggettoRTC)obj.CreateDocument(IDL.Replace(className, new IDVariant(" "), new IDVariant("")).stringValue());
                 }
                 return null;
@@ -1221,8 +1166,7 @@ namespace com.obrivia.components.RTCDesigner
                 // are the RTC_ table suffixes that GetParent searches, and its values are the
                 // class names that CreateObjectByType builds.
                 aDictionary = IDMap.FromEnum(new IDVariant[]{new IDVariant("Applications"), new IDVariant("CmdSets"), new IDVariant("Commands"), new IDVariant("Indicators"), new IDVariant("VStyles"), new IDVariant("Timers"), new IDVariant("Enums"), new IDVariant("Constants"), new IDVariant("ErrorMessages"), new IDVariant("Forms"), new IDVariant("Panels"), new IDVariant("PanelFields"), new IDVariant("PanelGroups"), new IDVariant("Books"), new IDVariant("TemplatePages"), new IDVariant("Reports"), new IDVariant("Sections"), new IDVariant("RptBoxes"), new IDVariant("RptSpans"), new IDVariant("Tabbeds"), new IDVariant("Graphs"), new IDVariant("ButtonBars"), new IDVariant("Trees"), new IDVariant("TreeItems"), new IDVariant("SubForm")}, new IDVariant[]{new IDVariant("Application"), new IDVariant("Command Set"), new IDVariant("Command"), new IDVariant("Indicator"), new IDVariant("Visual Style"), new IDVariant("Timer"), new IDVariant("Enum"), new IDVariant("Constant"), new IDVariant("Error Message"), new IDVariant("Form"), new IDVariant("Panel"), new IDVariant("Panel Field"), new IDVariant("Panel Group"), new IDVariant("Book"), new IDVariant("Master Page"), new IDVariant("Report"), new IDVariant("Section"), new IDVariant("Box"), new IDVariant("Span"), new IDVariant("Tabbed View"), new IDVariant("Graph"), new IDVariant("Button Bar"), new IDVariant("Tree"), new IDVariant("Tree Item"), new IDVariant("Subform")});
-                IDArray aClasses = null;
-                aClasses = aDictionary.GetKeys();
+                IDArray aClasses = aDictionary.GetKeys();
                 // The document is reloaded so that RTC_Parent holds the stored value before it is
                 // read.
                 LoadFromDB(new IDVariant(0).intValue());
@@ -1241,8 +1185,7 @@ namespace com.obrivia.components.RTCDesigner
                     // inside the literal.
                     SQL = IDL.Add(SQL, IDL.FormatMessage(new IDVariant("SELECT '|1' FROM RTC_|1 WHERE RTC_Guid='|2'"), aClasses.get_Value(liRow), safeGuid));
                 }
-                IDCachedRowSet RTCRowSet = null;
-                RTCRowSet = MainFrm.RTCDBObject.DBO().OpenRS(SQL.stringValue());
+                IDCachedRowSet RTCRowSet = MainFrm.RTCDBObject.DBO().OpenRS(SQL.stringValue());
                 // UNION removes duplicate rows, so several matches in the same table count as one.
                 // A parent is returned only when exactly one table matches; no match or an
                 // ambiguous match gives null.
@@ -1275,18 +1218,15 @@ namespace com.obrivia.components.RTCDesigner
                 // Expanding first loads the visible transient collections, so children that have
                 // not been loaded yet can still be found.
                 OnExpand();
-                DOMDObj md = null;
-                md = GetMD();
+                DOMDObj md = GetMD();
                 IDVariant liRow = new IDVariant(0, 1);
                 // The counter runs from 0 and is shifted by one because collections are 1-based.
                 // The first collection that holds exactly one match wins; several matches in a
                 // collection are treated as not found there.
                 for (liRow = new IDVariant(0); liRow.compareTo(new IDVariant((long)md.GetNumColl()), true) < 0; liRow = IDL.Add(liRow, new IDVariant(1)))
                 {
-                    IDCollection col = null;
-                    col = GetCollByIndex(IDL.Add(liRow, new IDVariant(1)).intValue());
-                    IDCollection res = null;
-                    res = col.FindDocs(child);
+                    IDCollection col = GetCollByIndex(IDL.Add(liRow, new IDVariant(1)).intValue());
+                    IDCollection res = col.FindDocs(child);
                     if  (new IDVariant(res.Count()).equals(new IDVariant(1), true))
                     {
                         return (OggettoRTC)res.GetDirect(new IDVariant(1).intValue());

@@ -2664,8 +2664,7 @@ namespace com.obrivia.components.RTCDesigner
                     {
                         if (objPanelField != MainFrm.MainFrm.ACTIVAOBJECT)
                         {
-                            IDVariant NewIndex = null;
-                            NewIndex = ListTmpColTabOrder.get_Value(Index);
+                            IDVariant NewIndex = ListTmpColTabOrder.get_Value(Index);
                             // A field is written only when its number actually changes, so fields
                             // that are already correct are not touched.
                             if (NewIndex.compareTo(objPanelField.getTABORDERLIST(),true) != 0)
@@ -2690,8 +2689,7 @@ namespace com.obrivia.components.RTCDesigner
                     {
                         if (objPanelField != MainFrm.MainFrm.ACTIVAOBJECT)
                         {
-                            IDVariant NewIndex = null;
-                            NewIndex = FormTmpColTabOrder.get_Value(Index);
+                            IDVariant NewIndex = FormTmpColTabOrder.get_Value(Index);
                             if (NewIndex.compareTo(objPanelField.getTABORDERFORM(),true) != 0)
                             {
                                 objPanelField.BeginTrans();
@@ -2831,8 +2829,7 @@ namespace com.obrivia.components.RTCDesigner
                 PanelFields = GetPanelFields();
                 foreach(PanelField objPanelField in(PanelFields.GetLoopCollection()))
                 {
-                    IDVariant CurrPage = null;
-                    CurrPage = objPanelField.GetPage();
+                    IDVariant CurrPage = objPanelField.GetPage();
                     if (objPanelField.IsVisible())
                     {
                         // Only visible fields with SHOWINLIST "L" add to the width.

@@ -522,8 +522,7 @@ namespace com.obrivia.components.RTCDesigner
 					// it.
 					if (PanelField.IsMyInstance(Doc))
 					{
-						PanelField o = null;
-						o = (PanelField) Doc;
+						PanelField o = (PanelField) Doc;
 						SELECTOBJECT = o.getGUID();
 					}
 					
@@ -825,8 +824,7 @@ namespace com.obrivia.components.RTCDesigner
 		{
 			try
 			{
-				WebForm MyParent = null;
-				MyParent = GetParent();
+				WebForm MyParent = GetParent();
 				
 				// BoxID -1 means the click landed on no box. Rows without a GUID, such as the list
 				// frame, and forms with no parent have nothing to show, so nothing is done.
@@ -837,8 +835,7 @@ namespace com.obrivia.components.RTCDesigner
 				
 				if (OBJECTS.ContainsKey(BUK_PANEL.GetReportColumn(BUK_PANEL_RPT_EDITORREPORT, "GUIDBOXERECO")))
 				{
-					IDDocument o = null;
-					o = (IDDocument) OBJECTS.get_Object(BUK_PANEL.GetReportColumn(BUK_PANEL_RPT_EDITORREPORT, "GUIDBOXERECO"));
+					IDDocument o = (IDDocument) OBJECTS.get_Object(BUK_PANEL.GetReportColumn(BUK_PANEL_RPT_EDITORREPORT, "GUIDBOXERECO"));
 					if (o != null)
 					{
 						MyParent.SendMessage(new IDVariant("ShowProperties"), this, o);
@@ -872,8 +869,7 @@ namespace com.obrivia.components.RTCDesigner
 				NewWidth = IDL.Round(MainFrm.ConvertMMToPX(NewWidth), new IDVariant(0L));
 				NewHeight = IDL.Round(MainFrm.ConvertMMToPX(NewHeight), new IDVariant(0L));
 				
-				PanelField Field = null;
-				Field = (PanelField) OBJECTS.get_Object(BUK_PANEL.GetReportColumn(BUK_PANEL_RPT_EDITORREPORT, "GUIDBOXERECO"));
+				PanelField Field = (PanelField) OBJECTS.get_Object(BUK_PANEL.GetReportColumn(BUK_PANEL_RPT_EDITORREPORT, "GUIDBOXERECO"));
 				// All property writes to Field below fall inside one BeginTrans/EndTrans pair.
 				// Every exit path after this point must reach EndTrans at the end of the switch.
 				Field.BeginTrans();
@@ -921,8 +917,7 @@ namespace com.obrivia.components.RTCDesigner
 								}
 								if (NewWidth.compareTo(Field.getFORMHEADSIZE(), true) != 0)
 								{
-									IDVariant Diff = null;
-									Diff = new IDVariant(IDL.Sub(NewWidth, Field.getFORMHEADSIZE()), 1);
+									IDVariant Diff = new IDVariant(IDL.Sub(NewWidth, Field.getFORMHEADSIZE()), 1);
 									Field.setFORMHEADSIZE(new IDVariant(NewWidth, 1));
 									Field.setFORMWIDTH(IDL.Add(Field.getFORMWIDTH(), Diff));
 								}
@@ -1017,8 +1012,7 @@ namespace com.obrivia.components.RTCDesigner
 						IsInsideList = new IDVariant(NewY.compareTo(PANEL.getLISTYPOS(), true) >= 0 && NewY.compareTo(IDL.Add(PANEL.getLISTYPOS(), PANEL.getLISTHEIGHT()), true) <= 0 && IsInsideList.booleanValue());
 						if (IsInsideList.booleanValue())
 						{
-							IDCollection TabOrdPanColl = null;
-							TabOrdPanColl = PANEL.GetPanelFieldsForTabOrder();
+							IDCollection TabOrdPanColl = PANEL.GetPanelFieldsForTabOrder();
 							if (!PANEL.HasAdvancedTabOrder())
 							{
 								PANEL.EnableAdvancedTabOrder();
@@ -1049,8 +1043,7 @@ namespace com.obrivia.components.RTCDesigner
 								}
 							}
 							
-							IDVariant SrcTabOrdPane = null;
-							SrcTabOrdPane = Field.getTABORDERLIST();
+							IDVariant SrcTabOrdPane = Field.getTABORDERLIST();
 							IDVariant DstTabOrdPane = null;
 							// TargetField stays null when NewX falls past the last column. In that
 							// case this line throws, and the exception goes to ProcError before
@@ -1066,8 +1059,7 @@ namespace com.obrivia.components.RTCDesigner
 									I = IDL.Sub(SrcTabOrdPane, new IDVariant(1L));
 									for (; I.compareTo(DstTabOrdPane, true) >= 0; I = IDL.Sub(I, new IDVariant(1L)))
 									{
-										PanelField ShiftedField = null;
-										ShiftedField = (PanelField) TabOrdPanColl.GetDirect(IDL.Add(I, new IDVariant(1L)).intValue());
+										PanelField ShiftedField = (PanelField) TabOrdPanColl.GetDirect(IDL.Add(I, new IDVariant(1L)).intValue());
 										ShiftedField.BeginTrans();
 										ShiftedField.setTABORDERLIST(IDL.Add(ShiftedField.getTABORDERLIST(), new IDVariant(1L)));
 										ShiftedField.EndTrans();
@@ -1079,8 +1071,7 @@ namespace com.obrivia.components.RTCDesigner
 									I = IDL.Add(SrcTabOrdPane, new IDVariant(1L));
 									for (; I.compareTo(DstTabOrdPane, true) < 0; I = IDL.Add(I, new IDVariant(1L)))
 									{
-										PanelField ShiftedField = null;
-										ShiftedField = (PanelField) TabOrdPanColl.GetDirect(IDL.Add(I, new IDVariant(1L)).intValue());
+										PanelField ShiftedField = (PanelField) TabOrdPanColl.GetDirect(IDL.Add(I, new IDVariant(1L)).intValue());
 										ShiftedField.BeginTrans();
 										ShiftedField.setTABORDERLIST(IDL.Sub(ShiftedField.getTABORDERLIST(), new IDVariant(1L)));
 										ShiftedField.EndTrans();
@@ -1115,8 +1106,7 @@ namespace com.obrivia.components.RTCDesigner
 								}
 								if (NewHeight.compareTo(Field.getLISTHEADSIZE(), true) != 0)
 								{
-									IDVariant Diff1 = null;
-									Diff1 = new IDVariant(IDL.Sub(NewHeight, Field.getLISTHEADSIZE()), 1);
+									IDVariant Diff1 = new IDVariant(IDL.Sub(NewHeight, Field.getLISTHEADSIZE()), 1);
 									Field.setLISTHEADSIZE(new IDVariant(NewHeight, 1));
 									Field.setLISTHEIGHT(IDL.Add(Field.getLISTHEIGHT(), Diff1));
 								}
@@ -1129,8 +1119,7 @@ namespace com.obrivia.components.RTCDesigner
 								}
 								if (NewWidth.compareTo(Field.getLISTHEADSIZE(), true) != 0)
 								{
-									IDVariant Diff2 = null;
-									Diff2 = new IDVariant(IDL.Sub(NewWidth, Field.getLISTHEADSIZE()), 1);
+									IDVariant Diff2 = new IDVariant(IDL.Sub(NewWidth, Field.getLISTHEADSIZE()), 1);
 									Field.setLISTHEADSIZE(new IDVariant(NewWidth, 1));
 									Field.setLISTWIDTH(IDL.Add(Field.getLISTWIDTH(), Diff2));
 								}
@@ -1206,8 +1195,7 @@ namespace com.obrivia.components.RTCDesigner
 					case 3: //<List box>
 									if (NewWidth.compareTo(Field.getLISTWIDTH(), true) != 0)
 									{
-										IDVariant WidthDiff = null;
-										WidthDiff = new IDVariant(IDL.Sub(NewWidth, Field.getLISTWIDTH()), 1);
+										IDVariant WidthDiff = new IDVariant(IDL.Sub(NewWidth, Field.getLISTWIDTH()), 1);
 										PANEL.BeginTrans();
 										PANEL.setLISTWIDTH(IDL.Add(PANEL.getLISTWIDTH(), WidthDiff));
 										PANEL.EndTrans();
@@ -1222,8 +1210,7 @@ namespace com.obrivia.components.RTCDesigner
 				
 				SELECTOBJECT = Field.getGUID();
 				
-				WebForm MyParent = null;
-				MyParent = GetParent();
+				WebForm MyParent = GetParent();
 				if (MyParent != null)
 				{
 					MyParent.SendMessage(new IDVariant("ShowProperties"), this, Field);
@@ -1265,8 +1252,7 @@ namespace com.obrivia.components.RTCDesigner
 				Y = IDL.Round(MainFrm.ConvertMMToPX(Y), new IDVariant(0L));
 				
 				//Devo fare il giro per i token, in realta' ne ho sempre 3
-				StringTokenizer Tk = null;
-				Tk = new StringTokenizer();
+				StringTokenizer Tk = new StringTokenizer();
 				Tk.setString(DragInfo, new IDVariant(" "));
 				// An empty DragInfo yields no token, so the drop is ignored. Nothing is refreshed
 				// in that case.
@@ -1275,8 +1261,7 @@ namespace com.obrivia.components.RTCDesigner
 					return;
 				}
 				
-				IDVariant Command = null;
-				Command = Tk.next();
+				IDVariant Command = Tk.next();
 				PanelField RetPanelField = null;
 				if (Command.equals(new IDVariant("Edit"), true))
 				{
@@ -1284,8 +1269,7 @@ namespace com.obrivia.components.RTCDesigner
 					// The second and third tokens are read without a hasNext check. This relies on
 					// the drag side always writing all tokens.
 					AttualGUIDBOX = Tk.next();
-					IDVariant TYPEBOXE = null;
-					TYPEBOXE = IDL.ToInteger(Tk.next());
+					IDVariant TYPEBOXE = IDL.ToInteger(Tk.next());
 					IDVariant BOXTYPE = null;
 					// A drop on the CorpoPagina box, the empty page area, is treated as target
 					// type 7. Any other target takes the box type of the report row under the
@@ -1322,14 +1306,10 @@ namespace com.obrivia.components.RTCDesigner
 																	TabOrdPanColl.EnableSort();
 																}
 
-																PanelField SrcField = null;
-																SrcField = (PanelField) OBJECTS.get_Object(AttualGUIDBOX);
-																PanelField DstField = null;
-																DstField = (PanelField) OBJECTS.get_Object(BUK_PANEL.GetReportColumn(BUK_PANEL_RPT_EDITORREPORT, "GUIDBOXERECO"));
-																IDVariant SrcTabOrd = null;
-																SrcTabOrd = SrcField.getTABORDERLIST();
-																IDVariant DstTabOrd = null;
-																DstTabOrd = DstField.getTABORDERLIST();
+																PanelField SrcField = (PanelField) OBJECTS.get_Object(AttualGUIDBOX);
+																PanelField DstField = (PanelField) OBJECTS.get_Object(BUK_PANEL.GetReportColumn(BUK_PANEL_RPT_EDITORREPORT, "GUIDBOXERECO"));
+																IDVariant SrcTabOrd = SrcField.getTABORDERLIST();
+																IDVariant DstTabOrd = DstField.getTABORDERLIST();
 																// Dropping a field on itself, or on the slot right
 																// after it, would leave the order unchanged. The
 																// method returns before InitPanel, so nothing is
@@ -1344,8 +1324,7 @@ namespace com.obrivia.components.RTCDesigner
 																	I = IDL.Sub(SrcTabOrd, new IDVariant(1L));
 																	for (; I.compareTo(DstTabOrd, true) >= 0; I = IDL.Sub(I, new IDVariant(1L)))
 																	{
-																		PanelField ShiftedField = null;
-																		ShiftedField = (PanelField) TabOrdPanColl.GetDirect(IDL.Add(I, new IDVariant(1L)).intValue());
+																		PanelField ShiftedField = (PanelField) TabOrdPanColl.GetDirect(IDL.Add(I, new IDVariant(1L)).intValue());
 																		ShiftedField.BeginTrans();
 																		ShiftedField.setTABORDERLIST(IDL.Add(ShiftedField.getTABORDERLIST(), new IDVariant(1L)));
 																		ShiftedField.EndTrans();
@@ -1357,8 +1336,7 @@ namespace com.obrivia.components.RTCDesigner
 																	I = IDL.Add(SrcTabOrd, new IDVariant(1L));
 																	for (; I.compareTo(DstTabOrd, true) < 0; I = IDL.Add(I, new IDVariant(1L)))
 																	{
-																		PanelField ShiftedField = null;
-																		ShiftedField = (PanelField) TabOrdPanColl.GetDirect(IDL.Add(I, new IDVariant(1L)).intValue());
+																		PanelField ShiftedField = (PanelField) TabOrdPanColl.GetDirect(IDL.Add(I, new IDVariant(1L)).intValue());
 																		ShiftedField.BeginTrans();
 																		ShiftedField.setTABORDERLIST(IDL.Sub(ShiftedField.getTABORDERLIST(), new IDVariant(1L)));
 																		ShiftedField.EndTrans();
@@ -1372,8 +1350,7 @@ namespace com.obrivia.components.RTCDesigner
 																RetPanelField = SrcField;
 																break;
 												case 7: //<List box --> Lista reg>
-																PanelField DroppedField = null;
-																DroppedField = (PanelField) OBJECTS.get_Object(AttualGUIDBOX);
+																PanelField DroppedField = (PanelField) OBJECTS.get_Object(AttualGUIDBOX);
 																DroppedField.BeginTrans();
 																// X and Y are already in pixels, converted at the
 																// top of this method, so they are stored as the
@@ -1400,8 +1377,7 @@ namespace com.obrivia.components.RTCDesigner
 					}
 				}
 				
-				WebForm MyParent = null;
-				MyParent = GetParent();
+				WebForm MyParent = GetParent();
 				// Selection and the property sheet are updated only when a drop actually changed a
 				// field. InitPanel still runs in every case.
 				if (MyParent != null && RetPanelField != null)
@@ -1526,8 +1502,7 @@ namespace com.obrivia.components.RTCDesigner
 				// The first box row is the list frame (type 1), with no GUID and no page, so it
 				// shows on every page. Its width comes from the selected page's list width.
 				INITPANEL_PANBOXINSIN1(X);
-				IDCollection Fields = null;
-				Fields = PANEL.GetPanelFields();
+				IDCollection Fields = PANEL.GetPanelFields();
 				// With advanced tab order, fields are sorted by column 30; otherwise they are
 				// sorted by column 7. Index then numbers fields in that order for those whose
 				// stored tab order is -1.
@@ -1546,14 +1521,12 @@ namespace com.obrivia.components.RTCDesigner
 					Fields.EnableSort();
 				}
 				
-				IDVariant Index = null;
-				Index = new IDVariant(1L);
+				IDVariant Index = new IDVariant(1L);
 				System.Collections.IEnumerator fieldEnum = Fields.GetLoopCollection().GetEnumerator();
 				while (fieldEnum.MoveNext())
 				{
 					PanelField Field = (PanelField) fieldEnum.Current;
-					IDVariant PANEL_PAGE = null;
-					PANEL_PAGE = Field.GetPage();
+					IDVariant PANEL_PAGE = Field.GetPage();
 					// Fields with no page, an empty page value, appear on every page. Other fields
 					// appear only on the selected page.
 					if (PANEL_PAGE.compareTo(new IDVariant(""), true) == 0 || PANEL_PAGE.compareTo(SELECTEDPAGE, true) == 0)
@@ -1562,8 +1535,7 @@ namespace com.obrivia.components.RTCDesigner
 						{
 							if (Field.Parent() != null && PanelGroup.IsMyInstance(Field.Parent()))
 							{
-								PanelGroup ParentGroup = null;
-								ParentGroup = (PanelGroup) Field.Parent();
+								PanelGroup ParentGroup = (PanelGroup) Field.Parent();
 								// A field in a hidden group is skipped entirely. Because of
 								// continue, Index is not advanced for it either.
 								if (!(ParentGroup.IsVisible()))
@@ -1586,12 +1558,10 @@ namespace com.obrivia.components.RTCDesigner
 						{
 							if (Field.IsVisible())
 							{
-								IDVariant HasGroupParent = null;
-								HasGroupParent = new IDVariant(Field.Parent() != null && PanelGroup.IsMyInstance(Field.Parent()));
+								IDVariant HasGroupParent = new IDVariant(Field.Parent() != null && PanelGroup.IsMyInstance(Field.Parent()));
 								if (HasGroupParent.booleanValue())
 								{
-									PanelGroup ParentGroup = null;
-									ParentGroup = (PanelGroup) Field.Parent();
+									PanelGroup ParentGroup = (PanelGroup) Field.Parent();
 									if (!(ParentGroup.IsVisible()))
 									{
 										continue;
@@ -1612,17 +1582,13 @@ namespace com.obrivia.components.RTCDesigner
 								
 								if (Field.getSHOWINLIST().equals(new IDVariant("L"), true))
 								{
-									IDVariant DetailListY = null;
-									DetailListY = PANEL.getLISTYPOS();
-									IDVariant DetailHeaderListY = null;
-									DetailHeaderListY = PANEL.getLISTHEADSIZE();
-									IDVariant DetailListH = null;
-									DetailListH = Field.getLISTHEIGHT();
+									IDVariant DetailListY = PANEL.getLISTYPOS();
+									IDVariant DetailHeaderListY = PANEL.getLISTHEADSIZE();
+									IDVariant DetailListH = Field.getLISTHEIGHT();
 									
 									if (HasGroupParent.booleanValue())
 									{
-										PanelGroup Group = null;
-										Group = (PanelGroup) Field.Parent();
+										PanelGroup Group = (PanelGroup) Field.Parent();
 										// If the group header is not in position 1, the column is
 										// pushed down 18 px and its header is shortened by 18 px,
 										// making room for the group caption row above it.
@@ -1854,8 +1820,7 @@ namespace com.obrivia.components.RTCDesigner
 		{
 			try
 			{
-				IDVariant BoxType = null;
-				BoxType = (Group.IsListListGroup()) ? new IDVariant(10L) : new IDVariant(11L);
+				IDVariant BoxType = (Group.IsListListGroup()) ? new IDVariant(10L) : new IDVariant(11L);
 				IDVariant Found = new IDVariant(0, 1);
 				SETGROLISPOS_RTCDESSEINV1(Group, BoxType);
 				Found = IDL.Btv(!IMDB.Eof(IMDBDef1.QRY_RTCDESSEINV1, 0));
@@ -1869,10 +1834,8 @@ namespace com.obrivia.components.RTCDesigner
 					{
 						case 11:
 						{
-							IDVariant X = null;
-							X = new IDVariant(0L);
-							IDVariant Y = null;
-							Y = new IDVariant(0L);
+							IDVariant X = new IDVariant(0L);
+							IDVariant Y = new IDVariant(0L);
 							IDVariant W = new IDVariant(0, 1);
 							IDVariant H = new IDVariant(0, 1);
 							Group.GetBounds(new IDVariant(0L), X, Y, W, H);
@@ -1881,10 +1844,8 @@ namespace com.obrivia.components.RTCDesigner
 						}
 						case 10:
 						{
-							IDVariant X_TMP = null;
-							X_TMP = new IDVariant(0L);
-							IDVariant Y_TMP = null;
-							Y_TMP = new IDVariant(0L);
+							IDVariant X_TMP = new IDVariant(0L);
+							IDVariant Y_TMP = new IDVariant(0L);
 							IDVariant W_NEW = new IDVariant(0, 1);
 							IDVariant H_NEW = new IDVariant(0, 1);
 							Group.GetBounds(new IDVariant(0L), X_TMP, Y_TMP, W_NEW, H_NEW);

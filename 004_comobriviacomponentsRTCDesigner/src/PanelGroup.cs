@@ -720,8 +720,7 @@ namespace com.obrivia.components.RTCDesigner
 					// is "L", across all nested groups, and x, y and height keep the caller's
 					// values.
 					if (IsListListGroup()) {
-						IDCollection col = null;
-						col = new IDCollection();
+						IDCollection col = new IDCollection();
 						GetPanelFields(col);
 						foreach (PanelField itm in col.GetLoopCollection()) {
 							if (itm.getSHOWINLIST().equals(new IDVariant("L"),true) && itm.IsVisible()) {
@@ -746,10 +745,8 @@ namespace com.obrivia.components.RTCDesigner
 						// loop must run after that one. Example: fields at x 10 width 50 and at x
 						// 30 width 20 give extents 50 and 40, so width becomes 50.
 						foreach (PanelField lpWH in PANELFIELDS.GetLoopCollection()) {
-							IDVariant tmpWidth = null;
-							tmpWidth = IDL.Sub(IDL.Add(lpWH.getLISTWIDTH(),lpWH.getLISTXPOS()),x);
-							IDVariant tmpHeight = null;
-							tmpHeight = IDL.Sub(IDL.Add(lpWH.getLISTHEIGHT(),lpWH.getLISTYPOS()),y);
+							IDVariant tmpWidth = IDL.Sub(IDL.Add(lpWH.getLISTWIDTH(),lpWH.getLISTXPOS()),x);
+							IDVariant tmpHeight = IDL.Sub(IDL.Add(lpWH.getLISTHEIGHT(),lpWH.getLISTYPOS()),y);
 							if (tmpWidth.compareTo(width,true)>0) {
 								width.set(new IDVariant(tmpWidth));
 							}
@@ -783,10 +780,8 @@ namespace com.obrivia.components.RTCDesigner
 						}
 					}
 					foreach (PanelField lpDF in PANELFIELDS.GetLoopCollection()) {
-						IDVariant tmpFormWidth = null;
-						tmpFormWidth = IDL.Sub(IDL.Add(lpDF.getFORMWIDTH(),lpDF.getFORMXPOS()),x);
-						IDVariant tmpFormHeight = null;
-						tmpFormHeight = IDL.Sub(IDL.Add(lpDF.getFORMHEIGHT(),lpDF.getFORMYPOS()),y);
+						IDVariant tmpFormWidth = IDL.Sub(IDL.Add(lpDF.getFORMWIDTH(),lpDF.getFORMXPOS()),x);
+						IDVariant tmpFormHeight = IDL.Sub(IDL.Add(lpDF.getFORMHEIGHT(),lpDF.getFORMYPOS()),y);
 						if (tmpFormWidth.compareTo(width,true)>0) {
 							width.set(new IDVariant(tmpFormWidth));
 						}
@@ -860,11 +855,9 @@ namespace com.obrivia.components.RTCDesigner
 				if (getISPAGE().equals(new IDVariant("Y"),true)) {
 					return getVISIBLE().equals(new IDVariant("Y"),true);
 				}
-				IDVariant b = null;
-				b = new IDVariant(-1L);
+				IDVariant b = new IDVariant(-1L);
 				if (PanelGroup.IsMyInstance(Parent())) {
-					PanelGroup parentPanelGroup = null;
-					parentPanelGroup = (PanelGroup)Parent();
+					PanelGroup parentPanelGroup = (PanelGroup)Parent();
 					b = new IDVariant(parentPanelGroup.IsVisible());
 				}
 				if (b.booleanValue()) {

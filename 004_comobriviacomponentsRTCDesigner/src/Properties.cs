@@ -308,21 +308,16 @@ namespace com.obrivia.components.RTCDesigner
 
 			try
 			{
-				IDPanel l_Panel = null;
-				l_Panel = PAN_PROPERTIES;
+				IDPanel l_Panel = PAN_PROPERTIES;
 
 				IDVariant l_LastGroup = new IDVariant(0, 5);
-				IDVariant l_Tipo = null;
-				l_Tipo = new IDVariant(-1);
+				IDVariant l_Tipo = new IDVariant(-1);
 
-				DOMDObj l_Struttura = null;
-				l_Struttura = OGGETTO.GetMD();
-				IDVariant l_Top = null;
-				l_Top = new IDVariant(0);
+				DOMDObj l_Struttura = OGGETTO.GetMD();
+				IDVariant l_Top = new IDVariant(0);
 
 
-				IDVariant l_FldStyle = null;
-				l_FldStyle = new IDVariant(new IDVariant(0).intValue() | new IDVariant(262144).intValue() | new IDVariant(1).intValue() | new IDVariant(2).intValue() | new IDVariant(33554432).intValue());
+				IDVariant l_FldStyle = new IDVariant(new IDVariant(0).intValue() | new IDVariant(262144).intValue() | new IDVariant(1).intValue() | new IDVariant(2).intValue() | new IDVariant(33554432).intValue());
 				// Clears the existing groups and fields so a rebuild never adds to an old layout.
 				PAN_PROPERTIES.SetSize(2, 0);
 				PAN_PROPERTIES.SetSize(1, 0);
@@ -331,8 +326,7 @@ namespace com.obrivia.components.RTCDesigner
 				// Property indexes run from 1 to GetNumProp inclusive.
 				for (IDVariant i = new IDVariant(1); i.compareTo(new IDVariant(l_Struttura.GetNumProp()), true) <= 0; i = IDL.Add(i, new IDVariant(1)))
 				{
-					DOMDProp l_Prop = null;
-					l_Prop = l_Struttura.GetProp(i.intValue());
+					DOMDProp l_Prop = l_Struttura.GetProp(i.intValue());
 					if (l_Prop.Visible)
 					{
 
@@ -350,16 +344,14 @@ namespace com.obrivia.components.RTCDesigner
 							l_Top = IDL.Add(l_Top, new IDVariant(40));
 						}
 
-						IDVariant l_FieldStyle = null;
-						l_FieldStyle = new IDVariant(l_FldStyle);
+						IDVariant l_FieldStyle = new IDVariant(l_FldStyle);
 
 						// Color properties get extra style flag 4096 on top of the shared field
 						// style.
 						if (new IDVariant(l_Prop.Concept).equals(new IDVariant("DO_COLOR"), true))
 							l_FieldStyle = new IDVariant(l_FieldStyle.intValue() | new IDVariant(4096).intValue());
 
-						IDVariant l_Col = null;
-						l_Col = new IDVariant(l_Panel.AddField(new IDVariant(l_Prop.UIName).stringValue(), new IDVariant(l_Prop.ObjTag).stringValue(), new IDVariant(l_Prop.DataType).intValue(), new IDVariant(l_Prop.MaxLength).intValue(), new IDVariant(l_Prop.vScale).intValue(), l_FieldStyle.intValue(), new IDVariant(1).intValue(), new IDVariant(20).intValue(), new IDVariant(0).intValue(), l_Tipo.intValue(), new IDVariant(-1).intValue()));
+						IDVariant l_Col = new IDVariant(l_Panel.AddField(new IDVariant(l_Prop.UIName).stringValue(), new IDVariant(l_Prop.ObjTag).stringValue(), new IDVariant(l_Prop.DataType).intValue(), new IDVariant(l_Prop.MaxLength).intValue(), new IDVariant(l_Prop.vScale).intValue(), l_FieldStyle.intValue(), new IDVariant(1).intValue(), new IDVariant(20).intValue(), new IDVariant(0).intValue(), l_Tipo.intValue(), new IDVariant(-1).intValue()));
 						l_Panel.SetRect(2, l_Col.intValue(), new IDVariant(1).intValue(), new IDVariant(0).intValue(), l_Top.intValue(), new IDVariant(200).intValue(), new IDVariant(20).intValue(), new IDVariant(3).intValue(), new IDVariant(1).intValue());
 						l_Panel.SetHeaderSize(2, l_Col.intValue(), new IDVariant(1).intValue(), new IDVariant(110).intValue());
 						if (new IDVariant(l_Prop.Domain).compareTo(new IDVariant(""), true) != 0)
@@ -369,17 +361,14 @@ namespace com.obrivia.components.RTCDesigner
 							// cleared.
 							if (l_Prop.Nullable)
 								l_Panel.SetValueListItem(l_Col.intValue(), new IDVariant(), new IDVariant("").stringValue(), new IDVariant("").stringValue(), new IDVariant("").stringValue(), new IDVariant(-1).intValue());
-							StringTokenizer st = null;
-							st = new StringTokenizer();
+							StringTokenizer st = new StringTokenizer();
 							st.setString(new IDVariant(l_Prop.Domain));
 							// The domain is read as consecutive value and label tokens, taken two
 							// at a time.
 							while (st.hasNext())
 							{
-								IDVariant xValue = null;
-								xValue = st.next();
-								IDVariant xLabel = null;
-								xLabel = st.next();
+								IDVariant xValue = st.next();
+								IDVariant xLabel = st.next();
 								l_Panel.SetValueListItem(l_Col.intValue(), xLabel, xValue.stringValue(), new IDVariant("").stringValue(), new IDVariant("").stringValue(), new IDVariant(-1).intValue());
 							}
 
@@ -393,16 +382,13 @@ namespace com.obrivia.components.RTCDesigner
 							// Sections, boxes and spans load their styles under a different GUID
 							// from other objects.
 							leOggetti = new IDVariant(Section.IsMyInstance(OGGETTO) || Box.IsMyInstance(OGGETTO) || Span.IsMyInstance(OGGETTO));
-							VisualStyle obVisualStyle = null;
-							obVisualStyle = new VisualStyle(MainFrm, IMDB);
-							IDCollection olVisualStyle = null;
-							olVisualStyle = new IDCollection();
+							VisualStyle obVisualStyle = new VisualStyle(MainFrm, IMDB);
+							IDCollection olVisualStyle = new IDCollection();
 
 							obVisualStyle.setGUID(leOggetti.booleanValue() ? new IDVariant("EFA25462-6C01-4AB0-A6CA-0A083C3ACE46") : new IDVariant("2CBA05B6-623A-11D4-BDF0-301B4CC10101"));
 							obVisualStyle.LoadCollectionBE(olVisualStyle, new IDVariant(-1).booleanValue(), new IDVariant(999).intValue());
 
-							IDMap mVisualStyle = null;
-							mVisualStyle = new IDMap();
+							IDMap mVisualStyle = new IDMap();
 
 							// The empty first entry lets the style be left unset.
 							l_Panel.SetValueListItem(l_Col.intValue(), new IDVariant(), new IDVariant("").stringValue(), new IDVariant("").stringValue(), new IDVariant("").stringValue(), new IDVariant(-1).intValue());
@@ -415,13 +401,11 @@ namespace com.obrivia.components.RTCDesigner
 								obTempVisualStyle = (VisualStyle)iMapEnum.Current;
 								obTempVisualStyle.GetLookup(mVisualStyle);
 							}
-							IDArray l_Keys = null;
-							l_Keys = mVisualStyle.GetKeys();
+							IDArray l_Keys = mVisualStyle.GetKeys();
 
 							for (IDVariant k = new IDVariant(0, 1); k.compareTo(new IDVariant(l_Keys.Size()), true) < 0; k = IDL.Add(k, new IDVariant(1)))
 							{
-								IDVariant ValueKey = null;
-								ValueKey = l_Keys.get_Value(k);
+								IDVariant ValueKey = l_Keys.get_Value(k);
 								IDVariant _ret_=null;_ret_ = mVisualStyle.get_Value(ValueKey);
 								l_Panel.SetValueListItem(l_Col.intValue(), ValueKey, _ret_.stringValue(), new IDVariant("").stringValue(), new IDVariant("").stringValue(), new IDVariant(-1).intValue());
 							}
@@ -474,20 +458,16 @@ namespace com.obrivia.components.RTCDesigner
 				if (OGGETTO == null)
 					return;
 
-				IDPanel l_Panel = null;
-				l_Panel = PAN_PROPERTIES;
+				IDPanel l_Panel = PAN_PROPERTIES;
 
-				DOMDObj l_Struttura = null;
-				l_Struttura = OGGETTO.GetMD();
+				DOMDObj l_Struttura = OGGETTO.GetMD();
 				for (IDVariant i = new IDVariant(1); i.compareTo(new IDVariant(l_Struttura.GetNumProp()), true) <= 0; i = IDL.Add(i, new IDVariant(1)))
 				{
-					DOMDProp l_Prop = null;
-					l_Prop = l_Struttura.GetProp(i.intValue());
+					DOMDProp l_Prop = l_Struttura.GetProp(i.intValue());
 					if (l_Prop.Visible)
 					{
 
-						IDVariant l_FieldIdx = null;
-						l_FieldIdx = new IDVariant(l_Panel.FindField(new IDVariant(l_Prop.ObjTag).stringValue()));
+						IDVariant l_FieldIdx = new IDVariant(l_Panel.FindField(new IDVariant(l_Prop.ObjTag).stringValue()));
 
 						// Fields whose current value differs from the original value get style 21.
 						// Unchanged fields get style 20.
@@ -504,8 +484,7 @@ namespace com.obrivia.components.RTCDesigner
 
 						if (new IDVariant(l_Prop.Concept).equals(new IDVariant("DO_COLOR"), true))
 						{
-							IDVariant Colore = null;
-							Colore = new IDVariant(Glb.GetWebColor(OGGETTO.GetPropByIndex(i.intValue()).intValue()));
+							IDVariant Colore = new IDVariant(Glb.GetWebColor(OGGETTO.GetPropByIndex(i.intValue()).intValue()));
 							// Only hex color text that starts with '#' is uppercased. Other color
 							// text is shown as returned.
 							if (IDL.Left(Colore, new IDVariant(1)).equals(new IDVariant("#"), true))
@@ -542,34 +521,28 @@ namespace com.obrivia.components.RTCDesigner
 				// Column -1 means the click hit no field. A locked panel ignores double-clicks.
 				if (Column.equals(new IDVariant(-1), true) || ((WebFrame)PAN_PROPERTIES).Locked())
 					return;
-				IDPanel l_Panel = null;
-				l_Panel = PAN_PROPERTIES;
+				IDPanel l_Panel = PAN_PROPERTIES;
 
 				// controllo se il campo e' abilitabile
-				IDVariant l_Enabled = null;
-				l_Enabled = new IDVariant(l_Panel.bFields(Column.intValue()).IsEnabled(new IDVariant(0).intValue()));
+				IDVariant l_Enabled = new IDVariant(l_Panel.bFields(Column.intValue()).IsEnabled(new IDVariant(0).intValue()));
 				if (!l_Enabled.booleanValue())
 					return;
 
 
-				IDVariant l_FieldName = null;
-				l_FieldName = new IDVariant(l_Panel.GetFieldCode(Column.intValue()));
-				DOMDObj l_Struttura = null;
-				l_Struttura = OGGETTO.GetMD();
+				IDVariant l_FieldName = new IDVariant(l_Panel.GetFieldCode(Column.intValue()));
+				DOMDObj l_Struttura = OGGETTO.GetMD();
 				IDVariant l_Key = null;
 				// A key of 0 means the field maps to no property, and nothing is toggled.
 				l_Key = new IDVariant(OGGETTO.GetPropertyIndex(l_FieldName.stringValue(), new IDVariant(-1).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(-1).booleanValue(), new IDVariant(-1).booleanValue()));
 
 				if (l_Key.compareTo(new IDVariant(0), true) != 0)
 				{
-					DOMDProp l_Prop = null;
-					l_Prop = l_Struttura.GetProp(l_Key.intValue());
+					DOMDProp l_Prop = l_Struttura.GetProp(l_Key.intValue());
 
 					if (new IDVariant(l_Prop.Domain).compareTo(new IDVariant(""), true) != 0)
 					{
 
-						StringTokenizer st = null;
-						st = new StringTokenizer();
+						StringTokenizer st = new StringTokenizer();
 						st.setString(new IDVariant(l_Prop.Domain));
 						// Only domains with exactly four tokens, meaning two value and label
 						// pairs, toggle on double-click. A value equal to the first value becomes
@@ -578,14 +551,11 @@ namespace com.obrivia.components.RTCDesigner
 						if (st.Count().equals(new IDVariant(4), true))
 						{
 							st.next();
-							IDVariant ValTrue = null;
-							ValTrue = st.next();
+							IDVariant ValTrue = st.next();
 							st.next();
-							IDVariant ValFalse = null;
-							ValFalse = st.next();
+							IDVariant ValFalse = st.next();
 
-							IDVariant CurVal = null;
-							CurVal = l_Panel.Value(l_FieldName.stringValue());
+							IDVariant CurVal = l_Panel.Value(l_FieldName.stringValue());
 
 							l_Panel.set_Value(l_FieldName.stringValue(), CurVal.equals(ValTrue, true) ? ValFalse : ValTrue);
 
@@ -612,26 +582,20 @@ namespace com.obrivia.components.RTCDesigner
 				IdxPanelActived = new IDVariant(((WebFrame)PAN_PROPERTIES).FrIndex).intValue();
 				IdxFieldActived = new IDVariant(FieldIndex).intValue();
 
-				IDPanel l_Panel = null;
-				l_Panel = PAN_PROPERTIES;
+				IDPanel l_Panel = PAN_PROPERTIES;
 
-				IDVariant l_FieldName = null;
-				l_FieldName = new IDVariant(l_Panel.GetFieldCode(FieldIndex.intValue()));
-				DOMDObj l_Struttura = null;
-				l_Struttura = OGGETTO.GetMD();
-				IDVariant l_Key = null;
-				l_Key = new IDVariant(OGGETTO.GetPropertyIndex(l_FieldName.stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue()));
+				IDVariant l_FieldName = new IDVariant(l_Panel.GetFieldCode(FieldIndex.intValue()));
+				DOMDObj l_Struttura = OGGETTO.GetMD();
+				IDVariant l_Key = new IDVariant(OGGETTO.GetPropertyIndex(l_FieldName.stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue()));
 
 				if (l_Key.compareTo(new IDVariant(0), true) != 0)
 				{
-					DOMDProp l_Prop = null;
-					l_Prop = l_Struttura.GetProp(l_Key.intValue());
+					DOMDProp l_Prop = l_Struttura.GetProp(l_Key.intValue());
 
 					if (new IDVariant(l_Prop.Concept).equals(new IDVariant("DO_COLOR"), true))
 					{
 						this.MainFrm.ColorPickerCompObject.Show(ColorPickerComp.MyGlb.FRM_COLORPICKER, new IDVariant(1).intValue(), this);
-						IDVariant erC = null;
-						erC = new IDVariant(IDL.ToInteger(l_Panel.Value(l_FieldName.stringValue())));
+						IDVariant erC = new IDVariant(IDL.ToInteger(l_Panel.Value(l_FieldName.stringValue())));
 						// The picker is given the document's current color only when the field's
 						// value is at least -1.
 						if (erC.compareTo(new IDVariant(-1), true) >= 0)
@@ -677,8 +641,7 @@ namespace com.obrivia.components.RTCDesigner
 		{
 			try
 			{
-				IDPanel l_Panel = null;
-				l_Panel = PAN_PROPERTIES;
+				IDPanel l_Panel = PAN_PROPERTIES;
 		
 		
 				if (Message.equals(new IDVariant("UpdateScreen")))
@@ -687,11 +650,9 @@ namespace com.obrivia.components.RTCDesigner
 				}
 				else if (Message.equals(new IDVariant("FocusProp")))
 				{
-					DOMDObj l_Struttura = null;
-					l_Struttura = OGGETTO.GetMD();
+					DOMDObj l_Struttura = OGGETTO.GetMD();
 		
-					DOMDProp l_Prop = null;
-					l_Prop = l_Struttura.GetProp(IDL.ToInteger(Par1).intValue());
+					DOMDProp l_Prop = l_Struttura.GetProp(IDL.ToInteger(Par1).intValue());
 					l_Panel.SetInput(-1, new IDVariant(l_Panel.FindField(new IDVariant(l_Prop.ObjTag).stringValue())).intValue(), 2, true, new IDVariant(-1).booleanValue());
 				}
 				// This is a separate check, not part of the chain above. It writes to the field
@@ -699,10 +660,8 @@ namespace com.obrivia.components.RTCDesigner
 				// message arrives.
 				if (ColorPicker.IsMyInstance(Sender) && Message.equals(new IDVariant("SetColor")))
 				{
-					IDVariant FieldName = null;
-					FieldName = new IDVariant(l_Panel.GetFieldCode(new IDVariant(IdxFieldActived).intValue()));
-					IDVariant l_Key = null;
-					l_Key = new IDVariant(OGGETTO.GetPropertyIndex(FieldName.stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue()));
+					IDVariant FieldName = new IDVariant(l_Panel.GetFieldCode(new IDVariant(IdxFieldActived).intValue()));
+					IDVariant l_Key = new IDVariant(OGGETTO.GetPropertyIndex(FieldName.stringValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(0).booleanValue(), new IDVariant(-1).booleanValue()));
 		
 					// The property change is wrapped in a transaction, and the designer is
 					// notified only after EndTrans.
@@ -797,8 +756,7 @@ namespace com.obrivia.components.RTCDesigner
 
 			try
 			{
-				OggettoRTC l_Ogg = null;
-				l_Ogg = (OggettoRTC)PAN_PROPERTIES.pDocument();
+				OggettoRTC l_Ogg = (OggettoRTC)PAN_PROPERTIES.pDocument();
 				l_Ogg.ClearConfiguration();
 				return 0;
 			}

@@ -51,8 +51,7 @@ namespace com.obrivia.components.RTCDesigner
                     {
                         return;
                     }
-                    IDVariant DocTypeName = null;
-                    DocTypeName = new IDVariant(Doc.TypeName());
+                    IDVariant DocTypeName = new IDVariant(Doc.TypeName());
                     // Document types whose name does not contain "RTCU" go to the GUID branch
                     // below.
                     if (com.obrivia.IDL.Find(DocTypeName, new IDVariant("RTCU")).equals(new IDVariant(0L), true))

@@ -854,8 +854,7 @@ namespace com.obrivia.components.RTCDesigner
 							// saving are overwritten.
 							if (Parent() is Role) 
 							{
-								Role LR = null;
-								LR = (Role)Parent();
+								Role LR = (Role)Parent();
 								setPARENT(LR.getGUID());
 							}
 							else 
@@ -921,32 +920,26 @@ namespace com.obrivia.components.RTCDesigner
 					RI.Init();
 					if (obj is Command)
 					{
-						Command LC = null;
-						LC = (Command)obj;
-						CommandSet LCS = null;
-						LCS = (CommandSet)LC.Parent();
+						Command LC = (Command)obj;
+						CommandSet LCS = (CommandSet)LC.Parent();
 						RI.setOBJECT(LC.getGUID());
 						RI.setITEMTYPE(new IDVariant((long)1));
-						Form LFC = null;
-						LFC = MainFrm.GetParentForm(LCS);
+						Form LFC = MainFrm.GetParentForm(LCS);
 						if (LFC != null)
 							RI.setOBJFORM(LFC.getGUID());
 					}
 					else if (obj is CommandSet)
 					{
-						CommandSet LCS = null;
-						LCS = (CommandSet)obj;
+						CommandSet LCS = (CommandSet)obj;
 						RI.setOBJECT(LCS.getGUID());
 						RI.setITEMTYPE(Application.IsMyInstance(LCS.Parent()) ? new IDVariant((long)2) : new IDVariant((long)1));
-						Form LFC = null;
-						LFC = MainFrm.GetParentForm(LCS);
+						Form LFC = MainFrm.GetParentForm(LCS);
 						if (LFC != null)
 							RI.setOBJFORM(LFC.getGUID());
 					}
 					else if (obj is PanelField)
 					{
-						PanelField LPF = null;
-						LPF = (PanelField)obj;
+						PanelField LPF = (PanelField)obj;
 						RI.setOBJECT(LPF.getGUID());
 						RI.setITEMTYPE(new IDVariant((long)3));
 						RI.setOBJFORM(LPF.getFORM());
@@ -954,8 +947,7 @@ namespace com.obrivia.components.RTCDesigner
 					}
 					else if (obj is PanelGroup)
 					{
-						PanelGroup LPFR = null;
-						LPFR = (PanelGroup)obj;
+						PanelGroup LPFR = (PanelGroup)obj;
 						RI.setOBJECT(LPFR.getGUID());
 						// Groups flagged as pages get type 4, other groups type 5. Command sets
 						// whose parent is an Application get type 2, the rest type 1 like single
@@ -966,8 +958,7 @@ namespace com.obrivia.components.RTCDesigner
 					}
 					else if (obj is Panel)
 					{
-						Panel LCT = null;
-						LCT = (Panel)obj;
+						Panel LCT = (Panel)obj;
 						RI.setOBJECT(LCT.getGUID());
 						RI.setITEMTYPE(new IDVariant((long)6));
 						RI.setOBJFORM(LCT.getFORM());
@@ -978,8 +969,7 @@ namespace com.obrivia.components.RTCDesigner
 					}
 					else if (obj is TreeItem)
 					{
-						TreeItem LTI = null;
-						LTI = (TreeItem)obj;
+						TreeItem LTI = (TreeItem)obj;
 						RI.setOBJECT(LTI.getGUID());
 						RI.setITEMTYPE(new IDVariant((long)7));
 						RI.setOBJFORM(LTI.getFORM());
@@ -996,8 +986,7 @@ namespace com.obrivia.components.RTCDesigner
 					}
 				}
 				IDVariant FOUND = new IDVariant(0, 1);
-				IDVariant POSIZIONE = null;
-				POSIZIONE = new IDVariant((long)1);
+				IDVariant POSIZIONE = new IDVariant((long)1);
 				foreach (RoleItem LITEM in ROLEITEMS.GetLoopCollection())
 				{
 					// Duplicates are matched by OBJECT only among items whose TYPE is not "I", so
@@ -1051,8 +1040,7 @@ namespace com.obrivia.components.RTCDesigner
 		{
 			try 
 			{
-				IDCollection OC = null;
-				OC = new IDCollection();
+				IDCollection OC = new IDCollection();
             // Copies every item from r2's position to the end into OC, then appends r1 and
             // re-appends the copied items, so r1 lands just before r2. The loop depends on GetAt
             // advancing the cursor; r1 is not removed from any earlier position here.

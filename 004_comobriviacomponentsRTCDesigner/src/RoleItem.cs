@@ -815,8 +815,7 @@ namespace com.obrivia.components.RTCDesigner
 
 		public static void  SetPropertyConcept(IDVariant PropIdx, IDVariant Concept)
 		{
-			DOMDObj domd = null;
-			domd = RoleItem.GetDOMD_RoleItem();
+			DOMDObj domd = RoleItem.GetDOMD_RoleItem();
 			DOMDProp p = domd.GetProp(PropIdx.intValue());
 			// The shared metadata property is locked so concurrent concept changes do not
 			// interleave.
@@ -1194,8 +1193,7 @@ namespace com.obrivia.components.RTCDesigner
 				// Both flags default to "Y", so an element with no role items and no application
 				// setting is shown unstyled.
 				tmpVisible = new IDVariant("Y");
-				IDVariant tmpEnabled = null;
-				tmpEnabled = new IDVariant("Y");
+				IDVariant tmpEnabled = new IDVariant("Y");
 
 				if (tmpRoleItemList != null && new IDVariant(tmpRoleItemList.Size()).compareTo(new IDVariant(0), true) > 0)
 				{
@@ -1222,14 +1220,12 @@ namespace com.obrivia.components.RTCDesigner
 					// With no role items, the flags come from the parent application's command
 					// settings, and only when the command or command set belongs to that
 					// application's form.
-					Application tmpParentApplication = null;
-					tmpParentApplication = MainFrm.GetParentApplication(Document);
+					Application tmpParentApplication = MainFrm.GetParentApplication(Document);
 					if (tmpParentApplication != null)
 					{
 						if (CommandSet.IsMyInstance(Document))
 						{
-							CommandSet tmpCommandSetDocument = null;
-							tmpCommandSetDocument = ((CommandSet)Document);
+							CommandSet tmpCommandSetDocument = ((CommandSet)Document);
 
 							if (tmpCommandSetDocument.getFORM().equals(tmpParentApplication.getGUID(), true))
 							{
@@ -1250,8 +1246,7 @@ namespace com.obrivia.components.RTCDesigner
 						}
 						else if (Command.IsMyInstance(Document))
 						{
-							Command tmpCommandDocument = null;
-							tmpCommandDocument = ((Command)Document);
+							Command tmpCommandDocument = ((Command)Document);
 							if (tmpCommandDocument.getFORM().equals(tmpParentApplication.getGUID(), true))
 							{
 								tmpEnabled = tmpParentApplication.getCOMMANENABLE();
@@ -1293,15 +1288,13 @@ namespace com.obrivia.components.RTCDesigner
 			try
 			{
 				//carico gli item di tipo ruolo dell'oggetto corrente
-				IDArray tmpRoleItemList = null;
-				tmpRoleItemList = ((IDArray)Document.GetObjTag(new IDVariant("RoleItemList")));
+				IDArray tmpRoleItemList = ((IDArray)Document.GetObjTag(new IDVariant("RoleItemList")));
 
 				// With no role items the tooltip is returned unchanged. Otherwise a table is added
 				// with one row per role item.
 				if (tmpRoleItemList != null && new IDVariant(tmpRoleItemList.Size()).compareTo(new IDVariant(0), true) > 0)
 				{
-					IDVariant tmpRoleItemTable = null;
-					tmpRoleItemTable = new IDVariant("<table style='text-align:center'>");
+					IDVariant tmpRoleItemTable = new IDVariant("<table style='text-align:center'>");
 					tmpRoleItemTable = IDL.Add(tmpRoleItemTable, new IDVariant("<tr style='font-style: italic'>"));
 
 					tmpRoleItemTable = IDL.Add(tmpRoleItemTable, new IDVariant("<td>Ruolo</td>"));
@@ -1323,8 +1316,7 @@ namespace com.obrivia.components.RTCDesigner
 					tmpRoleItemTable = IDL.Add(tmpRoleItemTable, new IDVariant("</tr>"));
 					for (IDVariant i = new IDVariant(0, IDVariant.PRG_INTEGER); i.compareTo(new IDVariant(tmpRoleItemList.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1)))
 					{
-						RoleItem tmpRoleItem = null;
-						tmpRoleItem = ((RoleItem)tmpRoleItemList.get_Object(i));
+						RoleItem tmpRoleItem = ((RoleItem)tmpRoleItemList.get_Object(i));
 
 						Role tmpRole = null;
 						// Each role item's parent document is expected to be a Role. Its name

@@ -359,8 +359,7 @@ public class TraduzioneAutomatica : MyWebForm
          // IntFormUnload writes into the same array object, so the codes the user picks are
          // remembered for the next time without another map update.
          LANGSFROM = new IDArray();
-         IDMap XTO = null;
-         XTO = ((GestioneTraduzioni)this.MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0)).MAPLANGUAGES;
+         IDMap XTO = ((GestioneTraduzioni)this.MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0)).MAPLANGUAGES;
          XTO.set_Object(id, LANGSFROM);
       }
       // Fills "|1" in the target question with the target language code.
@@ -373,8 +372,7 @@ public class TraduzioneAutomatica : MyWebForm
             this.IMDB.set_Value(IMDBDef1.TBL_TRANSLPARAME, IMDBDef1.FLD_TRANSLPARAME_MICLANTOTRPA, 0, LANGSTO.get_Value(new IDVariant(2)));
       } else {
          LANGSTO = new IDArray();
-         IDMap XTO1 = null;
-         XTO1 = ((GestioneTraduzioni)this.MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0)).MAPLANGUAGES;
+         IDMap XTO1 = ((GestioneTraduzioni)this.MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0)).MAPLANGUAGES;
          XTO1.set_Object(this.IMDB.Value(IMDBDef1.TBL_TRANSLPARAME, IMDBDef1.FLD_TRANSLPARAME_LANGTOTRAPAR, 0), LANGSTO);
       }
       this.PAN_TRADUZAUTOMA.set_ToolTip(2, PFL_TRADUZAUTOMA_PROCEDI, (new IDVariant("Avvia la traduzione automatica")).stringValue());

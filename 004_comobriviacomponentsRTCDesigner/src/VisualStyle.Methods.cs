@@ -77,14 +77,10 @@ namespace com.obrivia.components.RTCDesigner
 				// "RTC_Color7" for slot 7, and copy colour, opacity, gradient colour and gradient
 				// direction into the same slot of vs.
 				for (IDVariant CNT = new IDVariant(1L); (CNT.compareTo(new IDVariant(23L),true))<=0; CNT = (IDL.Add(CNT,new IDVariant(1L)))) {
-					IDVariant _CNT1 = null;
-					_CNT1 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_Color"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
-					IDVariant _CNT2 = null;
-					_CNT2 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_Opacity"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
-					IDVariant _CNT3 = null;
-					_CNT3 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_GradCol"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
-					IDVariant _CNT4 = null;
-					_CNT4 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_GradDir"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
+					IDVariant _CNT1 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_Color"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
+					IDVariant _CNT2 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_Opacity"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
+					IDVariant _CNT3 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_GradCol"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
+					IDVariant _CNT4 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_GradDir"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
 					vs.set_Color(CNT.intValue(), GetPropByIndex(_CNT1.intValue()).intValue());
 					vs.set_Opacity(CNT.intValue(), GetPropByIndex(_CNT2.intValue()).intValue());
 					vs.set_GradCol(CNT.intValue(), GetPropByIndex(_CNT3.intValue()).intValue());
@@ -93,14 +89,10 @@ namespace com.obrivia.components.RTCDesigner
 				// Custom borders have four slots, 1 to 4, built the same way, for example
 				// "RTC_CBorWidth3".
 				for (IDVariant CNT = new IDVariant(1L); (CNT.compareTo(new IDVariant(4L),true))<=0; CNT = (IDL.Add(CNT,new IDVariant(1L)))) {
-					IDVariant _CNT1 = null;
-					_CNT1 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_CBorCol"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
-					IDVariant _CNT2 = null;
-					_CNT2 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_CBorTyp"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
-					IDVariant _CNT3 = null;
-					_CNT3 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_CBorWidth"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
-					IDVariant _CNT4 = null;
-					_CNT4 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_CBorPad"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
+					IDVariant _CNT1 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_CBorCol"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
+					IDVariant _CNT2 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_CBorTyp"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
+					IDVariant _CNT3 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_CBorWidth"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
+					IDVariant _CNT4 = new IDVariant(GetPropertyIndex(IDL.Add(new IDVariant("RTC_CBorPad"), IDL.ToString(CNT)).stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue()));
 					vs.set_CBorColor(CNT.intValue(), GetPropByIndex(_CNT1.intValue()).intValue());
 					vs.set_CBorType(CNT.intValue(), GetPropByIndex(_CNT2.intValue()).intValue());
 					vs.set_CBorWidth(CNT.intValue(), GetPropByIndex(_CNT3.intValue()).intValue());
@@ -141,8 +133,7 @@ namespace com.obrivia.components.RTCDesigner
 				// topmost ancestor has this fixed GUID. For any other root, null is returned and
 				// the next call tries again.
 				if (EDITORWINDOW == null) {
-					VisualStyle Worker = null;
-					Worker=this;
+					VisualStyle Worker=this;
 					// Walk up to the root style, which is the one whose GUID is compared.
 					while (Worker.Parent()!=null) {
 						Worker=(VisualStyle)Worker.Parent();
@@ -162,8 +153,7 @@ namespace com.obrivia.components.RTCDesigner
 		public override int ConfigureDocForParameters(IDVariant ConfigureChild)
 		{
 			try {
-				VisualStyle Padre = null;
-				Padre=(VisualStyle)Parent();
+				VisualStyle Padre=(VisualStyle)Parent();
 				// The parent is configured first, so its own gaps are already filled from further
 				// up the chain before this style copies from it. A value set three levels up
 				// therefore reaches the leaf.
@@ -172,16 +162,13 @@ namespace com.obrivia.components.RTCDesigner
 				}
 				base.ConfigureDocForParameters(ConfigureChild);
 				if (Padre!=null) {
-					IDVariant UpdatedSave = null;
-					UpdatedSave=new IDVariant(Updated());
-					DOMDObj Market = null;
-					Market=GetMD();
+					IDVariant UpdatedSave=new IDVariant(Updated());
+					DOMDObj Market=GetMD();
 					// Property indexes run from 1 to GetNumProp inclusive. Only visible properties
 					// that are still null take the parent's value, so anything set on this style
 					// overrides what it would inherit.
 					for (IDVariant CNT = new IDVariant(1L); (CNT.compareTo(new IDVariant(Market.GetNumProp()),true))<=0; CNT = (IDL.Add(CNT,new IDVariant(1L)))) {
-						DOMDProp Metadati = null;
-						Metadati=Market.GetProp(CNT.intValue());
+						DOMDProp Metadati=Market.GetProp(CNT.intValue());
 						if (Metadati.Visible && IDL.IsNull(GetPropByIndex(CNT.intValue()))) {
 							SetPropByIndex(CNT.intValue(),Padre.GetPropByIndex(CNT.intValue()));
 							// The original value is set as well, so an inherited value is not seen

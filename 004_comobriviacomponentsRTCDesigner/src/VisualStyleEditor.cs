@@ -469,8 +469,7 @@ namespace com.obrivia.components.RTCDesigner
 				IMDB.set_Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_FORCREFRPARA, 0, new IDVariant(0L));
 
 				// Assegna la variabile panel
-				IDPanel PanelObj = null;
-				PanelObj = PAN_CLIENTI;
+				IDPanel PanelObj = PAN_CLIENTI;
 
 				// The preview alternates between style slots 54 and 55: if the panel currently
 				// uses 54 it moves to 55, otherwise (including the first call, when the panel
