@@ -320,7 +320,7 @@ public class Application : OggettoRTC
 			// 36 characters long.
 			MDOApplication.DBType=65536;
 			MDOApplication.AddQuery("C6D1F60E-774F-4975-8F77-AAA1BD9BC048","RTCApplications_PK","select 1 from RTC_Applications where RTC_Guid=~~Guid~~","~~!Guid~~=~~Guid~~",1);
-			MDOApplication.SetNumProp(16);
+			MDOApplication.SetNumProp(MAX_VARS);
 			DOMDProp p=new DOMDProp();
 			MDOApplication.SetProp(1,p);
 			p.Index=1;

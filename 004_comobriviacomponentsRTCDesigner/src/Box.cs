@@ -323,9 +323,9 @@ namespace com.obrivia.components.RTCDesigner {
             // The 40 value slots are created and filled with metadata defaults only once. A later
             // call with a bigger database keeps the values already set.
             if(this.aVars==null) {
-                // 40 equals MAX_VARS and the count passed to SetNumProp. Property indexes 1..40
-                // map onto this array, so adding a property means raising all three together.
-                this.aVars=new IDVariant[40];
+                // MAX_VARS is also the count passed to SetNumProp. Property indexes 1..40 map
+                // onto this array, so adding a property means raising MAX_VARS.
+                this.aVars=new IDVariant[MAX_VARS];
                 MDOInit.Initialize( (IDDocument)( this  ) );
             }
             DOMDObj oDomd=GetMD();
@@ -411,9 +411,9 @@ namespace com.obrivia.components.RTCDesigner {
         // the Guid property.
         MDOBox.AddQuery("9AF883A7-D66D-4FA5-A1CD-F5F13A20B101","RTCReportBoxes_PK","select 1 from RTC_RptBoxes where RTC_Guid=~~Guid~~"
                                           ,"~~!Guid~~=~~Guid~~",1);
-        // This must match MAX_VARS and the size of aVars. SetProp is called with every index from
+        // The size of aVars is MAX_VARS too. SetProp is called with every index from
         // 1 to 40.
-        MDOBox.SetNumProp(40);
+        MDOBox.SetNumProp(MAX_VARS);
         DOMDProp oProp;
         oProp=new DOMDProp();
         // SetProp runs before the fields are filled in. This works because the same object

@@ -328,7 +328,7 @@ namespace com.obrivia.components.RTCDesigner
                 {
                     // Sized to match MAX_VARS (24), the highest property index set in
                     // GetDOMD_ButtonBar.
-                    aVars = new IDVariant[24];
+                    aVars = new IDVariant[MAX_VARS];
                     MDOInit.Initialize(this);
                 }
                 
@@ -489,10 +489,10 @@ namespace com.obrivia.components.RTCDesigner
                     // exists; the ~~Guid~~ markers are filled with the document's Guid value.
                     MDOButtonBar.AddQuery("8013B11E-D653-45FC-9B54-AA29A3624C79", "RTCButtonBars_PK", "select 1 from RTC_ButtonBars where RTC_Guid=~~Guid~~", "~~!Guid~~=~~Guid~~", 1);
                     
-                    // The property count is set to the last index, 24, so the slots 1 to 24 set
+                    // The property count is MAX_VARS, 24, so the slots 1 to 24 set
                     // below must stay contiguous; a new property needs a higher constant and an
-                    // updated count here and in MAX_VARS.
-                    MDOButtonBar.SetNumProp(BUTTONBAR_RTCUSESMALLI);
+                    // updated MAX_VARS.
+                    MDOButtonBar.SetNumProp(MAX_VARS);
                     Prop = new DOMDProp();
                     // Each property is registered before its fields are filled; the same object is
                     // then modified in place, so the order of the assignments after SetProp does

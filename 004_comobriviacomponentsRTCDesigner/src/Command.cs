@@ -427,9 +427,9 @@ namespace com.obrivia.components.RTCDesigner
                     // Query used to check the primary key on RTC_Guid; the ~~Guid~~ placeholders
                     // are filled from the Guid property.
                     MDOCommand.AddQuery("47B0AB1F-B97C-492D-B71A-5C10A7D53CE7", "RTCCommands_PK", "select 1 from RTC_Commands where RTC_Guid=~~Guid~~", "~~!Guid~~=~~Guid~~", 1);
-                    // The property count is taken from the last index, so a new property needs
-                    // this line and MAX_VARS updated together.
-                    MDOCommand.SetNumProp((short)COMMAND_ACCELERATKEY);
+                    // The property count is MAX_VARS, which equals the last index, so a new
+                    // property needs MAX_VARS raised.
+                    MDOCommand.SetNumProp((short)MAX_VARS);
                     DOMDProp myProp = new DOMDProp();
                     MDOCommand.SetProp(COMMAND_GUID, myProp);
                     myProp.Index = (short)COMMAND_GUID;

@@ -132,7 +132,7 @@ namespace com.obrivia.components.RTCDesigner
 				if (aVars == null)
 				{
 					// The size matches MAX_VARS, which covers the property indexes 1 to 10.
-					aVars = new IDVariant[10];
+					aVars = new IDVariant[MAX_VARS];
 					com.obrivia.doc.MDOInit.Initialize(this);
 				}
 				com.obrivia.doc.DOMDObj md = GetMD();
@@ -225,10 +225,9 @@ namespace com.obrivia.components.RTCDesigner
 				// This is the primary-key existence query on RTC_Enums. The ~~Guid~~ markers are
 				// placeholders filled with the Guid property value.
 				MDOEnum.AddQuery("7C6CFF1D-DCE4-4CA1-AD6B-CD732826E85C","RTCEnums_PK","select 1 from RTC_Enums where RTC_Guid=~~Guid~~","~~!Guid~~=~~Guid~~",1);
-				// The property count is the highest index, ENUM_DESCRIPTION (10). A new property
-				// needs a new constant above it, this count raised, and aVars and MAX_VARS grown
-				// to match.
-				MDOEnum.SetNumProp(ENUM_DESCRIPTION);
+				// The property count is MAX_VARS, the highest index, ENUM_DESCRIPTION (10). A new
+				// property needs a new constant above it and MAX_VARS grown to match.
+				MDOEnum.SetNumProp(MAX_VARS);
 				com.obrivia.doc.DOMDProp p;
 				p = new com.obrivia.doc.DOMDProp();
 				MDOEnum.SetProp(ENUM_GUID,p);

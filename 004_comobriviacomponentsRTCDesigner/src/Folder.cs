@@ -164,7 +164,7 @@ public static DOMDObj GetDOMD_Folder()
         // Own property and collection indexes start at 1 because BaseProps and BaseColls are 0.
         // This agrees with FOLDER_NAME, FOLDER_DESCRIPTION and FOLDER_OGGETTIRTC.
         MDOFolder.BaseMD = MyMDOInit.GetMetaData("OggettoRTC");
-        MDOFolder.SetNumProp(2);
+        MDOFolder.SetNumProp(MAX_VARS);
         MD_Prop = new DOMDProp();
         MDOFolder.SetProp(1, MD_Prop);
         MD_Prop.Index = 1;

@@ -470,9 +470,8 @@ namespace com.obrivia.components.RTCDesigner
 				// The uniqueness query checks whether a row with the same RTC_Guid already exists
 				// in RTC_Forms.
 				MDOForm.AddQuery("6F48376C-5C94-4F44-8937-55FFCDCA4BAB","RTCForms_PK","select 1 from RTC_Forms where RTC_Guid=~~Guid~~","~~!Guid~~=~~Guid~~",1);
-				// The count must match the highest property tag, FORM_SHOWMESSAGES = 30, and
-				// MAX_VARS.
-				MDOForm.SetNumProp(30);
+				// The count MAX_VARS must match the highest property tag, FORM_SHOWMESSAGES = 30.
+				MDOForm.SetNumProp(MAX_VARS);
 				DOMDProp pmd;
 				pmd = new DOMDProp();
 				MDOForm.SetProp(1,pmd);

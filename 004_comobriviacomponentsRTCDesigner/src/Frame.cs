@@ -87,7 +87,7 @@ namespace com.obrivia.components.RTCDesigner
         // the first binding, not on every rebind.
         if (aVars == null)
         {
-          aVars = new IDVariant[0];
+          aVars = new IDVariant[MAX_VARS];
           MDOInit.Initialize(this);
 
         }

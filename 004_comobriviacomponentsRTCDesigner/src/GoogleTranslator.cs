@@ -12,7 +12,7 @@ namespace com.obrivia.components.RTCDesigner {
     
     /// <summary>
     /// All zero: the document has no properties or collections of its own, which matches
-    /// SetNumProp(0) and SetNumColl(0).
+    /// SetNumProp(MAX_VARS) and SetNumColl(0).
     /// </summary>
     public const int MAX_VARS = 0;
     
@@ -63,7 +63,7 @@ namespace com.obrivia.components.RTCDesigner {
         // Metadata initialization runs once per instance, guarded by aVars. The array is empty
         // because the class declares no properties.
         if (this.aVars == null) { 
-          this.aVars = new IDVariant[0];
+          this.aVars = new IDVariant[MAX_VARS];
           MDOInit.Initialize(this);
         }
         DOMDObj MD = this.GetMD();
@@ -105,7 +105,7 @@ namespace com.obrivia.components.RTCDesigner {
         MDOGoogleTranslator.Services = 0;
         MDOGoogleTranslator.BaseProps = BASE_VARS;
         MDOGoogleTranslator.BaseColls = BASE_COLLS;
-        MDOGoogleTranslator.SetNumProp(0);
+        MDOGoogleTranslator.SetNumProp(MAX_VARS);
         MDOGoogleTranslator.SetNumColl(0);
         return MDOGoogleTranslator;
       }

@@ -88,7 +88,7 @@ namespace com.obrivia.components.RTCDesigner
                 // runs only on the first attachment.
                 if (aVars == null)
                 {
-                    aVars = new IDVariant[0];
+                    aVars = new IDVariant[MAX_VARS];
                     MDOInit.Initialize(this);
                 }
 
@@ -167,7 +167,7 @@ namespace com.obrivia.components.RTCDesigner
                 MDOOggettoRTC.Services    = 0;
                 MDOOggettoRTC.BaseProps   = 0;
                 MDOOggettoRTC.BaseColls   = 0;
-                MDOOggettoRTC.SetNumProp(0);						// Steps: 3 Set size based on # of properties
+                MDOOggettoRTC.SetNumProp(MAX_VARS);						// Steps: 3 Set size based on # of properties
                 MDOOggettoRTC.SetNumColl(0);
                 return MDOOggettoRTC;
             }

@@ -618,9 +618,8 @@ namespace com.obrivia.components.RTCDesigner
 				// so re-initialising with a bigger IMDB keeps the values already loaded.
 				if (aVars == null)
 				{
-					// The size 62 matches MAX_VARS and the highest property index,
-					// PANELFIELD_RTCCANHIDE.
-					aVars = new IDVariant[62];
+					// MAX_VARS (62) is the highest property index, PANELFIELD_RTCCANHIDE.
+					aVars = new IDVariant[MAX_VARS];
 					MDOInit.Initialize(this);
 				}
 				DOMDObj md = GetMD();
@@ -717,9 +716,9 @@ namespace com.obrivia.components.RTCDesigner
 				// This is the primary-key existence query: it checks for a row with the same
 				// RTC_Guid. The last two arguments follow the library's query conventions.
 				MDOPanelField.AddQuery("FE9C4519-A9E4-4317-936F-F504FA8E0F9F", "RTCPanelFields_PK", "select 1 from RTC_PanelFields where RTC_Guid=~~Guid~~", "~~!Guid~~=~~Guid~~", 1);
-				// The property count is set to the index of the last property (62). Adding a
-				// property means raising this value, MAX_VARS and the aVars size together.
-				MDOPanelField.SetNumProp(PANELFIELD_RTCCANHIDE);
+				// The property count MAX_VARS is the index of the last property (62). Adding a
+				// property means raising MAX_VARS.
+				MDOPanelField.SetNumProp(MAX_VARS);
 				DOMDProp p;
 				p = new DOMDProp();
 				// Each DOMDProp is registered before its fields are set, and p.Index must equal

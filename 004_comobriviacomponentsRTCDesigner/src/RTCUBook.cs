@@ -510,7 +510,7 @@ namespace com.obrivia.components.RTCDesigner
 				MDORTCUBook.DBType = 65536;
 
 				MDORTCUBook.AddQuery("4DA55A61-37C5-414B-A68E-A4624DB2B6A1", "RTCUBooks_PK", "select 1 from RTCU_Books where RTC_Guid=~~Guid~~ and RTC_Language=~~Language~~ and RTC_Group=~~Group~~ and RTC_User=~~User~~", "~~!Guid~~=~~Guid~~, ~~!Language~~=~~Language~~, ~~!Group~~=~~Group~~, ~~!User~~=~~User~~", 1);
-				MDORTCUBook.SetNumProp(30);
+				MDORTCUBook.SetNumProp(MAX_VARS);
 				DOMDProp Prop = new DOMDProp();
 				MDORTCUBook.SetProp(RTCUBOOK_GUID, Prop);
 

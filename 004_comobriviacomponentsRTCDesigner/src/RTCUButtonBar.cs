@@ -316,7 +316,7 @@ public class RTCUButtonBar : IDDocument
             // keeps the values already stored.
             if (aVars == null)
             {
-                aVars = new IDVariant[RTCUBUTTOBAR_RTCUSESMALLI];
+                aVars = new IDVariant[MAX_VARS];
                 MDOInit.Initialize(this);
             }
 

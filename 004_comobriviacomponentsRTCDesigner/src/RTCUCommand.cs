@@ -394,8 +394,8 @@ namespace com.obrivia.components.RTCDesigner
                 if (aVars == null)
                 {
                     // The array holds MAX_VARS slots, while the property constants run from 1 to
-                    // 28. Any change to the property count must keep MAX_VARS, SetNumProp and the
-                    // constants in step.
+                    // 28. Any change to the property count must keep MAX_VARS and the constants in
+                    // step.
                     this.aVars = new IDVariant[MAX_VARS];
                     MDOInit.Initialize(this);
                 }
@@ -539,7 +539,7 @@ namespace com.obrivia.components.RTCDesigner
 
 
                 // Properties creation
-                MDORTCUCommand.SetNumProp(28);	//Props
+                MDORTCUCommand.SetNumProp(MAX_VARS);	//Props
 
                 //CProps
                 pDOMDProp = new DOMDProp();

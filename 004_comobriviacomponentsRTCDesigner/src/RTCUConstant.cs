@@ -321,8 +321,8 @@ namespace com.obrivia.components.RTCDesigner
 				if (aVars == null)
 				{
 					// Slots are addressed by the RTCUCONSTANT_* constants 1..18, so any new
-					// property needs MAX_VARS, SetNumProp, the switch in SetPropByIndex and a new
-					// accessor pair changed together.
+					// property needs MAX_VARS, the switch in SetPropByIndex and a new accessor pair
+					// changed together.
 					aVars = new IDVariant[MAX_VARS];
 
 					MDOInit.Initialize(this);
@@ -457,9 +457,9 @@ namespace com.obrivia.components.RTCDesigner
 				// Initialize Properties
 				DOMDProp MDP = null;
 
-				// Must equal MAX_VARS and the highest index passed to SetProp, otherwise lookups
+				// MAX_VARS must equal the highest index passed to SetProp, otherwise lookups
 				// by index fail.
-				MDORTCUConstant.SetNumProp(18);
+				MDORTCUConstant.SetNumProp(MAX_VARS);
 
 				// Each DOMDProp is registered with SetProp before its fields are filled; this
 				// works because the same object is referenced, not copied.

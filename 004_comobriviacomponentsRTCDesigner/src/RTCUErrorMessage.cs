@@ -294,7 +294,7 @@ namespace com.obrivia.components.RTCDesigner
                 // VARIABLE INITIALIZE
                 if (aVars == null)
                 {
-                    aVars = new IDVariant[12];
+                    aVars = new IDVariant[MAX_VARS];
                     MDOInit.Initialize(this);
                 }
 
@@ -405,7 +405,7 @@ namespace com.obrivia.components.RTCDesigner
 
                 MDORTCUErrorMessage.AddQuery("2EFC02CF-B2D9-4A68-AA1A-5E5F7E633C62", "RTCUErrorMessages_PK", "select 1 from RTCU_ErrorMessages where RTC_Guid=~~Guid~~ and RTC_Language=~~Language~~ and RTC_Group=~~Group~~ and RTC_User=~~User~~", "~~!Guid~~=~~Guid~~, ~~!Language~~=~~Language~~, ~~!Group~~=~~Group~~, ~~!User~~=~~User~~", 1);
 
-                MDORTCUErrorMessage.SetNumProp(12);
+                MDORTCUErrorMessage.SetNumProp(MAX_VARS);
                 
                 PropDef = new DOMDProp();
                 MDORTCUErrorMessage.SetProp(RTCUErrorMessage.RTCUERROMESS_GUID, PropDef);

@@ -544,7 +544,7 @@ public static DOMDObj GetDOMD_RTCUForm()
     MDORTCUForm.AddQuery("3B7AFC08-63E8-4096-8CC3-762B36BD0C2A","RTCUForms_PK", "select 1 from RTCU_Forms where RTC_Guid=~~Guid~~ and RTC_Language=~~Language~~ and RTC_Group=~~Group~~ and RTC_User=~~User~~", "~~!Guid~~=~~Guid~~, ~~!Language~~=~~Language~~, ~~!Group~~=~~Group~~, ~~!User~~=~~User~~", 1);
 
     // props
-    MDORTCUForm.SetNumProp(RTCUFORM_RTCSHOWMESSA);
+    MDORTCUForm.SetNumProp(MAX_VARS);
     DOMDProp P;
     P=new DOMDProp(); MDORTCUForm.SetProp(RTCUFORM_GUID,P);
     P.Index = RTCUFORM_GUID;

@@ -694,7 +694,7 @@ namespace com.obrivia.components.RTCDesigner {
                 // instance, so a later call with a larger database keeps the values already
                 // loaded.
                 if (this.aVars == null) {
-                    this.aVars = new IDVariant[63];
+                    this.aVars = new IDVariant[MAX_VARS];
                     MDOInit.Initialize(this);
                 }
                 // Every collection described by the metadata gets the same main form and database

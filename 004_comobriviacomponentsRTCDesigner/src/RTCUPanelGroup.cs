@@ -250,10 +250,10 @@ namespace com.obrivia.components.RTCDesigner
 				// Language, Group, User). A record is therefore unique per GUID, language, group
 				// and user, and the query and the PK flags must be kept in step.
 				MDORTCUPanelGroup.AddQuery("816A2016-24B5-4AE9-9558-7F9C09829F29", "RTCUPanelGroups_PK", "select 1 from RTCU_PanelGroups where RTC_Guid=~~Guid~~ and RTC_Language=~~Language~~ and RTC_Group=~~Group~~ and RTC_User=~~User~~", "~~!Guid~~=~~Guid~~, ~~!Language~~=~~Language~~, ~~!Group~~=~~Group~~, ~~!User~~=~~User~~", 1);
-				// The property count is set to the highest index, RTCUPANEGROU_RTCCOLLAPSED (20),
-				// before any SetProp call. A new field needs a new constant and must also raise
-				// this count.
-				MDORTCUPanelGroup.SetNumProp(RTCUPANEGROU_RTCCOLLAPSED);
+				// The property count MAX_VARS is the highest index, RTCUPANEGROU_RTCCOLLAPSED (20),
+				// and is set before any SetProp call. A new field needs a new constant and must
+				// also raise MAX_VARS.
+				MDORTCUPanelGroup.SetNumProp(MAX_VARS);
 
 
 				Cur = new DOMDProp();

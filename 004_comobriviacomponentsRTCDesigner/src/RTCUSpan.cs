@@ -169,7 +169,7 @@ public  class RTCUSpan: IDDocument
 			{
 				// The array has 27 slots, matching MAX_VARS. Property constants start at 1, so how
 				// index 27 is reached depends on GetPropDirect, not on this class.
-				aVars  = new IDVariant[27];
+				aVars  = new IDVariant[MAX_VARS];
 				MDOInit.Initialize(this);
 			}
 			DOMDObj MyMD = this.GetMD();
@@ -259,9 +259,9 @@ public  class RTCUSpan: IDDocument
 			// must list exactly the properties flagged PK below, or duplicate checks will disagree
 			// with the table key.
 			MDORTCUSpan.AddQuery("D17CFF68-837F-40D1-8341-0D657524B8E0","RTCUSpans_PK","select 1 from RTCU_RptSpans where RTC_Guid=~~Guid~~ and RTC_Language=~~Language~~ and RTC_Group=~~Group~~ and RTC_User=~~User~~","~~!Guid~~=~~Guid~~, ~~!Language~~=~~Language~~, ~~!Group~~=~~Group~~, ~~!User~~=~~User~~",1);
-			// This must equal MAX_VARS and the highest property constant, 27. SetProp calls with a
+			// MAX_VARS must equal the highest property constant, 27. SetProp calls with a
 			// larger index would fall outside the table.
-			MDORTCUSpan.SetNumProp(27);
+			MDORTCUSpan.SetNumProp(MAX_VARS);
 			DOMDProp PROP_obj;
 			PROP_obj    = new DOMDProp();
 			MDORTCUSpan.SetProp(RTCUSPAN_GUID, PROP_obj);

@@ -117,7 +117,7 @@ namespace com.obrivia.components.RTCDesigner
 				// database keeps the property values already loaded.
 				if (aVars == null)
 				{
-					aVars = new IDVariant[RTCUSUBFORM_COLLAPSED];
+					aVars = new IDVariant[MAX_VARS];
 					MDOInit.Initialize(this);
 				}
 				DOMDObj LMDO = GetMD();
@@ -206,7 +206,7 @@ namespace com.obrivia.components.RTCDesigner
 				);
 
 				//number of properties
-				MDORTCUSubform.SetNumProp(RTCUSUBFORM_COLLAPSED);
+				MDORTCUSubform.SetNumProp(MAX_VARS);
 
 				//Property RTCU_SubForm_GUID
 				DOMDProp _Prop_;

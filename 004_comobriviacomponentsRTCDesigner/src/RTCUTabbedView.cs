@@ -244,9 +244,9 @@ namespace com.obrivia.components.RTCDesigner
        // and user. One guid can therefore hold one row for each language, group and user
        // combination.
        MDORTCUTabbedView.AddQuery("84A96197-84D4-4365-95C7-BC9B18DF7548", RelName + "RTCUTabbedViews_PK", "select 1 from RTCU_Tabbeds where RTC_Guid=~~Guid~~ and RTC_Language=~~Language~~ and RTC_Group=~~Group~~ and RTC_User=~~User~~", @"~~!Guid~~=~~Guid~~, ~~!Language~~=~~Language~~, ~~!Group~~=~~Group~~, ~~!User~~=~~User~~", 1);
-       // The property count equals the highest index, RTCUTABBVIEW_CANDROP = 27, which must match
-       // MAX_VARS; a new property needs both raised and a new case in SetPropByIndex.
-       MDORTCUTabbedView.SetNumProp(RTCUTABBVIEW_RTCCANDROP);
+       // The property count MAX_VARS equals the highest index, RTCUTABBVIEW_CANDROP = 27; a new
+       // property needs MAX_VARS raised and a new case in SetPropByIndex.
+       MDORTCUTabbedView.SetNumProp(MAX_VARS);
 
        // Properties
        DOMDProp Prop = new DOMDProp();

@@ -152,7 +152,7 @@ public class RTCUTimer: IDDocument
             // The value array is built once, on first binding, with one slot per property index 1
             // to 15.
             if (aVars == null) {
-                aVars = new IDVariant[15];
+                aVars = new IDVariant[MAX_VARS];
                 MDOInit.Initialize(this);
             }
             DOMDObj m = GetMD();

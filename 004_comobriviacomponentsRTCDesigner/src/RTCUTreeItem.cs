@@ -187,7 +187,7 @@ namespace com.obrivia.components.RTCDesigner
 				if( aVars == null )
 				{
 					// Twelve slots match MAX_VARS; the property indexes run from 1 to 12.
-					aVars = new IDVariant[12];
+					aVars = new IDVariant[MAX_VARS];
 					MDOInit.Initialize((IDDocument) this);
 				}
 
@@ -284,9 +284,9 @@ namespace com.obrivia.components.RTCDesigner
 			    // the four properties marked PK below.
 			    MDORTCUTreeItem.AddQuery("D231B4A0-76AE-4EC3-9BB1-34AEEE955121", "RTCUTreeItems_PK", "select 1 from RTCU_TreeItems where RTC_Guid=~~Guid~~ and RTC_Language=~~Language~~ and RTC_Group=~~Group~~ and RTC_User=~~User~~", "~~!Guid~~=~~Guid~~, ~~!Language~~=~~Language~~, ~~!Group~~=~~Group~~, ~~!User~~=~~User~~", 1);
  
-			    // The property count must equal MAX_VARS and the size of aVars, or SetProp with
-			    // the last index would fall outside the table.
-			    MDORTCUTreeItem.SetNumProp(12);
+			    // The property count MAX_VARS is also the size of aVars; SetProp with an index
+			    // above it would fall outside the table.
+			    MDORTCUTreeItem.SetNumProp(MAX_VARS);
 
 			    DOMDProp Prop;
 

@@ -1681,7 +1681,7 @@ namespace com.obrivia.components.RTCDesigner
 				{
 					// There are 147 slots, matching MAX_VARS. Property indexes run from 1 to 147,
 					// so any index mapping onto this array must account for that offset.
-					aVars = new IDVariant[147];
+					aVars = new IDVariant[MAX_VARS];
 					MDOInit.Initialize(this);
 				}
 				DOMDObj mdo = GetMD();
@@ -1802,9 +1802,9 @@ namespace com.obrivia.components.RTCDesigner
 				MDORTCUVisualStyle.AddQuery("4F4A5D59-BEB4-4280-95FA-A64FBBD0F862", "RTCUVisualStyles_PK", "select 1 from RTCU_VStyles where RTC_Guid=~~Guid~~ and RTC_Language=~~Language~~ and RTC_Group=~~Group~~ and RTC_User=~~User~~", "~~!Guid~~=~~Guid~~, ~~!Language~~=~~Language~~, ~~!Group~~=~~Group~~, ~~!User~~=~~User~~", 1);
 				DOMDProp a;
 
-				// The property count equals the highest index, 147, because slot numbers are the
-				// RTCUVISUSTYL_ constants themselves.
-				MDORTCUVisualStyle.SetNumProp(RTCUVISUSTYL_RTCOPACITY23);
+				// The property count MAX_VARS equals the highest index, 147, because slot numbers
+				// are the RTCUVISUSTYL_ constants themselves.
+				MDORTCUVisualStyle.SetNumProp(MAX_VARS);
 
 				a = new DOMDProp();
 				MDORTCUVisualStyle.SetProp(RTCUVISUSTYL_GUID, a);

@@ -299,7 +299,7 @@ namespace com.obrivia.components.RTCDesigner
 				MDORole.AddQuery("F330E39E-8A71-45FB-8D4B-338254A842DA", "RTCRoles_PK", "select 1 from RTC_Roles where RTC_Guid=~~Guid~~", "~~!Guid~~=~~Guid~~",1);
 				MDORole.AddQuery("48BB7776-85AD-416A-8CC0-A03C8C9F9CE9", "RTCRoleItems_Role", "select 1 from RTC_RoleItems where RTC_Parent=~~Guid~~", "Role Item§~~!Guid~~=~~Guid~~",4);
 
-				MDORole.SetNumProp(11);
+				MDORole.SetNumProp(MAX_VARS);
 				DOMDProp OMDProp;
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_GUID,OMDProp);

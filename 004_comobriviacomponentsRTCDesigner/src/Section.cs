@@ -61,8 +61,8 @@ public class Section : OggettoRTC
 	public const int SECTION_SHOWATBOXBOT = 25;
 
 	/// <summary>
-	/// Must match the 25 slots allocated for aVars in SetMainFrm and SetNumProp(25) in the
-	/// metadata.
+	/// The number of slots allocated for aVars in SetMainFrm and the count given to SetNumProp in
+	/// the metadata.
 	/// </summary>
 	public const int MAX_VARS = 25;
 	public const int BASE_VARS = 0;
@@ -320,7 +320,7 @@ public class Section : OggettoRTC
 			// Property storage is allocated and defaulted only once. Rebinding to a larger imdb
 			// keeps the values already set.
 			if (aVars == null) {
-				aVars = new IDVariant[25];
+				aVars = new IDVariant[MAX_VARS];
 				MDOInit.Initialize(this);
 			}
 			
@@ -425,7 +425,7 @@ public class Section : OggettoRTC
 		DOMD_Section.AddQuery("AC3928AC-DA8D-44D5-BBF0-8503C2DAE8C3", "RTCSections_PK", "select 1 from RTC_Sections where RTC_Guid=~~Guid~~", "~~!Guid~~=~~Guid~~", 1);
 
 		// Must be called before the SetProp calls below, which fill indexes 1 through 25.
-		DOMD_Section.SetNumProp(25);
+		DOMD_Section.SetNumProp(MAX_VARS);
 		
 
 		//Index, 1

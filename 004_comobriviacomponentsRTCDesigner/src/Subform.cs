@@ -46,8 +46,8 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		public const int SUBFORM_RTCUSUBFORM = 1;
 		/// <summary>
-		/// Equals the highest property index and the count given to SetNumProp. The aVars array is
-		/// sized from it, so adding a property means raising this, SetNumProp, and the switch in
+		/// Equals the highest property index and is the count given to SetNumProp. The aVars array is
+		/// sized from it, so adding a property means raising this and the switch in
 		/// SetPropByIndex together.
 		/// </summary>
 		public const int MAX_VARS = 21;
@@ -392,8 +392,8 @@ namespace com.obrivia.components.RTCDesigner
 					// Existence check on the primary key. The ~~Guid~~ placeholders are filled
 					// from the Guid property, whose DBCode RTC_Guid is the column tested here.
 					MDO.AddQuery("18D64193-F05E-4039-86B0-C864E16E677A", "RTCSubform_PK", "select 1 from RTC_SubForm where RTC_Guid=~~Guid~~", "~~!Guid~~=~~Guid~~", 1);
-					// Must match MAX_VARS and the highest index passed to SetProp below.
-					MDO.SetNumProp(21);
+					// MAX_VARS must match the highest index passed to SetProp below.
+					MDO.SetNumProp(MAX_VARS);
 					
 					com.obrivia.doc.DOMDProp domdProp0 = new com.obrivia.doc.DOMDProp();
 					// The descriptor is registered before its fields are filled in. This works

@@ -181,9 +181,9 @@ namespace com.obrivia.components.RTCDesigner
                 // Primary-key check query: an existing row with the same RTC_Guid makes the key a
                 // duplicate.
                 MDOTreeItem.AddQuery("202163BB-8901-4E52-AC1A-DF5EC2C2C803", "RTCTreeItems_PK", "select 1 from RTC_TreeItems where RTC_Guid=~~Guid~~", "~~!Guid~~=~~Guid~~", 1);
-                // The property count is taken from the highest index, 12. A new property needs a
-                // new index above it and a larger count here and in MAX_VARS.
-                MDOTreeItem.SetNumProp(TREEITEM_RTCTOOLTIP);
+                // The property count MAX_VARS is the highest index, 12. A new property needs a
+                // new index above it and a larger MAX_VARS.
+                MDOTreeItem.SetNumProp(MAX_VARS);
                 DOMDProp MyProp;
                 MyProp = new DOMDProp();
                 MDOTreeItem.SetProp(TREEITEM_GUID, MyProp);

@@ -48,9 +48,9 @@ namespace com.obrivia.components.RTCDesigner
                 // value. The ~~Guid~~ markers are placeholders filled from the Guid property, so
                 // the name must match property 1's Name exactly.
                 MDOVisualStyle.AddQuery("EC411752-093C-4A02-BE12-6CFA2AB9F1C4", "RTCVisualStyles_PK", "select 1 from RTC_VStyles where RTC_Guid=~~Guid~~", "~~!Guid~~=~~Guid~~", 1);
-                // Reserves 146 property slots. This count must equal the highest index set below
-                // (146, CustomBorderPaddingLeft), so adding a property means raising it.
-                MDOVisualStyle.SetNumProp(146);
+                // Reserves MAX_VARS (146) property slots. This count must equal the highest index set
+                // below (146, CustomBorderPaddingLeft), so adding a property means raising it.
+                MDOVisualStyle.SetNumProp(MAX_VARS);
                 DOMDProp p;
 
                 //Guid: Index = 1

@@ -780,9 +780,9 @@ namespace com.obrivia.components.RTCDesigner
 			// would discard every property already stored.
 			if (aVars  == null )
 			{
-				// The array length is tied to this constant. Adding a property whose number is
-				// higher than it requires changing the size here too.
-				aVars  = new IDVariant[VISUALSTYLE_CUSBORPADLEF];
+				// The array length is MAX_VARS. Adding a property whose number is
+				// higher than it requires raising MAX_VARS.
+				aVars  = new IDVariant[MAX_VARS];
 				// This must come after the allocation, since initialization works on the array
 				// just created.
 				MDOInit.Initialize(this);
