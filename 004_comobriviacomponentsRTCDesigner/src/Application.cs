@@ -322,8 +322,8 @@ public class Application : OggettoRTC
 			MDOApplication.AddQuery("C6D1F60E-774F-4975-8F77-AAA1BD9BC048","RTCApplications_PK","select 1 from RTC_Applications where RTC_Guid=~~Guid~~","~~!Guid~~=~~Guid~~",1);
 			MDOApplication.SetNumProp(MAX_VARS);
 			DOMDProp p=new DOMDProp();
-			MDOApplication.SetProp(1,p);
-			p.Index=1;
+			MDOApplication.SetProp(APPLICATION_GUID,p);
+			p.Index=APPLICATION_GUID;
 			p.ObjTag="GUID";
 			p.Name="Guid";
 			p.UIName="Guid";
@@ -336,8 +336,8 @@ public class Application : OggettoRTC
 			p.Nullable=false;
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(2,p);
-			p.Index=2;
+			MDOApplication.SetProp(APPLICATION_APPLICATION,p);
+			p.Index=APPLICATION_APPLICATION;
 			p.ObjTag="APPLICATION";
 			p.Name="Application";
 			p.UIName="Application";
@@ -348,8 +348,8 @@ public class Application : OggettoRTC
 			p.DBCode="RTC_Application";
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(3,p);
-			p.Index=3;
+			MDOApplication.SetProp(APPLICATION_FORM,p);
+			p.Index=APPLICATION_FORM;
 			p.ObjTag="FORM";
 			p.Name="Form";
 			p.UIName="Form";
@@ -360,8 +360,8 @@ public class Application : OggettoRTC
 			p.DBCode="RTC_Form";
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(4,p);
-			p.Index=4;
+			MDOApplication.SetProp(APPLICATION_FRAME,p);
+			p.Index=APPLICATION_FRAME;
 			p.ObjTag="FRAME";
 			p.Name="Frame";
 			p.UIName="Frame";
@@ -372,8 +372,8 @@ public class Application : OggettoRTC
 			p.DBCode="RTC_Frame";
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(5,p);
-			p.Index=5;
+			MDOApplication.SetProp(APPLICATION_PARENT,p);
+			p.Index=APPLICATION_PARENT;
 			p.ObjTag="PARENT";
 			p.Name="Parent";
 			p.UIName="Parent";
@@ -384,8 +384,8 @@ public class Application : OggettoRTC
 			p.DBCode="RTC_Parent";
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(6,p);
-			p.Index=6;
+			MDOApplication.SetProp(APPLICATION_DERIVED,p);
+			p.Index=APPLICATION_DERIVED;
 			p.ObjTag="DERIVED";
 			p.Name="Derived";
 			p.UIName="Derived";
@@ -396,8 +396,8 @@ public class Application : OggettoRTC
 			p.DBCode="RTC_Derived";
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(7,p);
-			p.Index=7;
+			MDOApplication.SetProp(APPLICATION_TYPE,p);
+			p.Index=APPLICATION_TYPE;
 			p.ObjTag="TYPE";
 			p.Name="Type";
 			p.UIName="Type";
@@ -409,8 +409,8 @@ public class Application : OggettoRTC
 			p.DBCode="RTC_Type";
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(8,p);
-			p.Index=8;
+			MDOApplication.SetProp(APPLICATION_SEQUENCE,p);
+			p.Index=APPLICATION_SEQUENCE;
 			p.ObjTag="SEQUENCE";
 			p.Name="Sequence";
 			p.UIName="Sequence";
@@ -422,8 +422,8 @@ public class Application : OggettoRTC
 			p.DBCode="RTC_Sequence";
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(9,p);
-			p.Index=9;
+			MDOApplication.SetProp(APPLICATION_NAME,p);
+			p.Index=APPLICATION_NAME;
 			p.ObjTag="NAME";
 			p.Name="Name";
 			p.UIName="Nome";
@@ -437,8 +437,8 @@ public class Application : OggettoRTC
 			p.DescribeRow=true;
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(10,p);
-			p.Index=10;
+			MDOApplication.SetProp(APPLICATION_DESCRIPTION,p);
+			p.Index=APPLICATION_DESCRIPTION;
 			p.ObjTag="DESCRIPTION";
 			p.Name="Description";
 			p.UIName="Descrizione";
@@ -451,8 +451,8 @@ public class Application : OggettoRTC
 			p.DBCode="RTC_Description";
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(11,p);
-			p.Index=11;
+			MDOApplication.SetProp(APPLICATION_ICON,p);
+			p.Index=APPLICATION_ICON;
 			p.ObjTag="ICON";
 			p.Name="Icon";
 			p.UIName="Icona";
@@ -465,8 +465,8 @@ public class Application : OggettoRTC
 			p.DBCode="RTC_Icon";
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(12,p);
-			p.Index=12;
+			MDOApplication.SetProp(APPLICATION_HELPFILE,p);
+			p.Index=APPLICATION_HELPFILE;
 			p.ObjTag="HELPFILE";
 			p.Name="HelpFile";
 			p.UIName="Help File";
@@ -479,8 +479,8 @@ public class Application : OggettoRTC
 			p.DBCode="RTC_HelpFile";
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(13,p);
-			p.Index=13;
+			MDOApplication.SetProp(APPLICATION_MENUTYPE,p);
+			p.Index=APPLICATION_MENUTYPE;
 			p.ObjTag="MENUTYPE";
 			p.Name="MenuType";
 			p.UIName="Menu Type";
@@ -494,8 +494,8 @@ public class Application : OggettoRTC
 			p.DBCode="RTC_MenuType";
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(14,p);
-			p.Index=14;
+			MDOApplication.SetProp(APPLICATION_CMDSETENABLE,p);
+			p.Index=APPLICATION_CMDSETENABLE;
 			p.ObjTag="CMDSETENABLE";
 			p.Name="CmdsetEnabled";
 			p.UIName="Cmdset Enabled";
@@ -509,8 +509,8 @@ public class Application : OggettoRTC
 			p.vScale=0;
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(15,p);
-			p.Index=15;
+			MDOApplication.SetProp(APPLICATION_CMDLINENABLE,p);
+			p.Index=APPLICATION_CMDLINENABLE;
 			p.ObjTag="CMDLINENABLE";
 			p.Name="CmdlinEnabled";
 			p.UIName="Cmdlin Enabled";
@@ -523,8 +523,8 @@ public class Application : OggettoRTC
 			p.vScale=0;
 
 			p=new DOMDProp();
-			MDOApplication.SetProp(16,p);
-			p.Index=16;
+			MDOApplication.SetProp(APPLICATION_COMMANENABLE,p);
+			p.Index=APPLICATION_COMMANENABLE;
 			p.ObjTag="COMMANENABLE";
 			p.Name="CommandEnabled";
 			p.UIName="Command Enabled";
@@ -650,52 +650,52 @@ public class Application : OggettoRTC
 	{
 		switch(Idx) 
 		{
-			case 1:
+			case APPLICATION_GUID:
 				setGUID(NewValue);
 				break;
-			case 2:
+			case APPLICATION_APPLICATION:
 				setAPPLICATION(NewValue);
 				break;
-			case 3:
+			case APPLICATION_FORM:
 				setFORM(NewValue);
 				break;
-			case 4:
+			case APPLICATION_FRAME:
 				setFRAME(NewValue);
 				break;
-			case 5:
+			case APPLICATION_PARENT:
 				setPARENT(NewValue);
 				break;
-			case 6:
+			case APPLICATION_DERIVED:
 				setDERIVED(NewValue);
 				break;
-			case 7:
+			case APPLICATION_TYPE:
 				setTYPE(NewValue);
 				break;
-			case 8:
+			case APPLICATION_SEQUENCE:
 				setSEQUENCE(NewValue);
 				break;
-			case 9:
+			case APPLICATION_NAME:
 				setNAME(NewValue);
 				break;
-			case 10:
+			case APPLICATION_DESCRIPTION:
 				setDESCRIPTION(NewValue);
 				break;
-			case 11:
+			case APPLICATION_ICON:
 				setICON(NewValue);
 				break;
-			case 12:
+			case APPLICATION_HELPFILE:
 				setHELPFILE(NewValue);
 				break;
-			case 13:
+			case APPLICATION_MENUTYPE:
 				setMENUTYPE(NewValue);
 				break;
-			case 14:
+			case APPLICATION_CMDSETENABLE:
 				setCMDSETENABLE(NewValue);
 				break;
-			case 15:
+			case APPLICATION_CMDLINENABLE:
 				setCMDLINENABLE(NewValue);
 				break;
-			case 16:
+			case APPLICATION_COMMANENABLE:
 				setCOMMANENABLE(NewValue);
 				break;
 			default:

@@ -57,58 +57,58 @@ namespace com.obrivia.components.RTCDesigner {
       private          IMDBObj        IMDB;
       private  static  DOMDObj        MDOBox;
     public    IDVariant getGUID() {
-        return GetPropDirect(1);
+        return GetPropDirect(BOX_GUID);
     }
     public    void setGUID(IDVariant NewValue) {
-        ChangePropDirect(1,NewValue,false);
+        ChangePropDirect(BOX_GUID,NewValue,false);
     }
     public    IDVariant getAPPLICATION() {
-        return GetPropDirect(2);
+        return GetPropDirect(BOX_APPLICATION);
     }
     public    void setAPPLICATION(IDVariant NewValue) {
-        ChangePropDirect(2,NewValue,false);
+        ChangePropDirect(BOX_APPLICATION,NewValue,false);
     }
     public    IDVariant getFORM() {
-        return GetPropDirect(3);
+        return GetPropDirect(BOX_FORM);
     }
     public    void setFORM(IDVariant NewValue) {
-        ChangePropDirect(3,NewValue,false);
+        ChangePropDirect(BOX_FORM,NewValue,false);
     }
     public    IDVariant getBOOK() {
-        return GetPropDirect(4);
+        return GetPropDirect(BOX_BOOK);
     }
     public    void setBOOK(IDVariant NewValue) {
-        ChangePropDirect(4,NewValue,false);
+        ChangePropDirect(BOX_BOOK,NewValue,false);
     }
     public    IDVariant getPARENT() {
-        return GetPropDirect(5);
+        return GetPropDirect(BOX_PARENT);
     }
     public    void setPARENT(IDVariant NewValue) {
-        ChangePropDirect(5,NewValue,false);
+        ChangePropDirect(BOX_PARENT,NewValue,false);
     }
     public    IDVariant getDERIVED() {
-        return GetPropDirect(6);
+        return GetPropDirect(BOX_DERIVED);
     }
     public    void setDERIVED(IDVariant NewValue) {
-        ChangePropDirect(6,NewValue,false);
+        ChangePropDirect(BOX_DERIVED,NewValue,false);
     }
     public    IDVariant getSEQUENCE() {
-        return GetPropDirect(7);
+        return GetPropDirect(BOX_SEQUENCE);
     }
     public    void setSEQUENCE(IDVariant NewValue) {
-        ChangePropDirect(7,NewValue,false);
+        ChangePropDirect(BOX_SEQUENCE,NewValue,false);
     }
     public    IDVariant getTYPE() {
-        return GetPropDirect(8);
+        return GetPropDirect(BOX_TYPE);
     }
     public    void setTYPE(IDVariant NewValue) {
-        ChangePropDirect(8,NewValue,false);
+        ChangePropDirect(BOX_TYPE,NewValue,false);
     }
     public    IDVariant getNAME() {
-        return GetPropDirect(9);
+        return GetPropDirect(BOX_NAME);
     }
     public    void setNAME(IDVariant NewValue) {
-        ChangePropDirect(9,NewValue,false);
+        ChangePropDirect(BOX_NAME,NewValue,false);
     }
     public    IDVariant getDESCRIPTION() {
         return GetPropDirect(BOX_DESCRIPTION);
@@ -418,8 +418,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp=new DOMDProp();
         // SetProp runs before the fields are filled in. This works because the same object
         // reference is stored and then changed in place.
-        MDOBox.SetProp(1,oProp);
-        oProp.Index=1;
+        MDOBox.SetProp(BOX_GUID,oProp);
+        oProp.Index=BOX_GUID;
         oProp.ObjTag="GUID";
         oProp.Name="Guid";
         oProp.UIName="Guid";
@@ -433,8 +433,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.PK=true;
         oProp.Nullable=false;
         oProp=new DOMDProp();
-        MDOBox.SetProp(2,oProp);
-        oProp.Index=2;
+        MDOBox.SetProp(BOX_APPLICATION,oProp);
+        oProp.Index=BOX_APPLICATION;
         oProp.ObjTag="APPLICATION";
         oProp.Name="Application";
         oProp.UIName="Application";
@@ -444,8 +444,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.vScale=0;
         oProp.DBCode="RTC_Application";
         oProp=new DOMDProp();
-        MDOBox.SetProp(3,oProp);
-        oProp.Index=3;
+        MDOBox.SetProp(BOX_FORM,oProp);
+        oProp.Index=BOX_FORM;
         oProp.ObjTag="FORM";
         oProp.Name="Form";
         oProp.UIName="Form";
@@ -455,8 +455,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.vScale=0;
         oProp.DBCode="RTC_Form";
         oProp=new DOMDProp();
-        MDOBox.SetProp(4,oProp);
-        oProp.Index=4;
+        MDOBox.SetProp(BOX_BOOK,oProp);
+        oProp.Index=BOX_BOOK;
         oProp.ObjTag="BOOK";
         oProp.Name="Book";
         oProp.UIName="Book";
@@ -467,8 +467,8 @@ namespace com.obrivia.components.RTCDesigner {
         // The Book property is stored in the RTC_Frame column, so its name and column name differ.
         oProp.DBCode="RTC_Frame";
         oProp=new DOMDProp();
-        MDOBox.SetProp(5,oProp);
-        oProp.Index=5;
+        MDOBox.SetProp(BOX_PARENT,oProp);
+        oProp.Index=BOX_PARENT;
         oProp.ObjTag="PARENT";
         oProp.Name="Parent";
         oProp.UIName="Parent";
@@ -478,8 +478,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.vScale=0;
         oProp.DBCode="RTC_Parent";
         oProp=new DOMDProp();
-        MDOBox.SetProp(6,oProp);
-        oProp.Index=6;
+        MDOBox.SetProp(BOX_DERIVED,oProp);
+        oProp.Index=BOX_DERIVED;
         oProp.ObjTag="DERIVED";
         oProp.Name="Derived";
         oProp.UIName="Derived";
@@ -489,8 +489,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.vScale=0;
         oProp.DBCode="RTC_Derived";
         oProp=new DOMDProp();
-        MDOBox.SetProp(7,oProp);
-        oProp.Index=7;
+        MDOBox.SetProp(BOX_SEQUENCE,oProp);
+        oProp.Index=BOX_SEQUENCE;
         oProp.ObjTag="SEQUENCE";
         oProp.Name="Sequence";
         oProp.UIName="Sequence";
@@ -502,8 +502,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.vScale=0;
         oProp.DBCode="RTC_Sequence";
         oProp=new DOMDProp();
-        MDOBox.SetProp(8,oProp);
-        oProp.Index=8;
+        MDOBox.SetProp(BOX_TYPE,oProp);
+        oProp.Index=BOX_TYPE;
         oProp.ObjTag="TYPE";
         oProp.Name="Type";
         oProp.UIName="Type";
@@ -514,8 +514,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.vScale=0;
         oProp.DBCode="RTC_Type";
         oProp=new DOMDProp();
-        MDOBox.SetProp(9,oProp);
-        oProp.Index=9;
+        MDOBox.SetProp(BOX_NAME,oProp);
+        oProp.Index=BOX_NAME;
         oProp.ObjTag="NAME";
         oProp.Name="Name";
         oProp.UIName="Nome";
@@ -1044,23 +1044,23 @@ namespace com.obrivia.components.RTCDesigner {
     /// </summary>
     public override void SetPropByIndex(int Idx,IDVariant NewValue) {
         switch(Idx) {
-        case 1   :
+        case BOX_GUID   :
             setGUID(NewValue); break;
-        case 2   :
+        case BOX_APPLICATION   :
             setAPPLICATION(NewValue); break;
-        case 3   :
+        case BOX_FORM   :
             setFORM(NewValue); break;
-        case 4   :
+        case BOX_BOOK   :
             setBOOK(NewValue); break;
-        case 5   :
+        case BOX_PARENT   :
             setPARENT(NewValue); break;
-        case 6   :
+        case BOX_DERIVED   :
             setDERIVED(NewValue); break;
-        case 7   :
+        case BOX_SEQUENCE   :
             setSEQUENCE(NewValue); break;
-        case 8   :
+        case BOX_TYPE   :
             setTYPE(NewValue); break;
-        case 9   :
+        case BOX_NAME   :
             setNAME(NewValue); break;
         case  BOX_DESCRIPTION:
             setDESCRIPTION(NewValue); break;

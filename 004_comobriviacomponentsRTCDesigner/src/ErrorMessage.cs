@@ -59,7 +59,7 @@ public class ErrorMessage : OggettoRTC
 	*/
 	 public IDVariant getGUID()
 	{
-		return GetPropDirect(1);
+		return GetPropDirect(ERRORMESSAGE_GUID);
 	} // getGUID
  
 	 /** 
@@ -68,7 +68,7 @@ public class ErrorMessage : OggettoRTC
 	 public void setGUID(IDVariant NewValue)
 	{
 		
-		ChangePropDirect(1, NewValue, false);
+		ChangePropDirect(ERRORMESSAGE_GUID, NewValue, false);
 		
 	} // setGUID
  
@@ -78,7 +78,7 @@ public class ErrorMessage : OggettoRTC
 	*/
 	 public IDVariant getCONTEXT()
 	{
-		return GetPropDirect(2);
+		return GetPropDirect(ERRORMESSAGE_CONTEXT);
 	} // getCONTEXT
  
 	 /** 
@@ -87,7 +87,7 @@ public class ErrorMessage : OggettoRTC
 	 public void setCONTEXT(IDVariant NewValue)
 	{
 		
-		ChangePropDirect(2, NewValue, false);
+		ChangePropDirect(ERRORMESSAGE_CONTEXT, NewValue, false);
 		
 	} // setCONTEXT
  
@@ -97,7 +97,7 @@ public class ErrorMessage : OggettoRTC
 	*/
 	 public IDVariant getDATABAOPERAT()
 	{
-		return GetPropDirect(3);
+		return GetPropDirect(ERRORMESSAGE_DATABAOPERAT);
 	} // getDATABAOPERAT
  
 	 /** 
@@ -106,7 +106,7 @@ public class ErrorMessage : OggettoRTC
 	 public void setDATABAOPERAT(IDVariant NewValue)
 	{
 		
-		ChangePropDirect(3, NewValue, false);
+		ChangePropDirect(ERRORMESSAGE_DATABAOPERAT, NewValue, false);
 		
 	} // setDATABAOPERAT
  
@@ -116,7 +116,7 @@ public class ErrorMessage : OggettoRTC
 	*/
 	 public IDVariant getACCESS97CODE()
 	{
-		return GetPropDirect(4);
+		return GetPropDirect(ERRORMESSAGE_ACCESS97CODE);
 	} // getACCESS97CODE
  
 	 /** 
@@ -125,7 +125,7 @@ public class ErrorMessage : OggettoRTC
 	 public void setACCESS97CODE(IDVariant NewValue)
 	{
 		
-		ChangePropDirect(4, NewValue, false);
+		ChangePropDirect(ERRORMESSAGE_ACCESS97CODE, NewValue, false);
 		
 	} // setACCESS97CODE
  
@@ -135,7 +135,7 @@ public class ErrorMessage : OggettoRTC
 	*/
 	 public IDVariant getORACLE7CODE()
 	{
-		return GetPropDirect(5);
+		return GetPropDirect(ERRORMESSAGE_ORACLE7CODE);
 	} // getORACLE7CODE
  
 	 /** 
@@ -144,7 +144,7 @@ public class ErrorMessage : OggettoRTC
 	 public void setORACLE7CODE(IDVariant NewValue)
 	{
 		
-		ChangePropDirect(5, NewValue, false);
+		ChangePropDirect(ERRORMESSAGE_ORACLE7CODE, NewValue, false);
 		
 	} // setORACLE7CODE
  
@@ -154,7 +154,7 @@ public class ErrorMessage : OggettoRTC
 	*/
 	 public IDVariant getORACLE8CODE()
 	{
-		return GetPropDirect(6);
+		return GetPropDirect(ERRORMESSAGE_ORACLE8CODE);
 	} // getORACLE8CODE
  
 	 /** 
@@ -163,7 +163,7 @@ public class ErrorMessage : OggettoRTC
 	 public void setORACLE8CODE(IDVariant NewValue)
 	{
 		
-		ChangePropDirect(6, NewValue, false);
+		ChangePropDirect(ERRORMESSAGE_ORACLE8CODE, NewValue, false);
 		
 	} // setORACLE8CODE
  
@@ -173,7 +173,7 @@ public class ErrorMessage : OggettoRTC
 	*/
 	 public IDVariant getSQLSERV6CODE()
 	{
-		return GetPropDirect(7);
+		return GetPropDirect(ERRORMESSAGE_SQLSERV6CODE);
 	} // getSQLSERV6CODE
  
 	 /** 
@@ -182,7 +182,7 @@ public class ErrorMessage : OggettoRTC
 	 public void setSQLSERV6CODE(IDVariant NewValue)
 	{
 		
-		ChangePropDirect(7, NewValue, false);
+		ChangePropDirect(ERRORMESSAGE_SQLSERV6CODE, NewValue, false);
 		
 	} // setSQLSERV6CODE
  
@@ -192,7 +192,7 @@ public class ErrorMessage : OggettoRTC
 	*/
 	 public IDVariant getSQLSERV7CODE()
 	{
-		return GetPropDirect(8);
+		return GetPropDirect(ERRORMESSAGE_SQLSERV7CODE);
 	} // getSQLSERV7CODE
  
 	 /** 
@@ -201,7 +201,7 @@ public class ErrorMessage : OggettoRTC
 	 public void setSQLSERV7CODE(IDVariant NewValue)
 	{
 		
-		ChangePropDirect(8, NewValue, false);
+		ChangePropDirect(ERRORMESSAGE_SQLSERV7CODE, NewValue, false);
 		
 	} // setSQLSERV7CODE
  
@@ -211,7 +211,7 @@ public class ErrorMessage : OggettoRTC
 	*/
 	 public IDVariant getODBCCODE()
 	{
-		return GetPropDirect(9);
+		return GetPropDirect(ERRORMESSAGE_ODBCCODE);
 	} // getODBCCODE
  
 	 /** 
@@ -220,7 +220,7 @@ public class ErrorMessage : OggettoRTC
 	 public void setODBCCODE(IDVariant NewValue)
 	{
 		
-		ChangePropDirect(9, NewValue, false);
+		ChangePropDirect(ERRORMESSAGE_ODBCCODE, NewValue, false);
 		
 	} // setODBCCODE
  
@@ -688,7 +688,7 @@ public class ErrorMessage : OggettoRTC
 		MDOErrorMessage.SetProp(ERRORMESSAGE_GUID, md);
 		// Each md.Index must equal the constant passed to SetProp just above; getters and setters
 		// address values by these same numbers.
-		md.Index = 1;
+		md.Index = ERRORMESSAGE_GUID;
 		md.ObjTag = "GUID";
 		md.Name = "Guid";
 		md.UIName = "Guid";
@@ -704,7 +704,7 @@ public class ErrorMessage : OggettoRTC
 		md.Nullable = false;
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_CONTEXT, md);
-		md.Index = 2;
+		md.Index = ERRORMESSAGE_CONTEXT;
 		md.ObjTag = "CONTEXT";
 		md.Name = "Context";
 		md.UIName = "Context";
@@ -717,7 +717,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_Context";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_DATABAOPERAT, md);
-		md.Index = 3;
+		md.Index = ERRORMESSAGE_DATABAOPERAT;
 		md.ObjTag = "DATABAOPERAT";
 		md.Name = "DatabaseOperation";
 		md.UIName = "Database Operation";
@@ -732,7 +732,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_DBOper";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_ACCESS97CODE, md);
-		md.Index = 4;
+		md.Index = ERRORMESSAGE_ACCESS97CODE;
 		md.ObjTag = "ACCESS97CODE";
 		md.Name = "Access97Code";
 		md.UIName = "Access 97 Code";
@@ -745,7 +745,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode1";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_ORACLE7CODE, md);
-		md.Index = 5;
+		md.Index = ERRORMESSAGE_ORACLE7CODE;
 		md.ObjTag = "ORACLE7CODE";
 		md.Name = "Oracle7Code";
 		md.UIName = "Oracle 7 Code";
@@ -758,7 +758,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode2";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_ORACLE8CODE, md);
-		md.Index = 6;
+		md.Index = ERRORMESSAGE_ORACLE8CODE;
 		md.ObjTag = "ORACLE8CODE";
 		md.Name = "Oracle8Code";
 		md.UIName = "Oracle 8 Code";
@@ -771,7 +771,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode3";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_SQLSERV6CODE, md);
-		md.Index = 7;
+		md.Index = ERRORMESSAGE_SQLSERV6CODE;
 		md.ObjTag = "SQLSERV6CODE";
 		md.Name = "SqlServer6Code";
 		md.UIName = "Sql Server 6 Code";
@@ -784,7 +784,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode4";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_SQLSERV7CODE, md);
-		md.Index = 8;
+		md.Index = ERRORMESSAGE_SQLSERV7CODE;
 		md.ObjTag = "SQLSERV7CODE";
 		md.Name = "SqlServer7Code";
 		md.UIName = "Sql Server 7 Code";
@@ -797,7 +797,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode5";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_ODBCCODE, md);
-		md.Index = 9;
+		md.Index = ERRORMESSAGE_ODBCCODE;
 		md.ObjTag = "ODBCCODE";
 		md.Name = "ODBCCode";
 		md.UIName = "ODBC Code";
@@ -810,7 +810,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode6";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_ACCE2000CODE, md);
-		md.Index = 10;
+		md.Index = ERRORMESSAGE_ACCE2000CODE;
 		md.ObjTag = "ACCE2000CODE";
 		md.Name = "Access2000Code";
 		md.UIName = "Access 2000 Code";
@@ -823,7 +823,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode7";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_SQLSER200COD, md);
-		md.Index = 11;
+		md.Index = ERRORMESSAGE_SQLSER200COD;
 		md.ObjTag = "SQLSER200COD";
 		md.Name = "SQLServer2000Code";
 		md.UIName = "SQL Server 2000 Code";
@@ -836,7 +836,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode8";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_ERRCODE9, md);
-		md.Index = 12;
+		md.Index = ERRORMESSAGE_ERRCODE9;
 		md.ObjTag = "ERRCODE9";
 		md.Name = "Errcode9";
 		md.UIName = "Errcode9";
@@ -849,7 +849,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode9";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_ERRCODE10, md);
-		md.Index = 13;
+		md.Index = ERRORMESSAGE_ERRCODE10;
 		md.ObjTag = "ERRCODE10";
 		md.Name = "Errcode10";
 		md.UIName = "Errcode10";
@@ -862,7 +862,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode10";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_ERRCODE11, md);
-		md.Index = 14;
+		md.Index = ERRORMESSAGE_ERRCODE11;
 		md.ObjTag = "ERRCODE11";
 		md.Name = "Errcode11";
 		md.UIName = "Errcode11";
@@ -875,7 +875,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode11";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_ERRCODE12, md);
-		md.Index = 15;
+		md.Index = ERRORMESSAGE_ERRCODE12;
 		md.ObjTag = "ERRCODE12";
 		md.Name = "Errcode12";
 		md.UIName = "Errcode12";
@@ -888,7 +888,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode12";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_ERRCODE13, md);
-		md.Index = 16;
+		md.Index = ERRORMESSAGE_ERRCODE13;
 		md.ObjTag = "ERRCODE13";
 		md.Name = "Errcode13";
 		md.UIName = "Errcode13";
@@ -901,7 +901,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode13";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_ERRCODE14, md);
-		md.Index = 17;
+		md.Index = ERRORMESSAGE_ERRCODE14;
 		md.ObjTag = "ERRCODE14";
 		md.Name = "Errcode14";
 		md.UIName = "Errcode14";
@@ -914,7 +914,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode14";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_ERRCODE15, md);
-		md.Index = 18;
+		md.Index = ERRORMESSAGE_ERRCODE15;
 		md.ObjTag = "ERRCODE15";
 		md.Name = "Errcode15";
 		md.UIName = "Errcode15";
@@ -927,7 +927,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode15";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_ERRCODE16, md);
-		md.Index = 19;
+		md.Index = ERRORMESSAGE_ERRCODE16;
 		md.ObjTag = "ERRCODE16";
 		md.Name = "Errcode16";
 		md.UIName = "Errcode16";
@@ -940,7 +940,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_ErrCode16";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_HEADER, md);
-		md.Index = 20;
+		md.Index = ERRORMESSAGE_HEADER;
 		md.ObjTag = "HEADER";
 		md.Name = "Header";
 		md.UIName = "Header";
@@ -953,7 +953,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_Header";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_DESCRIPTION, md);
-		md.Index = 21;
+		md.Index = ERRORMESSAGE_DESCRIPTION;
 		md.ObjTag = "DESCRIPTION";
 		md.Name = "Description";
 		md.UIName = "Description";
@@ -966,7 +966,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_Description";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_EFFECTS, md);
-		md.Index = 22;
+		md.Index = ERRORMESSAGE_EFFECTS;
 		md.ObjTag = "EFFECTS";
 		md.Name = "Effects";
 		md.UIName = "Effects";
@@ -979,7 +979,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_Effect";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_ACTIONS, md);
-		md.Index = 23;
+		md.Index = ERRORMESSAGE_ACTIONS;
 		md.ObjTag = "ACTIONS";
 		md.Name = "Actions";
 		md.UIName = "Actions";
@@ -992,7 +992,7 @@ public class ErrorMessage : OggettoRTC
 		md.DBCode = "RTC_Actions";
 		md = new DOMDProp();
 		MDOErrorMessage.SetProp(ERRORMESSAGE_TYPE, md);
-		md.Index = 24;
+		md.Index = ERRORMESSAGE_TYPE;
 		md.ObjTag = "TYPE";
 		md.Name = "Type";
 		md.UIName = "Type";

@@ -23,19 +23,19 @@ private static object LockClass = new object();
 
 public IDVariant getNAME( )
 {
-	return GetPropDirect( 1 );
+	return GetPropDirect( FOLDER_NAME );
 }
 public void setNAME( IDVariant NewValue )
 {
-	base.ChangePropDirect( 1, NewValue, false );
+	base.ChangePropDirect( FOLDER_NAME, NewValue, false );
 }
 public IDVariant getDESCRIPTION( )
 {
-	return GetPropDirect( 2 );
+	return GetPropDirect( FOLDER_DESCRIPTION );
 }
 public void setDESCRIPTION( IDVariant NewValue )
 {
-	base.ChangePropDirect( 2, NewValue, false );
+	base.ChangePropDirect( FOLDER_DESCRIPTION, NewValue, false );
 }
 
 public static void ImdbInit(IMDBObj IMDB)
@@ -166,8 +166,8 @@ public static DOMDObj GetDOMD_Folder()
         MDOFolder.BaseMD = MyMDOInit.GetMetaData("OggettoRTC");
         MDOFolder.SetNumProp(MAX_VARS);
         MD_Prop = new DOMDProp();
-        MDOFolder.SetProp(1, MD_Prop);
-        MD_Prop.Index = 1;
+        MDOFolder.SetProp(FOLDER_NAME, MD_Prop);
+        MD_Prop.Index = FOLDER_NAME;
         MD_Prop.ObjTag = "NAME";
         MD_Prop.Name = "Name";
         MD_Prop.UIName = "Nome";
@@ -177,8 +177,8 @@ public static DOMDObj GetDOMD_Folder()
         MD_Prop.MaxLength = 2000;
         MD_Prop.vScale = 0;
         MD_Prop = new DOMDProp();
-        MDOFolder.SetProp(2, MD_Prop);
-        MD_Prop.Index = 2;
+        MDOFolder.SetProp(FOLDER_DESCRIPTION, MD_Prop);
+        MD_Prop.Index = FOLDER_DESCRIPTION;
         MD_Prop.ObjTag = "DESCRIPTION";
         MD_Prop.Name = "Description";
         MD_Prop.UIName = "Descrizione";

@@ -281,7 +281,7 @@ namespace com.obrivia.components.RTCDesigner
 					MDOMasterPage.SetProp(MASTERPAGE_GUID, p);
 					// Each p.Index has to match the constant passed to SetProp just above, since
 					// both identify the same slot.
-					p.Index= 1;
+					p.Index= MASTERPAGE_GUID;
 					p.ObjTag= "GUID";
 					p.Name= "Guid";
 					p.UIName= "Guid";
@@ -295,7 +295,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_APPLICATION, p);
-					p.Index= 2;
+					p.Index= MASTERPAGE_APPLICATION;
 					p.ObjTag= "APPLICATION";
 					p.Name= "Application";
 					p.UIName= "Application";
@@ -307,7 +307,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_FORM, p);
-					p.Index= 3;
+					p.Index= MASTERPAGE_FORM;
 					p.ObjTag= "FORM";
 					p.Name= "Form";
 					p.UIName= "Form";
@@ -319,7 +319,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_FRAME, p);
-					p.Index= 4;
+					p.Index= MASTERPAGE_FRAME;
 					p.ObjTag= "FRAME";
 					p.Name= "Frame";
 					p.UIName= "Frame";
@@ -331,7 +331,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_PARENT, p);
-					p.Index= 5;
+					p.Index= MASTERPAGE_PARENT;
 					p.ObjTag= "PARENT";
 					p.Name= "Parent";
 					p.UIName= "Parent";
@@ -343,7 +343,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_DERIVED, p);
-					p.Index= 6;
+					p.Index= MASTERPAGE_DERIVED;
 					p.ObjTag= "DERIVED";
 					p.Name= "Derived";
 					p.UIName= "Derived";
@@ -355,7 +355,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_SEQUENCE, p);
-					p.Index= 7;
+					p.Index= MASTERPAGE_SEQUENCE;
 					p.ObjTag= "SEQUENCE";
 					p.Name= "Sequence";
 					p.UIName= "Sequence";
@@ -368,7 +368,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_TYPE, p);
-					p.Index= 8;
+					p.Index= MASTERPAGE_TYPE;
 					p.ObjTag= "TYPE";
 					p.Name= "Type";
 					p.UIName= "Type";
@@ -381,7 +381,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_NAME, p);
-					p.Index= 9;
+					p.Index= MASTERPAGE_NAME;
 					p.ObjTag= "NAME";
 					p.Name= "Name";
 					p.UIName= "Nome";
@@ -397,7 +397,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_DESCRIPTION, p);
-					p.Index= 10;
+					p.Index= MASTERPAGE_DESCRIPTION;
 					p.ObjTag= "DESCRIPTION";
 					p.Name= "Description";
 					p.UIName= "Descrizione";
@@ -411,7 +411,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_WIDTH, p);
-					p.Index= 11;
+					p.Index= MASTERPAGE_WIDTH;
 					p.ObjTag= "WIDTH";
 					p.Name= "Width";
 					p.UIName= "Larghezza";
@@ -427,7 +427,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_HEIGHT, p);
-					p.Index= 12;
+					p.Index= MASTERPAGE_HEIGHT;
 					p.ObjTag= "HEIGHT";
 					p.Name= "Height";
 					p.UIName= "Altezza";
@@ -441,7 +441,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_UM, p);
-					p.Index= 13;
+					p.Index= MASTERPAGE_UM;
 					p.ObjTag= "UM";
 					p.Name= "UM";
 					p.UIName= "Unità di Misura";
@@ -454,7 +454,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_ORIENTATION, p);
-					p.Index= 14;
+					p.Index= MASTERPAGE_ORIENTATION;
 					p.ObjTag= "ORIENTATION";
 					p.Name= "Orientation";
 					p.UIName= "Orientamento";
@@ -470,7 +470,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_FITMODE, p);
-					p.Index= 15;
+					p.Index= MASTERPAGE_FITMODE;
 					p.ObjTag= "FITMODE";
 					p.Name= "FitMode";
 					p.UIName= "Adatt. Pagina";

@@ -86,499 +86,499 @@ namespace com.obrivia.components.RTCDesigner
 		//  Properties Accessor methods
 		public IDVariant getGUID()
 		{
-			return GetPropDirect(1);
+			return GetPropDirect(PANELFIELD_GUID);
 		}
 		public void setGUID(IDVariant NewValue)
 		{
-			ChangePropDirect(1, NewValue, false);
+			ChangePropDirect(PANELFIELD_GUID, NewValue, false);
 		}
 		public IDVariant getAPPLICATION()
 		{
-			return GetPropDirect(2);
+			return GetPropDirect(PANELFIELD_APPLICATION);
 		}
 		public void setAPPLICATION(IDVariant NewValue)
 		{
-			ChangePropDirect(2, NewValue, false);
+			ChangePropDirect(PANELFIELD_APPLICATION, NewValue, false);
 		}
 		public IDVariant getFORM()
 		{
-			return GetPropDirect(3);
+			return GetPropDirect(PANELFIELD_FORM);
 		}
 		public void setFORM(IDVariant NewValue)
 		{
-			ChangePropDirect(3, NewValue, false);
+			ChangePropDirect(PANELFIELD_FORM, NewValue, false);
 		}
 		public IDVariant getFRAME()
 		{
-			return GetPropDirect(4);
+			return GetPropDirect(PANELFIELD_FRAME);
 		}
 		public void setFRAME(IDVariant NewValue)
 		{
-			ChangePropDirect(4, NewValue, false);
+			ChangePropDirect(PANELFIELD_FRAME, NewValue, false);
 		}
 		public IDVariant getPARENT()
 		{
-			return GetPropDirect(5);
+			return GetPropDirect(PANELFIELD_PARENT);
 		}
 		public void setPARENT(IDVariant NewValue)
 		{
-			ChangePropDirect(5, NewValue, false);
+			ChangePropDirect(PANELFIELD_PARENT, NewValue, false);
 		}
 		public IDVariant getDERIVED()
 		{
-			return GetPropDirect(6);
+			return GetPropDirect(PANELFIELD_DERIVED);
 		}
 		public void setDERIVED(IDVariant NewValue)
 		{
-			ChangePropDirect(6, NewValue, false);
+			ChangePropDirect(PANELFIELD_DERIVED, NewValue, false);
 		}
 		public IDVariant getSEQUENCE()
 		{
-			return GetPropDirect(7);
+			return GetPropDirect(PANELFIELD_SEQUENCE);
 		}
 		public void setSEQUENCE(IDVariant NewValue)
 		{
-			ChangePropDirect(7, NewValue, false);
+			ChangePropDirect(PANELFIELD_SEQUENCE, NewValue, false);
 		}
 		public IDVariant getTYPE()
 		{
-			return GetPropDirect(8);
+			return GetPropDirect(PANELFIELD_TYPE);
 		}
 		public void setTYPE(IDVariant NewValue)
 		{
-			ChangePropDirect(8, NewValue, false);
+			ChangePropDirect(PANELFIELD_TYPE, NewValue, false);
 		}
 		public IDVariant getNAME()
 		{
-			return GetPropDirect(9);
+			return GetPropDirect(PANELFIELD_NAME);
 		}
 		public void setNAME(IDVariant NewValue)
 		{
-			ChangePropDirect(9, NewValue, false);
+			ChangePropDirect(PANELFIELD_NAME, NewValue, false);
 		}
 		public IDVariant getDESCRIPTION()
 		{
-			return GetPropDirect(10);
+			return GetPropDirect(PANELFIELD_DESCRIPTION);
 		}
 		public void setDESCRIPTION(IDVariant NewValue)
 		{
-			ChangePropDirect(10, NewValue, false);
+			ChangePropDirect(PANELFIELD_DESCRIPTION, NewValue, false);
 		}
 		public IDVariant getLENGTH()
 		{
-			return GetPropDirect(11);
+			return GetPropDirect(PANELFIELD_LENGTH);
 		}
 		public void setLENGTH(IDVariant NewValue)
 		{
-			ChangePropDirect(11, NewValue, false);
+			ChangePropDirect(PANELFIELD_LENGTH, NewValue, false);
 		}
 		public IDVariant getSCALE()
 		{
-			return GetPropDirect(12);
+			return GetPropDirect(PANELFIELD_SCALE);
 		}
 		public void setSCALE(IDVariant NewValue)
 		{
-			ChangePropDirect(12, NewValue, false);
+			ChangePropDirect(PANELFIELD_SCALE, NewValue, false);
 		}
 		public IDVariant getVISUALSTYLE()
 		{
-			return GetPropDirect(13);
+			return GetPropDirect(PANELFIELD_VISUALSTYLE);
 		}
 		public void setVISUALSTYLE(IDVariant NewValue)
 		{
-			ChangePropDirect(13, NewValue, false);
+			ChangePropDirect(PANELFIELD_VISUALSTYLE, NewValue, false);
 		}
 		public IDVariant getICON()
 		{
-			return GetPropDirect(14);
+			return GetPropDirect(PANELFIELD_ICON);
 		}
 		public void setICON(IDVariant NewValue)
 		{
-			ChangePropDirect(14, NewValue, false);
+			ChangePropDirect(PANELFIELD_ICON, NewValue, false);
 		}
 		public IDVariant getVISIBLE()
 		{
-			return GetPropDirect(15);
+			return GetPropDirect(PANELFIELD_VISIBLE);
 		}
 		public void setVISIBLE(IDVariant NewValue)
 		{
-			ChangePropDirect(15, NewValue, false);
+			ChangePropDirect(PANELFIELD_VISIBLE, NewValue, false);
 		}
 		public IDVariant getENABLED()
 		{
-			return GetPropDirect(16);
+			return GetPropDirect(PANELFIELD_ENABLED);
 		}
 		public void setENABLED(IDVariant NewValue)
 		{
-			ChangePropDirect(16, NewValue, false);
+			ChangePropDirect(PANELFIELD_ENABLED, NewValue, false);
 		}
 		public IDVariant getVERTICAL()
 		{
-			return GetPropDirect(17);
+			return GetPropDirect(PANELFIELD_VERTICAL);
 		}
 		public void setVERTICAL(IDVariant NewValue)
 		{
-			ChangePropDirect(17, NewValue, false);
+			ChangePropDirect(PANELFIELD_VERTICAL, NewValue, false);
 		}
 		public IDVariant getSHOWINFORM()
 		{
-			return GetPropDirect(18);
+			return GetPropDirect(PANELFIELD_SHOWINFORM);
 		}
 		public void setSHOWINFORM(IDVariant NewValue)
 		{
-			ChangePropDirect(18, NewValue, false);
+			ChangePropDirect(PANELFIELD_SHOWINFORM, NewValue, false);
 		}
 		public IDVariant getSHOWINLIST()
 		{
-			return GetPropDirect(19);
+			return GetPropDirect(PANELFIELD_SHOWINLIST);
 		}
 		public void setSHOWINLIST(IDVariant NewValue)
 		{
-			ChangePropDirect(19, NewValue, false);
+			ChangePropDirect(PANELFIELD_SHOWINLIST, NewValue, false);
 		}
 		public IDVariant getHEADABOVFORM()
 		{
-			return GetPropDirect(20);
+			return GetPropDirect(PANELFIELD_HEADABOVFORM);
 		}
 		public void setHEADABOVFORM(IDVariant NewValue)
 		{
-			ChangePropDirect(20, NewValue, false);
+			ChangePropDirect(PANELFIELD_HEADABOVFORM, NewValue, false);
 		}
 		public IDVariant getHEADABOVLIST()
 		{
-			return GetPropDirect(21);
+			return GetPropDirect(PANELFIELD_HEADABOVLIST);
 		}
 		public void setHEADABOVLIST(IDVariant NewValue)
 		{
-			ChangePropDirect(21, NewValue, false);
+			ChangePropDirect(PANELFIELD_HEADABOVLIST, NewValue, false);
 		}
 		public IDVariant getHEADHIDDFORM()
 		{
-			return GetPropDirect(22);
+			return GetPropDirect(PANELFIELD_HEADHIDDFORM);
 		}
 		public void setHEADHIDDFORM(IDVariant NewValue)
 		{
-			ChangePropDirect(22, NewValue, false);
+			ChangePropDirect(PANELFIELD_HEADHIDDFORM, NewValue, false);
 		}
 		public IDVariant getHEADHIDDLIST()
 		{
-			return GetPropDirect(23);
+			return GetPropDirect(PANELFIELD_HEADHIDDLIST);
 		}
 		public void setHEADHIDDLIST(IDVariant NewValue)
 		{
-			ChangePropDirect(23, NewValue, false);
+			ChangePropDirect(PANELFIELD_HEADHIDDLIST, NewValue, false);
 		}
 		public IDVariant getISNULL()
 		{
-			return GetPropDirect(24);
+			return GetPropDirect(PANELFIELD_ISNULL);
 		}
 		public void setISNULL(IDVariant NewValue)
 		{
-			ChangePropDirect(24, NewValue, false);
+			ChangePropDirect(PANELFIELD_ISNULL, NewValue, false);
 		}
 		public IDVariant getDATATYPE()
 		{
-			return GetPropDirect(25);
+			return GetPropDirect(PANELFIELD_DATATYPE);
 		}
 		public void setDATATYPE(IDVariant NewValue)
 		{
-			ChangePropDirect(25, NewValue, false);
+			ChangePropDirect(PANELFIELD_DATATYPE, NewValue, false);
 		}
 		public IDVariant getFORMHEADER()
 		{
-			return GetPropDirect(26);
+			return GetPropDirect(PANELFIELD_FORMHEADER);
 		}
 		public void setFORMHEADER(IDVariant NewValue)
 		{
-			ChangePropDirect(26, NewValue, false);
+			ChangePropDirect(PANELFIELD_FORMHEADER, NewValue, false);
 		}
 		public IDVariant getLISTHEADER()
 		{
-			return GetPropDirect(27);
+			return GetPropDirect(PANELFIELD_LISTHEADER);
 		}
 		public void setLISTHEADER(IDVariant NewValue)
 		{
-			ChangePropDirect(27, NewValue, false);
+			ChangePropDirect(PANELFIELD_LISTHEADER, NewValue, false);
 		}
 		public IDVariant getISACTIVE()
 		{
-			return GetPropDirect(28);
+			return GetPropDirect(PANELFIELD_ISACTIVE);
 		}
 		public void setISACTIVE(IDVariant NewValue)
 		{
-			ChangePropDirect(28, NewValue, false);
+			ChangePropDirect(PANELFIELD_ISACTIVE, NewValue, false);
 		}
 		public IDVariant getISOPTIONAL()
 		{
-			return GetPropDirect(29);
+			return GetPropDirect(PANELFIELD_ISOPTIONAL);
 		}
 		public void setISOPTIONAL(IDVariant NewValue)
 		{
-			ChangePropDirect(29, NewValue, false);
+			ChangePropDirect(PANELFIELD_ISOPTIONAL, NewValue, false);
 		}
 		public IDVariant getTABORDERLIST()
 		{
-			return GetPropDirect(30);
+			return GetPropDirect(PANELFIELD_TABORDERLIST);
 		}
 		public void setTABORDERLIST(IDVariant NewValue)
 		{
-			ChangePropDirect(30, NewValue, false);
+			ChangePropDirect(PANELFIELD_TABORDERLIST, NewValue, false);
 		}
 		public IDVariant getTABORDERFORM()
 		{
-			return GetPropDirect(31);
+			return GetPropDirect(PANELFIELD_TABORDERFORM);
 		}
 		public void setTABORDERFORM(IDVariant NewValue)
 		{
-			ChangePropDirect(31, NewValue, false);
+			ChangePropDirect(PANELFIELD_TABORDERFORM, NewValue, false);
 		}
 		public IDVariant getRTCRESIMG()
 		{
-			return GetPropDirect(32);
+			return GetPropDirect(PANELFIELD_RTCRESIMG);
 		}
 		public void setRTCRESIMG(IDVariant NewValue)
 		{
-			ChangePropDirect(32, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCRESIMG, NewValue, false);
 		}
 		public IDVariant getRTCNOACTDIS()
 		{
-			return GetPropDirect(33);
+			return GetPropDirect(PANELFIELD_RTCNOACTDIS);
 		}
 		public void setRTCNOACTDIS(IDVariant NewValue)
 		{
-			ChangePropDirect(33, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCNOACTDIS, NewValue, false);
 		}
 		public IDVariant getLISTWIDTH()
 		{
-			return GetPropDirect(34);
+			return GetPropDirect(PANELFIELD_LISTWIDTH);
 		}
 		public void setLISTWIDTH(IDVariant NewValue)
 		{
-			ChangePropDirect(34, NewValue, false);
+			ChangePropDirect(PANELFIELD_LISTWIDTH, NewValue, false);
 		}
 		public IDVariant getLISTHEIGHT()
 		{
-			return GetPropDirect(35);
+			return GetPropDirect(PANELFIELD_LISTHEIGHT);
 		}
 		public void setLISTHEIGHT(IDVariant NewValue)
 		{
-			ChangePropDirect(35, NewValue, false);
+			ChangePropDirect(PANELFIELD_LISTHEIGHT, NewValue, false);
 		}
 		public IDVariant getLISTHEADSIZE()
 		{
-			return GetPropDirect(36);
+			return GetPropDirect(PANELFIELD_LISTHEADSIZE);
 		}
 		public void setLISTHEADSIZE(IDVariant NewValue)
 		{
-			ChangePropDirect(36, NewValue, false);
+			ChangePropDirect(PANELFIELD_LISTHEADSIZE, NewValue, false);
 		}
 		public IDVariant getFORMWIDTH()
 		{
-			return GetPropDirect(37);
+			return GetPropDirect(PANELFIELD_FORMWIDTH);
 		}
 		public void setFORMWIDTH(IDVariant NewValue)
 		{
-			ChangePropDirect(37, NewValue, false);
+			ChangePropDirect(PANELFIELD_FORMWIDTH, NewValue, false);
 		}
 		public IDVariant getFORMHEIGHT()
 		{
-			return GetPropDirect(38);
+			return GetPropDirect(PANELFIELD_FORMHEIGHT);
 		}
 		public void setFORMHEIGHT(IDVariant NewValue)
 		{
-			ChangePropDirect(38, NewValue, false);
+			ChangePropDirect(PANELFIELD_FORMHEIGHT, NewValue, false);
 		}
 		public IDVariant getFORMHEADSIZE()
 		{
-			return GetPropDirect(39);
+			return GetPropDirect(PANELFIELD_FORMHEADSIZE);
 		}
 		public void setFORMHEADSIZE(IDVariant NewValue)
 		{
-			ChangePropDirect(39, NewValue, false);
+			ChangePropDirect(PANELFIELD_FORMHEADSIZE, NewValue, false);
 		}
 		public IDVariant getLISTXPOS()
 		{
-			return GetPropDirect(40);
+			return GetPropDirect(PANELFIELD_LISTXPOS);
 		}
 		public void setLISTXPOS(IDVariant NewValue)
 		{
-			ChangePropDirect(40, NewValue, false);
+			ChangePropDirect(PANELFIELD_LISTXPOS, NewValue, false);
 		}
 		public IDVariant getLISTYPOS()
 		{
-			return GetPropDirect(41);
+			return GetPropDirect(PANELFIELD_LISTYPOS);
 		}
 		public void setLISTYPOS(IDVariant NewValue)
 		{
-			ChangePropDirect(41, NewValue, false);
+			ChangePropDirect(PANELFIELD_LISTYPOS, NewValue, false);
 		}
 		public IDVariant getFORMXPOS()
 		{
-			return GetPropDirect(42);
+			return GetPropDirect(PANELFIELD_FORMXPOS);
 		}
 		public void setFORMXPOS(IDVariant NewValue)
 		{
-			ChangePropDirect(42, NewValue, false);
+			ChangePropDirect(PANELFIELD_FORMXPOS, NewValue, false);
 		}
 		public IDVariant getFORMYPOS()
 		{
-			return GetPropDirect(43);
+			return GetPropDirect(PANELFIELD_FORMYPOS);
 		}
 		public void setFORMYPOS(IDVariant NewValue)
 		{
-			ChangePropDirect(43, NewValue, false);
+			ChangePropDirect(PANELFIELD_FORMYPOS, NewValue, false);
 		}
 		public IDVariant getLISHORRESMOD()
 		{
-			return GetPropDirect(44);
+			return GetPropDirect(PANELFIELD_LISHORRESMOD);
 		}
 		public void setLISHORRESMOD(IDVariant NewValue)
 		{
-			ChangePropDirect(44, NewValue, false);
+			ChangePropDirect(PANELFIELD_LISHORRESMOD, NewValue, false);
 		}
 		public IDVariant getFORHORRESMOD()
 		{
-			return GetPropDirect(45);
+			return GetPropDirect(PANELFIELD_FORHORRESMOD);
 		}
 		public void setFORHORRESMOD(IDVariant NewValue)
 		{
-			ChangePropDirect(45, NewValue, false);
+			ChangePropDirect(PANELFIELD_FORHORRESMOD, NewValue, false);
 		}
 		public IDVariant getLISVERRESMOD()
 		{
-			return GetPropDirect(46);
+			return GetPropDirect(PANELFIELD_LISVERRESMOD);
 		}
 		public void setLISVERRESMOD(IDVariant NewValue)
 		{
-			ChangePropDirect(46, NewValue, false);
+			ChangePropDirect(PANELFIELD_LISVERRESMOD, NewValue, false);
 		}
 		public IDVariant getFORVERRESMOD()
 		{
-			return GetPropDirect(47);
+			return GetPropDirect(PANELFIELD_FORVERRESMOD);
 		}
 		public void setFORVERRESMOD(IDVariant NewValue)
 		{
-			ChangePropDirect(47, NewValue, false);
+			ChangePropDirect(PANELFIELD_FORVERRESMOD, NewValue, false);
 		}
 		public IDVariant getMAXAUTOSHOW()
 		{
-			return GetPropDirect(48);
+			return GetPropDirect(PANELFIELD_MAXAUTOSHOW);
 		}
 		public void setMAXAUTOSHOW(IDVariant NewValue)
 		{
-			ChangePropDirect(48, NewValue, false);
+			ChangePropDirect(PANELFIELD_MAXAUTOSHOW, NewValue, false);
 		}
 		public IDVariant getMAXUPLOAD()
 		{
-			return GetPropDirect(49);
+			return GetPropDirect(PANELFIELD_MAXUPLOAD);
 		}
 		public void setMAXUPLOAD(IDVariant NewValue)
 		{
-			ChangePropDirect(49, NewValue, false);
+			ChangePropDirect(PANELFIELD_MAXUPLOAD, NewValue, false);
 		}
 		public IDVariant getRTCBACKCOLOR()
 		{
-			return GetPropDirect(50);
+			return GetPropDirect(PANELFIELD_RTCBACKCOLOR);
 		}
 		public void setRTCBACKCOLOR(IDVariant NewValue)
 		{
-			ChangePropDirect(50, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCBACKCOLOR, NewValue, false);
 		}
 		public IDVariant getRTCFORECOLOR()
 		{
-			return GetPropDirect(51);
+			return GetPropDirect(PANELFIELD_RTCFORECOLOR);
 		}
 		public void setRTCFORECOLOR(IDVariant NewValue)
 		{
-			ChangePropDirect(51, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCFORECOLOR, NewValue, false);
 		}
 		public IDVariant getRTCALIGN()
 		{
-			return GetPropDirect(52);
+			return GetPropDirect(PANELFIELD_RTCALIGN);
 		}
 		public void setRTCALIGN(IDVariant NewValue)
 		{
-			ChangePropDirect(52, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCALIGN, NewValue, false);
 		}
 		public IDVariant getRTCMASK()
 		{
-			return GetPropDirect(53);
+			return GetPropDirect(PANELFIELD_RTCMASK);
 		}
 		public void setRTCMASK(IDVariant NewValue)
 		{
-			ChangePropDirect(53, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCMASK, NewValue, false);
 		}
 		public IDVariant getRTCFONTMOD()
 		{
-			return GetPropDirect(54);
+			return GetPropDirect(PANELFIELD_RTCFONTMOD);
 		}
 		public void setRTCFONTMOD(IDVariant NewValue)
 		{
-			ChangePropDirect(54, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCFONTMOD, NewValue, false);
 		}
 		public IDVariant getRTCWATERMARK()
 		{
-			return GetPropDirect(55);
+			return GetPropDirect(PANELFIELD_RTCWATERMARK);
 		}
 		public void setRTCWATERMARK(IDVariant NewValue)
 		{
-			ChangePropDirect(55, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCWATERMARK, NewValue, false);
 		}
 		public IDVariant getRTCCANSORT()
 		{
-			return GetPropDirect(56);
+			return GetPropDirect(PANELFIELD_RTCCANSORT);
 		}
 		public void setRTCCANSORT(IDVariant NewValue)
 		{
-			ChangePropDirect(56, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCCANSORT, NewValue, false);
 		}
 		public IDVariant getRTCAUTOGROUP()
 		{
-			return GetPropDirect(57);
+			return GetPropDirect(PANELFIELD_RTCAUTOGROUP);
 		}
 		public void setRTCAUTOGROUP(IDVariant NewValue)
 		{
-			ChangePropDirect(57, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCAUTOGROUP, NewValue, false);
 		}
 		public IDVariant getRTCONEACHKEY()
 		{
-			return GetPropDirect(58);
+			return GetPropDirect(PANELFIELD_RTCONEACHKEY);
 		}
 		public void setRTCONEACHKEY(IDVariant NewValue)
 		{
-			ChangePropDirect(58, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCONEACHKEY, NewValue, false);
 		}
 		public IDVariant getRTCONLYICON()
 		{
-			return GetPropDirect(59);
+			return GetPropDirect(PANELFIELD_RTCONLYICON);
 		}
 		public void setRTCONLYICON(IDVariant NewValue)
 		{
-			ChangePropDirect(59, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCONLYICON, NewValue, false);
 		}
 		public IDVariant getRTCSHOWACT()
 		{
-			return GetPropDirect(60);
+			return GetPropDirect(PANELFIELD_RTCSHOWACT);
 		}
 		public void setRTCSHOWACT(IDVariant NewValue)
 		{
-			ChangePropDirect(60, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCSHOWACT, NewValue, false);
 		}
 		public IDVariant getRTCHIDDEN()
 		{
-			return GetPropDirect(61);
+			return GetPropDirect(PANELFIELD_RTCHIDDEN);
 		}
 		public void setRTCHIDDEN(IDVariant NewValue)
 		{
-			ChangePropDirect(61, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCHIDDEN, NewValue, false);
 		}
 		public IDVariant getRTCCANHIDE()
 		{
-			return GetPropDirect(62);
+			return GetPropDirect(PANELFIELD_RTCCANHIDE);
 		}
 		public void setRTCCANHIDE(IDVariant NewValue)
 		{
-			ChangePropDirect(62, NewValue, false);
+			ChangePropDirect(PANELFIELD_RTCCANHIDE, NewValue, false);
 		}
 		//  Frie methods
 		public static void ImdbInit(IMDBObj IMDB)
@@ -723,8 +723,8 @@ namespace com.obrivia.components.RTCDesigner
 				p = new DOMDProp();
 				// Each DOMDProp is registered before its fields are set, and p.Index must equal
 				// the slot passed to SetProp and the matching PANELFIELD_ constant.
-				MDOPanelField.SetProp(1, p);
-				p.Index = 1;
+				MDOPanelField.SetProp(PANELFIELD_GUID, p);
+				p.Index = PANELFIELD_GUID;
 				p.ObjTag = "GUID";
 				p.Name = "Guid";
 				p.UIName = "Guid";
@@ -738,8 +738,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.PK = true;
 				p.Nullable = false;
 				p = new DOMDProp();
-				MDOPanelField.SetProp(2, p);
-				p.Index = 2;
+				MDOPanelField.SetProp(PANELFIELD_APPLICATION, p);
+				p.Index = PANELFIELD_APPLICATION;
 				p.ObjTag = "APPLICATION";
 				p.Name = "Application";
 				p.UIName = "Application";
@@ -749,8 +749,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Application";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(3, p);
-				p.Index = 3;
+				MDOPanelField.SetProp(PANELFIELD_FORM, p);
+				p.Index = PANELFIELD_FORM;
 				p.ObjTag = "FORM";
 				p.Name = "Form";
 				p.UIName = "Form";
@@ -760,8 +760,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Form";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(4, p);
-				p.Index = 4;
+				MDOPanelField.SetProp(PANELFIELD_FRAME, p);
+				p.Index = PANELFIELD_FRAME;
 				p.ObjTag = "FRAME";
 				p.Name = "Frame";
 				p.UIName = "Frame";
@@ -771,8 +771,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Frame";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(5, p);
-				p.Index = 5;
+				MDOPanelField.SetProp(PANELFIELD_PARENT, p);
+				p.Index = PANELFIELD_PARENT;
 				p.ObjTag = "PARENT";
 				p.Name = "Parent";
 				p.UIName = "Parent";
@@ -782,8 +782,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Parent";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(6, p);
-				p.Index = 6;
+				MDOPanelField.SetProp(PANELFIELD_DERIVED, p);
+				p.Index = PANELFIELD_DERIVED;
 				p.ObjTag = "DERIVED";
 				p.Name = "Derived";
 				p.UIName = "Derived";
@@ -793,8 +793,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Derived";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(7, p);
-				p.Index = 7;
+				MDOPanelField.SetProp(PANELFIELD_SEQUENCE, p);
+				p.Index = PANELFIELD_SEQUENCE;
 				p.ObjTag = "SEQUENCE";
 				p.Name = "Sequence";
 				p.UIName = "Sequence";
@@ -806,8 +806,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Sequence";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(8, p);
-				p.Index = 8;
+				MDOPanelField.SetProp(PANELFIELD_TYPE, p);
+				p.Index = PANELFIELD_TYPE;
 				p.ObjTag = "TYPE";
 				p.Name = "Type";
 				p.UIName = "Type";
@@ -818,8 +818,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Type";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(9, p);
-				p.Index = 9;
+				MDOPanelField.SetProp(PANELFIELD_NAME, p);
+				p.Index = PANELFIELD_NAME;
 				p.ObjTag = "NAME";
 				p.Name = "Name";
 				p.UIName = "Nome";
@@ -833,8 +833,8 @@ namespace com.obrivia.components.RTCDesigner
 				// DescribeRow makes Name the property used to describe a row.
 				p.DescribeRow = true;
 				p = new DOMDProp();
-				MDOPanelField.SetProp(10, p);
-				p.Index = 10;
+				MDOPanelField.SetProp(PANELFIELD_DESCRIPTION, p);
+				p.Index = PANELFIELD_DESCRIPTION;
 				p.ObjTag = "DESCRIPTION";
 				p.Name = "Description";
 				p.UIName = "Descrizione";
@@ -846,8 +846,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Description";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(11, p);
-				p.Index = 11;
+				MDOPanelField.SetProp(PANELFIELD_LENGTH, p);
+				p.Index = PANELFIELD_LENGTH;
 				p.ObjTag = "LENGTH";
 				p.Name = "Length";
 				p.UIName = "Lungh. Massima";
@@ -859,8 +859,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Length";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(12, p);
-				p.Index = 12;
+				MDOPanelField.SetProp(PANELFIELD_SCALE, p);
+				p.Index = PANELFIELD_SCALE;
 				p.ObjTag = "SCALE";
 				p.Name = "Scale";
 				p.UIName = "Cifre Decimali";
@@ -872,8 +872,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Scale";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(13, p);
-				p.Index = 13;
+				MDOPanelField.SetProp(PANELFIELD_VISUALSTYLE, p);
+				p.Index = PANELFIELD_VISUALSTYLE;
 				p.ObjTag = "VISUALSTYLE";
 				p.Name = "VisualStyle";
 				p.UIName = "Stile Visuale";
@@ -886,8 +886,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_VStyle";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(14, p);
-				p.Index = 14;
+				MDOPanelField.SetProp(PANELFIELD_ICON, p);
+				p.Index = PANELFIELD_ICON;
 				p.ObjTag = "ICON";
 				p.Name = "Icon";
 				p.UIName = "Icona";
@@ -899,8 +899,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Icon";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(15, p);
-				p.Index = 15;
+				MDOPanelField.SetProp(PANELFIELD_VISIBLE, p);
+				p.Index = PANELFIELD_VISIBLE;
 				p.ObjTag = "VISIBLE";
 				p.Name = "Visible";
 				p.UIName = "Visibile";
@@ -913,8 +913,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Visible";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(16, p);
-				p.Index = 16;
+				MDOPanelField.SetProp(PANELFIELD_ENABLED, p);
+				p.Index = PANELFIELD_ENABLED;
 				p.ObjTag = "ENABLED";
 				p.Name = "Enabled";
 				p.UIName = "Abilitato";
@@ -927,8 +927,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Enabled";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(17, p);
-				p.Index = 17;
+				MDOPanelField.SetProp(PANELFIELD_VERTICAL, p);
+				p.Index = PANELFIELD_VERTICAL;
 				p.ObjTag = "VERTICAL";
 				p.Name = "Vertical";
 				p.UIName = "Testo verticale";
@@ -940,8 +940,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Vertical";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(18, p);
-				p.Index = 18;
+				MDOPanelField.SetProp(PANELFIELD_SHOWINFORM, p);
+				p.Index = PANELFIELD_SHOWINFORM;
 				p.ObjTag = "SHOWINFORM";
 				p.Name = "ShowInForm";
 				p.UIName = "In Dett.";
@@ -954,8 +954,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_InForm";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(19, p);
-				p.Index = 19;
+				MDOPanelField.SetProp(PANELFIELD_SHOWINLIST, p);
+				p.Index = PANELFIELD_SHOWINLIST;
 				p.ObjTag = "SHOWINLIST";
 				p.Name = "ShowInList";
 				p.UIName = "In Lista";
@@ -970,8 +970,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_InList";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(20, p);
-				p.Index = 20;
+				MDOPanelField.SetProp(PANELFIELD_HEADABOVFORM, p);
+				p.Index = PANELFIELD_HEADABOVFORM;
 				p.ObjTag = "HEADABOVFORM";
 				p.Name = "HeaderAboveForm";
 				p.UIName = "Intest. Sopra Dett.";
@@ -984,8 +984,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_HdrVF";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(21, p);
-				p.Index = 21;
+				MDOPanelField.SetProp(PANELFIELD_HEADABOVLIST, p);
+				p.Index = PANELFIELD_HEADABOVLIST;
 				p.ObjTag = "HEADABOVLIST";
 				p.Name = "HeaderAboveList";
 				p.UIName = "Intest. Sopra List";
@@ -998,8 +998,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_HdrVL";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(22, p);
-				p.Index = 22;
+				MDOPanelField.SetProp(PANELFIELD_HEADHIDDFORM, p);
+				p.Index = PANELFIELD_HEADHIDDFORM;
 				p.ObjTag = "HEADHIDDFORM";
 				p.Name = "HeaderHiddenForm";
 				p.UIName = "Intest. Nascosta Lista";
@@ -1012,8 +1012,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_HdrHF";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(23, p);
-				p.Index = 23;
+				MDOPanelField.SetProp(PANELFIELD_HEADHIDDLIST, p);
+				p.Index = PANELFIELD_HEADHIDDLIST;
 				p.ObjTag = "HEADHIDDLIST";
 				p.Name = "HeaderHiddenList";
 				p.UIName = "Intest. Nascosta Dett.";
@@ -1026,8 +1026,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_HdrHL";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(24, p);
-				p.Index = 24;
+				MDOPanelField.SetProp(PANELFIELD_ISNULL, p);
+				p.Index = PANELFIELD_ISNULL;
 				p.ObjTag = "ISNULL";
 				p.Name = "IsNull";
 				p.UIName = "Null";
@@ -1039,8 +1039,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_IsNull";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(25, p);
-				p.Index = 25;
+				MDOPanelField.SetProp(PANELFIELD_DATATYPE, p);
+				p.Index = PANELFIELD_DATATYPE;
 				p.ObjTag = "DATATYPE";
 				p.Name = "DataType";
 				p.UIName = "Tipo di Dato";
@@ -1056,8 +1056,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_DataType";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(26, p);
-				p.Index = 26;
+				MDOPanelField.SetProp(PANELFIELD_FORMHEADER, p);
+				p.Index = PANELFIELD_FORMHEADER;
 				p.ObjTag = "FORMHEADER";
 				p.Name = "FormHeader";
 				p.UIName = "Titolo Dett.";
@@ -1069,8 +1069,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_FormHeader";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(27, p);
-				p.Index = 27;
+				MDOPanelField.SetProp(PANELFIELD_LISTHEADER, p);
+				p.Index = PANELFIELD_LISTHEADER;
 				p.ObjTag = "LISTHEADER";
 				p.Name = "ListHeader";
 				p.UIName = "Titolo Lista";
@@ -1082,8 +1082,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_ListHeader";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(28, p);
-				p.Index = 28;
+				MDOPanelField.SetProp(PANELFIELD_ISACTIVE, p);
+				p.Index = PANELFIELD_ISACTIVE;
 				p.ObjTag = "ISACTIVE";
 				p.Name = "IsActive";
 				p.UIName = "Attivo";
@@ -1096,8 +1096,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_IsActive";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(29, p);
-				p.Index = 29;
+				MDOPanelField.SetProp(PANELFIELD_ISOPTIONAL, p);
+				p.Index = PANELFIELD_ISOPTIONAL;
 				p.ObjTag = "ISOPTIONAL";
 				p.Name = "IsOptional";
 				p.UIName = "Opzionale";
@@ -1110,8 +1110,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_IsOptional";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(30, p);
-				p.Index = 30;
+				MDOPanelField.SetProp(PANELFIELD_TABORDERLIST, p);
+				p.Index = PANELFIELD_TABORDERLIST;
 				p.ObjTag = "TABORDERLIST";
 				p.Name = "TabOrderList";
 				p.UIName = "Tab Order Lista";
@@ -1125,8 +1125,8 @@ namespace com.obrivia.components.RTCDesigner
 				// RTC_TabOrder1; the column suffixes do not follow the property order.
 				p.DBCode = "RTC_TabOrder2";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(31, p);
-				p.Index = 31;
+				MDOPanelField.SetProp(PANELFIELD_TABORDERFORM, p);
+				p.Index = PANELFIELD_TABORDERFORM;
 				p.ObjTag = "TABORDERFORM";
 				p.Name = "TabOrderForm";
 				p.UIName = "Tab Order Dett.";
@@ -1138,8 +1138,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_TabOrder1";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(32, p);
-				p.Index = 32;
+				MDOPanelField.SetProp(PANELFIELD_RTCRESIMG, p);
+				p.Index = PANELFIELD_RTCRESIMG;
 				p.ObjTag = "RTCRESIMG";
 				p.Name = "RTCResimg";
 				p.UIName = "Ridim. icona";
@@ -1151,8 +1151,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_ResImg";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(33, p);
-				p.Index = 33;
+				MDOPanelField.SetProp(PANELFIELD_RTCNOACTDIS, p);
+				p.Index = PANELFIELD_RTCNOACTDIS;
 				p.ObjTag = "RTCNOACTDIS";
 				p.Name = "RTCNoactdis";
 				p.UIName = "Nessuna attivazione";
@@ -1165,8 +1165,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_NoActDis";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(34, p);
-				p.Index = 34;
+				MDOPanelField.SetProp(PANELFIELD_LISTWIDTH, p);
+				p.Index = PANELFIELD_LISTWIDTH;
 				p.ObjTag = "LISTWIDTH";
 				p.Name = "ListWidth";
 				p.UIName = "Larghezza Lista";
@@ -1180,8 +1180,8 @@ namespace com.obrivia.components.RTCDesigner
 				// between each column and its meaning exists only in this mapping.
 				p.DBCode = "RTC_Dim1";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(35, p);
-				p.Index = 35;
+				MDOPanelField.SetProp(PANELFIELD_LISTHEIGHT, p);
+				p.Index = PANELFIELD_LISTHEIGHT;
 				p.ObjTag = "LISTHEIGHT";
 				p.Name = "ListHeight";
 				p.UIName = "Altezza Lista";
@@ -1193,8 +1193,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Dim2";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(36, p);
-				p.Index = 36;
+				MDOPanelField.SetProp(PANELFIELD_LISTHEADSIZE, p);
+				p.Index = PANELFIELD_LISTHEADSIZE;
 				p.ObjTag = "LISTHEADSIZE";
 				p.Name = "ListHeaderSize";
 				p.UIName = "Alt. Intest. Lista";
@@ -1206,8 +1206,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Dim3";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(37, p);
-				p.Index = 37;
+				MDOPanelField.SetProp(PANELFIELD_FORMWIDTH, p);
+				p.Index = PANELFIELD_FORMWIDTH;
 				p.ObjTag = "FORMWIDTH";
 				p.Name = "FormWidth";
 				p.UIName = "Largh. Dettaglio";
@@ -1219,8 +1219,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Dim4";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(38, p);
-				p.Index = 38;
+				MDOPanelField.SetProp(PANELFIELD_FORMHEIGHT, p);
+				p.Index = PANELFIELD_FORMHEIGHT;
 				p.ObjTag = "FORMHEIGHT";
 				p.Name = "FormHeight";
 				p.UIName = "Alt. Dettaglio";
@@ -1232,8 +1232,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Dim5";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(39, p);
-				p.Index = 39;
+				MDOPanelField.SetProp(PANELFIELD_FORMHEADSIZE, p);
+				p.Index = PANELFIELD_FORMHEADSIZE;
 				p.ObjTag = "FORMHEADSIZE";
 				p.Name = "FormHeaderSize";
 				p.UIName = "Alt. Intest. Dett.";
@@ -1245,8 +1245,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Dim6";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(40, p);
-				p.Index = 40;
+				MDOPanelField.SetProp(PANELFIELD_LISTXPOS, p);
+				p.Index = PANELFIELD_LISTXPOS;
 				p.ObjTag = "LISTXPOS";
 				p.Name = "ListXPos";
 				p.UIName = "X Lista";
@@ -1258,8 +1258,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Pos1";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(41, p);
-				p.Index = 41;
+				MDOPanelField.SetProp(PANELFIELD_LISTYPOS, p);
+				p.Index = PANELFIELD_LISTYPOS;
 				p.ObjTag = "LISTYPOS";
 				p.Name = "ListYPos";
 				p.UIName = "Y Lista";
@@ -1271,8 +1271,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Pos2";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(42, p);
-				p.Index = 42;
+				MDOPanelField.SetProp(PANELFIELD_FORMXPOS, p);
+				p.Index = PANELFIELD_FORMXPOS;
 				p.ObjTag = "FORMXPOS";
 				p.Name = "FormXPos";
 				p.UIName = "X Form";
@@ -1284,8 +1284,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Pos3";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(43, p);
-				p.Index = 43;
+				MDOPanelField.SetProp(PANELFIELD_FORMYPOS, p);
+				p.Index = PANELFIELD_FORMYPOS;
 				p.ObjTag = "FORMYPOS";
 				p.Name = "FormYPos";
 				p.UIName = "Y Form";
@@ -1297,8 +1297,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Pos4";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(44, p);
-				p.Index = 44;
+				MDOPanelField.SetProp(PANELFIELD_LISHORRESMOD, p);
+				p.Index = PANELFIELD_LISHORRESMOD;
 				p.ObjTag = "LISHORRESMOD";
 				p.Name = "ListHorizontalResizeMode";
 				p.UIName = "Ridim. H. Lista";
@@ -1312,8 +1312,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_HResMode1";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(45, p);
-				p.Index = 45;
+				MDOPanelField.SetProp(PANELFIELD_FORHORRESMOD, p);
+				p.Index = PANELFIELD_FORHORRESMOD;
 				p.ObjTag = "FORHORRESMOD";
 				p.Name = "FormHorizontalResizeMode";
 				p.UIName = "Ridim. H. Dett.";
@@ -1326,8 +1326,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_HResMode2";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(46, p);
-				p.Index = 46;
+				MDOPanelField.SetProp(PANELFIELD_LISVERRESMOD, p);
+				p.Index = PANELFIELD_LISVERRESMOD;
 				p.ObjTag = "LISVERRESMOD";
 				p.Name = "ListVerticalResizeMode";
 				p.UIName = "Ridim. V. Lista";
@@ -1340,8 +1340,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_VResMode1";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(47, p);
-				p.Index = 47;
+				MDOPanelField.SetProp(PANELFIELD_FORVERRESMOD, p);
+				p.Index = PANELFIELD_FORVERRESMOD;
 				p.ObjTag = "FORVERRESMOD";
 				p.Name = "FormVerticalResizeMode";
 				p.UIName = "Ridim. V. Dett.";
@@ -1354,8 +1354,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_VResMode2";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(48, p);
-				p.Index = 48;
+				MDOPanelField.SetProp(PANELFIELD_MAXAUTOSHOW, p);
+				p.Index = PANELFIELD_MAXAUTOSHOW;
 				p.ObjTag = "MAXAUTOSHOW";
 				p.Name = "MaxAutoShow";
 				p.UIName = "Autoshow dim.";
@@ -1367,8 +1367,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_MaxAutoShow";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(49, p);
-				p.Index = 49;
+				MDOPanelField.SetProp(PANELFIELD_MAXUPLOAD, p);
+				p.Index = PANELFIELD_MAXUPLOAD;
 				p.ObjTag = "MAXUPLOAD";
 				p.Name = "MaxUpload";
 				p.UIName = "Upload max";
@@ -1380,8 +1380,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_MaxUpload";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(50, p);
-				p.Index = 50;
+				MDOPanelField.SetProp(PANELFIELD_RTCBACKCOLOR, p);
+				p.Index = PANELFIELD_RTCBACKCOLOR;
 				p.ObjTag = "RTCBACKCOLOR";
 				p.Name = "RTCBackcolor";
 				p.UIName = "Colore sfondo";
@@ -1395,8 +1395,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_BackColor";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(51, p);
-				p.Index = 51;
+				MDOPanelField.SetProp(PANELFIELD_RTCFORECOLOR, p);
+				p.Index = PANELFIELD_RTCFORECOLOR;
 				p.ObjTag = "RTCFORECOLOR";
 				p.Name = "RTCForecolor";
 				p.UIName = "Colore testo";
@@ -1409,8 +1409,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_ForeColor";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(52, p);
-				p.Index = 52;
+				MDOPanelField.SetProp(PANELFIELD_RTCALIGN, p);
+				p.Index = PANELFIELD_RTCALIGN;
 				p.ObjTag = "RTCALIGN";
 				p.Name = "RTCAlign";
 				p.UIName = "Allineamento";
@@ -1423,8 +1423,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Align";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(53, p);
-				p.Index = 53;
+				MDOPanelField.SetProp(PANELFIELD_RTCMASK, p);
+				p.Index = PANELFIELD_RTCMASK;
 				p.ObjTag = "RTCMASK";
 				p.Name = "RTCMask";
 				p.UIName = "Maschera";
@@ -1436,8 +1436,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Mask";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(54, p);
-				p.Index = 54;
+				MDOPanelField.SetProp(PANELFIELD_RTCFONTMOD, p);
+				p.Index = PANELFIELD_RTCFONTMOD;
 				p.ObjTag = "RTCFONTMOD";
 				p.Name = "RTCFontmod";
 				p.UIName = "Modificatori (BIUS)";
@@ -1449,8 +1449,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_FontMod";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(55, p);
-				p.Index = 55;
+				MDOPanelField.SetProp(PANELFIELD_RTCWATERMARK, p);
+				p.Index = PANELFIELD_RTCWATERMARK;
 				p.ObjTag = "RTCWATERMARK";
 				p.Name = "RTCWatermark";
 				p.UIName = "Watermark";
@@ -1462,8 +1462,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Watermark";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(56, p);
-				p.Index = 56;
+				MDOPanelField.SetProp(PANELFIELD_RTCCANSORT, p);
+				p.Index = PANELFIELD_RTCCANSORT;
 				p.ObjTag = "RTCCANSORT";
 				p.Name = "RTCCansort";
 				p.UIName = "Può ordinare";
@@ -1476,8 +1476,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_CanSort";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(57, p);
-				p.Index = 57;
+				MDOPanelField.SetProp(PANELFIELD_RTCAUTOGROUP, p);
+				p.Index = PANELFIELD_RTCAUTOGROUP;
 				p.ObjTag = "RTCAUTOGROUP";
 				p.Name = "RTCAutogroup";
 				p.UIName = "Raggr. automatici";
@@ -1490,8 +1490,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_AutoGroup";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(58, p);
-				p.Index = 58;
+				MDOPanelField.SetProp(PANELFIELD_RTCONEACHKEY, p);
+				p.Index = PANELFIELD_RTCONEACHKEY;
 				p.ObjTag = "RTCONEACHKEY";
 				p.Name = "RTCOneachkey";
 				p.UIName = "Per ogni tasto";
@@ -1504,8 +1504,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_OnEachKey";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(59, p);
-				p.Index = 59;
+				MDOPanelField.SetProp(PANELFIELD_RTCONLYICON, p);
+				p.Index = PANELFIELD_RTCONLYICON;
 				p.ObjTag = "RTCONLYICON";
 				p.Name = "RTCOnlyicon";
 				p.UIName = "Mostra solo icona";
@@ -1518,8 +1518,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_OnlyIcon";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(60, p);
-				p.Index = 60;
+				MDOPanelField.SetProp(PANELFIELD_RTCSHOWACT, p);
+				p.Index = PANELFIELD_RTCSHOWACT;
 				p.ObjTag = "RTCSHOWACT";
 				p.Name = "RTCShowact";
 				p.UIName = "Mostra attivat.";
@@ -1532,8 +1532,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_ShowAct";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(61, p);
-				p.Index = 61;
+				MDOPanelField.SetProp(PANELFIELD_RTCHIDDEN, p);
+				p.Index = PANELFIELD_RTCHIDDEN;
 				p.ObjTag = "RTCHIDDEN";
 				p.Name = "RTCHidden";
 				p.UIName = "Nascosto in lista";
@@ -1546,8 +1546,8 @@ namespace com.obrivia.components.RTCDesigner
 				p.vScale = 0;
 				p.DBCode = "RTC_Hidden";
 				p = new DOMDProp();
-				MDOPanelField.SetProp(62, p);
-				p.Index = 62;
+				MDOPanelField.SetProp(PANELFIELD_RTCCANHIDE, p);
+				p.Index = PANELFIELD_RTCCANHIDE;
 				p.ObjTag = "RTCCANHIDE";
 				p.Name = "RTCCanHide";
 				p.UIName = "Può venire nascosto";
@@ -1638,190 +1638,190 @@ namespace com.obrivia.components.RTCDesigner
 		{
 			switch (Idx)
 			{
-				case 1:
+				case PANELFIELD_GUID:
 					setGUID(NewValue);
 					break;
-				case 2:
+				case PANELFIELD_APPLICATION:
 					setAPPLICATION(NewValue);
 					break;
-				case 3:
+				case PANELFIELD_FORM:
 					setFORM(NewValue);
 					break;
-				case 4:
+				case PANELFIELD_FRAME:
 					setFRAME(NewValue);
 					break;
-				case 5:
+				case PANELFIELD_PARENT:
 					setPARENT(NewValue);
 					break;
-				case 6:
+				case PANELFIELD_DERIVED:
 					setDERIVED(NewValue);
 					break;
-				case 7:
+				case PANELFIELD_SEQUENCE:
 					setSEQUENCE(NewValue);
 					break;
-				case 8:
+				case PANELFIELD_TYPE:
 					setTYPE(NewValue);
 					break;
-				case 9:
+				case PANELFIELD_NAME:
 					setNAME(NewValue);
 					break;
-				case 10:
+				case PANELFIELD_DESCRIPTION:
 					setDESCRIPTION(NewValue);
 					break;
-				case 11:
+				case PANELFIELD_LENGTH:
 					setLENGTH(NewValue);
 					break;
-				case 12:
+				case PANELFIELD_SCALE:
 					setSCALE(NewValue);
 					break;
-				case 13:
+				case PANELFIELD_VISUALSTYLE:
 					setVISUALSTYLE(NewValue);
 					break;
-				case 14:
+				case PANELFIELD_ICON:
 					setICON(NewValue);
 					break;
-				case 15:
+				case PANELFIELD_VISIBLE:
 					setVISIBLE(NewValue);
 					break;
-				case 16:
+				case PANELFIELD_ENABLED:
 					setENABLED(NewValue);
 					break;
-				case 17:
+				case PANELFIELD_VERTICAL:
 					setVERTICAL(NewValue);
 					break;
-				case 18:
+				case PANELFIELD_SHOWINFORM:
 					setSHOWINFORM(NewValue);
 					break;
-				case 19:
+				case PANELFIELD_SHOWINLIST:
 					setSHOWINLIST(NewValue);
 					break;
-				case 20:
+				case PANELFIELD_HEADABOVFORM:
 					setHEADABOVFORM(NewValue);
 					break;
-				case 21:
+				case PANELFIELD_HEADABOVLIST:
 					setHEADABOVLIST(NewValue);
 					break;
-				case 22:
+				case PANELFIELD_HEADHIDDFORM:
 					setHEADHIDDFORM(NewValue);
 					break;
-				case 23:
+				case PANELFIELD_HEADHIDDLIST:
 					setHEADHIDDLIST(NewValue);
 					break;
-				case 24:
+				case PANELFIELD_ISNULL:
 					setISNULL(NewValue);
 					break;
-				case 25:
+				case PANELFIELD_DATATYPE:
 					setDATATYPE(NewValue);
 					break;
-				case 26:
+				case PANELFIELD_FORMHEADER:
 					setFORMHEADER(NewValue);
 					break;
-				case 27:
+				case PANELFIELD_LISTHEADER:
 					setLISTHEADER(NewValue);
 					break;
-				case 28:
+				case PANELFIELD_ISACTIVE:
 					setISACTIVE(NewValue);
 					break;
-				case 29:
+				case PANELFIELD_ISOPTIONAL:
 					setISOPTIONAL(NewValue);
 					break;
-				case 30:
+				case PANELFIELD_TABORDERLIST:
 					setTABORDERLIST(NewValue);
 					break;
-				case 31:
+				case PANELFIELD_TABORDERFORM:
 					setTABORDERFORM(NewValue);
 					break;
-				case 32:
+				case PANELFIELD_RTCRESIMG:
 					setRTCRESIMG(NewValue);
 					break;
-				case 33:
+				case PANELFIELD_RTCNOACTDIS:
 					setRTCNOACTDIS(NewValue);
 					break;
-				case 34:
+				case PANELFIELD_LISTWIDTH:
 					setLISTWIDTH(NewValue);
 					break;
-				case 35:
+				case PANELFIELD_LISTHEIGHT:
 					setLISTHEIGHT(NewValue);
 					break;
-				case 36:
+				case PANELFIELD_LISTHEADSIZE:
 					setLISTHEADSIZE(NewValue);
 					break;
-				case 37:
+				case PANELFIELD_FORMWIDTH:
 					setFORMWIDTH(NewValue);
 					break;
-				case 38:
+				case PANELFIELD_FORMHEIGHT:
 					setFORMHEIGHT(NewValue);
 					break;
-				case 39:
+				case PANELFIELD_FORMHEADSIZE:
 					setFORMHEADSIZE(NewValue);
 					break;
-				case 40:
+				case PANELFIELD_LISTXPOS:
 					setLISTXPOS(NewValue);
 					break;
-				case 41:
+				case PANELFIELD_LISTYPOS:
 					setLISTYPOS(NewValue);
 					break;
-				case 42:
+				case PANELFIELD_FORMXPOS:
 					setFORMXPOS(NewValue);
 					break;
-				case 43:
+				case PANELFIELD_FORMYPOS:
 					setFORMYPOS(NewValue);
 					break;
-				case 44:
+				case PANELFIELD_LISHORRESMOD:
 					setLISHORRESMOD(NewValue);
 					break;
-				case 45:
+				case PANELFIELD_FORHORRESMOD:
 					setFORHORRESMOD(NewValue);
 					break;
-				case 46:
+				case PANELFIELD_LISVERRESMOD:
 					setLISVERRESMOD(NewValue);
 					break;
-				case 47:
+				case PANELFIELD_FORVERRESMOD:
 					setFORVERRESMOD(NewValue);
 					break;
-				case 48:
+				case PANELFIELD_MAXAUTOSHOW:
 					setMAXAUTOSHOW(NewValue);
 					break;
-				case 49:
+				case PANELFIELD_MAXUPLOAD:
 					setMAXUPLOAD(NewValue);
 					break;
-				case 50:
+				case PANELFIELD_RTCBACKCOLOR:
 					setRTCBACKCOLOR(NewValue);
 					break;
-				case 51:
+				case PANELFIELD_RTCFORECOLOR:
 					setRTCFORECOLOR(NewValue);
 					break;
-				case 52:
+				case PANELFIELD_RTCALIGN:
 					setRTCALIGN(NewValue);
 					break;
-				case 53:
+				case PANELFIELD_RTCMASK:
 					setRTCMASK(NewValue);
 					break;
-				case 54:
+				case PANELFIELD_RTCFONTMOD:
 					setRTCFONTMOD(NewValue);
 					break;
-				case 55:
+				case PANELFIELD_RTCWATERMARK:
 					setRTCWATERMARK(NewValue);
 					break;
-				case 56:
+				case PANELFIELD_RTCCANSORT:
 					setRTCCANSORT(NewValue);
 					break;
-				case 57:
+				case PANELFIELD_RTCAUTOGROUP:
 					setRTCAUTOGROUP(NewValue);
 					break;
-				case 58:
+				case PANELFIELD_RTCONEACHKEY:
 					setRTCONEACHKEY(NewValue);
 					break;
-				case 59:
+				case PANELFIELD_RTCONLYICON:
 					setRTCONLYICON(NewValue);
 					break;
-				case 60:
+				case PANELFIELD_RTCSHOWACT:
 					setRTCSHOWACT(NewValue);
 					break;
-				case 61:
+				case PANELFIELD_RTCHIDDEN:
 					setRTCHIDDEN(NewValue);
 					break;
-				case 62:
+				case PANELFIELD_RTCCANHIDE:
 					setRTCCANHIDE(NewValue);
 					break;
 				// Indexes outside 1..62 are passed to the base class.

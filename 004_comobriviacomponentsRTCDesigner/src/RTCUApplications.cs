@@ -544,20 +544,20 @@ namespace com.obrivia.components.RTCDesigner
     // Cases 1 to 14 match the RTCUAPPLICAT_ constants; any other index goes to the base class.
     switch(Idx)
     {
-      case 1: setRTCGUID(NewValue); return;
-      case 2: setRTCPARENT(NewValue); return;
-      case 3: setRTCLANGUAGE(NewValue); return;
-      case 4: setRTCGROUP(NewValue); return;
-      case 5: setRTCUSER(NewValue); return;
-      case 6: setRTCSEQUENCE(NewValue); return;
-      case 7: setRTCNAME(NewValue); return;
-      case 8: setRTCNAMEOLD(NewValue); return;
-      case 9: setRTCDESCRIPTI(NewValue); return;
-      case 10: setRTCDESCRIOLD(NewValue); return;
-      case 11: setRTCICON(NewValue); return;
-      case 12: setRTCHELPFILE(NewValue); return;
-      case 13: setRTCHELPFIOLD(NewValue); return;
-      case 14: setRTCMENUTYPE(NewValue); return;
+      case RTCUAPPLICAT_RTCGUID: setRTCGUID(NewValue); return;
+      case RTCUAPPLICAT_RTCPARENT: setRTCPARENT(NewValue); return;
+      case RTCUAPPLICAT_RTCLANGUAGE: setRTCLANGUAGE(NewValue); return;
+      case RTCUAPPLICAT_RTCGROUP: setRTCGROUP(NewValue); return;
+      case RTCUAPPLICAT_RTCUSER: setRTCUSER(NewValue); return;
+      case RTCUAPPLICAT_RTCSEQUENCE: setRTCSEQUENCE(NewValue); return;
+      case RTCUAPPLICAT_RTCNAME: setRTCNAME(NewValue); return;
+      case RTCUAPPLICAT_RTCNAMEOLD: setRTCNAMEOLD(NewValue); return;
+      case RTCUAPPLICAT_RTCDESCRIPTI: setRTCDESCRIPTI(NewValue); return;
+      case RTCUAPPLICAT_RTCDESCRIOLD: setRTCDESCRIOLD(NewValue); return;
+      case RTCUAPPLICAT_RTCICON: setRTCICON(NewValue); return;
+      case RTCUAPPLICAT_RTCHELPFILE: setRTCHELPFILE(NewValue); return;
+      case RTCUAPPLICAT_RTCHELPFIOLD: setRTCHELPFIOLD(NewValue); return;
+      case RTCUAPPLICAT_RTCMENUTYPE: setRTCMENUTYPE(NewValue); return;
     }
     base.SetPropByIndex(Idx,NewValue);
   }

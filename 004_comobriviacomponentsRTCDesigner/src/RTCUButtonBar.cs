@@ -48,92 +48,92 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getGUID()
     {
-        return GetPropDirect(1);
+        return GetPropDirect(RTCUBUTTOBAR_GUID);
     }
 
     public void setGUID(IDVariant NewValue)
     {
-        ChangePropDirect(1, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_GUID, NewValue, false);
     }
 
     public IDVariant getPARENT()
     {
-        return GetPropDirect(2);
+        return GetPropDirect(RTCUBUTTOBAR_PARENT);
     }
 
     public void setPARENT(IDVariant NewValue)
     {
-        ChangePropDirect(2, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_PARENT, NewValue, false);
     }
 
     public IDVariant getLANGUAGE()
     {
-        return GetPropDirect(3);
+        return GetPropDirect(RTCUBUTTOBAR_LANGUAGE);
     }
 
     public void setLANGUAGE(IDVariant NewValue)
     {
-        ChangePropDirect(3, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_LANGUAGE, NewValue, false);
     }
 
     public IDVariant getGROUP()
     {
-        return GetPropDirect(4);
+        return GetPropDirect(RTCUBUTTOBAR_GROUP);
     }
 
     public void setGROUP(IDVariant NewValue)
     {
-        ChangePropDirect(4, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_GROUP, NewValue, false);
     }
 
     public IDVariant getUSER()
     {
-        return GetPropDirect(5);
+        return GetPropDirect(RTCUBUTTOBAR_USER);
     }
 
     public void setUSER(IDVariant NewValue)
     {
-        ChangePropDirect(5, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_USER, NewValue, false);
     }
 
     public IDVariant getSEQUENCE()
     {
-        return GetPropDirect(6);
+        return GetPropDirect(RTCUBUTTOBAR_SEQUENCE);
     }
 
     public void setSEQUENCE(IDVariant NewValue)
     {
-        ChangePropDirect(6, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_SEQUENCE, NewValue, false);
     }
 
     public IDVariant getNAME()
     {
-        return GetPropDirect(7);
+        return GetPropDirect(RTCUBUTTOBAR_NAME);
     }
 
     public void setNAME(IDVariant NewValue)
     {
-        ChangePropDirect(7, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_NAME, NewValue, false);
     }
 
     public IDVariant getNAMEOLD()
     {
-        return GetPropDirect(8);
+        return GetPropDirect(RTCUBUTTOBAR_NAMEOLD);
     }
 
     public void setNAMEOLD(IDVariant NewValue)
     {
-        ChangePropDirect(8, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_NAMEOLD, NewValue, false);
     }
 
     public IDVariant getDESCRIPTION()
     {
-        return GetPropDirect(9);
+        return GetPropDirect(RTCUBUTTOBAR_DESCRIPTION);
     }
 
     public void setDESCRIPTION(IDVariant NewValue)
     {
-        ChangePropDirect(9, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_DESCRIPTION, NewValue, false);
     }
 
     public IDVariant getDESCRIPTIOLD()
@@ -423,7 +423,7 @@ public class RTCUButtonBar : IDDocument
             // RTCUBUTTOBAR_ constant. Renumbering one of the three without the others breaks the
             // link between accessors and metadata.
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_GUID, loc_DOMDProp); // property 1
-            loc_DOMDProp.Index = 1;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_GUID;
             loc_DOMDProp.ObjTag = "GUID";
             loc_DOMDProp.Name = "Guid";
             loc_DOMDProp.UIName = "Guid";
@@ -438,7 +438,7 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_PARENT, loc_DOMDProp); // property 2
-            loc_DOMDProp.Index = 2;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_PARENT;
             loc_DOMDProp.ObjTag = "PARENT";
             loc_DOMDProp.Name = "Parent";
             loc_DOMDProp.UIName = "Parent";
@@ -450,7 +450,7 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_LANGUAGE, loc_DOMDProp); // property 3
-            loc_DOMDProp.Index = 3;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_LANGUAGE;
             loc_DOMDProp.ObjTag = "LANGUAGE";
             loc_DOMDProp.Name = "Language";
             loc_DOMDProp.UIName = "Language";
@@ -464,7 +464,7 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_GROUP, loc_DOMDProp); // property 4
-            loc_DOMDProp.Index = 4;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_GROUP;
             loc_DOMDProp.ObjTag = "GROUP";
             loc_DOMDProp.Name = "Group";
             loc_DOMDProp.UIName = "Group";
@@ -481,7 +481,7 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_USER, loc_DOMDProp); // property 5
-            loc_DOMDProp.Index = 5;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_USER;
             loc_DOMDProp.ObjTag = "USER";
             loc_DOMDProp.Name = "User";
             loc_DOMDProp.UIName = "User";
@@ -495,7 +495,7 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_SEQUENCE, loc_DOMDProp); // property 6
-            loc_DOMDProp.Index = 6;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_SEQUENCE;
             loc_DOMDProp.ObjTag = "SEQUENCE";
             loc_DOMDProp.Name = "Sequence";
             loc_DOMDProp.UIName = "Sequence";
@@ -507,7 +507,7 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_NAME, loc_DOMDProp); // property 7
-            loc_DOMDProp.Index = 7;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_NAME;
             loc_DOMDProp.ObjTag = "NAME";
             loc_DOMDProp.Name = "Name";
             loc_DOMDProp.UIName = "Name";
@@ -520,7 +520,7 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_NAMEOLD, loc_DOMDProp); // property 8
-            loc_DOMDProp.Index = 8;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_NAMEOLD;
             loc_DOMDProp.ObjTag = "NAMEOLD";
             loc_DOMDProp.Name = "NameOld";
             loc_DOMDProp.UIName = "Name Old";
@@ -532,7 +532,7 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_DESCRIPTION, loc_DOMDProp); // property 9
-            loc_DOMDProp.Index = 9;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_DESCRIPTION;
             loc_DOMDProp.ObjTag = "DESCRIPTION";
             loc_DOMDProp.Name = "Description";
             loc_DOMDProp.UIName = "Description";

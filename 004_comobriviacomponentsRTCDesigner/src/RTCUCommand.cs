@@ -1028,115 +1028,115 @@ namespace com.obrivia.components.RTCDesigner
         {
             switch (Idx)
             {
-                case 1: //RTCUCOMMAND_GUID
+                case RTCUCOMMAND_GUID:
                     setGUID(NewValue); // 1
                     break; // 1
 
-                case 2: //RTCUCOMMAND_LANGUAGE
+                case RTCUCOMMAND_LANGUAGE:
                     setLANGUAGE(NewValue); // 2
                     break; // 2
 
-                case 3: //RTCUCOMMAND_GROUP
+                case RTCUCOMMAND_GROUP:
                     setGROUP(NewValue); // 3
                     break; // 3
 
-                case 4: //RTCUCOMMAND_USER
+                case RTCUCOMMAND_USER:
                     setUSER(NewValue); // 4
                     break; // 4
 
-                case 5: //RTCUCOMMAND_NAME
+                case RTCUCOMMAND_NAME:
                     setNAME(NewValue); // 5
                     break; // 5
 
-                case 6: //RTCUCOMMAND_NAMEOLD
+                case RTCUCOMMAND_NAMEOLD:
                     setNAMEOLD(NewValue); // 6
                     break; // 6
 
-                case 7: //RTCUCOMMAND_DESCRIPTION
+                case RTCUCOMMAND_DESCRIPTION:
                     setDESCRIPTION(NewValue); // 7
                     break; // 7
 
-                case 8: //RTCUCOMMAND_DESCRIPTIOLD
+                case RTCUCOMMAND_DESCRIPTIOLD:
                     setDESCRIPTIOLD(NewValue); // 8
                     break; // 8
 
-                case 9: //RTCUCOMMAND_ICON
+                case RTCUCOMMAND_ICON:
                     setICON(NewValue); // 9
                     break; // 9
 
-                case 10: //RTCUCOMMAND_FUNCTIONKEY
+                case RTCUCOMMAND_FUNCTIONKEY:
                     setFUNCTIONKEY(NewValue); // 10
                     break; // 10
 
-                case 11: //RTCUCOMMAND_TOOLNAME
+                case RTCUCOMMAND_TOOLNAME:
                     setTOOLNAME(NewValue); // 11 
                     break; // 11
 
-                case 12: //RTCUCOMMAND_TOOLNAMEOLD
+                case RTCUCOMMAND_TOOLNAMEOLD:
                     setTOOLNAMEOLD(NewValue); // 12 
                     break; // 12
 
-                case 13: //RTCUCOMMAND_VISIBLE
+                case RTCUCOMMAND_VISIBLE:
                     setVISIBLE(NewValue); // 13 
                     break; // 13
 
-                case 14: //RTCUCOMMAND_ENABLED
+                case RTCUCOMMAND_ENABLED:
                     setENABLED(NewValue); // 14
                     break; // 14
 
-                case 15: //RTCUCOMMAND_INTOOLBAR
+                case RTCUCOMMAND_INTOOLBAR:
                     setINTOOLBAR(NewValue); // 15
                     break; // 15
 
-                case 16: //RTCUCOMMAND_INMENUBAR
+                case RTCUCOMMAND_INMENUBAR:
                     setINMENUBAR(NewValue); // 16
                     break; // 16
 
-                case 17: //RTCUCOMMAND_CHECKED
+                case RTCUCOMMAND_CHECKED:
                     setCHECKED(NewValue); // 17
                     break; // 17
 
-                case 18: //RTCUCOMMAND_FKSHIFT
+                case RTCUCOMMAND_FKSHIFT:
                     setFKSHIFT(NewValue); // 18
                     break; // 18
 
-                case 19: //RTCUCOMMAND_FKCTRL
+                case RTCUCOMMAND_FKCTRL:
                     setFKCTRL(NewValue); // 19
                     break; // 19
 
-                case 20: //RTCUCOMMAND_INPOPUP
+                case RTCUCOMMAND_INPOPUP:
                     setINPOPUP(NewValue); // 20 
                     break; // 20
 
-                case 21: //RTCUCOMMAND_REQUIRCONFIR
+                case RTCUCOMMAND_REQUIRCONFIR:
                     setREQUIRCONFIR(NewValue); // 21
                     break; // 21
 
-                case 22: //RTCUCOMMAND_PARENT
+                case RTCUCOMMAND_PARENT:
                     setPARENT(NewValue); // 22
                     break; // 22
 
-                case 23: //RTCUCOMMAND_SEQUENCE
+                case RTCUCOMMAND_SEQUENCE:
                     setSEQUENCE(NewValue); // 23
                     break; // 23
 
-                case 24: //RTCUCOMMAND_COMMANDCODE
+                case RTCUCOMMAND_COMMANDCODE:
                     setCOMMANDCODE(NewValue); // 24
                     break; // 24
 
-                case 25: //RTCUCOMMAND_COMMACODEOLD
+                case RTCUCOMMAND_COMMACODEOLD:
                     setCOMMACODEOLD(NewValue); // 25 
                     break; // 25
 
-                case 26: //RTCUCOMMAND_RTCACCEL
+                case RTCUCOMMAND_RTCACCEL:
                     setRTCACCEL(NewValue); // 26
                     break; // 26
 
-                case 27: //RTCUCOMMAND_RTCACCELOLD
+                case RTCUCOMMAND_RTCACCELOLD:
                     setRTCACCELOLD(NewValue); // 27
                     break; // 27
 
-                case 28: //RTCUCOMMAND_RTCHILIGHT
+                case RTCUCOMMAND_RTCHILIGHT:
                     setRTCHILIGHT(NewValue); // 28 
                     break; // 28
 

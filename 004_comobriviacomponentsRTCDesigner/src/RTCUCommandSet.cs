@@ -253,7 +253,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_GUID, prop);
-        prop.Index = 1;
+        prop.Index = RTCUCOMMASET_GUID;
         prop.ObjTag = "GUID";
         prop.Name = "Guid";
         prop.UIName = "Guid";
@@ -269,7 +269,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_LANGUAGE, prop);
-        prop.Index = 2;
+        prop.Index = RTCUCOMMASET_LANGUAGE;
         prop.ObjTag = "LANGUAGE";
         prop.Name = "Language";
         prop.UIName = "Language";
@@ -283,7 +283,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_GROUP, prop);
-        prop.Index = 3;
+        prop.Index = RTCUCOMMASET_GROUP;
         prop.ObjTag = "GROUP";
         prop.Name = "Group";
         prop.UIName = "Group";
@@ -297,7 +297,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_USER, prop);
-        prop.Index = 4;
+        prop.Index = RTCUCOMMASET_USER;
         prop.ObjTag = "USER";
         prop.Name = "User";
         prop.UIName = "User";
@@ -311,7 +311,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_NAME, prop);
-        prop.Index = 5;
+        prop.Index = RTCUCOMMASET_NAME;
         prop.ObjTag = "NAME";
         prop.Name = "Name";
         prop.UIName = "Name";
@@ -324,7 +324,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_NAMEOLD, prop);
-        prop.Index = 6;
+        prop.Index = RTCUCOMMASET_NAMEOLD;
         prop.ObjTag = "NAMEOLD";
         prop.Name = "NameOld";
         prop.UIName = "Name Old";
@@ -336,7 +336,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_DESCRIPTION, prop);
-        prop.Index = 7;
+        prop.Index = RTCUCOMMASET_DESCRIPTION;
         prop.ObjTag = "DESCRIPTION";
         prop.Name = "Description";
         prop.UIName = "Description";
@@ -349,7 +349,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_DESCRIPTIOLD, prop);
-        prop.Index = 8;
+        prop.Index = RTCUCOMMASET_DESCRIPTIOLD;
         prop.ObjTag = "DESCRIPTIOLD";
         prop.Name = "DescriptionOld";
         prop.UIName = "Description Old";
@@ -361,7 +361,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_VISIBLE, prop);
-        prop.Index = 9;
+        prop.Index = RTCUCOMMASET_VISIBLE;
         prop.ObjTag = "VISIBLE";
         prop.Name = "Visible";
         prop.UIName = "Visible";
@@ -377,7 +377,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_ENABLED, prop);
-        prop.Index = 10;
+        prop.Index = RTCUCOMMASET_ENABLED;
         prop.ObjTag = "ENABLED";
         prop.Name = "Enabled";
         prop.UIName = "Enabled";
@@ -391,7 +391,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_HASTOOLBAR, prop);
-        prop.Index = 11;
+        prop.Index = RTCUCOMMASET_HASTOOLBAR;
         prop.ObjTag = "HASTOOLBAR";
         prop.Name = "HasToolbar";
         prop.UIName = "Has Toolbar";
@@ -405,7 +405,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_HASMENUBAR, prop);
-        prop.Index = 12;
+        prop.Index = RTCUCOMMASET_HASMENUBAR;
         prop.ObjTag = "HASMENUBAR";
         prop.Name = "HasMenuBar";
         prop.UIName = "Has Menu Bar";
@@ -419,7 +419,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_SHOWTOOLNAME, prop);
-        prop.Index = 13;
+        prop.Index = RTCUCOMMASET_SHOWTOOLNAME;
         prop.ObjTag = "SHOWTOOLNAME";
         prop.Name = "ShowToolNames";
         prop.UIName = "Show Tool Names";
@@ -433,7 +433,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_PARENT, prop);
-        prop.Index = 14;
+        prop.Index = RTCUCOMMASET_PARENT;
         prop.ObjTag = "PARENT";
         prop.Name = "Parent";
         prop.UIName = "Parent";
@@ -446,7 +446,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_SEQUENCE, prop);
-        prop.Index = 15;
+        prop.Index = RTCUCOMMASET_SEQUENCE;
         prop.ObjTag = "SEQUENCE";
         prop.Name = "Sequence";
         prop.UIName = "Sequence";
@@ -458,7 +458,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_EXPANDED, prop);
-        prop.Index = 16;
+        prop.Index = RTCUCOMMASET_EXPANDED;
         prop.ObjTag = "EXPANDED";
         prop.Name = "Expanded";
         prop.UIName = "Expanded";
@@ -472,7 +472,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_CONTAINER, prop);
-        prop.Index = 17;
+        prop.Index = RTCUCOMMASET_CONTAINER;
         prop.ObjTag = "CONTAINER";
         prop.Name = "Container";
         prop.UIName = "Container";
@@ -485,7 +485,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_RTCICON, prop);
-        prop.Index = 18;
+        prop.Index = RTCUCOMMASET_RTCICON;
         prop.ObjTag = "RTCICON";
         prop.Name = "RTCIcon";
         prop.UIName = "RTC Icon";
@@ -498,7 +498,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_RTCACCEL, prop);
-        prop.Index = 19;
+        prop.Index = RTCUCOMMASET_RTCACCEL;
         prop.ObjTag = "RTCACCEL";
         prop.Name = "RTCAccel";
         prop.UIName = "RTC Accel";
@@ -511,7 +511,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_RTCACCELOLD, prop);
-        prop.Index = 20;
+        prop.Index = RTCUCOMMASET_RTCACCELOLD;
         prop.ObjTag = "RTCACCELOLD";
         prop.Name = "RTCAccelOld";
         prop.UIName = "RTC Accel Old";
@@ -523,7 +523,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_RTCCANDRAG, prop);
-        prop.Index = 21;
+        prop.Index = RTCUCOMMASET_RTCCANDRAG;
         prop.ObjTag = "RTCCANDRAG";
         prop.Name = "RTCCandrag";
         prop.UIName = "RTC Candrag";
@@ -536,7 +536,7 @@ namespace com.obrivia.components.RTCDesigner
 
         prop = new DOMDProp();
         MDORTCUCommandSet.SetProp(RTCUCOMMASET_RTCCANDROP, prop);
-        prop.Index = 22;
+        prop.Index = RTCUCOMMASET_RTCCANDROP;
         prop.ObjTag = "RTCCANDROP";
         prop.Name = "RTCCandrop";
         prop.UIName = "RTC Candrop";

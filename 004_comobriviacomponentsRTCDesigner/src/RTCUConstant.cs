@@ -53,109 +53,109 @@ namespace com.obrivia.components.RTCDesigner
 		//IDVariant getGUID()
 		public IDVariant getGUID()
 		{
-			return GetPropDirect(1);
+			return GetPropDirect(RTCUCONSTANT_GUID);
 		}
 
 		//void setGUID(IDVariant NewValue)
 		public void setGUID(IDVariant NewValue)
 		{
-			ChangePropDirect(1, NewValue, false);
+			ChangePropDirect(RTCUCONSTANT_GUID, NewValue, false);
 		}
 
 		//IDVariant getLANGUAGE()
 		public IDVariant getLANGUAGE()
 		{
-			return GetPropDirect(2);
+			return GetPropDirect(RTCUCONSTANT_LANGUAGE);
 		}
 
 		//void setLANGUAGE(IDVariant NewValue)
 		public void setLANGUAGE(IDVariant NewValue)
 		{
-			ChangePropDirect(2, NewValue, false);
+			ChangePropDirect(RTCUCONSTANT_LANGUAGE, NewValue, false);
 		}
 
 		//IDVariant getGROUP()
 		public IDVariant getGROUP()
 		{
-			return GetPropDirect(3);
+			return GetPropDirect(RTCUCONSTANT_GROUP);
 		}
 
 		//void setGROUP(IDVariant NewValue)
 		public void setGROUP(IDVariant NewValue)
 		{
-			ChangePropDirect(3, NewValue, false);
+			ChangePropDirect(RTCUCONSTANT_GROUP, NewValue, false);
 		}
 
 		//IDVariant getUSER()
 		public IDVariant getUSER()
 		{
-			return GetPropDirect(4);
+			return GetPropDirect(RTCUCONSTANT_USER);
 		}
 
 		//void setUSER(IDVariant NewValue)
 		public void setUSER(IDVariant NewValue)
 		{
-			ChangePropDirect(4, NewValue, false);
+			ChangePropDirect(RTCUCONSTANT_USER, NewValue, false);
 		}
 
 		//IDVariant getNAME()
 		public IDVariant getNAME()
 		{
-			return GetPropDirect(5);
+			return GetPropDirect(RTCUCONSTANT_NAME);
 		}
 
 		//void setNAME(IDVariant NewValue)
 		public void setNAME(IDVariant NewValue)
 		{
-			ChangePropDirect(5, NewValue, false);
+			ChangePropDirect(RTCUCONSTANT_NAME, NewValue, false);
 		}
 
 		//IDVariant getNAMEOLD()
 		public IDVariant getNAMEOLD()
 		{
-			return GetPropDirect(6);
+			return GetPropDirect(RTCUCONSTANT_NAMEOLD);
 		}
 
 		//void setNAMEOLD(IDVariant NewValue)
 		public void setNAMEOLD(IDVariant NewValue)
 		{
-			ChangePropDirect(6, NewValue, false);
+			ChangePropDirect(RTCUCONSTANT_NAMEOLD, NewValue, false);
 		}
 
 		//IDVariant getDESCRIPTION()
 		public IDVariant getDESCRIPTION()
 		{
-			return GetPropDirect(7);
+			return GetPropDirect(RTCUCONSTANT_DESCRIPTION);
 		}
 
 		//void setDESCRIPTION(IDVariant NewValue)
 		public void setDESCRIPTION(IDVariant NewValue)
 		{
-			ChangePropDirect(7, NewValue, false);
+			ChangePropDirect(RTCUCONSTANT_DESCRIPTION, NewValue, false);
 		}
 
 		//IDVariant getDESCRIPTIOLD()
 		public IDVariant getDESCRIPTIOLD()
 		{
-			return GetPropDirect(8);
+			return GetPropDirect(RTCUCONSTANT_DESCRIPTIOLD);
 		}
 
 		//void setDESCRIPTIOLD(IDVariant NewValue)
 		public void setDESCRIPTIOLD(IDVariant NewValue)
 		{
-			ChangePropDirect(8, NewValue, false);
+			ChangePropDirect(RTCUCONSTANT_DESCRIPTIOLD, NewValue, false);
 		}
 
 		//IDVariant getLENGTH()
 		public IDVariant getLENGTH()
 		{
-			return GetPropDirect(9);
+			return GetPropDirect(RTCUCONSTANT_LENGTH);
 		}
 
 		//void setLENGTH(IDVariant NewValue)
 		public void setLENGTH(IDVariant NewValue)
 		{
-			ChangePropDirect(9, NewValue, false);
+			ChangePropDirect(RTCUCONSTANT_LENGTH, NewValue, false);
 		}
 
 		//IDVariant getVALUE()
@@ -258,7 +258,7 @@ namespace com.obrivia.components.RTCDesigner
 		//IDVariant getRTCVSTYLE()
 		public IDVariant getRTCVSTYLE()
 		{
-			return GetPropDirect(18);
+			return GetPropDirect(RTCUCONSTANT_RTCVSTYLE);
 		}
 
 		//void setRTCVSTYLE(IDVariant NewValue)
@@ -464,8 +464,8 @@ namespace com.obrivia.components.RTCDesigner
 				// Each DOMDProp is registered with SetProp before its fields are filled; this
 				// works because the same object is referenced, not copied.
 				MDP = new DOMDProp();
-				MDORTCUConstant.SetProp(1, MDP);
-				MDP.Index = 1;
+				MDORTCUConstant.SetProp(RTCUCONSTANT_GUID, MDP);
+				MDP.Index = RTCUCONSTANT_GUID;
 				MDP.ObjTag = "GUID";
 				MDP.Name = "Guid";
 				MDP.UIName = "Guid";
@@ -480,8 +480,8 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.PK = true;
 				MDP.Nullable = false;
 				MDP = new DOMDProp();
-				MDORTCUConstant.SetProp(2, MDP);
-				MDP.Index = 2;
+				MDORTCUConstant.SetProp(RTCUCONSTANT_LANGUAGE, MDP);
+				MDP.Index = RTCUCONSTANT_LANGUAGE;
 				MDP.ObjTag = "LANGUAGE";
 				MDP.Name = "Language";
 				MDP.UIName = "Language";
@@ -494,8 +494,8 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.PK = true;
 				MDP.Nullable = false;
 				MDP = new DOMDProp();
-				MDORTCUConstant.SetProp(3, MDP);
-				MDP.Index = 3;
+				MDORTCUConstant.SetProp(RTCUCONSTANT_GROUP, MDP);
+				MDP.Index = RTCUCONSTANT_GROUP;
 				MDP.ObjTag = "GROUP";
 				MDP.Name = "Group";
 				MDP.UIName = "Group";
@@ -508,8 +508,8 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.PK = true;
 				MDP.Nullable = false;
 				MDP = new DOMDProp();
-				MDORTCUConstant.SetProp(4, MDP);
-				MDP.Index = 4;
+				MDORTCUConstant.SetProp(RTCUCONSTANT_USER, MDP);
+				MDP.Index = RTCUCONSTANT_USER;
 				MDP.ObjTag = "USER";
 				MDP.Name = "User";
 				MDP.UIName = "User";
@@ -522,8 +522,8 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.PK = true;
 				MDP.Nullable = false;
 				MDP = new DOMDProp();
-				MDORTCUConstant.SetProp(5, MDP);
-				MDP.Index = 5;
+				MDORTCUConstant.SetProp(RTCUCONSTANT_NAME, MDP);
+				MDP.Index = RTCUCONSTANT_NAME;
 				MDP.ObjTag = "NAME";
 				MDP.Name = "Name";
 				MDP.UIName = "Name";
@@ -534,8 +534,8 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.vScale = 0;
 				MDP.DBCode = "RTC_Name";
 				MDP = new DOMDProp();
-				MDORTCUConstant.SetProp(6, MDP);
-				MDP.Index = 6;
+				MDORTCUConstant.SetProp(RTCUCONSTANT_NAMEOLD, MDP);
+				MDP.Index = RTCUCONSTANT_NAMEOLD;
 				MDP.ObjTag = "NAMEOLD";
 				MDP.Name = "NameOld";
 				MDP.UIName = "Name Old";
@@ -546,8 +546,8 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.vScale = 0;
 				MDP.DBCode = "RTC_Name_old";
 				MDP = new DOMDProp();
-				MDORTCUConstant.SetProp(7, MDP);
-				MDP.Index = 7;
+				MDORTCUConstant.SetProp(RTCUCONSTANT_DESCRIPTION, MDP);
+				MDP.Index = RTCUCONSTANT_DESCRIPTION;
 				MDP.ObjTag = "DESCRIPTION";
 				MDP.Name = "Description";
 				MDP.UIName = "Description";
@@ -558,8 +558,8 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.vScale = 0;
 				MDP.DBCode = "RTC_Description";
 				MDP = new DOMDProp();
-				MDORTCUConstant.SetProp(8, MDP);
-				MDP.Index = 8;
+				MDORTCUConstant.SetProp(RTCUCONSTANT_DESCRIPTIOLD, MDP);
+				MDP.Index = RTCUCONSTANT_DESCRIPTIOLD;
 				MDP.ObjTag = "DESCRIPTIOLD";
 				MDP.Name = "DescriptionOld";
 				MDP.UIName = "Description Old";
@@ -570,8 +570,8 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.vScale = 0;
 				MDP.DBCode = "RTC_Description_old";
 				MDP = new DOMDProp();
-				MDORTCUConstant.SetProp(9, MDP);
-				MDP.Index = 9;
+				MDORTCUConstant.SetProp(RTCUCONSTANT_LENGTH, MDP);
+				MDP.Index = RTCUCONSTANT_LENGTH;
 				MDP.ObjTag = "LENGTH";
 				MDP.Name = "Length";
 				MDP.UIName = "Length";
@@ -684,8 +684,8 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.DBCode = "RTC_DataType";
 
 				MDP = new DOMDProp();
-				MDORTCUConstant.SetProp(18, MDP);
-				MDP.Index = 18;
+				MDORTCUConstant.SetProp(RTCUCONSTANT_RTCVSTYLE, MDP);
+				MDP.Index = RTCUCONSTANT_RTCVSTYLE;
 				MDP.ObjTag = "RTCVSTYLE";
 				MDP.Name = "RTCVstyle";
 				MDP.UIName = "RTC Vstyle";

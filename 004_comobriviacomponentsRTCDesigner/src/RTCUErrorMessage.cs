@@ -88,168 +88,168 @@ namespace com.obrivia.components.RTCDesigner
         //! <remarks> </remarks>
         public IDVariant getGUID()
         {
-            return GetPropDirect(1);
+            return GetPropDirect(RTCUERROMESS_GUID);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public void setGUID(IDVariant NewValue)
         {
-            ChangePropDirect(1, NewValue, false);
+            ChangePropDirect(RTCUERROMESS_GUID, NewValue, false);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public IDVariant getLANGUAGE()
         {
-            return GetPropDirect(2);
+            return GetPropDirect(RTCUERROMESS_LANGUAGE);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public void setLANGUAGE(IDVariant NewValue)
         {
-            ChangePropDirect(2, NewValue, false);
+            ChangePropDirect(RTCUERROMESS_LANGUAGE, NewValue, false);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public IDVariant getGROUP()
         {
-            return GetPropDirect(3);
+            return GetPropDirect(RTCUERROMESS_GROUP);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public void setGROUP(IDVariant NewValue)
         {
-            ChangePropDirect(3, NewValue, false);
+            ChangePropDirect(RTCUERROMESS_GROUP, NewValue, false);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public IDVariant getUSER()
         {
-            return GetPropDirect(4);
+            return GetPropDirect(RTCUERROMESS_USER);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public void setUSER(IDVariant NewValue)
         {
-            ChangePropDirect(4, NewValue, false);
+            ChangePropDirect(RTCUERROMESS_USER, NewValue, false);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public IDVariant getHEADER()
         {
-            return GetPropDirect(5);
+            return GetPropDirect(RTCUERROMESS_HEADER);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public void setHEADER(IDVariant NewValue)
         {
-            ChangePropDirect(5, NewValue, false);
+            ChangePropDirect(RTCUERROMESS_HEADER, NewValue, false);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public IDVariant getHEADEROLD()
         {
-            return GetPropDirect(6);
+            return GetPropDirect(RTCUERROMESS_HEADEROLD);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public void setHEADEROLD(IDVariant NewValue)
         {
-            ChangePropDirect(6, NewValue, false);
+            ChangePropDirect(RTCUERROMESS_HEADEROLD, NewValue, false);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public IDVariant getDESCRIPTION()
         {
-            return GetPropDirect(7);
+            return GetPropDirect(RTCUERROMESS_DESCRIPTION);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public void setDESCRIPTION(IDVariant NewValue)
         {
-            ChangePropDirect(7, NewValue, false);
+            ChangePropDirect(RTCUERROMESS_DESCRIPTION, NewValue, false);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public IDVariant getDESCRIPTIOLD()
         {
-            return GetPropDirect(8);
+            return GetPropDirect(RTCUERROMESS_DESCRIPTIOLD);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public void setDESCRIPTIOLD(IDVariant NewValue)
         {
-            ChangePropDirect(8, NewValue, false);
+            ChangePropDirect(RTCUERROMESS_DESCRIPTIOLD, NewValue, false);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public IDVariant getEFFECTS()
         {
-            return GetPropDirect(9);
+            return GetPropDirect(RTCUERROMESS_EFFECTS);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public void setEFFECTS(IDVariant NewValue)
         {
-            ChangePropDirect(9, NewValue, false);
+            ChangePropDirect(RTCUERROMESS_EFFECTS, NewValue, false);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public IDVariant getEFFECTSOLD()
         {
-            return GetPropDirect(10);
+            return GetPropDirect(RTCUERROMESS_EFFECTSOLD);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public void setEFFECTSOLD(IDVariant NewValue)
         {
-            ChangePropDirect(10, NewValue, false);
+            ChangePropDirect(RTCUERROMESS_EFFECTSOLD, NewValue, false);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public IDVariant getACTIONS()
         {
-            return GetPropDirect(11);
+            return GetPropDirect(RTCUERROMESS_ACTIONS);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public void setACTIONS(IDVariant NewValue)
         {
-            ChangePropDirect(11, NewValue, false);
+            ChangePropDirect(RTCUERROMESS_ACTIONS, NewValue, false);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public IDVariant getACTIONSOLD()
         {
-            return GetPropDirect(12);
+            return GetPropDirect(RTCUERROMESS_ACTIONSOLD);
         }
 
         //! <summary>Reserved for internal use.</summary>
         //! <remarks> </remarks>
         public void setACTIONSOLD(IDVariant NewValue)
         {
-            ChangePropDirect(12, NewValue, false);
+            ChangePropDirect(RTCUERROMESS_ACTIONSOLD, NewValue, false);
         }
 
         //! <summary>Reserved for internal use.</summary>
@@ -645,40 +645,40 @@ namespace com.obrivia.components.RTCDesigner
         {
             switch (Idx)
             {
-                case 1:	//GUID
+                case RTCUERROMESS_GUID:
                     setGUID(NewValue);
                     break;
-                case 2:	//LANGUAGE
+                case RTCUERROMESS_LANGUAGE:
                     setLANGUAGE(NewValue);
                     break;
-                case 3:	//GROUP
+                case RTCUERROMESS_GROUP:
                     setGROUP(NewValue);
                     break;
-                case 4:	//USER
+                case RTCUERROMESS_USER:
                     setUSER(NewValue);
                     break;
-                case 5:	//HEADER
+                case RTCUERROMESS_HEADER:
                     setHEADER(NewValue);
                     break;
-                case 6:	//HEADEROLD
+                case RTCUERROMESS_HEADEROLD:
                     setHEADEROLD(NewValue);
                     break;
-                case 7:	//DESCRIPTION
+                case RTCUERROMESS_DESCRIPTION:
                     setDESCRIPTION(NewValue);
                     break;
-                case 8:	//DESCRIPTIOLD
+                case RTCUERROMESS_DESCRIPTIOLD:
                     setDESCRIPTIOLD(NewValue);
                     break;
-                case 9:	//EFFECTS
+                case RTCUERROMESS_EFFECTS:
                     setEFFECTS(NewValue);
                     break;
-                case 10:	//EFFECTSOLD
+                case RTCUERROMESS_EFFECTSOLD:
                     setEFFECTSOLD(NewValue);
                     break;
-                case 11:	//ACTIONS
+                case RTCUERROMESS_ACTIONS:
                     setACTIONS(NewValue);
                     break;
-                case 12:	//ACTIONSOLD
+                case RTCUERROMESS_ACTIONSOLD:
                     setACTIONSOLD(NewValue);
                     break;
                 default:	// Propertyname Type Not known

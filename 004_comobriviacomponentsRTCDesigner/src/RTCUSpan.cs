@@ -45,31 +45,31 @@ public  class RTCUSpan: IDDocument
 	public  const int	BASE_COLLS = 0;
 
 
-	public IDVariant getGUID()	{ return GetPropDirect(1); }
+	public IDVariant getGUID()	{ return GetPropDirect(RTCUSPAN_GUID); }
 	public void setGUID(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_GUID, NewValue, false); }
 
-	public IDVariant getPARENT()	{ return GetPropDirect(2); }
+	public IDVariant getPARENT()	{ return GetPropDirect(RTCUSPAN_PARENT); }
 	public void setPARENT(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_PARENT, NewValue, false); }
 
-	public IDVariant getLANGUAGE()	{ return GetPropDirect(3); }
+	public IDVariant getLANGUAGE()	{ return GetPropDirect(RTCUSPAN_LANGUAGE); }
 	public void setLANGUAGE(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_LANGUAGE, NewValue, false); }
 
-	public IDVariant getGROUP()	{ return GetPropDirect(4); }
+	public IDVariant getGROUP()	{ return GetPropDirect(RTCUSPAN_GROUP); }
 	public void setGROUP(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_GROUP, NewValue, false); }
 
-	public IDVariant getUSER()	{ return GetPropDirect(5); }
+	public IDVariant getUSER()	{ return GetPropDirect(RTCUSPAN_USER); }
 	public void setUSER(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_USER, NewValue, false); }
 
-	public IDVariant getSEQUENCE()	{ return GetPropDirect(6); }
+	public IDVariant getSEQUENCE()	{ return GetPropDirect(RTCUSPAN_SEQUENCE); }
 	public void setSEQUENCE(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_SEQUENCE, NewValue, false); }
 
-	public IDVariant getDATATYPE()	{ return GetPropDirect(7); }
+	public IDVariant getDATATYPE()	{ return GetPropDirect(RTCUSPAN_DATATYPE); }
 	public void setDATATYPE(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_DATATYPE, NewValue, false); }
 
-	public IDVariant getLENGTH()	{ return GetPropDirect(8); }
+	public IDVariant getLENGTH()	{ return GetPropDirect(RTCUSPAN_LENGTH); }
 	public void setLENGTH(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_LENGTH, NewValue, false); }
 
-	public IDVariant getSCALE()	{ return GetPropDirect(9); }
+	public IDVariant getSCALE()	{ return GetPropDirect(RTCUSPAN_SCALE); }
 	public void setSCALE(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_SCALE, NewValue, false); }
 
 	public IDVariant getVISUALSTYLE()	{ return GetPropDirect(RTCUSPAN_VISUALSTYLE); }

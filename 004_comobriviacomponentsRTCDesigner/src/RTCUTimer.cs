@@ -234,7 +234,7 @@ public class RTCUTimer: IDDocument
             // The four key properties (Guid, Language, Group, User) are the columns bound in the
             // primary key query above, so their DBCode values must stay in step with that SQL.
             MDORTCUTimer.SetProp(RTCUTIMER_GUID, D1);
-            D1.Index = 1;
+            D1.Index = RTCUTIMER_GUID;
             D1.ObjTag = "GUID";
             D1.Name = "Guid";
             D1.UIName = "Guid";
@@ -247,7 +247,7 @@ public class RTCUTimer: IDDocument
             D1.Nullable = false;
             D1 = new DOMDProp();
             MDORTCUTimer.SetProp(RTCUTIMER_LANGUAGE, D1);
-            D1.Index = 2;
+            D1.Index = RTCUTIMER_LANGUAGE;
             D1.ObjTag = "LANGUAGE";
             D1.Name = "Language";
             D1.UIName = "Language";
@@ -260,7 +260,7 @@ public class RTCUTimer: IDDocument
             D1.Nullable = false;
             D1 = new DOMDProp();
             MDORTCUTimer.SetProp(RTCUTIMER_GROUP, D1);
-            D1.Index = 3;
+            D1.Index = RTCUTIMER_GROUP;
             D1.ObjTag = "GROUP";
             D1.Name = "Group";
             D1.UIName = "Group";
@@ -273,7 +273,7 @@ public class RTCUTimer: IDDocument
             D1.Nullable = false;
             D1 = new DOMDProp();
             MDORTCUTimer.SetProp(RTCUTIMER_USER, D1);
-            D1.Index = 4;
+            D1.Index = RTCUTIMER_USER;
             D1.ObjTag = "USER";
             D1.Name = "User";
             D1.UIName = "User";
@@ -286,7 +286,7 @@ public class RTCUTimer: IDDocument
             D1.Nullable = false;
             D1 = new DOMDProp();
             MDORTCUTimer.SetProp(RTCUTIMER_NAME, D1);
-            D1.Index = 5;
+            D1.Index = RTCUTIMER_NAME;
             D1.ObjTag = "NAME";
             D1.Name = "Name";
             D1.UIName = "Name";
@@ -298,7 +298,7 @@ public class RTCUTimer: IDDocument
             D1.DBCode = "RTC_Name";
             D1 = new DOMDProp();
             MDORTCUTimer.SetProp(RTCUTIMER_NAMEOLD, D1);
-            D1.Index = 6;
+            D1.Index = RTCUTIMER_NAMEOLD;
             D1.ObjTag = "NAMEOLD";
             D1.Name = "NameOld";
             D1.UIName = "Name Old";
@@ -309,7 +309,7 @@ public class RTCUTimer: IDDocument
             D1.DBCode = "RTC_Name_old";
             D1 = new DOMDProp();
             MDORTCUTimer.SetProp(RTCUTIMER_DESCRIPTION, D1);
-            D1.Index = 7;
+            D1.Index = RTCUTIMER_DESCRIPTION;
             D1.ObjTag = "DESCRIPTION";
             D1.Name = "Description";
             D1.UIName = "Description";
@@ -321,7 +321,7 @@ public class RTCUTimer: IDDocument
             D1.DBCode = "RTC_Description";
             D1 = new DOMDProp();
             MDORTCUTimer.SetProp(RTCUTIMER_DESCRIPTIOLD, D1);
-            D1.Index = 8;
+            D1.Index = RTCUTIMER_DESCRIPTIOLD;
             D1.ObjTag = "DESCRIPTIOLD";
             D1.Name = "DescriptionOld";
             D1.UIName = "Description Old";
@@ -332,7 +332,7 @@ public class RTCUTimer: IDDocument
             D1.DBCode = "RTC_Description_old";
             D1 = new DOMDProp();
             MDORTCUTimer.SetProp(RTCUTIMER_TICKS, D1);
-            D1.Index = 9;
+            D1.Index = RTCUTIMER_TICKS;
             D1.ObjTag = "TICKS";
             D1.Name = "Ticks";
             D1.UIName = "Ticks";
@@ -344,7 +344,7 @@ public class RTCUTimer: IDDocument
             D1.DBCode = "RTC_Ticks";
             D1 = new DOMDProp();
             MDORTCUTimer.SetProp(RTCUTIMER_PERMANENT, D1);
-            D1.Index = 10;
+            D1.Index = RTCUTIMER_PERMANENT;
             D1.ObjTag = "PERMANENT";
             D1.Name = "Permanent";
             D1.UIName = "Permanent";
@@ -359,7 +359,7 @@ public class RTCUTimer: IDDocument
             D1.DBCode = "RTC_Permanent";
             D1 = new DOMDProp();
             MDORTCUTimer.SetProp(RTCUTIMER_ENABLED, D1);
-            D1.Index = 11;
+            D1.Index = RTCUTIMER_ENABLED;
             D1.ObjTag = "ENABLED";
             D1.Name = "Enabled";
             D1.UIName = "Enabled";
@@ -372,7 +372,7 @@ public class RTCUTimer: IDDocument
             D1.DBCode = "RTC_Enabled";
             D1 = new DOMDProp();
             MDORTCUTimer.SetProp(RTCUTIMER_PARENT, D1);
-            D1.Index = 12;
+            D1.Index = RTCUTIMER_PARENT;
             D1.ObjTag = "PARENT";
             D1.Name = "Parent";
             D1.UIName = "Parent";
@@ -383,7 +383,7 @@ public class RTCUTimer: IDDocument
             D1.DBCode = "RTC_Parent";
             D1 = new DOMDProp();
             MDORTCUTimer.SetProp(RTCUTIMER_SEQUENCE, D1);
-            D1.Index = 13;
+            D1.Index = RTCUTIMER_SEQUENCE;
             D1.ObjTag = "SEQUENCE";
             D1.Name = "Sequence";
             D1.UIName = "Sequence";
@@ -394,7 +394,7 @@ public class RTCUTimer: IDDocument
             D1.DBCode = "RTC_Sequence";
             D1 = new DOMDProp();
             MDORTCUTimer.SetProp(RTCUTIMER_INTERVAL, D1);
-            D1.Index = 14;
+            D1.Index = RTCUTIMER_INTERVAL;
             D1.ObjTag = "INTERVAL";
             D1.Name = "Interval";
             D1.UIName = "Interval";
@@ -406,7 +406,7 @@ public class RTCUTimer: IDDocument
             D1.DBCode = "RTC_Interval";
             D1 = new DOMDProp();
             MDORTCUTimer.SetProp(RTCUTIMER_UM, D1);
-            D1.Index = 15;
+            D1.Index = RTCUTIMER_UM;
             D1.ObjTag = "UM";
             D1.Name = "UM";
             D1.UIName = "UM";

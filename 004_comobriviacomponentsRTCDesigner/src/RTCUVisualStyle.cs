@@ -1808,7 +1808,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				a = new DOMDProp();
 				MDORTCUVisualStyle.SetProp(RTCUVISUSTYL_GUID, a);
-				a.Index = 1;
+				a.Index = RTCUVISUSTYL_GUID;
 				a.ObjTag = "GUID";
 				a.Name = "Guid";
 				a.UIName = "Guid";
@@ -1824,7 +1824,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Nullable = false;
 				a = new DOMDProp();
 				MDORTCUVisualStyle.SetProp(RTCUVISUSTYL_LANGUAGE, a);
-				a.Index = 2;
+				a.Index = RTCUVISUSTYL_LANGUAGE;
 				a.ObjTag = "LANGUAGE";
 				a.Name = "Language";
 				a.UIName = "Language";
@@ -1838,7 +1838,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Nullable = false;
 				a = new DOMDProp();
 				MDORTCUVisualStyle.SetProp(RTCUVISUSTYL_GROUP, a);
-				a.Index = 3;
+				a.Index = RTCUVISUSTYL_GROUP;
 				a.ObjTag = "GROUP";
 				a.Name = "Group";
 				a.UIName = "Group";
@@ -1854,7 +1854,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Nullable = false;
 				a = new DOMDProp();
 				MDORTCUVisualStyle.SetProp(RTCUVISUSTYL_USER, a);
-				a.Index = 4;
+				a.Index = RTCUVISUSTYL_USER;
 				a.ObjTag = "USER";
 				a.Name = "User";
 				a.UIName = "User";
@@ -1868,7 +1868,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Nullable = false;
 				a = new DOMDProp();
 				MDORTCUVisualStyle.SetProp(RTCUVISUSTYL_SEQUENCE, a);
-				a.Index = 5;
+				a.Index = RTCUVISUSTYL_SEQUENCE;
 				a.ObjTag = "SEQUENCE";
 				a.Name = "Sequence";
 				a.UIName = "Sequence";
@@ -1882,7 +1882,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.DBCode = "RTC_Sequence";
 				a = new DOMDProp();
 				MDORTCUVisualStyle.SetProp(RTCUVISUSTYL_NAME, a);
-				a.Index = 6;
+				a.Index = RTCUVISUSTYL_NAME;
 				a.ObjTag = "NAME";
 				a.Name = "Name";
 				a.UIName = "Name";
@@ -1895,7 +1895,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.DBCode = "RTC_Name";
 				a = new DOMDProp();
 				MDORTCUVisualStyle.SetProp(RTCUVISUSTYL_NAMEOLD, a);
-				a.Index = 7;
+				a.Index = RTCUVISUSTYL_NAMEOLD;
 				a.ObjTag = "NAMEOLD";
 				a.Name = "NameOld";
 				a.UIName = "Name Old";
@@ -1908,7 +1908,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.DBCode = "RTC_Name_old";
 				a = new DOMDProp();
 				MDORTCUVisualStyle.SetProp(RTCUVISUSTYL_DESCRIPTION, a);
-				a.Index = 8;
+				a.Index = RTCUVISUSTYL_DESCRIPTION;
 				a.ObjTag = "DESCRIPTION";
 				a.Name = "Description";
 				a.UIName = "Description";
@@ -1921,7 +1921,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.DBCode = "RTC_Description";
 				a = new DOMDProp();
 				MDORTCUVisualStyle.SetProp(RTCUVISUSTYL_DESCRIPTIOLD, a);
-				a.Index = 9;
+				a.Index = RTCUVISUSTYL_DESCRIPTIOLD;
 				a.ObjTag = "DESCRIPTIOLD";
 				a.Name = "DescriptionOld";
 				a.UIName = "Description Old";
@@ -1934,8 +1934,8 @@ namespace com.obrivia.components.RTCDesigner
 				a.DBCode = "RTC_Description_old";
 				a = new DOMDProp();
 				MDORTCUVisualStyle.SetProp(RTCUVISUSTYL_VALUFORECOLO, a);
-				// From here on, Index is set from the same constant that is passed to SetProp,
-				// which keeps the slot and the Index in step.
+				// Index is set from the same constant that is passed to SetProp, which keeps
+				// the slot and the Index in step.
 				a.Index = RTCUVISUSTYL_VALUFORECOLO;
 				a.ObjTag = "VALUFORECOLO";
 				a.Name = "ValueForegroundColor";
@@ -3847,73 +3847,73 @@ namespace com.obrivia.components.RTCDesigner
 			{
 				switch(Idx)
 				{
-					case 1:
+					case RTCUVISUSTYL_GUID:
 						setGUID(NewValue);
 						return;
-					case 2:
+					case RTCUVISUSTYL_LANGUAGE:
 						setLANGUAGE(NewValue);
 						return;
-					case 3:
+					case RTCUVISUSTYL_GROUP:
 						setGROUP(NewValue);
 						return;
-					case 4:
+					case RTCUVISUSTYL_USER:
 						setUSER(NewValue);
 						return;
-					case 5:
+					case RTCUVISUSTYL_SEQUENCE:
 						setSEQUENCE(NewValue);
 						return;
-					case 6:
+					case RTCUVISUSTYL_NAME:
 						setNAME(NewValue);
 						return;
-					case 7:
+					case RTCUVISUSTYL_NAMEOLD:
 						setNAMEOLD(NewValue);
 						return;
-					case 8:
+					case RTCUVISUSTYL_DESCRIPTION:
 						setDESCRIPTION(NewValue);
 						return;
-					case 9:
+					case RTCUVISUSTYL_DESCRIPTIOLD:
 						setDESCRIPTIOLD(NewValue);
 						return;
-					case 10:
+					case RTCUVISUSTYL_VALUFORECOLO:
 						setVALUFORECOLO(NewValue);
 						return;
-					case 11:
+					case RTCUVISUSTYL_VALUBACKCOLO:
 						setVALUBACKCOLO(NewValue);
 						return;
-					case 12:
+					case RTCUVISUSTYL_VALALTBACCOL:
 						setVALALTBACCOL(NewValue);
 						return;
-					case 13:
+					case RTCUVISUSTYL_VALFORCOLERR:
 						setVALFORCOLERR(NewValue);
 						return;
-					case 14:
+					case RTCUVISUSTYL_VALFORCOLWAR:
 						setVALFORCOLWAR(NewValue);
 						return;
-					case 15:
+					case RTCUVISUSTYL_VALBACCOLERR:
 						setVALBACCOLERR(NewValue);
 						return;
-					case 16:
+					case RTCUVISUSTYL_VALBACCOLWAR:
 						setVALBACCOLWAR(NewValue);
 						return;
-					case 17:
+					case RTCUVISUSTYL_VALUEFONT:
 						setVALUEFONT(NewValue);
 						return;
-					case 18:
+					case RTCUVISUSTYL_VALUFONTERRO:
 						setVALUFONTERRO(NewValue);
 						return;
-					case 19:
+					case RTCUVISUSTYL_VALUFONTWARN:
 						setVALUFONTWARN(NewValue);
 						return;
-					case 20:
+					case RTCUVISUSTYL_VALFONNOTNUL:
 						setVALFONNOTNUL(NewValue);
 						return;
-					case 21:
+					case RTCUVISUSTYL_VALLISBORSTY:
 						setVALLISBORSTY(NewValue);
 						return;
-					case 22:
+					case RTCUVISUSTYL_VALFORBORSTY:
 						setVALFORBORSTY(NewValue);
 						return;
-					case 23:
+					case RTCUVISUSTYL_VALUEALIGNME:
 						setVALUEALIGNME(NewValue);
 						return;
 				}
@@ -3922,73 +3922,73 @@ namespace com.obrivia.components.RTCDesigner
 			{
 				switch(Idx)
 				{
-					case 24:
+					case RTCUVISUSTYL_GROLISFORCOL:
 						setGROLISFORCOL(NewValue);
 						return;
-					case 25:
+					case RTCUVISUSTYL_GROLISBACCOL:
 						setGROLISBACCOL(NewValue);
 						return;
-					case 26:
+					case RTCUVISUSTYL_GROFORBACCOL:
 						setGROFORBACCOL(NewValue);
 						return;
-					case 27:
+					case RTCUVISUSTYL_GROFORFORCOL:
 						setGROFORFORCOL(NewValue);
 						return;
-					case 28:
+					case RTCUVISUSTYL_GROUPFONT:
 						setGROUPFONT(NewValue);
 						return;
-					case 29:
+					case RTCUVISUSTYL_GROLISBORSTY:
 						setGROLISBORSTY(NewValue);
 						return;
-					case 30:
+					case RTCUVISUSTYL_GROFORBORSTY:
 						setGROFORBORSTY(NewValue);
 						return;
-					case 31:
+					case RTCUVISUSTYL_HEAFORCONUVA:
 						setHEAFORCONUVA(NewValue);
 						return;
-					case 32:
+					case RTCUVISUSTYL_HEADFORECOLO:
 						setHEADFORECOLO(NewValue);
 						return;
-					case 33:
+					case RTCUVISUSTYL_HEALISBACCOL:
 						setHEALISBACCOL(NewValue);
 						return;
-					case 34:
+					case RTCUVISUSTYL_HEAFORBACCOL:
 						setHEAFORBACCOL(NewValue);
 						return;
-					case 35:
+					case RTCUVISUSTYL_HEADERFONT:
 						setHEADERFONT(NewValue);
 						return;
-					case 36:
+					case RTCUVISUSTYL_HEALISBORSTY:
 						setHEALISBORSTY(NewValue);
 						return;
-					case 37:
+					case RTCUVISUSTYL_HEAFORBORSTY:
 						setHEAFORBORSTY(NewValue);
 						return;
-					case 38:
+					case RTCUVISUSTYL_HEADLISTALIG:
 						setHEADLISTALIG(NewValue);
 						return;
-					case 39:
+					case RTCUVISUSTYL_HEADFORMALIG:
 						setHEADFORMALIG(NewValue);
 						return;
-					case 40:
+					case RTCUVISUSTYL_HEADEROFFSET:
 						setHEADEROFFSET(NewValue);
 						return;
-					case 41:
+					case RTCUVISUSTYL_PANEBACKCOLO:
 						setPANEBACKCOLO(NewValue);
 						return;
-					case 42:
+					case RTCUVISUSTYL_HILIGHTCOLOR:
 						setHILIGHTCOLOR(NewValue);
 						return;
-					case 43:
+					case RTCUVISUSTYL_EDITINGCOLOR:
 						setEDITINGCOLOR(NewValue);
 						return;
-					case 44:
+					case RTCUVISUSTYL_BORDERSCOLOR:
 						setBORDERSCOLOR(NewValue);
 						return;
-					case 45:
+					case RTCUVISUSTYL_QBEBACKGCOLO:
 						setQBEBACKGCOLO(NewValue);
 						return;
-					case 46:
+					case RTCUVISUSTYL_REAONLBACCOL:
 						setREAONLBACCOL(NewValue);
 						return;
 				}
@@ -3997,73 +3997,73 @@ namespace com.obrivia.components.RTCDesigner
 			{
 				switch(Idx)
 				{
-					case 47:
+					case RTCUVISUSTYL_REAONLHILCOL:
 						setREAONLHILCOL(NewValue);
 						return;
-					case 48:
+					case RTCUVISUSTYL_REONVAALBACO:
 						setREONVAALBACO(NewValue);
 						return;
-					case 49:
+					case RTCUVISUSTYL_MASK:
 						setMASK(NewValue);
 						return;
-					case 50:
+					case RTCUVISUSTYL_MASKOLD:
 						setMASKOLD(NewValue);
 						return;
-					case 51:
+					case RTCUVISUSTYL_CONTROLTYPE:
 						setCONTROLTYPE(NewValue);
 						return;
-					case 52:
+					case RTCUVISUSTYL_PASSWORD:
 						setPASSWORD(NewValue);
 						return;
-					case 53:
+					case RTCUVISUSTYL_SHOWVALUE:
 						setSHOWVALUE(NewValue);
 						return;
-					case 54:
+					case RTCUVISUSTYL_SHOWDESCRIPT:
 						setSHOWDESCRIPT(NewValue);
 						return;
-					case 55:
+					case RTCUVISUSTYL_SHOWIMAGE:
 						setSHOWIMAGE(NewValue);
 						return;
-					case 56:
+					case RTCUVISUSTYL_HYPERLINK:
 						setHYPERLINK(NewValue);
 						return;
-					case 57:
+					case RTCUVISUSTYL_PARENT:
 						setPARENT(NewValue);
 						return;
-					case 58:
+					case RTCUVISUSTYL_ROWOFFSET:
 						setROWOFFSET(NewValue);
 						return;
-					case 59:
+					case RTCUVISUSTYL_LETTERSPACIN:
 						setLETTERSPACIN(NewValue);
 						return;
-					case 60:
+					case RTCUVISUSTYL_WORDSPACING:
 						setWORDSPACING(NewValue);
 						return;
-					case 61:
+					case RTCUVISUSTYL_HORIZONSCALE:
 						setHORIZONSCALE(NewValue);
 						return;
-					case 62:
+					case RTCUVISUSTYL_CURSOR:
 						setCURSOR(NewValue);
 						return;
-					case 63:
+					case RTCUVISUSTYL_CUSBORCOLTOP:
 						setCUSBORCOLTOP(NewValue);
 						return;
-					case 64:
+					case RTCUVISUSTYL_CUSBORCOLRIG:
 						setCUSBORCOLRIG(NewValue);
 						return;
-					case 65:
+					case RTCUVISUSTYL_CUSBORCOLBOT:
 						setCUSBORCOLBOT(NewValue);
 						return;
-					case 66:
+					case RTCUVISUSTYL_CUSBORCOLLEF:
 						setCUSBORCOLLEF(NewValue);
 						return;
-					case 67:
+					case RTCUVISUSTYL_CUSBORWIDTOP:
 						setCUSBORWIDTOP(NewValue);
 						return;
-					case 68:
+					case RTCUVISUSTYL_CUSBORWIDRIG:
 						setCUSBORWIDRIG(NewValue);
 						return;
-					case 69:
+					case RTCUVISUSTYL_CUSBORWIDBOT:
 						setCUSBORWIDBOT(NewValue);
 						return;
 				}
@@ -4072,31 +4072,31 @@ namespace com.obrivia.components.RTCDesigner
 			{
 				switch(Idx)
 				{
-					case 70:
+					case RTCUVISUSTYL_CUSBORWIDLEF:
 						setCUSBORWIDLEF(NewValue);
 						return;
-					case 71:
+					case RTCUVISUSTYL_CUSBORSTYTOP:
 						setCUSBORSTYTOP(NewValue);
 						return;
-					case 72:
+					case RTCUVISUSTYL_CUSBORSTYRIG:
 						setCUSBORSTYRIG(NewValue);
 						return;
-					case 73:
+					case RTCUVISUSTYL_CUSBORSTYBOT:
 						setCUSBORSTYBOT(NewValue);
 						return;
-					case 74:
+					case RTCUVISUSTYL_CUSBORSTYLEF:
 						setCUSBORSTYLEF(NewValue);
 						return;
-					case 75:
+					case RTCUVISUSTYL_CUSBORPADTOP:
 						setCUSBORPADTOP(NewValue);
 						return;
-					case 76:
+					case RTCUVISUSTYL_CUSBORPADRIG:
 						setCUSBORPADRIG(NewValue);
 						return;
-					case 77:
+					case RTCUVISUSTYL_CUSBORPADBOT:
 						setCUSBORPADBOT(NewValue);
 						return;
-					case 78:
+					case RTCUVISUSTYL_CUSBORPADLEF:
 						setCUSBORPADLEF(NewValue);
 						return;
 				}
@@ -4105,73 +4105,73 @@ namespace com.obrivia.components.RTCDesigner
 			{
 				switch(Idx)
 				{
-					case 79:
+					case RTCUVISUSTYL_RTCGRADDIR1:
 						setRTCGRADDIR1(NewValue);
 						return;
-					case 80:
+					case RTCUVISUSTYL_RTCGRADDIR2:
 						setRTCGRADDIR2(NewValue);
 						return;
-					case 81:
+					case RTCUVISUSTYL_RTCGRADDIR3:
 						setRTCGRADDIR3(NewValue);
 						return;
-					case 82:
+					case RTCUVISUSTYL_RTCGRADDIR4:
 						setRTCGRADDIR4(NewValue);
 						return;
-					case 83:
+					case RTCUVISUSTYL_RTCGRADDIR5:
 						setRTCGRADDIR5(NewValue);
 						return;
-					case 84:
+					case RTCUVISUSTYL_RTCGRADDIR6:
 						setRTCGRADDIR6(NewValue);
 						return;
-					case 85:
+					case RTCUVISUSTYL_RTCGRADDIR7:
 						setRTCGRADDIR7(NewValue);
 						return;
-					case 86:
+					case RTCUVISUSTYL_RTCGRADDIR8:
 						setRTCGRADDIR8(NewValue);
 						return;
-					case 87:
+					case RTCUVISUSTYL_RTCGRADDIR9:
 						setRTCGRADDIR9(NewValue);
 						return;
-					case 88:
+					case RTCUVISUSTYL_RTCGRADDIR10:
 						setRTCGRADDIR10(NewValue);
 						return;
-					case 89:
+					case RTCUVISUSTYL_RTCGRADDIR11:
 						setRTCGRADDIR11(NewValue);
 						return;
-					case 90:
+					case RTCUVISUSTYL_RTCGRADDIR12:
 						setRTCGRADDIR12(NewValue);
 						return;
-					case 91:
+					case RTCUVISUSTYL_RTCGRADDIR13:
 						setRTCGRADDIR13(NewValue);
 						return;
-					case 92:
+					case RTCUVISUSTYL_RTCGRADDIR14:
 						setRTCGRADDIR14(NewValue);
 						return;
-					case 93:
+					case RTCUVISUSTYL_RTCGRADDIR15:
 						setRTCGRADDIR15(NewValue);
 						return;
-					case 94:
+					case RTCUVISUSTYL_RTCGRADDIR16:
 						setRTCGRADDIR16(NewValue);
 						return;
-					case 95:
+					case RTCUVISUSTYL_RTCGRADDIR17:
 						setRTCGRADDIR17(NewValue);
 						return;
-					case 96:
+					case RTCUVISUSTYL_RTCGRADDIR18:
 						setRTCGRADDIR18(NewValue);
 						return;
-					case 97:
+					case RTCUVISUSTYL_RTCGRADDIR19:
 						setRTCGRADDIR19(NewValue);
 						return;
-					case 98:
+					case RTCUVISUSTYL_RTCGRADDIR20:
 						setRTCGRADDIR20(NewValue);
 						return;
-					case 99:
+					case RTCUVISUSTYL_RTCGRADDIR21:
 						setRTCGRADDIR21(NewValue);
 						return;
-					case 100:
+					case RTCUVISUSTYL_RTCGRADDIR22:
 						setRTCGRADDIR22(NewValue);
 						return;
-					case 101:
+					case RTCUVISUSTYL_RTCGRADDIR23:
 						setRTCGRADDIR23(NewValue);
 						return;
 				}
@@ -4180,73 +4180,73 @@ namespace com.obrivia.components.RTCDesigner
 			{
 				switch(Idx)
 				{
-					case 102:
+					case RTCUVISUSTYL_RTCGRADCOL1:
 						setRTCGRADCOL1(NewValue);
 						return;
-					case 103:
+					case RTCUVISUSTYL_RTCGRADCOL2:
 						setRTCGRADCOL2(NewValue);
 						return;
-					case 104:
+					case RTCUVISUSTYL_RTCGRADCOL3:
 						setRTCGRADCOL3(NewValue);
 						return;
-					case 105:
+					case RTCUVISUSTYL_RTCGRADCOL4:
 						setRTCGRADCOL4(NewValue);
 						return;
-					case 106:
+					case RTCUVISUSTYL_RTCGRADCOL5:
 						setRTCGRADCOL5(NewValue);
 						return;
-					case 107:
+					case RTCUVISUSTYL_RTCGRADCOL6:
 						setRTCGRADCOL6(NewValue);
 						return;
-					case 108:
+					case RTCUVISUSTYL_RTCGRADCOL7:
 						setRTCGRADCOL7(NewValue);
 						return;
-					case 109:
+					case RTCUVISUSTYL_RTCGRADCOL8:
 						setRTCGRADCOL8(NewValue);
 						return;
-					case 110:
+					case RTCUVISUSTYL_RTCGRADCOL9:
 						setRTCGRADCOL9(NewValue);
 						return;
-					case 111:
+					case RTCUVISUSTYL_RTCGRADCOL10:
 						setRTCGRADCOL10(NewValue);
 						return;
-					case 112:
+					case RTCUVISUSTYL_RTCGRADCOL11:
 						setRTCGRADCOL11(NewValue);
 						return;
-					case 113:
+					case RTCUVISUSTYL_RTCGRADCOL12:
 						setRTCGRADCOL12(NewValue);
 						return;
-					case 114:
+					case RTCUVISUSTYL_RTCGRADCOL13:
 						setRTCGRADCOL13(NewValue);
 						return;
-					case 115:
+					case RTCUVISUSTYL_RTCGRADCOL14:
 						setRTCGRADCOL14(NewValue);
 						return;
-					case 116:
+					case RTCUVISUSTYL_RTCGRADCOL15:
 						setRTCGRADCOL15(NewValue);
 						return;
-					case 117:
+					case RTCUVISUSTYL_RTCGRADCOL16:
 						setRTCGRADCOL16(NewValue);
 						return;
-					case 118:
+					case RTCUVISUSTYL_RTCGRADCOL17:
 						setRTCGRADCOL17(NewValue);
 						return;
-					case 119:
+					case RTCUVISUSTYL_RTCGRADCOL18:
 						setRTCGRADCOL18(NewValue);
 						return;
-					case 120:
+					case RTCUVISUSTYL_RTCGRADCOL19:
 						setRTCGRADCOL19(NewValue);
 						return;
-					case 121:
+					case RTCUVISUSTYL_RTCGRADCOL20:
 						setRTCGRADCOL20(NewValue);
 						return;
-					case 122:
+					case RTCUVISUSTYL_RTCGRADCOL21:
 						setRTCGRADCOL21(NewValue);
 						return;
-					case 123:
+					case RTCUVISUSTYL_RTCGRADCOL22:
 						setRTCGRADCOL22(NewValue);
 						return;
-					case 124:
+					case RTCUVISUSTYL_RTCGRADCOL23:
 						setRTCGRADCOL23(NewValue);
 						return;
 				}
@@ -4255,73 +4255,73 @@ namespace com.obrivia.components.RTCDesigner
 			{
 				switch(Idx)
 				{
-					case 125:
+					case RTCUVISUSTYL_RTCOPACITY1:
 						setRTCOPACITY1(NewValue);
 						return;
-					case 126:
+					case RTCUVISUSTYL_RTCOPACITY2:
 						setRTCOPACITY2(NewValue);
 						return;
-					case 127:
+					case RTCUVISUSTYL_RTCOPACITY3:
 						setRTCOPACITY3(NewValue);
 						return;
-					case 128:
+					case RTCUVISUSTYL_RTCOPACITY4:
 						setRTCOPACITY4(NewValue);
 						return;
-					case 129:
+					case RTCUVISUSTYL_RTCOPACITY5:
 						setRTCOPACITY5(NewValue);
 						return;
-					case 130:
+					case RTCUVISUSTYL_RTCOPACITY6:
 						setRTCOPACITY6(NewValue);
 						return;
-					case 131:
+					case RTCUVISUSTYL_RTCOPACITY7:
 						setRTCOPACITY7(NewValue);
 						return;
-					case 132:
+					case RTCUVISUSTYL_RTCOPACITY8:
 						setRTCOPACITY8(NewValue);
 						return;
-					case 133:
+					case RTCUVISUSTYL_RTCOPACITY9:
 						setRTCOPACITY9(NewValue);
 						return;
-					case 134:
+					case RTCUVISUSTYL_RTCOPACITY10:
 						setRTCOPACITY10(NewValue);
 						return;
-					case 135:
+					case RTCUVISUSTYL_RTCOPACITY11:
 						setRTCOPACITY11(NewValue);
 						return;
-					case 136:
+					case RTCUVISUSTYL_RTCOPACITY12:
 						setRTCOPACITY12(NewValue);
 						return;
-					case 137:
+					case RTCUVISUSTYL_RTCOPACITY13:
 						setRTCOPACITY13(NewValue);
 						return;
-					case 138:
+					case RTCUVISUSTYL_RTCOPACITY14:
 						setRTCOPACITY14(NewValue);
 						return;
-					case 139:
+					case RTCUVISUSTYL_RTCOPACITY15:
 						setRTCOPACITY15(NewValue);
 						return;
-					case 140:
+					case RTCUVISUSTYL_RTCOPACITY16:
 						setRTCOPACITY16(NewValue);
 						return;
-					case 141:
+					case RTCUVISUSTYL_RTCOPACITY17:
 						setRTCOPACITY17(NewValue);
 						return;
-					case 142:
+					case RTCUVISUSTYL_RTCOPACITY18:
 						setRTCOPACITY18(NewValue);
 						return;
-					case 143:
+					case RTCUVISUSTYL_RTCOPACITY19:
 						setRTCOPACITY19(NewValue);
 						return;
-					case 144:
+					case RTCUVISUSTYL_RTCOPACITY20:
 						setRTCOPACITY20(NewValue);
 						return;
-					case 145:
+					case RTCUVISUSTYL_RTCOPACITY21:
 						setRTCOPACITY21(NewValue);
 						return;
-					case 146:
+					case RTCUVISUSTYL_RTCOPACITY22:
 						setRTCOPACITY22(NewValue);
 						return;
-					case 147:
+					case RTCUVISUSTYL_RTCOPACITY23:
 						setRTCOPACITY23(NewValue);
 						return;
 				}

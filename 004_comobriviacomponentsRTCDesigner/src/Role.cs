@@ -303,7 +303,7 @@ namespace com.obrivia.components.RTCDesigner
 				DOMDProp OMDProp;
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_GUID,OMDProp);
-				OMDProp.Index = 1;
+				OMDProp.Index = ROLE_GUID;
 				OMDProp.ObjTag = "GUID";
 				OMDProp.Name = "Guid";
 				OMDProp.UIName = "Guid";
@@ -319,7 +319,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_APPLICATION,OMDProp);
-				OMDProp.Index = 2;
+				OMDProp.Index = ROLE_APPLICATION;
 				OMDProp.ObjTag = "APPLICATION";
 				OMDProp.Name = "Application";
 				OMDProp.UIName = "Application";
@@ -333,7 +333,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_FORM,OMDProp);
-				OMDProp.Index = 3;
+				OMDProp.Index = ROLE_FORM;
 				OMDProp.ObjTag = "FORM";
 				OMDProp.Name = "Form";
 				OMDProp.UIName = "Form";
@@ -347,7 +347,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_FRAME,OMDProp);
-				OMDProp.Index = 4;
+				OMDProp.Index = ROLE_FRAME;
 				OMDProp.ObjTag = "FRAME";
 				OMDProp.Name = "Frame";
 				OMDProp.UIName = "Frame";
@@ -361,7 +361,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_PARENT,OMDProp);
-				OMDProp.Index = 5;
+				OMDProp.Index = ROLE_PARENT;
 				OMDProp.ObjTag = "PARENT";
 				OMDProp.Name = "Parent";
 				OMDProp.UIName = "Parent";
@@ -375,7 +375,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_DERIVED,OMDProp);
-				OMDProp.Index = 6;
+				OMDProp.Index = ROLE_DERIVED;
 				OMDProp.ObjTag = "DERIVED";
 				OMDProp.Name = "Derived";
 				OMDProp.UIName = "Derived";
@@ -389,7 +389,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_TYPE,OMDProp);
-				OMDProp.Index = 7;
+				OMDProp.Index = ROLE_TYPE;
 				OMDProp.ObjTag = "TYPE";
 				OMDProp.Name = "Type";
 				OMDProp.UIName = "Type";
@@ -404,7 +404,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_SEQUENCE,OMDProp);
-				OMDProp.Index = 8;
+				OMDProp.Index = ROLE_SEQUENCE;
 				OMDProp.ObjTag = "SEQUENCE";
 				OMDProp.Name = "Sequence";
 				OMDProp.UIName = "Sequence";
@@ -418,7 +418,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_NAME,OMDProp);
-				OMDProp.Index = 9;
+				OMDProp.Index = ROLE_NAME;
 				OMDProp.ObjTag = "NAME";
 				OMDProp.Name = "Name";
 				OMDProp.UIName = "Name";
@@ -433,7 +433,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_DESCRIPTION,OMDProp);
-				OMDProp.Index = 10;
+				OMDProp.Index = ROLE_DESCRIPTION;
 				OMDProp.ObjTag = "DESCRIPTION";
 				OMDProp.Name = "Description";
 				OMDProp.UIName = "Description";
@@ -447,7 +447,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_VALUE,OMDProp);
-				OMDProp.Index = 11;
+				OMDProp.Index = ROLE_VALUE;
 				OMDProp.ObjTag = "VALUE";
 				OMDProp.Name = "Value";
 				OMDProp.UIName = "Value";
@@ -537,47 +537,47 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void SetPropByIndex(int Idx, IDVariant NewValue)
 		{
-			if (Idx == 1) 
+			if (Idx == ROLE_GUID) 
 			{
 				setGUID(NewValue);
 			}
-			else if (Idx == 2) 
+			else if (Idx == ROLE_APPLICATION) 
 			{
 				setAPPLICATION(NewValue);
 			}
-			else if (Idx == 3) 
+			else if (Idx == ROLE_FORM) 
 			{
 				setFORM(NewValue);
 			}
-			else if (Idx == 4) 
+			else if (Idx == ROLE_FRAME) 
 			{
 				setFRAME(NewValue);
 			}
-			else if (Idx == 5) 
+			else if (Idx == ROLE_PARENT) 
 			{
 				setPARENT(NewValue);
 			}
-			else if (Idx == 6) 
+			else if (Idx == ROLE_DERIVED) 
 			{
 				setDERIVED(NewValue);
 			}
-			else if (Idx == 7) 
+			else if (Idx == ROLE_TYPE) 
 			{
 				setTYPE(NewValue);
 			}
-			else if (Idx == 8) 
+			else if (Idx == ROLE_SEQUENCE) 
 			{
 				setSEQUENCE(NewValue);
 			}
-			else if (Idx == 9) 
+			else if (Idx == ROLE_NAME) 
 			{
 				setNAME(NewValue);
 			}
-			else if (Idx == 10) 
+			else if (Idx == ROLE_DESCRIPTION) 
 			{
 				setDESCRIPTION(NewValue);
 			}
-			else if (Idx == 11) 
+			else if (Idx == ROLE_VALUE) 
 			{
 				setVALUE(NewValue);
 			}

@@ -74,203 +74,203 @@ public class Section : OggettoRTC
 	/// </summary>
 	public IDVariant getGUID()
 	{
-		return this.GetPropDirect( 1);
+		return this.GetPropDirect( SECTION_GUID);
 	}
 	public void setGUID(IDVariant NewValue)
 	{
-		ChangePropDirect( 1, NewValue, false);
+		ChangePropDirect( SECTION_GUID, NewValue, false);
 	}
 	public IDVariant getAPPLICATION()
 	{
-		return this.GetPropDirect( 2);
+		return this.GetPropDirect( SECTION_APPLICATION);
 	}
 	public void setAPPLICATION(IDVariant NewValue)
 	{
-		ChangePropDirect( 2, NewValue, false);
+		ChangePropDirect( SECTION_APPLICATION, NewValue, false);
 	}
 	public IDVariant getFORM()
 	{
-		return this.GetPropDirect( 3);
+		return this.GetPropDirect( SECTION_FORM);
 	}
 	public void setFORM(IDVariant NewValue)
 	{
-		ChangePropDirect( 3, NewValue, false);
+		ChangePropDirect( SECTION_FORM, NewValue, false);
 	}
 	public IDVariant getBOOK()
 	{
-		return this.GetPropDirect( 4);
+		return this.GetPropDirect( SECTION_BOOK);
 	}
 	public void setBOOK(IDVariant NewValue)
 	{
-		ChangePropDirect( 4, NewValue, false);
+		ChangePropDirect( SECTION_BOOK, NewValue, false);
 	}
 	public IDVariant getPARENT()
 	{
-		return this.GetPropDirect( 5);
+		return this.GetPropDirect( SECTION_PARENT);
 	}
 	public void setPARENT(IDVariant NewValue)
 	{
-		ChangePropDirect( 5, NewValue, false);
+		ChangePropDirect( SECTION_PARENT, NewValue, false);
 	}
 	public IDVariant getDERIVED()
 	{
-		return this.GetPropDirect( 6);
+		return this.GetPropDirect( SECTION_DERIVED);
 	}
 	public void setDERIVED(IDVariant NewValue)
 	{
-		ChangePropDirect( 6, NewValue, false);
+		ChangePropDirect( SECTION_DERIVED, NewValue, false);
 	}
 	public IDVariant getSEQUENCE()
 	{
-		return this.GetPropDirect( 7);
+		return this.GetPropDirect( SECTION_SEQUENCE);
 	}
 	public void setSEQUENCE(IDVariant NewValue)
 	{
-		ChangePropDirect( 7, NewValue, false);
+		ChangePropDirect( SECTION_SEQUENCE, NewValue, false);
 	}
 	public IDVariant getTYPE()
 	{
-		return this.GetPropDirect( 8);
+		return this.GetPropDirect( SECTION_TYPE);
 	}
 	public void setTYPE(IDVariant NewValue)
 	{
-		ChangePropDirect( 8, NewValue, false);
+		ChangePropDirect( SECTION_TYPE, NewValue, false);
 	}
 	public IDVariant getNAME()
 	{
-		return this.GetPropDirect( 9);
+		return this.GetPropDirect( SECTION_NAME);
 	}
 	public void setNAME(IDVariant NewValue)
 	{
-		ChangePropDirect( 9, NewValue, false);
+		ChangePropDirect( SECTION_NAME, NewValue, false);
 	}
 	public IDVariant getDESCRIPTION()
 	{
-		return this.GetPropDirect( 10);
+		return this.GetPropDirect( SECTION_DESCRIPTION);
 	}
 	public void setDESCRIPTION(IDVariant NewValue)
 	{
-		ChangePropDirect( 10, NewValue, false);
+		ChangePropDirect( SECTION_DESCRIPTION, NewValue, false);
 	}
 	public IDVariant getVISUALSTYLE()
 	{
-		return this.GetPropDirect( 11);
+		return this.GetPropDirect( SECTION_VISUALSTYLE);
 	}
 	public void setVISUALSTYLE(IDVariant NewValue)
 	{
-		ChangePropDirect( 11, NewValue, false);
+		ChangePropDirect( SECTION_VISUALSTYLE, NewValue, false);
 	}
 	public IDVariant getCOLUMNNUMBER()
 	{
-		return this.GetPropDirect( 12);
+		return this.GetPropDirect( SECTION_COLUMNNUMBER);
 	}
 	public void setCOLUMNNUMBER(IDVariant NewValue)
 	{
-		ChangePropDirect( 12, NewValue, false);
+		ChangePropDirect( SECTION_COLUMNNUMBER, NewValue, false);
 	}
 	public IDVariant getCOLUMNSPACE()
 	{
-		return this.GetPropDirect( 13);
+		return this.GetPropDirect( SECTION_COLUMNSPACE);
 	}
 	public void setCOLUMNSPACE(IDVariant NewValue)
 	{
-		ChangePropDirect( 13, NewValue, false);
+		ChangePropDirect( SECTION_COLUMNSPACE, NewValue, false);
 	}
 	public IDVariant getHEIGHT()
 	{
-		return this.GetPropDirect( 14);
+		return this.GetPropDirect( SECTION_HEIGHT);
 	}
 	public void setHEIGHT(IDVariant NewValue)
 	{
-		ChangePropDirect( 14, NewValue, false);
+		ChangePropDirect( SECTION_HEIGHT, NewValue, false);
 	}
 	public IDVariant getVISIBLE()
 	{
-		return this.GetPropDirect( 15);
+		return this.GetPropDirect( SECTION_VISIBLE);
 	}
 	public void setVISIBLE(IDVariant NewValue)
 	{
-		ChangePropDirect( 15, NewValue, false);
+		ChangePropDirect( SECTION_VISIBLE, NewValue, false);
 	}
 	public IDVariant getNEWPAGEAFTER()
 	{
-		return this.GetPropDirect( 16);
+		return this.GetPropDirect( SECTION_NEWPAGEAFTER);
 	}
 	public void setNEWPAGEAFTER(IDVariant NewValue)
 	{
-		ChangePropDirect( 16, NewValue, false);
+		ChangePropDirect( SECTION_NEWPAGEAFTER, NewValue, false);
 	}
 	public IDVariant getNEWPAGEBEFOR()
 	{
-		return this.GetPropDirect( 17);
+		return this.GetPropDirect( SECTION_NEWPAGEBEFOR);
 	}
 	public void setNEWPAGEBEFOR(IDVariant NewValue)
 	{
-		ChangePropDirect( 17, NewValue, false);
+		ChangePropDirect( SECTION_NEWPAGEBEFOR, NewValue, false);
 	}
 	public IDVariant getKEEPTOGETHER()
 	{
-		return this.GetPropDirect( 18);
+		return this.GetPropDirect( SECTION_KEEPTOGETHER);
 	}
 	public void setKEEPTOGETHER(IDVariant NewValue)
 	{
-		ChangePropDirect( 18, NewValue, false);
+		ChangePropDirect( SECTION_KEEPTOGETHER, NewValue, false);
 	}
 	public IDVariant getKEEPWITHNEXT()
 	{
-		return this.GetPropDirect( 19);
+		return this.GetPropDirect( SECTION_KEEPWITHNEXT);
 	}
 	public void setKEEPWITHNEXT(IDVariant NewValue)
 	{
-		ChangePropDirect( 19, NewValue, false);
+		ChangePropDirect( SECTION_KEEPWITHNEXT, NewValue, false);
 	}
 	public IDVariant getHIDEIFEMPTY()
 	{
-		return this.GetPropDirect( 20);
+		return this.GetPropDirect( SECTION_HIDEIFEMPTY);
 	}
 	public void setHIDEIFEMPTY(IDVariant NewValue)
 	{
-		ChangePropDirect( 20, NewValue, false);
+		ChangePropDirect( SECTION_HIDEIFEMPTY, NewValue, false);
 	}
 	public IDVariant getVERTICCOLUMN()
 	{
-		return this.GetPropDirect( 21);
+		return this.GetPropDirect( SECTION_VERTICCOLUMN);
 	}
 	public void setVERTICCOLUMN(IDVariant NewValue)
 	{
-		ChangePropDirect( 21, NewValue, false);
+		ChangePropDirect( SECTION_VERTICCOLUMN, NewValue, false);
 	}
 	public IDVariant getSHOWCHILDREN()
 	{
-		return this.GetPropDirect( 22);
+		return this.GetPropDirect( SECTION_SHOWCHILDREN);
 	}
 	public void setSHOWCHILDREN(IDVariant NewValue)
 	{
-		ChangePropDirect( 22, NewValue, false);
+		ChangePropDirect( SECTION_SHOWCHILDREN, NewValue, false);
 	}
 	public IDVariant getOVERLAY()
 	{
-		return this.GetPropDirect( 23);
+		return this.GetPropDirect( SECTION_OVERLAY);
 	}
 	public void setOVERLAY(IDVariant NewValue)
 	{
-		ChangePropDirect( 23, NewValue, false);
+		ChangePropDirect( SECTION_OVERLAY, NewValue, false);
 	}
 	public IDVariant getSHOWONNEWPAG()
 	{
-		return this.GetPropDirect( 24);
+		return this.GetPropDirect( SECTION_SHOWONNEWPAG);
 	}
 	public void setSHOWONNEWPAG(IDVariant NewValue)
 	{
-		ChangePropDirect( 24, NewValue, false);
+		ChangePropDirect( SECTION_SHOWONNEWPAG, NewValue, false);
 	}
 	public IDVariant getSHOWATBOXBOT()
 	{
-		return this.GetPropDirect( 25);
+		return this.GetPropDirect( SECTION_SHOWATBOXBOT);
 	}
 	public void setSHOWATBOXBOT(IDVariant NewValue)
 	{
-		ChangePropDirect( 25, NewValue, false);
+		ChangePropDirect( SECTION_SHOWATBOXBOT, NewValue, false);
 	}
 
 ////** Collections */
@@ -432,9 +432,9 @@ public class Section : OggettoRTC
 		DOMDProp aProp = new DOMDProp();
 		// The property is registered before its fields are set. This works because the same object
 		// is then filled in place.
-		DOMD_Section.SetProp(1, aProp);
+		DOMD_Section.SetProp(SECTION_GUID, aProp);
 		
-		aProp.Index = 1;
+		aProp.Index = SECTION_GUID;
 		aProp.ObjTag = "GUID";
 		aProp.Name = "Guid";
 		aProp.UIName = "Guid";
@@ -448,9 +448,9 @@ public class Section : OggettoRTC
 
 		//Index, 2
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(2, aProp);
+		DOMD_Section.SetProp(SECTION_APPLICATION, aProp);
 		
-		aProp.Index = 2;
+		aProp.Index = SECTION_APPLICATION;
 		aProp.ObjTag = "APPLICATION";
 		aProp.Name = "Application";
 		aProp.UIName = "Application";
@@ -462,9 +462,9 @@ public class Section : OggettoRTC
 
 		//Index, 3
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(3, aProp);
+		DOMD_Section.SetProp(SECTION_FORM, aProp);
 		
-		aProp.Index = 3;
+		aProp.Index = SECTION_FORM;
 		aProp.ObjTag = "FORM";
 		aProp.Name = "Form";
 		aProp.UIName = "Form";
@@ -476,9 +476,9 @@ public class Section : OggettoRTC
 
 		//Index, 4
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(4, aProp);
+		DOMD_Section.SetProp(SECTION_BOOK, aProp);
 		
-		aProp.Index = 4;
+		aProp.Index = SECTION_BOOK;
 		aProp.ObjTag = "BOOK";
 		aProp.Name = "Book";
 		aProp.UIName = "Book";
@@ -491,9 +491,9 @@ public class Section : OggettoRTC
 
 		//Index, 5
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(5, aProp);
+		DOMD_Section.SetProp(SECTION_PARENT, aProp);
 		
-		aProp.Index = 5;
+		aProp.Index = SECTION_PARENT;
 		aProp.ObjTag = "PARENT";
 		aProp.Name = "Parent";
 		aProp.UIName = "Parent";
@@ -505,9 +505,9 @@ public class Section : OggettoRTC
 
 		//Index, 6
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(6, aProp);
+		DOMD_Section.SetProp(SECTION_DERIVED, aProp);
 		
-		aProp.Index = 6;
+		aProp.Index = SECTION_DERIVED;
 		aProp.ObjTag = "DERIVED";
 		aProp.Name = "Derived";
 		aProp.UIName = "Derived";
@@ -519,9 +519,9 @@ public class Section : OggettoRTC
 
 		//Index, 7
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(7, aProp);
+		DOMD_Section.SetProp(SECTION_SEQUENCE, aProp);
 		
-		aProp.Index = 7;
+		aProp.Index = SECTION_SEQUENCE;
 		aProp.ObjTag = "SEQUENCE";
 		aProp.Name = "Sequence";
 		aProp.UIName = "Sequence";
@@ -534,9 +534,9 @@ public class Section : OggettoRTC
 
 		//Index, 8
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(8, aProp);
+		DOMD_Section.SetProp(SECTION_TYPE, aProp);
 		
-		aProp.Index = 8;
+		aProp.Index = SECTION_TYPE;
 		aProp.ObjTag = "TYPE";
 		aProp.Name = "Type";
 		aProp.UIName = "Type";
@@ -549,9 +549,9 @@ public class Section : OggettoRTC
 
 		//Index, 9
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(9, aProp);
+		DOMD_Section.SetProp(SECTION_NAME, aProp);
 		
-		aProp.Index = 9;
+		aProp.Index = SECTION_NAME;
 		aProp.ObjTag = "NAME";
 		aProp.Name = "Name";
 		aProp.UIName = "Nome";
@@ -566,9 +566,9 @@ public class Section : OggettoRTC
 
 		//Index, 10
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(10, aProp);
+		DOMD_Section.SetProp(SECTION_DESCRIPTION, aProp);
 		
-		aProp.Index = 10;
+		aProp.Index = SECTION_DESCRIPTION;
 		aProp.ObjTag = "DESCRIPTION";
 		aProp.Name = "Description";
 		aProp.UIName = "Descrizione";
@@ -582,9 +582,9 @@ public class Section : OggettoRTC
 
 		//Index, 11
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(11, aProp);
+		DOMD_Section.SetProp(SECTION_VISUALSTYLE, aProp);
 		
-		aProp.Index = 11;
+		aProp.Index = SECTION_VISUALSTYLE;
 		aProp.ObjTag = "VISUALSTYLE";
 		aProp.Name = "VisualStyle";
 		aProp.UIName = "Stile visuale";
@@ -599,9 +599,9 @@ public class Section : OggettoRTC
 
 		//Index, 12
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(12, aProp);
+		DOMD_Section.SetProp(SECTION_COLUMNNUMBER, aProp);
 		
-		aProp.Index = 12;
+		aProp.Index = SECTION_COLUMNNUMBER;
 		aProp.ObjTag = "COLUMNNUMBER";
 		aProp.Name = "ColumnNumber";
 		aProp.UIName = "Numero Colonne";
@@ -615,9 +615,9 @@ public class Section : OggettoRTC
 
 		//Index, 13
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(13, aProp);
+		DOMD_Section.SetProp(SECTION_COLUMNSPACE, aProp);
 		
-		aProp.Index = 13;
+		aProp.Index = SECTION_COLUMNSPACE;
 		aProp.ObjTag = "COLUMNSPACE";
 		aProp.Name = "ColumnSpace";
 		aProp.UIName = "Spaziatura Colonne";
@@ -631,9 +631,9 @@ public class Section : OggettoRTC
 
 		//Index, 14
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(14, aProp);
+		DOMD_Section.SetProp(SECTION_HEIGHT, aProp);
 		
-		aProp.Index = 14;
+		aProp.Index = SECTION_HEIGHT;
 		aProp.ObjTag = "HEIGHT";
 		aProp.Name = "Height";
 		aProp.UIName = "Altezza";
@@ -647,9 +647,9 @@ public class Section : OggettoRTC
 
 		//Index, 15
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(15, aProp);
+		DOMD_Section.SetProp(SECTION_VISIBLE, aProp);
 		
-		aProp.Index = 15;
+		aProp.Index = SECTION_VISIBLE;
 		aProp.ObjTag = "VISIBLE";
 		aProp.Name = "Visible";
 		aProp.UIName = "Visibile";
@@ -666,9 +666,9 @@ public class Section : OggettoRTC
 
 		//Index, 16
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(16, aProp);
+		DOMD_Section.SetProp(SECTION_NEWPAGEAFTER, aProp);
 		
-		aProp.Index = 16;
+		aProp.Index = SECTION_NEWPAGEAFTER;
 		aProp.ObjTag = "NEWPAGEAFTER";
 		aProp.Name = "NewPageAfter";
 		aProp.UIName = "Nuova pag. dop";
@@ -683,9 +683,9 @@ public class Section : OggettoRTC
 
 		//Index, 17
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(17, aProp);
+		DOMD_Section.SetProp(SECTION_NEWPAGEBEFOR, aProp);
 		
-		aProp.Index = 17;
+		aProp.Index = SECTION_NEWPAGEBEFOR;
 		aProp.ObjTag = "NEWPAGEBEFOR";
 		aProp.Name = "NewPageBefore";
 		aProp.UIName = "Nuova pag. prima";
@@ -700,9 +700,9 @@ public class Section : OggettoRTC
 
 		//Index, 18
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(18, aProp);
+		DOMD_Section.SetProp(SECTION_KEEPTOGETHER, aProp);
 		
-		aProp.Index = 18;
+		aProp.Index = SECTION_KEEPTOGETHER;
 		aProp.ObjTag = "KEEPTOGETHER";
 		aProp.Name = "KeepTogether";
 		aProp.UIName = "Mantieni insieme";
@@ -717,9 +717,9 @@ public class Section : OggettoRTC
 
 		//Index, 19
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(19, aProp);
+		DOMD_Section.SetProp(SECTION_KEEPWITHNEXT, aProp);
 		
-		aProp.Index = 19;
+		aProp.Index = SECTION_KEEPWITHNEXT;
 		aProp.ObjTag = "KEEPWITHNEXT";
 		aProp.Name = "KeepWithNext";
 		aProp.UIName = "Mantieni con pross.";
@@ -734,9 +734,9 @@ public class Section : OggettoRTC
 
 		//Index, 20
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(20, aProp);
+		DOMD_Section.SetProp(SECTION_HIDEIFEMPTY, aProp);
 		
-		aProp.Index = 20;
+		aProp.Index = SECTION_HIDEIFEMPTY;
 		aProp.ObjTag = "HIDEIFEMPTY";
 		aProp.Name = "HideIfEmpty";
 		aProp.UIName = "Nascondi se vuota";
@@ -751,9 +751,9 @@ public class Section : OggettoRTC
 
 		//Index, 21
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(21, aProp);
+		DOMD_Section.SetProp(SECTION_VERTICCOLUMN, aProp);
 		
-		aProp.Index = 21;
+		aProp.Index = SECTION_VERTICCOLUMN;
 		aProp.ObjTag = "VERTICCOLUMN";
 		aProp.Name = "VerticalColumns";
 		aProp.UIName = "Colonne verticali";
@@ -768,9 +768,9 @@ public class Section : OggettoRTC
 
 		//Index, 22
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(22, aProp);
+		DOMD_Section.SetProp(SECTION_SHOWCHILDREN, aProp);
 		
-		aProp.Index = 22;
+		aProp.Index = SECTION_SHOWCHILDREN;
 		aProp.ObjTag = "SHOWCHILDREN";
 		aProp.Name = "ShowChildren";
 		aProp.UIName = "Mostra figli";
@@ -785,9 +785,9 @@ public class Section : OggettoRTC
 
 		//Index, 23
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(23, aProp);
+		DOMD_Section.SetProp(SECTION_OVERLAY, aProp);
 		
-		aProp.Index = 23;
+		aProp.Index = SECTION_OVERLAY;
 		aProp.ObjTag = "OVERLAY";
 		aProp.Name = "Overlay";
 		aProp.UIName = "Sovrapposte";
@@ -802,9 +802,9 @@ public class Section : OggettoRTC
 
 		//Index, 24
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(24, aProp);
+		DOMD_Section.SetProp(SECTION_SHOWONNEWPAG, aProp);
 		
-		aProp.Index = 24;
+		aProp.Index = SECTION_SHOWONNEWPAG;
 		aProp.ObjTag = "SHOWONNEWPAG";
 		aProp.Name = "ShowOnNewPage";
 		aProp.UIName = "Ristampa al cambio pag.";
@@ -819,9 +819,9 @@ public class Section : OggettoRTC
 
 		//Index, 25
 		aProp = new DOMDProp();
-		DOMD_Section.SetProp(25, aProp);
+		DOMD_Section.SetProp(SECTION_SHOWATBOXBOT, aProp);
 		
-		aProp.Index = 25;
+		aProp.Index = SECTION_SHOWATBOXBOT;
 		aProp.ObjTag = "SHOWATBOXBOT";
 		aProp.Name = "ShowAtBoxBottom";
 		aProp.UIName = "In fondo a box";
@@ -938,79 +938,79 @@ public class Section : OggettoRTC
 	{
 		switch( Idx)
 		{
-		    case 1:  // 0x00000001
+		    case SECTION_GUID:
 				setGUID(NewValue);
 				break;
-		    case 2:  // 0x00000002
+		    case SECTION_APPLICATION:
 				setAPPLICATION(NewValue);
 				break;
-		    case 3:  // 0x00000003
+		    case SECTION_FORM:
 				setFORM(NewValue);
 				break;
-		    case 4:  // 0x00000004
+		    case SECTION_BOOK:
 				setBOOK(NewValue);
 				break;
-		    case 5:  // 0x00000005
+		    case SECTION_PARENT:
 				setPARENT(NewValue);
 				break;
-		    case 6:  // 0x00000006
+		    case SECTION_DERIVED:
 				setDERIVED(NewValue);
 				break;
-		    case 7:  // 0x00000007
+		    case SECTION_SEQUENCE:
 				setSEQUENCE(NewValue);
 				break;
-		    case 8:  // 0x00000008
+		    case SECTION_TYPE:
 				setTYPE(NewValue);
 				break;
-		    case 9:  // 0x00000009
+		    case SECTION_NAME:
 				setNAME(NewValue);
 				break;
-		    case 10:  // 0x0000000A
+		    case SECTION_DESCRIPTION:
 				setDESCRIPTION(NewValue);
 				break;
-		    case 11:  // 0x0000000B
+		    case SECTION_VISUALSTYLE:
 				setVISUALSTYLE(NewValue);
 				break;
-		    case 12:  // 0x0000000C
+		    case SECTION_COLUMNNUMBER:
 				setCOLUMNNUMBER(NewValue);
 				break;
-		    case 13:  // 0x0000000D
+		    case SECTION_COLUMNSPACE:
 				setCOLUMNSPACE(NewValue);
 				break;
-		    case 14:  // 0x0000000E
+		    case SECTION_HEIGHT:
 				setHEIGHT(NewValue);
 				break;
-		    case 15:  // 0x0000000F
+		    case SECTION_VISIBLE:
 				setVISIBLE(NewValue);
 				break;
-		    case 16:  // 0x00000010
+		    case SECTION_NEWPAGEAFTER:
 				setNEWPAGEAFTER(NewValue);
 				break;
-		    case 17:  // 0x00000011
+		    case SECTION_NEWPAGEBEFOR:
 				setNEWPAGEBEFOR(NewValue);
 				break;
-		    case 18:  // 0x00000012
+		    case SECTION_KEEPTOGETHER:
 				setKEEPTOGETHER(NewValue);
 				break;
-		    case 19:  // 0x00000013
+		    case SECTION_KEEPWITHNEXT:
 				setKEEPWITHNEXT(NewValue);
 				break;
-		    case 20:  // 0x00000014
+		    case SECTION_HIDEIFEMPTY:
 				setHIDEIFEMPTY(NewValue);
 				break;
-		    case 21:  // 0x00000015
+		    case SECTION_VERTICCOLUMN:
 				setVERTICCOLUMN(NewValue);
 				break;
-		    case 22:  // 0x00000016
+		    case SECTION_SHOWCHILDREN:
 				setSHOWCHILDREN(NewValue);
 				break;
-		    case 23:  // 0x00000017
+		    case SECTION_OVERLAY:
 				setOVERLAY(NewValue);
 				break;
-		    case 24:  // 0x00000018
+		    case SECTION_SHOWONNEWPAG:
 				setSHOWONNEWPAG(NewValue);
 				break;
-		    case 25:  // 0x00000019
+		    case SECTION_SHOWATBOXBOT:
 				setSHOWATBOXBOT(NewValue);
 				break;
 		    default:

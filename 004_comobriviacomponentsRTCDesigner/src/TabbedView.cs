@@ -1218,85 +1218,85 @@ public class TabbedView : Frame
         // 27 goes to the base class.
         switch(Idx)
         {
-        case 1 :
+        case TABBEDVIEW_GUID :
            setGUID(NewValue);
            break;
-        case 2 :
+        case TABBEDVIEW_APPLICATION :
            setAPPLICATION(NewValue);
            break;
-        case 3 :
+        case TABBEDVIEW_FORM :
            setFORM(NewValue);
            break;
-        case 4 :
+        case TABBEDVIEW_FRAME :
            setFRAME(NewValue);
            break;
-        case 5 :
+        case TABBEDVIEW_PARENT :
            setPARENT(NewValue);
            break;
-        case 6 :
+        case TABBEDVIEW_DERIVED :
            setDERIVED(NewValue);
            break;
-        case 7 :
+        case TABBEDVIEW_SEQUENCE :
            setSEQUENCE(NewValue);
            break;
-        case 8 :
+        case TABBEDVIEW_TYPE :
            setTYPE(NewValue);
            break;
-        case 9 :
+        case TABBEDVIEW_NAME :
            setNAME(NewValue);
            break;
-        case 10 :
+        case TABBEDVIEW_DESCRIPTION :
            setDESCRIPTION(NewValue);
            break;
-        case 11 :
+        case TABBEDVIEW_ORIENTATION :
            setORIENTATION(NewValue);
            break;
-        case 12 :
+        case TABBEDVIEW_VISIBLE :
            setVISIBLE(NewValue);
            break;
-        case 13 :
+        case TABBEDVIEW_ENABLED :
            setENABLED(NewValue);
            break;
-        case 14 :
+        case TABBEDVIEW_AUTOSIZE :
            setAUTOSIZE(NewValue);
            break;
-        case 15 :
+        case TABBEDVIEW_RTCHIDDENTAB :
            setRTCHIDDENTAB(NewValue);
            break;
-        case 16 :
+        case TABBEDVIEW_MINIMUMWIDTH :
            setMINIMUMWIDTH(NewValue);
            break;
-        case 17 :
+        case TABBEDVIEW_MINIMUHEIGHT :
            setMINIMUHEIGHT(NewValue);
            break;
-        case 18 :
+        case TABBEDVIEW_MAXIMUMWIDTH :
            setMAXIMUMWIDTH(NewValue);
            break;
-        case 19 :
+        case TABBEDVIEW_MAXIMUHEIGHT :
            setMAXIMUHEIGHT(NewValue);
            break;
-        case 20 :
+        case TABBEDVIEW_FIXEDWIDTH :
            setFIXEDWIDTH(NewValue);
            break;
-        case 21 :
+        case TABBEDVIEW_FIXEDHEIGHT :
            setFIXEDHEIGHT(NewValue);
            break;
-        case 22 :
+        case TABBEDVIEW_WIDTH :
            setWIDTH(NewValue);
            break;
-        case 23 :
+        case TABBEDVIEW_HEIGHT :
            setHEIGHT(NewValue);
            break;
-        case 24 :
+        case TABBEDVIEW_COLLAPSED :
            setCOLLAPSED(NewValue);
            break;
-        case 25 :
+        case TABBEDVIEW_RTCFRAMEBORD :
            setRTCFRAMEBORD(NewValue);
            break;
-        case 26 :
+        case TABBEDVIEW_RTCCANDRAG :
            setRTCCANDRAG(NewValue);
            break;
-        case 27 :
+        case TABBEDVIEW_RTCCANDROP :
            setRTCCANDROP(NewValue);
            break;
         default :

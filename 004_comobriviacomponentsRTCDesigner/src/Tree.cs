@@ -509,8 +509,8 @@ namespace com.obrivia.components.RTCDesigner
 				
 				// Each SetProp slot must match both DOMD.Index and the TREE_ constant with the
 				// same number; a mismatch would bind a value to the wrong column.
-				DOMD = new DOMDProp();	MDOTree.SetProp(1,DOMD);			
-				DOMD.Index=1;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_GUID,DOMD);			
+				DOMD.Index=TREE_GUID;					
 				DOMD.ObjTag="GUID";					
 				DOMD.Name="Guid";					
 				DOMD.UIName="Guid";					
@@ -522,8 +522,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.PK=true;					
 				DOMD.Nullable=false;					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(2,DOMD);			
-				DOMD.Index=2;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_APPLICATION,DOMD);			
+				DOMD.Index=TREE_APPLICATION;					
 				DOMD.ObjTag="APPLICATION";					
 				DOMD.Name="Application";					
 				DOMD.UIName="Application";					
@@ -533,8 +533,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_Application";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(3,DOMD);			
-				DOMD.Index=3;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_FORM,DOMD);			
+				DOMD.Index=TREE_FORM;					
 				DOMD.ObjTag="FORM";					
 				DOMD.Name="Form";					
 				DOMD.UIName="Form";					
@@ -544,8 +544,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_Form";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(4,DOMD);			
-				DOMD.Index=4;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_FRAME,DOMD);			
+				DOMD.Index=TREE_FRAME;					
 				DOMD.ObjTag="FRAME";					
 				DOMD.Name="Frame";					
 				DOMD.UIName="Frame";					
@@ -555,8 +555,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_Frame";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(5,DOMD);			
-				DOMD.Index=5;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_PARENT,DOMD);			
+				DOMD.Index=TREE_PARENT;					
 				DOMD.ObjTag="PARENT";					
 				DOMD.Name="Parent";					
 				DOMD.UIName="Parent";					
@@ -566,8 +566,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_Parent";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(6,DOMD);			
-				DOMD.Index=6;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_DERIVED,DOMD);			
+				DOMD.Index=TREE_DERIVED;					
 				DOMD.ObjTag="DERIVED";					
 				DOMD.Name="Derived";					
 				DOMD.UIName="Derived";					
@@ -577,8 +577,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_Derived";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(7,DOMD);			
-				DOMD.Index=7;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_SEQUENCE,DOMD);			
+				DOMD.Index=TREE_SEQUENCE;					
 				DOMD.ObjTag="SEQUENCE";					
 				DOMD.Name="Sequence";					
 				DOMD.UIName="Sequence";					
@@ -589,8 +589,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_Sequence";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(8,DOMD);			
-				DOMD.Index=8;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_TYPE,DOMD);			
+				DOMD.Index=TREE_TYPE;					
 				DOMD.ObjTag="TYPE";					
 				DOMD.Name="Type";					
 				DOMD.UIName="Type";					
@@ -603,8 +603,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_Type";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(9,DOMD);			
-				DOMD.Index=9;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_NAME,DOMD);			
+				DOMD.Index=TREE_NAME;					
 				DOMD.ObjTag="NAME";					
 				DOMD.Name="Name";					
 				DOMD.UIName="Nome";					
@@ -617,8 +617,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.DBCode="RTC_Name";					
 				DOMD.DescribeRow=true;					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(10,DOMD);			
-				DOMD.Index=10;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_DESCRIPTION,DOMD);			
+				DOMD.Index=TREE_DESCRIPTION;					
 				DOMD.ObjTag="DESCRIPTION";					
 				DOMD.Name="Description";					
 				DOMD.UIName="Descrizione";					
@@ -630,8 +630,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_Description";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(11,DOMD);			
-				DOMD.Index=11;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_VISIBLE,DOMD);			
+				DOMD.Index=TREE_VISIBLE;					
 				DOMD.ObjTag="VISIBLE";					
 				DOMD.Name="Visible";					
 				DOMD.UIName="Visibile";					
@@ -646,8 +646,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_Visible";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(12,DOMD);			
-				DOMD.Index=12;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_ENABLED,DOMD);			
+				DOMD.Index=TREE_ENABLED;					
 				DOMD.ObjTag="ENABLED";					
 				DOMD.Name="Enabled";					
 				DOMD.UIName="Abilitato";					
@@ -660,8 +660,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_Enabled";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(13,DOMD);			
-				DOMD.Index=13;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_RTCACTIVE,DOMD);			
+				DOMD.Index=TREE_RTCACTIVE;					
 				DOMD.ObjTag="RTCACTIVE";					
 				DOMD.Name="RTCActive";					
 				DOMD.UIName="Attivo";					
@@ -674,8 +674,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_Active";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(14,DOMD);			
-				DOMD.Index=14;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_MINIMUMWIDTH,DOMD);			
+				DOMD.Index=TREE_MINIMUMWIDTH;					
 				DOMD.ObjTag="MINIMUMWIDTH";					
 				DOMD.Name="MinimumWidth";					
 				DOMD.UIName="Largh. Mimima";					
@@ -687,8 +687,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_MinWidth";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(15,DOMD);			
-				DOMD.Index=15;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_MINIMUHEIGHT,DOMD);			
+				DOMD.Index=TREE_MINIMUHEIGHT;					
 				DOMD.ObjTag="MINIMUHEIGHT";					
 				DOMD.Name="MinimumHeight";					
 				DOMD.UIName="Alt. Minima";					
@@ -700,8 +700,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_MinHeight";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(16,DOMD);			
-				DOMD.Index=16;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_MAXIMUMWIDTH,DOMD);			
+				DOMD.Index=TREE_MAXIMUMWIDTH;					
 				DOMD.ObjTag="MAXIMUMWIDTH";					
 				DOMD.Name="MaximumWidth";					
 				DOMD.UIName="Largh. Massima";					
@@ -713,8 +713,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_MaxWidth";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(17,DOMD);			
-				DOMD.Index=17;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_MAXIMUHEIGHT,DOMD);			
+				DOMD.Index=TREE_MAXIMUHEIGHT;					
 				DOMD.ObjTag="MAXIMUHEIGHT";					
 				DOMD.Name="MaximumHeight";					
 				DOMD.UIName="Alt. Massima";					
@@ -726,8 +726,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_MaxHeight";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(18,DOMD);			
-				DOMD.Index=18;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_FIXEDWIDTH,DOMD);			
+				DOMD.Index=TREE_FIXEDWIDTH;					
 				DOMD.ObjTag="FIXEDWIDTH";					
 				DOMD.Name="FixedWidth";					
 				DOMD.UIName="Largh. Fissa";					
@@ -740,8 +740,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_FixedWidth";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(19,DOMD);			
-				DOMD.Index=19;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_FIXEDHEIGHT,DOMD);			
+				DOMD.Index=TREE_FIXEDHEIGHT;					
 				DOMD.ObjTag="FIXEDHEIGHT";					
 				DOMD.Name="FixedHeight";					
 				DOMD.UIName="Alt. Fissa";					
@@ -754,8 +754,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_FixedHeight";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(20,DOMD);			
-				DOMD.Index=20;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_HIDDENBORDER,DOMD);			
+				DOMD.Index=TREE_HIDDENBORDER;					
 				DOMD.ObjTag="HIDDENBORDER";					
 				DOMD.Name="HiddenBorder";					
 				DOMD.UIName="Nascondi Bordi";					
@@ -768,8 +768,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_HiddenBorder";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(21,DOMD);			
-				DOMD.Index=21;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_COLLAPSED,DOMD);			
+				DOMD.Index=TREE_COLLAPSED;					
 				DOMD.ObjTag="COLLAPSED";					
 				DOMD.Name="Collapsed";					
 				DOMD.UIName="Collassato";					
@@ -782,8 +782,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_Collapsed";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(22,DOMD);			
-				DOMD.Index=22;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_WIDTH,DOMD);			
+				DOMD.Index=TREE_WIDTH;					
 				DOMD.ObjTag="WIDTH";					
 				DOMD.Name="Width";					
 				DOMD.UIName="Larghezza";					
@@ -795,8 +795,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_Width";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(23,DOMD);			
-				DOMD.Index=23;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_HEIGHT,DOMD);			
+				DOMD.Index=TREE_HEIGHT;					
 				DOMD.ObjTag="HEIGHT";					
 				DOMD.Name="Height";					
 				DOMD.UIName="Altezza";					
@@ -808,8 +808,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_Height";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(24,DOMD);			
-				DOMD.Index=24;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_RTCFRAMEBORD,DOMD);			
+				DOMD.Index=TREE_RTCFRAMEBORD;					
 				DOMD.ObjTag="RTCFRAMEBORD";					
 				DOMD.Name="RTCFrameborder";					
 				DOMD.UIName="Mostra bordi";					
@@ -822,8 +822,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_FrameBorder";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(25,DOMD);			
-				DOMD.Index=25;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_RTCUSESMALLI,DOMD);			
+				DOMD.Index=TREE_RTCUSESMALLI;					
 				DOMD.ObjTag="RTCUSESMALLI";					
 				DOMD.Name="RTCUsesmallicon";					
 				DOMD.UIName="Icone piccole";					
@@ -836,8 +836,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_UseSmallIcon";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(26,DOMD);			
-				DOMD.Index=26;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_RTCCANDRAG,DOMD);			
+				DOMD.Index=TREE_RTCCANDRAG;					
 				DOMD.ObjTag="RTCCANDRAG";					
 				DOMD.Name="RTCCandrag";					
 				DOMD.UIName="Attiva drag";					
@@ -850,8 +850,8 @@ namespace com.obrivia.components.RTCDesigner
 				DOMD.vScale=0;					
 				DOMD.DBCode="RTC_CanDrag";					
 																		
-				DOMD = new DOMDProp();	MDOTree.SetProp(27,DOMD);			
-				DOMD.Index=27;					
+				DOMD = new DOMDProp();	MDOTree.SetProp(TREE_RTCCANDROP,DOMD);			
+				DOMD.Index=TREE_RTCCANDROP;					
 				DOMD.ObjTag="RTCCANDROP";					
 				DOMD.Name="RTCCandrop";					
 				DOMD.UIName="Attiva drop";					
@@ -982,137 +982,137 @@ namespace com.obrivia.components.RTCDesigner
 		/// <param name="NewValue"></param>
 		public override void SetPropByIndex(int Idx , IDVariant NewValue)
 		{
-			if ( Idx == 1)
+			if ( Idx == TREE_GUID)
 			{
 				this.setGUID(NewValue);
 			}
 			else
-			if ( Idx == 2)
+			if ( Idx == TREE_APPLICATION)
 			{
 				this.setAPPLICATION(NewValue);
 			}
 			else
-			if ( Idx == 3)
+			if ( Idx == TREE_FORM)
 			{
 				this.setFORM(NewValue);
 			}
 			else
-			if ( Idx == 4)
+			if ( Idx == TREE_FRAME)
 			{
 				this.setFRAME(NewValue);
 			}
 			else
-			if ( Idx == 5)
+			if ( Idx == TREE_PARENT)
 			{
 				this.setPARENT(NewValue);
 			}
 			else
-			if ( Idx == 6)
+			if ( Idx == TREE_DERIVED)
 			{
 				this.setDERIVED(NewValue);
 			}
 			else
-			if ( Idx == 7)
+			if ( Idx == TREE_SEQUENCE)
 			{
 				this.setSEQUENCE(NewValue);
 			}
 			else
-			if ( Idx == 8)
+			if ( Idx == TREE_TYPE)
 			{
 				this.setTYPE(NewValue);
 			}
 			else
-			if ( Idx == 9)
+			if ( Idx == TREE_NAME)
 			{
 				this.setNAME(NewValue);
 			}
 			else
-			if ( Idx == 10)
+			if ( Idx == TREE_DESCRIPTION)
 			{
 				this.setDESCRIPTION(NewValue);
 			}
 			else
-			if ( Idx == 11)
+			if ( Idx == TREE_VISIBLE)
 			{
 				this.setVISIBLE(NewValue);
 			}
 			else
-			if ( Idx == 12)
+			if ( Idx == TREE_ENABLED)
 			{
 				this.setENABLED(NewValue);
 			}
 			else
-			if ( Idx == 13)
+			if ( Idx == TREE_RTCACTIVE)
 			{
 				this.setRTCACTIVE(NewValue);
 			}
 			else
-			if ( Idx == 14)
+			if ( Idx == TREE_MINIMUMWIDTH)
 			{
 				this.setMINIMUMWIDTH(NewValue);
 			}
 			else
-			if ( Idx == 15)
+			if ( Idx == TREE_MINIMUHEIGHT)
 			{
 				this.setMINIMUHEIGHT(NewValue);
 			}
 			else
-			if ( Idx == 16)
+			if ( Idx == TREE_MAXIMUMWIDTH)
 			{
 				this.setMAXIMUMWIDTH(NewValue);
 			}
 			else
-			if ( Idx == 17)
+			if ( Idx == TREE_MAXIMUHEIGHT)
 			{
 				this.setMAXIMUHEIGHT(NewValue);
 			}
 			else
-			if ( Idx == 18)
+			if ( Idx == TREE_FIXEDWIDTH)
 			{
 				this.setFIXEDWIDTH(NewValue);
 			}
 			else
-			if ( Idx == 19)
+			if ( Idx == TREE_FIXEDHEIGHT)
 			{
 				this.setFIXEDHEIGHT(NewValue);
 			}
 			else
-			if ( Idx == 20)
+			if ( Idx == TREE_HIDDENBORDER)
 			{
 				this.setHIDDENBORDER(NewValue);
 			}
 			else
-			if ( Idx == 21)
+			if ( Idx == TREE_COLLAPSED)
 			{
 				this.setCOLLAPSED(NewValue);
 			}
 			else
-			if ( Idx == 22)
+			if ( Idx == TREE_WIDTH)
 			{
 				this.setWIDTH(NewValue);
 			}
 			else
-			if ( Idx == 23)
+			if ( Idx == TREE_HEIGHT)
 			{
 				this.setHEIGHT(NewValue);
 			}
 			else
-			if ( Idx == 24)
+			if ( Idx == TREE_RTCFRAMEBORD)
 			{
 				this.setRTCFRAMEBORD(NewValue);
 			}
 			else
-			if ( Idx == 25)
+			if ( Idx == TREE_RTCUSESMALLI)
 			{
 				this.setRTCUSESMALLI(NewValue);
 			}
 			else
-			if ( Idx == 26)
+			if ( Idx == TREE_RTCCANDRAG)
 			{
 				this.setRTCCANDRAG(NewValue);
 			}
 			else
-			if ( Idx == 27)
+			if ( Idx == TREE_RTCCANDROP)
 			{
 				this.setRTCCANDROP(NewValue);
 			}

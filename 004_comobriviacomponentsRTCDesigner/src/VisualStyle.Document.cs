@@ -78,54 +78,53 @@ namespace com.obrivia.components.RTCDesigner
             MDOInit.Init(this);
         }
         /// <summary>
-        /// Maps a property index to its setter, and each match returns at once. Indexes 1 to 9 are
-        /// literal numbers, the rest are named constants, and index 146 is matched by its literal
-        /// value. Any index not matched here falls through to the base class. If two constants ever
-        /// shared a value, only the first test listed would run.
+        /// Maps a property index to its setter, and each match returns at once. Every index is
+        /// matched by its named constant. Any index not matched here falls through to the base
+        /// class. If two constants ever shared a value, only the first test listed would run.
         /// </summary>
         public override void SetPropByIndex(int Idx, IDVariant NewValue)
         {
-            if (Idx == 1)
+            if (Idx == VISUALSTYLE_GUID)
             {
                 setGUID(NewValue);
                 return;
             }
-            if (Idx == 2)
+            if (Idx == VISUALSTYLE_APPLICATION)
             {
                 setAPPLICATION(NewValue);
                 return;
             }
-            if (Idx == 3)
+            if (Idx == VISUALSTYLE_FORM)
             {
                 setFORM(NewValue);
                 return;
             }
-            if (Idx == 4)
+            if (Idx == VISUALSTYLE_FRAME)
             {
                 setFRAME(NewValue);
                 return;
             }
-            if (Idx == 5)
+            if (Idx == VISUALSTYLE_PARENT)
             {
                 setPARENT(NewValue);
                 return;
             }
-            if (Idx == 6)
+            if (Idx == VISUALSTYLE_DERIVED)
             {
                 setDERIVED(NewValue);
                 return;
             }
-            if (Idx == 7)
+            if (Idx == VISUALSTYLE_TYPE)
             {
                 setTYPE(NewValue);
                 return;
             }
-            if (Idx == 8)
+            if (Idx == VISUALSTYLE_SEQUENCE)
             {
                 setSEQUENCE(NewValue);
                 return;
             }
-            if (Idx == 9)
+            if (Idx == VISUALSTYLE_NAME)
             {
                 setNAME(NewValue);
                 return;
@@ -810,7 +809,7 @@ namespace com.obrivia.components.RTCDesigner
                 setCUSBORWIDLEF(NewValue);
                 return;
             }
-            if (Idx == 146)
+            if (Idx == VISUALSTYLE_CUSBORPADLEF)
             {
                 setCUSBORPADLEF(NewValue);
                 return;

@@ -58,8 +58,8 @@ namespace com.obrivia.components.RTCDesigner
                 // Each property is registered first and filled in after. This works because
                 // SetProp keeps the reference p, so the later assignments land in the stored
                 // object. Index must repeat the slot number passed to SetProp.
-                MDOVisualStyle.SetProp(1, p);
-                p.Index = 1;
+                MDOVisualStyle.SetProp(VISUALSTYLE_GUID, p);
+                p.Index = VISUALSTYLE_GUID;
                 p.ObjTag = "GUID";
                 p.Name = "Guid";
                 p.UIName = "Guid";
@@ -80,8 +80,8 @@ namespace com.obrivia.components.RTCDesigner
 
                 //Application: Index = 2
                 p = new DOMDProp();
-                MDOVisualStyle.SetProp(2, p);
-                p.Index = 2;
+                MDOVisualStyle.SetProp(VISUALSTYLE_APPLICATION, p);
+                p.Index = VISUALSTYLE_APPLICATION;
                 p.ObjTag = "APPLICATION";
                 p.Name = "Application";
                 p.UIName = "Application";
@@ -95,8 +95,8 @@ namespace com.obrivia.components.RTCDesigner
 
                 //Form: Index = 3
                 p = new DOMDProp();
-                MDOVisualStyle.SetProp(3, p);
-                p.Index = 3;
+                MDOVisualStyle.SetProp(VISUALSTYLE_FORM, p);
+                p.Index = VISUALSTYLE_FORM;
                 p.ObjTag = "FORM";
                 p.Name = "Form";
                 p.UIName = "Form";
@@ -108,8 +108,8 @@ namespace com.obrivia.components.RTCDesigner
 
                 //Frame: Index = 4
                 p = new DOMDProp();
-                MDOVisualStyle.SetProp(4, p);
-                p.Index = 4;
+                MDOVisualStyle.SetProp(VISUALSTYLE_FRAME, p);
+                p.Index = VISUALSTYLE_FRAME;
                 p.ObjTag = "FRAME";
                 p.Name = "Frame";
                 p.UIName = "Frame";
@@ -121,8 +121,8 @@ namespace com.obrivia.components.RTCDesigner
 
                 //Parent: Index = 5
                 p = new DOMDProp();
-                MDOVisualStyle.SetProp(5, p);
-                p.Index = 5;
+                MDOVisualStyle.SetProp(VISUALSTYLE_PARENT, p);
+                p.Index = VISUALSTYLE_PARENT;
                 p.ObjTag = "PARENT";
                 p.Name = "Parent";
                 p.UIName = "Parent";
@@ -134,8 +134,8 @@ namespace com.obrivia.components.RTCDesigner
 
                 //Derived: Index = 6
                 p = new DOMDProp();
-                MDOVisualStyle.SetProp(6, p);
-                p.Index = 6;
+                MDOVisualStyle.SetProp(VISUALSTYLE_DERIVED, p);
+                p.Index = VISUALSTYLE_DERIVED;
                 p.ObjTag = "DERIVED";
                 p.Name = "Derived";
                 p.UIName = "Derived";
@@ -147,8 +147,8 @@ namespace com.obrivia.components.RTCDesigner
 
                 //Type: Index = 7
                 p = new DOMDProp();
-                MDOVisualStyle.SetProp(7, p);
-                p.Index = 7;
+                MDOVisualStyle.SetProp(VISUALSTYLE_TYPE, p);
+                p.Index = VISUALSTYLE_TYPE;
                 p.ObjTag = "TYPE";
                 p.Name = "Type";
                 p.UIName = "Type";
@@ -165,8 +165,8 @@ namespace com.obrivia.components.RTCDesigner
 
                 //Sequence: Index = 8
                 p = new DOMDProp();
-                MDOVisualStyle.SetProp(8, p);
-                p.Index = 8;
+                MDOVisualStyle.SetProp(VISUALSTYLE_SEQUENCE, p);
+                p.Index = VISUALSTYLE_SEQUENCE;
                 p.ObjTag = "SEQUENCE";
                 p.Name = "Sequence";
                 p.UIName = "Sequence";
@@ -181,8 +181,8 @@ namespace com.obrivia.components.RTCDesigner
 
                 //Name: Index = 9
                 p = new DOMDProp();
-                MDOVisualStyle.SetProp(9, p);
-                p.Index = 9;
+                MDOVisualStyle.SetProp(VISUALSTYLE_NAME, p);
+                p.Index = VISUALSTYLE_NAME;
                 p.ObjTag = "NAME";
                 p.Name = "Name";
                 p.UIName = "Nome";
@@ -201,7 +201,7 @@ namespace com.obrivia.components.RTCDesigner
 
                 //Description: Index = 10
                 p = new DOMDProp();
-                // From here on, slots are named by constants. Each constant's value must equal the
+                // Slots are named by constants. Each constant's value must equal the
                 // index in the comment above it, or two properties would share a slot.
                 MDOVisualStyle.SetProp(VISUALSTYLE_DESCRIPTION, p);
                 p.Index = VISUALSTYLE_DESCRIPTION;
@@ -2224,10 +2224,10 @@ namespace com.obrivia.components.RTCDesigner
 
                 //CustomBorderPaddingLeft: Index = 146
                 p = new DOMDProp();
-                // The last slot is written as the literal 146 rather than a constant. It must stay
-                // equal to the count passed to SetNumProp.
-                MDOVisualStyle.SetProp(146, p);
-                p.Index = 146;
+                // The last slot, 146, must stay equal to the count passed to SetNumProp
+                // (MAX_VARS).
+                MDOVisualStyle.SetProp(VISUALSTYLE_CUSBORPADLEF, p);
+                p.Index = VISUALSTYLE_CUSBORPADLEF;
                 p.ObjTag = "CUSBORPADLEF";
                 p.Name = "CustomBorderPaddingLeft";
                 p.UIName = "Margine";
