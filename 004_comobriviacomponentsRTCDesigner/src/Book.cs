@@ -336,9 +336,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.GUID = "D3B169FC-5EF2-42C9-A5A9-C98FAFAF7136";
 			domdProp.Concept = "DO_SEQUENCE";
 			domdProp.DataType = IDENUM.DATA_INTEGER;
-			// MaxLength takes the constant BOOK_DESCRIPTION, whose value is 10; the same holds for
-			// the size properties that follow.
-			domdProp.MaxLength = BOOK_DESCRIPTION;
+			domdProp.MaxLength = 10;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Sequence";
 			domdProp = new DOMDProp();
@@ -395,9 +393,8 @@ namespace com.obrivia.components.RTCDesigner
 			// Yes/No flags store a single character "Y" or "N", hence MaxLength 1.
 			domdProp.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 			domdProp.Group = "Proprietà Libro";
-			// DataType takes the constant BOOK_ENABLED, whose value is 12, as it does for every
-			// Yes/No flag below.
-			domdProp.DataType = BOOK_ENABLED;
+			// DataType 12 is used for every Yes/No flag below.
+			domdProp.DataType = 12;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Visible";
@@ -411,7 +408,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 			domdProp.Group = "Proprietà Libro";
-			domdProp.DataType = BOOK_ENABLED;
+			domdProp.DataType = 12;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Enabled";
@@ -425,7 +422,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 			domdProp.Group = "Proprietà Libro";
-			domdProp.DataType = BOOK_ENABLED;
+			domdProp.DataType = 12;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_PrecountPages";
@@ -439,7 +436,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 			domdProp.Group = "Proprietà Libro";
-			domdProp.DataType = BOOK_ENABLED;
+			domdProp.DataType = 12;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_CanDrag";
@@ -453,7 +450,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 			domdProp.Group = "Proprietà Libro";
-			domdProp.DataType = BOOK_ENABLED;
+			domdProp.DataType = 12;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_CanDrop";
@@ -467,7 +464,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 			domdProp.Group = "Proprietà Libro";
-			domdProp.DataType = BOOK_ENABLED;
+			domdProp.DataType = 12;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_HiddenBorder";
@@ -481,7 +478,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Group = "Proprietà Riquadro";
 			domdProp.DataType = IDENUM.DATA_INTEGER;
-			domdProp.MaxLength = BOOK_DESCRIPTION;
+			domdProp.MaxLength = 10;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_MinWidth";
 			domdProp = new DOMDProp();
@@ -494,7 +491,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Group = "Proprietà Riquadro";
 			domdProp.DataType = IDENUM.DATA_INTEGER;
-			domdProp.MaxLength = BOOK_DESCRIPTION;
+			domdProp.MaxLength = 10;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_MinHeight";
 			domdProp = new DOMDProp();
@@ -507,7 +504,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Group = "Proprietà Riquadro";
 			domdProp.DataType = IDENUM.DATA_INTEGER;
-			domdProp.MaxLength = BOOK_DESCRIPTION;
+			domdProp.MaxLength = 10;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_MaxWidth";
 			domdProp = new DOMDProp();
@@ -520,7 +517,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Group = "Proprietà Riquadro";
 			domdProp.DataType = IDENUM.DATA_INTEGER;
-			domdProp.MaxLength = BOOK_DESCRIPTION;
+			domdProp.MaxLength = 10;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_MaxHeight";
 			domdProp = new DOMDProp();
@@ -533,7 +530,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 			domdProp.Group = "Proprietà Riquadro";
-			domdProp.DataType = BOOK_ENABLED;
+			domdProp.DataType = 12;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_FixedWidth";
@@ -547,7 +544,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 			domdProp.Group = "Proprietà Riquadro";
-			domdProp.DataType = BOOK_ENABLED;
+			domdProp.DataType = 12;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_FixedHeight";
@@ -561,7 +558,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Group = "Proprietà Riquadro";
 			domdProp.DataType = IDENUM.DATA_INTEGER;
-			domdProp.MaxLength = BOOK_DESCRIPTION;
+			domdProp.MaxLength = 10;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Width";
 			domdProp = new DOMDProp();
@@ -574,7 +571,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Group = "Proprietà Riquadro";
 			domdProp.DataType = IDENUM.DATA_INTEGER;
-			domdProp.MaxLength = BOOK_DESCRIPTION;
+			domdProp.MaxLength = 10;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Height";
 			domdProp = new DOMDProp();
@@ -587,7 +584,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 			domdProp.Group = "Proprietà Riquadro";
-			domdProp.DataType = BOOK_ENABLED;
+			domdProp.DataType = 12;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_Collapsed";
@@ -601,7 +598,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 			domdProp.Group = "Proprietà Riquadro";
-			domdProp.DataType = BOOK_ENABLED;
+			domdProp.DataType = 12;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_ShowToolBar";
@@ -615,7 +612,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 			domdProp.Group = "Proprietà Riquadro";
-			domdProp.DataType = BOOK_ENABLED;
+			domdProp.DataType = 12;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_ShowStatusBar";
@@ -629,7 +626,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 			domdProp.Group = "Proprietà Riquadro";
-			domdProp.DataType = BOOK_ENABLED;
+			domdProp.DataType = 12;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_FrameHiddenBorder";
@@ -643,7 +640,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 			domdProp.Group = "Proprietà Riquadro";
-			domdProp.DataType = BOOK_ENABLED;
+			domdProp.DataType = 12;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_FrameBorder";
@@ -657,7 +654,7 @@ namespace com.obrivia.components.RTCDesigner
 			domdProp.Visible = true;
 			domdProp.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 			domdProp.Group = "Proprietà Riquadro";
-			domdProp.DataType = BOOK_ENABLED;
+			domdProp.DataType = 12;
 			domdProp.MaxLength = 1;
 			domdProp.vScale = 0;
 			domdProp.DBCode = "RTC_UseSmallIcon";

@@ -677,7 +677,7 @@ namespace com.obrivia.components.RTCDesigner {
         // below uses the same pair.
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_Visible";
@@ -691,7 +691,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_ShowPreview";
@@ -705,7 +705,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_ShowPrint";
@@ -719,7 +719,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_KeepTogether";
@@ -733,7 +733,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_CloseBorder";
@@ -747,7 +747,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_OmitZero";
@@ -761,7 +761,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_OmitDupl";
@@ -790,7 +790,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_ResW";
@@ -804,7 +804,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_ResH";
@@ -875,7 +875,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Visuali";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_CanDrag";
@@ -889,7 +889,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Visuali";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_CanDrop";
@@ -903,7 +903,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Visuali";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_CanTrans";
@@ -917,7 +917,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Visuali";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_CanScroll";
@@ -931,7 +931,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Visuali";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_MoveX";
@@ -945,7 +945,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Visuali";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_MoveY";
@@ -959,7 +959,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Visuali";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_CancelMove";

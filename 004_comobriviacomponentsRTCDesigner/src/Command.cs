@@ -520,9 +520,7 @@ namespace com.obrivia.components.RTCDesigner
                     myProp.GUID = "484203A9-5B5E-409B-9381-CEA175C3EA07";
                     myProp.Concept = "DO_SEQUENCE";
                     myProp.DataType = 1;
-                    // MaxLength reuses the value of COMMAND_NAME, so it is 10; changing that index
-                    // would also change this length.
-                    myProp.MaxLength = COMMAND_NAME;
+                    myProp.MaxLength = 10;
                     myProp.vScale = 0;
                     myProp.DBCode = "RTC_Sequence";
                     myProp = new DOMDProp();
@@ -590,8 +588,7 @@ namespace com.obrivia.components.RTCDesigner
                     myProp.Visible = true;
                     myProp.Group = "Proprietà Comando";
                     myProp.DataType = 1;
-                    // Like Sequence, this length is COMMAND_NAME, that is 10.
-                    myProp.MaxLength = COMMAND_NAME;
+                    myProp.MaxLength = 10;
                     myProp.vScale = 0;
                     myProp.DBCode = "RTC_FKey";
                     myProp = new DOMDProp();

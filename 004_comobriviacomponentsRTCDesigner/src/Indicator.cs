@@ -428,10 +428,7 @@ namespace com.obrivia.components.RTCDesigner
 				curProp.GUID = "E687EA4C-A135-4211-97CF-03289E404A0F";
 				curProp.Concept = "DO_SEQUENCE";
 				curProp.DataType = 1;
-				// MaxLength here is the value of the index constant INDICATOR_DESCRIPTION, which
-				// is 10. Renumbering that constant changes this length and the lengths of the
-				// other integer properties that use it.
-				curProp.MaxLength = Indicator.INDICATOR_DESCRIPTION;
+				curProp.MaxLength = 10;
 				curProp.vScale = 0;
 				curProp.DBCode = "RTC_Sequence";
 				
@@ -507,7 +504,7 @@ namespace com.obrivia.components.RTCDesigner
 				curProp.Domain = "\"Normal\",\"1\",\"Time\",\"6\",\"Date\",\"7\"";
 				curProp.Group = "Proprietà Indicatore";
 				curProp.DataType = 1;
-				curProp.MaxLength = Indicator.INDICATOR_DESCRIPTION;
+				curProp.MaxLength = 10;
 				curProp.vScale = 0;
 				curProp.DBCode = "RTC_Style";
 				
@@ -523,7 +520,7 @@ namespace com.obrivia.components.RTCDesigner
 				curProp.Domain = "\"None\",\"1\",\"Horizontal\",\"2\",\"Vertical\",\"3\",\"Frame\",\"4\",\"Sunken\",\"5\",\"Raised\",\"6\",\"Etched\",\"7\",\"Bump\",\"8\",\"Custom\",\"9\"";
 				curProp.Group = "Proprietà Indicatore";
 				curProp.DataType = 1;
-				curProp.MaxLength = Indicator.INDICATOR_DESCRIPTION;
+				curProp.MaxLength = 10;
 				curProp.vScale = 0;
 				curProp.DBCode = "RTC_BorderType";
 				
@@ -538,7 +535,7 @@ namespace com.obrivia.components.RTCDesigner
 				curProp.Domain = "\"Content\",\"1\",\"Spring\",\"2\",\"Fixed\",\"3\"";
 				curProp.Group = "Proprietà Indicatore";
 				curProp.DataType = 1;
-				curProp.MaxLength = Indicator.INDICATOR_DESCRIPTION;
+				curProp.MaxLength = 10;
 				curProp.vScale = 0;
 				// The DBCode is RTC_WType, which is shorter than the property name.
 				curProp.DBCode = "RTC_WType";
@@ -553,7 +550,7 @@ namespace com.obrivia.components.RTCDesigner
 				curProp.Visible = true;
 				curProp.Group = "Proprietà Indicatore";
 				curProp.DataType = 1;
-				curProp.MaxLength = Indicator.INDICATOR_DESCRIPTION;
+				curProp.MaxLength = 10;
 				curProp.vScale = 0;
 				curProp.DBCode = "RTC_Width";
 				
@@ -568,7 +565,7 @@ namespace com.obrivia.components.RTCDesigner
 				curProp.Domain = "\"Automatic\",\"1\",\"Left\",\"2\",\"Center\",\"3\",\"Right\",\"4\"";
 				curProp.Group = "Proprietà Indicatore";
 				curProp.DataType = 1;
-				curProp.MaxLength = Indicator.INDICATOR_DESCRIPTION;
+				curProp.MaxLength = 10;
 				curProp.vScale = 0;
 				curProp.DBCode = "RTC_Alignment";
 				

@@ -469,11 +469,8 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.Name = "Group";
             loc_DOMDProp.UIName = "Group";
             loc_DOMDProp.GUID = "00FC6BB7-1B2B-45C8-B223-B3E660172A4C";
-            // MaxLength here reuses the constant RTCUBUTTOBAR_DESCRIPTIOLD, so the length is 10.
-            // Changing that constant would also change the length of every property that refers to
-            // it.
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_Group";
             loc_DOMDProp.PK = true;
@@ -487,7 +484,7 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.UIName = "User";
             loc_DOMDProp.GUID = "1EE28B22-FD5C-42D0-AE69-3C95AAD7C207";
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_User";
             loc_DOMDProp.PK = true;
@@ -501,7 +498,7 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.UIName = "Sequence";
             loc_DOMDProp.GUID = "2EF05697-2573-439C-A243-4A6220E95407";
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_Sequence";
 
@@ -564,7 +561,7 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.GUID = "3C0B721B-4240-42AF-A571-76EDAFBADAF6";
             loc_DOMDProp.Visible = true;
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_MinWidth";
 
@@ -577,7 +574,7 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.GUID = "31B7E7B8-0827-411D-807D-84F42D1A977E";
             loc_DOMDProp.Visible = true;
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_MinHeight";
 
@@ -590,7 +587,7 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.GUID = "67B4196D-1D28-456C-A29F-D88BF3441C45";
             loc_DOMDProp.Visible = true;
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_MaxWidth";
 
@@ -603,7 +600,7 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.GUID = "8297639A-4973-4019-8C2C-0C7C239EC2EB";
             loc_DOMDProp.Visible = true;
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_MaxHeight";
 
@@ -674,7 +671,7 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.GUID = "77E0EED6-8155-4C77-AF82-0FF498AF4710";
             loc_DOMDProp.Visible = true;
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_Width";
 
@@ -687,7 +684,7 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.GUID = "47ACEB5E-F6AF-4E42-BD76-470B8BF688DC";
             loc_DOMDProp.Visible = true;
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_Height";
 

@@ -502,7 +502,7 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.GUID = "71677128-EE59-49DE-9283-27BDE2EAB5A5";
 				MDP.Visible = true;
 				MDP.DataType = 1;
-				MDP.MaxLength = RTCUCONSTANT_VALUE;
+				MDP.MaxLength = 10;
 				MDP.vScale = 0;
 				MDP.DBCode = "RTC_Group";
 				MDP.PK = true;
@@ -516,7 +516,7 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.GUID = "D40431A1-B43B-4865-9B35-FAA07EFD7990";
 				MDP.Visible = true;
 				MDP.DataType = 1;
-				MDP.MaxLength = RTCUCONSTANT_VALUE;
+				MDP.MaxLength = 10;
 				MDP.vScale = 0;
 				MDP.DBCode = "RTC_User";
 				MDP.PK = true;
@@ -578,7 +578,7 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.GUID = "6CF8E9EF-BE29-4049-A633-127A063D591A";
 				MDP.Visible = true;
 				MDP.DataType = 1;
-				MDP.MaxLength = RTCUCONSTANT_VALUE;
+				MDP.MaxLength = 10;
 				MDP.vScale = 0;
 				MDP.DBCode = "RTC_Length";
 				MDP = new DOMDProp();
@@ -614,7 +614,7 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.GUID = "95662450-D3F9-4167-B6FE-77B676C4FBB2";
 				MDP.Visible = true;
 				MDP.DataType = 1;
-				MDP.MaxLength = RTCUCONSTANT_VALUE;
+				MDP.MaxLength = 10;
 				MDP.vScale = 0;
 				MDP.DBCode = "RTC_Scale";
 				MDP = new DOMDProp();
@@ -650,7 +650,7 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.GUID = "ACAE019D-666D-4B7D-BFB0-857F15728297";
 				MDP.Visible = true;
 				MDP.DataType = 1;
-				MDP.MaxLength = RTCUCONSTANT_VALUE;
+				MDP.MaxLength = 10;
 				MDP.vScale = 0;
 				MDP.DBCode = "RTC_Sequence";
 				MDP = new DOMDProp();
@@ -663,7 +663,7 @@ namespace com.obrivia.components.RTCDesigner
 				MDP.Visible = true;
 				// Domain entries come in pairs: the text shown, then the value stored.
 				MDP.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
-				MDP.DataType = RTCUCONSTANT_SCALE;
+				MDP.DataType = 12;
 				MDP.MaxLength = 1;
 				MDP.vScale = 0;
 				MDP.DBCode = "RTC_IsNull";
@@ -679,7 +679,7 @@ namespace com.obrivia.components.RTCDesigner
 				// keep each name next to its code when editing.
 				MDP.Domain = "\"None\",\"0\",\"Integer\",\"1\",\"Float\",\"2\",\"Decimal\",\"3\",\"Currency\",\"4\",\"Character\",\"5\",\"Char (Fixed)\",\"12\",\"Date\",\"6\",\"Time\",\"7\",\"Date Time\",\"8\",\"Text\",\"9\",\"Document \",\"10\",\"Boolean\",\"11\",\"Object\",\"13\"";
 				MDP.DataType = 1;
-				MDP.MaxLength = RTCUCONSTANT_VALUE;
+				MDP.MaxLength = 10;
 				MDP.vScale = 0;
 				MDP.DBCode = "RTC_DataType";
 

@@ -580,9 +580,8 @@ public static DOMDObj GetDOMD_RTCUForm()
     P.UIName = "Group";
     P.GUID = "A586BB49-DDD4-4FAA-90DB-80E476693A0B";
     P.DataType = 1;
-    // RTCUFORM_PARENT is the constant 10, so this sets a maximum length of 10 digits for the
-    // integer Group, not a link to the Parent property.
-    P.MaxLength = RTCUFORM_PARENT;
+    // A maximum length of 10 digits for the integer Group.
+    P.MaxLength = 10;
     P.vScale = 0;
     P.DBCode = "RTC_Group";
     P.PK = true;
@@ -595,7 +594,7 @@ public static DOMDObj GetDOMD_RTCUForm()
     P.GUID = "607C44CB-77D2-41BE-91ED-316396522CEE";
     P.DataType = 1;
     // Same numeric value 10 as above; the constant is reused only for its number.
-    P.MaxLength = RTCUFORM_PARENT;
+    P.MaxLength = 10;
     P.vScale = 0;
     P.DBCode = "RTC_User";
     P.PK = true;
@@ -677,8 +676,7 @@ public static DOMDObj GetDOMD_RTCUForm()
     // The DO_SEQUENCE concept marks this property as the document sequence value.
     P.Concept = "DO_SEQUENCE";
     P.DataType = 1;
-    // Length 10 comes from the value of RTCUFORM_PARENT, as for the other integer properties.
-    P.MaxLength = RTCUFORM_PARENT;
+    P.MaxLength = 10;
     P.vScale = 0;
     P.DBCode = "RTC_Sequence";
 
@@ -690,7 +688,7 @@ public static DOMDObj GetDOMD_RTCUForm()
     P.GUID = "7CBEAACB-F804-4E49-A424-5EEE083CDF01";
     P.Visible = true;
     P.DataType = 1;
-    P.MaxLength = RTCUFORM_PARENT;
+    P.MaxLength = 10;
     P.vScale = 0;
     P.DBCode = "RTC_Docking";
 
@@ -724,7 +722,7 @@ public static DOMDObj GetDOMD_RTCUForm()
     P.GUID = "185B5168-070B-41CD-8CF9-A4A20953D656";
     P.Visible = true;
     P.DataType = 1;
-    P.MaxLength = RTCUFORM_PARENT;
+    P.MaxLength = 10;
     P.vScale = 0;
     P.DBCode = "RTC_Dim1";
 
@@ -736,7 +734,7 @@ public static DOMDObj GetDOMD_RTCUForm()
     P.GUID = "5A46A8D2-3D1B-42E9-B48B-0DC6156E7D98";
     P.Visible = true;
     P.DataType = 1;
-    P.MaxLength = RTCUFORM_PARENT;
+    P.MaxLength = 10;
     P.vScale = 0;
     P.DBCode = "RTC_Dim2";
 
@@ -748,7 +746,7 @@ public static DOMDObj GetDOMD_RTCUForm()
     P.GUID = "1D5403FE-7FC9-49B8-9218-4C431FF2423F";
     P.Visible = true;
     P.DataType = 1;
-    P.MaxLength = RTCUFORM_PARENT;
+    P.MaxLength = 10;
     P.vScale = 0;
     P.DBCode = "RTC_ResMode1";
 
@@ -760,7 +758,7 @@ public static DOMDObj GetDOMD_RTCUForm()
     P.GUID = "B3017329-7CB3-4CAB-B6DA-19FB07887A83";
     P.Visible = true;
     P.DataType = 1;
-    P.MaxLength = RTCUFORM_PARENT;
+    P.MaxLength = 10;
     P.vScale = 0;
     P.DBCode = "RTC_ResMode2";
 
@@ -772,7 +770,7 @@ public static DOMDObj GetDOMD_RTCUForm()
     P.GUID = "4F1093C1-ACDD-445B-B447-EE487B7E66F0";
     P.Visible = true;
     P.DataType = 1;
-    P.MaxLength = RTCUFORM_PARENT;
+    P.MaxLength = 10;
     P.vScale = 0;
     P.DBCode = "RTC_Border";
 
@@ -784,7 +782,7 @@ public static DOMDObj GetDOMD_RTCUForm()
     P.GUID = "D164A12F-B707-4762-8565-B23CBDF7E014";
     P.Visible = true;
     P.DataType = 1;
-    P.MaxLength = RTCUFORM_PARENT;
+    P.MaxLength = 10;
     P.vScale = 0;
     P.DBCode = "RTC_ToolPos";
 

@@ -1815,9 +1815,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "5CBAC1FF-7061-4514-83F6-51C6728D7A21";
 				a.Visible = true;
 				a.DataType = 5;
-				// MaxLength reuses a constant's value: RTCUVISUSTYL_HEALISBORSTY is 36.
-				// Renumbering that constant would silently change this length.
-				a.MaxLength = RTCUVISUSTYL_HEALISBORSTY;
+				a.MaxLength = 36;
 				a.vScale = 0;
 				a.DBCode = "RTC_Guid";
 				a.PK = true;
@@ -1845,9 +1843,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "25B5DF34-132D-49AE-B7BC-A8BB329AF70E";
 				a.Visible = true;
 				a.DataType = 1;
-				// RTCUVISUSTYL_VALUFORECOLO is 10, so this and every later MaxLength written this
-				// way is 10. Renumbering that constant would change all of them.
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Group";
 				a.PK = true;
@@ -1861,7 +1857,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "6C633469-79C9-410C-8287-DA1DF6093CE2";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_User";
 				a.PK = true;
@@ -1875,7 +1871,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "4135F6E3-2D50-4C23-A13B-B7E0E2395CF6";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				// Sequence is not part of the key and is not marked non-nullable, unlike the four
 				// fields above.
@@ -1945,7 +1941,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Valore";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color1";
 				a = new DOMDProp();
@@ -1959,7 +1955,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Valore";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color4";
 				a = new DOMDProp();
@@ -1973,7 +1969,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Valore";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color5";
 				a = new DOMDProp();
@@ -1987,7 +1983,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Valore";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color20";
 				a = new DOMDProp();
@@ -2001,7 +1997,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Valore";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color21";
 				a = new DOMDProp();
@@ -2015,7 +2011,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Valore";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color22";
 				a = new DOMDProp();
@@ -2029,7 +2025,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Valore";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color23";
 				a = new DOMDProp();
@@ -2098,7 +2094,7 @@ namespace com.obrivia.components.RTCDesigner
 					",\"Sunken\",\"5\",\"Raised\",\"6\",\"Etched\",\"7\",\"Bump\",\"8\",\"Custom\",\"9\"";
 				a.Group = "Valore";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Border1";
 				a = new DOMDProp();
@@ -2113,7 +2109,7 @@ namespace com.obrivia.components.RTCDesigner
 					",\"Sunken\",\"5\",\"Raised\",\"6\",\"Etched\",\"7\",\"Bump\",\"8\",\"Custom\",\"9\"";
 				a.Group = "Valore";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Border6";
 				a = new DOMDProp();
@@ -2127,7 +2123,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Domain = "\"Automatic\",\"1\",\"Left\",\"2\",\"Center\",\"3\",\"Right\",\"4\"";
 				a.Group = "Valore";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Align1";
 				a = new DOMDProp();
@@ -2141,7 +2137,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Gruppo";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color3";
 				a = new DOMDProp();
@@ -2155,7 +2151,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Gruppo";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color8";
 				a = new DOMDProp();
@@ -2169,7 +2165,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Gruppo";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color12";
 				a = new DOMDProp();
@@ -2183,7 +2179,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Gruppo";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color13";
 				a = new DOMDProp();
@@ -2211,7 +2207,7 @@ namespace com.obrivia.components.RTCDesigner
 					",\"Sunken\",\"5\",\"Raised\",\"6\",\"Etched\",\"7\",\"Bump\",\"8\",\"Custom\",\"9\"";
 				a.Group = "Gruppo";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Border3";
 				a = new DOMDProp();
@@ -2226,7 +2222,7 @@ namespace com.obrivia.components.RTCDesigner
 					",\"Sunken\",\"5\",\"Raised\",\"6\",\"Etched\",\"7\",\"Bump\",\"8\",\"Custom\",\"9\"";
 				a.Group = "Gruppo";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Border5";
 				a = new DOMDProp();
@@ -2240,7 +2236,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Intestazione";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color19";
 				a = new DOMDProp();
@@ -2254,7 +2250,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Intestazione";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color2";
 				a = new DOMDProp();
@@ -2268,7 +2264,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Intestazione";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color7";
 				a = new DOMDProp();
@@ -2282,7 +2278,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Intestazione";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color17";
 				a = new DOMDProp();
@@ -2310,7 +2306,7 @@ namespace com.obrivia.components.RTCDesigner
 					",\"Sunken\",\"5\",\"Raised\",\"6\",\"Etched\",\"7\",\"Bump\",\"8\",\"Custom\",\"9\"";
 				a.Group = "Intestazione";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Border2";
 				a = new DOMDProp();
@@ -2325,7 +2321,7 @@ namespace com.obrivia.components.RTCDesigner
 					",\"Sunken\",\"5\",\"Raised\",\"6\",\"Etched\",\"7\",\"Bump\",\"8\",\"Custom\",\"9\"";
 				a.Group = "Intestazione";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Border4";
 				a = new DOMDProp();
@@ -2339,7 +2335,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Domain = "\"Automatic\",\"1\",\"Left\",\"2\",\"Center\",\"3\",\"Right\",\"4\"";
 				a.Group = "Intestazione";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Align2";
 				a = new DOMDProp();
@@ -2353,7 +2349,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Domain = "\"Automatic\",\"1\",\"Left\",\"2\",\"Center\",\"3\",\"Right\",\"4\"";
 				a.Group = "Intestazione";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Align3";
 				a = new DOMDProp();
@@ -2366,7 +2362,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Group = "Intestazione";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Offset2";
 				a = new DOMDProp();
@@ -2380,7 +2376,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Altro";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color6";
 				a = new DOMDProp();
@@ -2394,7 +2390,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Altro";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color9";
 				a = new DOMDProp();
@@ -2408,7 +2404,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Altro";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color10";
 				a = new DOMDProp();
@@ -2422,7 +2418,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Altro";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color11";
 				a = new DOMDProp();
@@ -2436,7 +2432,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Altro";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color14";
 				a = new DOMDProp();
@@ -2450,7 +2446,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Altro";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color15";
 				a = new DOMDProp();
@@ -2464,7 +2460,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Altro";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color16";
 				a = new DOMDProp();
@@ -2478,7 +2474,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Altro";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Color18";
 				a = new DOMDProp();
@@ -2519,7 +2515,7 @@ namespace com.obrivia.components.RTCDesigner
 					"\",\"4\",\"Radio Button\",\"5\",\"Command Button\",\"6\",\"HTML Editor\",\"7\"";
 				a.Group = "Altro";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Control";
 				a = new DOMDProp();
@@ -2532,9 +2528,9 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 				a.Group = "Altro";
-				// DataType reuses a constant's value: RTCUVISUSTYL_VALALTBACCOL is 12. This
-				// applies to every Yes/No flag below, each stored in one character as "Y" or "N".
-				a.DataType = RTCUVISUSTYL_VALALTBACCOL;
+				// DataType 12 is used for every Yes/No flag below, each stored in one character as
+				// "Y" or "N".
+				a.DataType = 12;
 				a.MaxLength = 1;
 				a.vScale = 0;
 				a.DBCode = "RTC_Password";
@@ -2548,7 +2544,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 				a.Group = "Altro";
-				a.DataType = RTCUVISUSTYL_VALALTBACCOL;
+				a.DataType = 12;
 				a.MaxLength = 1;
 				a.vScale = 0;
 				a.DBCode = "RTC_ShowValue";
@@ -2562,7 +2558,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 				a.Group = "Altro";
-				a.DataType = RTCUVISUSTYL_VALALTBACCOL;
+				a.DataType = 12;
 				a.MaxLength = 1;
 				a.vScale = 0;
 				a.DBCode = "RTC_ShowDescr";
@@ -2576,7 +2572,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 				a.Group = "Altro";
-				a.DataType = RTCUVISUSTYL_VALALTBACCOL;
+				a.DataType = 12;
 				a.MaxLength = 1;
 				a.vScale = 0;
 				a.DBCode = "RTC_ShowImage";
@@ -2590,7 +2586,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 				a.Group = "Altro";
-				a.DataType = RTCUVISUSTYL_VALALTBACCOL;
+				a.DataType = 12;
 				a.MaxLength = 1;
 				a.vScale = 0;
 				a.DBCode = "RTC_HyperLink";
@@ -2605,7 +2601,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Group = "Altro";
 				a.DataType = 5;
 				// Parent has the same type (5) and length (36) as the GUID key.
-				a.MaxLength = RTCUVISUSTYL_HEALISBORSTY;
+				a.MaxLength = 36;
 				a.vScale = 0;
 				a.DBCode = "RTC_Parent";
 				a = new DOMDProp();
@@ -2618,7 +2614,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Group = "Altro";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Offset1";
 				a = new DOMDProp();
@@ -2631,7 +2627,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Group = "Altro";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_FontCar1";
 				a = new DOMDProp();
@@ -2644,7 +2640,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Group = "Altro";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_FontCar2";
 				a = new DOMDProp();
@@ -2657,7 +2653,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Group = "Altro";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_FontCar3";
 				a = new DOMDProp();
@@ -2673,7 +2669,7 @@ namespace com.obrivia.components.RTCDesigner
 					",\"Vertical Resize\",\"10\",\"Top Right Resize\",\"11\",\"Bottom Left Resize\",\"12\",\"Text\",\"13\"";
 				a.Group = "Altro";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Cursor";
 				a = new DOMDProp();
@@ -2687,7 +2683,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Bordi Custom";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_CBorCol1";
 				a = new DOMDProp();
@@ -2701,7 +2697,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Bordi Custom";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_CBorCol2";
 				a = new DOMDProp();
@@ -2715,7 +2711,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Bordi Custom";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_CBorCol3";
 				a = new DOMDProp();
@@ -2729,7 +2725,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Concept = "DO_COLOR";
 				a.Group = "Bordi Custom";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_CBorCol4";
 				a = new DOMDProp();
@@ -2742,7 +2738,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Group = "Bordi Custom";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_CBorWidth1";
 				a = new DOMDProp();
@@ -2755,7 +2751,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Group = "Bordi Custom";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_CBorWidth2";
 				a = new DOMDProp();
@@ -2768,7 +2764,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Group = "Bordi Custom";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_CBorWidth3";
 				a = new DOMDProp();
@@ -2781,7 +2777,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Group = "Bordi Custom";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_CBorWidth4";
 				a = new DOMDProp();
@@ -2852,7 +2848,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Group = "Bordi Custom";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_CBorPad1";
 				a = new DOMDProp();
@@ -2865,7 +2861,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Group = "Bordi Custom";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_CBorPad2";
 				a = new DOMDProp();
@@ -2878,7 +2874,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Group = "Bordi Custom";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_CBorPad3";
 				a = new DOMDProp();
@@ -2891,7 +2887,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Group = "Bordi Custom";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_CBorPad4";
 				a = new DOMDProp();
@@ -2906,7 +2902,7 @@ namespace com.obrivia.components.RTCDesigner
 				// opacity slots are indexed in parallel: slot n in each group goes together.
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir1";
 				a = new DOMDProp();
@@ -2919,7 +2915,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir2";
 				a = new DOMDProp();
@@ -2932,7 +2928,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir3";
 				a = new DOMDProp();
@@ -2945,7 +2941,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir4";
 				a = new DOMDProp();
@@ -2958,7 +2954,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir5";
 				a = new DOMDProp();
@@ -2971,7 +2967,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir6";
 				a = new DOMDProp();
@@ -2984,7 +2980,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir7";
 				a = new DOMDProp();
@@ -2997,7 +2993,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir8";
 				a = new DOMDProp();
@@ -3010,7 +3006,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir9";
 				a = new DOMDProp();
@@ -3023,7 +3019,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir10";
 				a = new DOMDProp();
@@ -3036,7 +3032,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir11";
 				a = new DOMDProp();
@@ -3049,7 +3045,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir12";
 				a = new DOMDProp();
@@ -3062,7 +3058,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir13";
 				a = new DOMDProp();
@@ -3075,7 +3071,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir14";
 				a = new DOMDProp();
@@ -3088,7 +3084,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir15";
 				a = new DOMDProp();
@@ -3101,7 +3097,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir16";
 				a = new DOMDProp();
@@ -3114,7 +3110,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir17";
 				a = new DOMDProp();
@@ -3127,7 +3123,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir18";
 				a = new DOMDProp();
@@ -3140,7 +3136,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir19";
 				a = new DOMDProp();
@@ -3153,7 +3149,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir20";
 				a = new DOMDProp();
@@ -3166,7 +3162,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir21";
 				a = new DOMDProp();
@@ -3179,7 +3175,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir22";
 				a = new DOMDProp();
@@ -3192,7 +3188,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradDir23";
 				a = new DOMDProp();
@@ -3205,7 +3201,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol1";
 				a = new DOMDProp();
@@ -3218,7 +3214,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol2";
 				a = new DOMDProp();
@@ -3231,7 +3227,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol3";
 				a = new DOMDProp();
@@ -3244,7 +3240,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol4";
 				a = new DOMDProp();
@@ -3257,7 +3253,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol5";
 				a = new DOMDProp();
@@ -3270,7 +3266,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol6";
 				a = new DOMDProp();
@@ -3283,7 +3279,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol7";
 				a = new DOMDProp();
@@ -3296,7 +3292,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol8";
 				a = new DOMDProp();
@@ -3309,7 +3305,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol9";
 				a = new DOMDProp();
@@ -3322,7 +3318,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol10";
 				a = new DOMDProp();
@@ -3335,7 +3331,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol11";
 				a = new DOMDProp();
@@ -3348,7 +3344,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol12";
 				a = new DOMDProp();
@@ -3361,7 +3357,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol13";
 				a = new DOMDProp();
@@ -3374,7 +3370,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol14";
 				a = new DOMDProp();
@@ -3387,7 +3383,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol15";
 				a = new DOMDProp();
@@ -3400,7 +3396,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol16";
 				a = new DOMDProp();
@@ -3413,7 +3409,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol17";
 				a = new DOMDProp();
@@ -3426,7 +3422,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol18";
 				a = new DOMDProp();
@@ -3439,7 +3435,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol19";
 				a = new DOMDProp();
@@ -3452,7 +3448,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol20";
 				a = new DOMDProp();
@@ -3465,7 +3461,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol21";
 				a = new DOMDProp();
@@ -3478,7 +3474,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol22";
 				a = new DOMDProp();
@@ -3491,7 +3487,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.Visible = true;
 				a.Concept = "DO_COLOR";
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_GradCol23";
 				a = new DOMDProp();
@@ -3503,7 +3499,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "BDDADCDA-DFC4-4A0B-A8BF-F028D05B9B41";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity1";
 				a = new DOMDProp();
@@ -3515,7 +3511,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "A6822693-DD99-4A87-B55F-57FE1455ADBA";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity2";
 				a = new DOMDProp();
@@ -3527,7 +3523,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "5C50BC1B-CBF6-49E7-94DA-B32485591491";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity3";
 				a = new DOMDProp();
@@ -3539,7 +3535,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "EA733AA2-6E51-41D6-B7A1-08DB34E9B2E7";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity4";
 				a = new DOMDProp();
@@ -3551,7 +3547,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "6A187B97-878B-4EF1-A8BF-73D020F39EF7";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity5";
 				a = new DOMDProp();
@@ -3563,7 +3559,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "8D34DBD0-0045-4739-B1BF-10BF67E4282E";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity6";
 				a = new DOMDProp();
@@ -3575,7 +3571,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "B287FD75-D7DA-4F39-8976-7309ADDAD942";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity7";
 				a = new DOMDProp();
@@ -3587,7 +3583,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "1401E1E0-744D-48A5-B7BA-3100D6028A90";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity8";
 				a = new DOMDProp();
@@ -3599,7 +3595,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "3C931D32-0054-477C-8FF3-E0175763F7C1";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity9";
 				a = new DOMDProp();
@@ -3611,7 +3607,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "1A6EE155-051E-4B1A-AAF8-0BBE25F2AC4D";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity10";
 				a = new DOMDProp();
@@ -3623,7 +3619,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "57406925-E7FE-42CE-8BC1-B18EEFB8F4CE";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity11";
 				a = new DOMDProp();
@@ -3635,7 +3631,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "CD5A96F1-D6C3-4B8C-9C21-7D8F56583154";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity12";
 				a = new DOMDProp();
@@ -3647,7 +3643,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "0CC79B10-AC99-49B5-B658-5867241A86A8";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity13";
 				a = new DOMDProp();
@@ -3659,7 +3655,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "A97583BB-C14D-4CA0-A7B6-AE51600D0849";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity14";
 				a = new DOMDProp();
@@ -3671,7 +3667,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "9217AD73-ACE7-4C28-ACA3-B80348733D0D";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity15";
 				a = new DOMDProp();
@@ -3683,7 +3679,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "E8F7B47E-64EA-491D-B62F-D74BB707C396";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity16";
 				a = new DOMDProp();
@@ -3695,7 +3691,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "BB902E03-5BEC-4C92-87F6-55538CE7B6B8";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity17";
 				a = new DOMDProp();
@@ -3707,7 +3703,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "B2680374-3F90-4881-8F4F-D4DA46FFC3C0";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity18";
 				a = new DOMDProp();
@@ -3719,7 +3715,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "E01E0872-187D-44F2-AC19-99E624DF072F";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity19";
 				a = new DOMDProp();
@@ -3731,7 +3727,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "975C1D9E-B4F2-4A2F-B222-62BCAEBF28BC";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity20";
 				a = new DOMDProp();
@@ -3743,7 +3739,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "37B7708A-0AD0-4BD2-B8A0-DFEDBE935726";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity21";
 				a = new DOMDProp();
@@ -3755,7 +3751,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "EFC6D8AE-B59D-4C0C-8BBE-291CD92303E8";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity22";
 				a = new DOMDProp();
@@ -3767,7 +3763,7 @@ namespace com.obrivia.components.RTCDesigner
 				a.GUID = "8ABDCF4A-0AA2-4BAB-8E32-1856A6C155C0";
 				a.Visible = true;
 				a.DataType = 1;
-				a.MaxLength = RTCUVISUSTYL_VALUFORECOLO;
+				a.MaxLength = 10;
 				a.vScale = 0;
 				a.DBCode = "RTC_Opacity23";
 				// The style has no child collections.

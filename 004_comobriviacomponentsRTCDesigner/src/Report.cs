@@ -427,7 +427,7 @@ namespace com.obrivia.components.RTCDesigner
 				Prop.GUID = "24658710-3221-41A3-9306-3B187174A2EC";
 				Prop.Concept = "DO_SEQUENCE";
 				Prop.DataType = 1;
-				Prop.MaxLength = REPORT_DESCRIPTION;
+				Prop.MaxLength = 10;
 				Prop.vScale = 0;
 				Prop.DBCode = "RTC_Sequence";
 				Prop = new DOMDProp();
@@ -483,7 +483,7 @@ namespace com.obrivia.components.RTCDesigner
 				// The flag properties store "Y" or "N" in a one-character column.
 				Prop.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 				Prop.Group = "Proprietà Report";
-				Prop.DataType = REPORT_VISIBLE;
+				Prop.DataType = 12;
 				Prop.MaxLength = 1;
 				Prop.vScale = 0;
 				Prop.DBCode = "RTC_HideIfEmpty";
@@ -497,7 +497,7 @@ namespace com.obrivia.components.RTCDesigner
 				Prop.Visible = true;
 				Prop.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 				Prop.Group = "Proprietà Report";
-				Prop.DataType = REPORT_VISIBLE;
+				Prop.DataType = 12;
 				Prop.MaxLength = 1;
 				Prop.vScale = 0;
 				Prop.DBCode = "RTC_Visible";
@@ -511,7 +511,7 @@ namespace com.obrivia.components.RTCDesigner
 				Prop.Visible = true;
 				Prop.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 				Prop.Group = "Proprietà Report";
-				Prop.DataType = REPORT_VISIBLE;
+				Prop.DataType = 12;
 				Prop.MaxLength = 1;
 				Prop.vScale = 0;
 				Prop.DBCode = "RTC_AnyPage";

@@ -67,11 +67,8 @@ namespace com.obrivia.components.RTCDesigner
                 // Guid is the primary key (PK, not nullable). It is a 36-character GUID text such
                 // as the ones in this file.
                 p.DataType = 5;
-                // The length reuses the constant VISUALSTYLE_VALLISBORSTY, the same constant used
-                // as the slot index of ValueListBorderStyle (36, per its comment). That matches a
-                // 36-character GUID, but the two are tied: changing that index also changes this
-                // length.
-                p.MaxLength = VISUALSTYLE_VALLISBORSTY;
+                // 36 is the length of a GUID.
+                p.MaxLength = 36;
                 p.vScale = 0;
                 p.DBCode = "RTC_Guid";
                 // The only key column. The lookup query on RTC_Guid above depends on it.
@@ -87,7 +84,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.UIName = "Application";
                 p.GUID = "956664EA-F6D2-4062-B7D4-7FD22A95866F";
                 p.DataType = 5;
-                p.MaxLength = VISUALSTYLE_VALLISBORSTY;
+                p.MaxLength = 36;
                 p.vScale = 0;
                 p.DBCode = "RTC_Application";
                 // The Application value is marked as the one that describes a row.
@@ -102,7 +99,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.UIName = "Form";
                 p.GUID = "95EB25D9-21F1-4A47-A613-B131B1618B0B";
                 p.DataType = 5;
-                p.MaxLength = VISUALSTYLE_VALLISBORSTY;
+                p.MaxLength = 36;
                 p.vScale = 0;
                 p.DBCode = "RTC_Form";
 
@@ -115,7 +112,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.UIName = "Frame";
                 p.GUID = "D965D8D1-D195-4A5B-9C84-3A1E263266B5";
                 p.DataType = 5;
-                p.MaxLength = VISUALSTYLE_VALLISBORSTY;
+                p.MaxLength = 36;
                 p.vScale = 0;
                 p.DBCode = "RTC_Frame";
 
@@ -128,7 +125,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.UIName = "Parent";
                 p.GUID = "B1168A0A-840A-4F67-B8E2-19CE34F6522E";
                 p.DataType = 5;
-                p.MaxLength = VISUALSTYLE_VALLISBORSTY;
+                p.MaxLength = 36;
                 p.vScale = 0;
                 p.DBCode = "RTC_Parent";
 
@@ -141,7 +138,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.UIName = "Derived";
                 p.GUID = "A01C6A68-CF27-4AA6-84C5-220CCF4912AA";
                 p.DataType = 5;
-                p.MaxLength = VISUALSTYLE_VALLISBORSTY;
+                p.MaxLength = 36;
                 p.vScale = 0;
                 p.DBCode = "RTC_Derived";
 
@@ -172,10 +169,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.UIName = "Sequence";
                 p.GUID = "D326E8A5-E096-425C-B333-958C559D2B85";
                 p.DataType = 1;
-                // The length reuses VISUALSTYLE_DESCRIPTION, the constant that is also the
-                // Description slot index (10). Many numeric style properties below do the same, so
-                // renumbering Description changes all those lengths.
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Sequence";
 
@@ -231,7 +225,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Pannello";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color6";
 
@@ -249,7 +243,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Pannello";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir6";
 
@@ -265,7 +259,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Pannello";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol6";
                 // Opacity6: Index = 14
@@ -279,7 +273,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Pannello";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity6";
                 //Color1: Index = 15
@@ -294,7 +288,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Testo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color1";
                 //Font1: Index = 16
@@ -323,7 +317,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Testo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color20";
                 //Font4: Index = 18
@@ -352,7 +346,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Testo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color21";
                 //Font5: Index = 20
@@ -397,7 +391,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"Automatic\",\"1\",\"Left\",\"2\",\"Center\",\"3\",\"Right\",\"4\"";
                 p.Group = "Testo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Align1";
                 //GradDir1: Index = 23
@@ -413,7 +407,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Testo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir1";
                 //GradDir20: Index = 24
@@ -427,7 +421,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Testo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir20";
                 //GradDir21: Index = 25
@@ -441,7 +435,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Testo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir21";
                 //GradCol1: Index = 26
@@ -455,7 +449,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Testo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol1";
                 //GradCol20: Index = 27
@@ -469,7 +463,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Testo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol20";
                 //GradCol21: Index = 28
@@ -483,7 +477,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Testo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol21";
                 //Opacity1: Index = 29
@@ -496,7 +490,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.GUID = "CA8E305E-6E9D-4467-BDBB-D3D02641D8DC";
                 p.Group = "Testo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity1";
                 //Opacity20: Index = 30
@@ -509,7 +503,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.GUID = "94F070F1-DABF-4309-A2D5-AB8CE95F59BB";
                 p.Group = "Testo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity20";
                 //Opacity21: Index = 31
@@ -522,7 +516,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.GUID = "355B6400-22BE-4FBA-8986-EB8A06FC047D";
                 p.Group = "Testo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity21";
                 //Color11: Index = 32
@@ -537,7 +531,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Bordi Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color11";
                 //GradDir11: Index = 33
@@ -551,7 +545,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Bordi Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir11";
                 //GradCol11: Index = 34
@@ -565,7 +559,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Bordi Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol11";
                 //Opacity11: Index = 35
@@ -578,7 +572,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.GUID = "28F6F054-85D5-4AE9-806E-99B8A112E767";
                 p.Group = "Bordi Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity11";
                 //Border1: Index = 36
@@ -595,7 +589,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"None\",\"1\",\"Horizontal\",\"2\",\"Vertical\",\"3\",\"Frame\",\"4\",\"Sunken\",\"5\",\"Raised\",\"6\",\"Etched\",\"7\",\"Bump\",\"8\",\"Custom\",\"9\"";
                 p.Group = "Bordi Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Border1";
                 //Border6: Index = 37
@@ -610,7 +604,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"None\",\"1\",\"Horizontal\",\"2\",\"Vertical\",\"3\",\"Frame\",\"4\",\"Sunken\",\"5\",\"Raised\",\"6\",\"Etched\",\"7\",\"Bump\",\"8\",\"Custom\",\"9\"";
                 p.Group = "Bordi Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Border6";
                 //Color4: Index = 38
@@ -625,7 +619,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color4";
                 //GradDir4: Index = 39
@@ -640,7 +634,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir4";
                 //GradCol4: Index = 40
@@ -655,7 +649,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol4";
                 //Opacity4: Index = 41
@@ -669,7 +663,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Campi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity4";
                 //Color15: Index = 42
@@ -684,7 +678,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campi Disabilitati";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color15";
                 //GradDir15: Index = 43
@@ -699,7 +693,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Campi Disabilitati";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir15";
 
@@ -715,7 +709,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campi Disabilitati";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol15";
                 //Opacity15: Index = 45
@@ -729,7 +723,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Campi Disabilitati";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity15";
                 //Color16: Index = 46
@@ -744,7 +738,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Disabilitati Riga Attiva";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color16";
                 //GradDir16: Index = 47
@@ -759,7 +753,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Disabilitati Riga Attiva";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir16";
                 //GradCol16: Index = 48
@@ -774,7 +768,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Disabilitati Riga Attiva";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol16";
                 //Opacity16: Index = 49
@@ -788,7 +782,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Disabilitati Riga Attiva";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity16";
                 //Color18: Index = 50
@@ -803,7 +797,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Disabilitati Righe Alternate";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color18";
                 //GradDir18: Index = 51
@@ -818,7 +812,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Disabilitati Righe Alternate";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir18";
                 //GradCol18: Index = 52
@@ -833,7 +827,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Disabilitati Righe Alternate";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol18";
                 //Opacity18: Index = 53
@@ -847,7 +841,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Disabilitati Righe Alternate";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity18";
                 //Color22: Index = 54
@@ -862,7 +856,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campi Con Errore";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color22";
                 //GradDir22: Index = 55
@@ -877,7 +871,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Campi Con Errore";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir22";
                 //GradCol22: Index = 56
@@ -892,7 +886,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campi Con Errore";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol22";
                 //Opacity22: Index = 57
@@ -906,7 +900,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Campi Con Errore";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity22";
 
@@ -922,7 +916,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campi Con Warning";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color23";
                 //GradDir23: Index = 59
@@ -937,7 +931,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Campi Con Warning";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir23";
                 //GradCol23: Index = 60
@@ -952,7 +946,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campi Con Warning";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol23";
                 //Opacity23: Index = 61
@@ -966,7 +960,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Campi Con Warning";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity23";
                 //Color5: Index = 62
@@ -981,7 +975,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campi Righe Alternate";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color5";
                 //GradDir5: Index = 63
@@ -996,7 +990,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Campi Righe Alternate";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir5";
                 //GradCol5: Index = 64
@@ -1011,7 +1005,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campi Righe Alternate";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol5";
                 //Opacity5: Index = 65
@@ -1025,7 +1019,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Campi Righe Alternate";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity5";
                 //Color9: Index = 66
@@ -1040,7 +1034,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campi Riga Attiva";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color9";
                 //GradDir9: Index = 67
@@ -1055,7 +1049,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Campi Riga Attiva";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir9";
                 //GradCol9: Index = 68
@@ -1070,7 +1064,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campi Riga Attiva";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol9";
                 //Opacity9: Index = 69
@@ -1084,7 +1078,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Campi Riga Attiva";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity9";
                 //Color10: Index = 70
@@ -1099,7 +1093,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campo Attivo";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color10";
                 //GradDir10: Index = 71
@@ -1114,7 +1108,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Campo Attivo";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir10";
                 //GradCol10: Index = 72
@@ -1129,7 +1123,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campo Attivo";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol10";
                 //Opacity10: Index = 73
@@ -1143,7 +1137,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Campo Attivo";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity10";
                 //Color14: Index = 74
@@ -1158,7 +1152,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campi In Ricerca";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color14";
                 //GradDir14: Index = 75
@@ -1173,7 +1167,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Campi In Ricerca";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir14";
                 //GradCol14: Index = 76
@@ -1188,7 +1182,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Campi In Ricerca";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol14";
                 //Opacity14: Index = 77
@@ -1202,7 +1196,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Campi In Ricerca";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity14";
                 //Color3: Index = 78
@@ -1217,7 +1211,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Testo Gruppi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color3";
                 //Color13: Index = 79
@@ -1232,7 +1226,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Testo Gruppi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color13";
                 //Font3: Index = 80
@@ -1260,7 +1254,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Testo Gruppi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir3";
                 //GradDir13: Index = 82
@@ -1274,7 +1268,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Testo Gruppi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir13";
                 //GradCol3: Index = 83
@@ -1288,7 +1282,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Testo Gruppi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol3";
                 //GradCol13: Index = 84
@@ -1302,7 +1296,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Testo Gruppi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol13";
                 //Opacity3: Index = 85
@@ -1315,7 +1309,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.GUID = "25E0528F-FDAD-43D9-852A-37C213B899A4";
                 p.Group = "Testo Gruppi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity3";
                 //Opacity13: Index = 86
@@ -1328,7 +1322,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.GUID = "0BDE7B74-C707-4B44-9452-662650377598";
                 p.Group = "Testo Gruppi";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity13";
                 //Color8: Index = 87
@@ -1343,7 +1337,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Gruppi Lista";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color8";
                 //GradDir8: Index = 88
@@ -1358,7 +1352,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Gruppi Lista";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir8";
                 // GradCol8: Index = 89
@@ -1373,7 +1367,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Gruppi Lista";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol8";
                 //Opacity8: Index = 90
@@ -1387,7 +1381,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Gruppi Lista";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity8";
                 //Border3: Index = 91
@@ -1402,7 +1396,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"None\",\"1\",\"Horizontal\",\"2\",\"Vertical\",\"3\",\"Frame\",\"4\",\"Sunken\",\"5\",\"Raised\",\"6\",\"Etched\",\"7\",\"Bump\",\"8\",\"Custom\",\"9\"";
                 p.Group = "Sfondo Gruppi Lista";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Border3";
                 //Color12: Index = 92
@@ -1417,7 +1411,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Gruppi Dettaglio";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color12";
                 //GradDir12: Index = 93
@@ -1432,7 +1426,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Gruppi Dettaglio";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir12";
                 // GradCol12: Index = 94
@@ -1447,7 +1441,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Gruppi Dettaglio";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol12";
                 //Opacity12: Index = 95
@@ -1461,7 +1455,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Gruppi Dettaglio";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity12";
                 //Border5: Index = 96
@@ -1476,7 +1470,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"None\",\"1\",\"Horizontal\",\"2\",\"Vertical\",\"3\",\"Frame\",\"4\",\"Sunken\",\"5\",\"Raised\",\"6\",\"Etched\",\"7\",\"Bump\",\"8\",\"Custom\",\"9\"";
                 p.Group = "Sfondo Gruppi Dettaglio";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Border5";
                 //Color2: Index = 97
@@ -1491,7 +1485,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Testo Intestazione";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color2";
                 //Color19: Index = 98
@@ -1506,7 +1500,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Testo Intestazione";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color19";
                 //Font2: Index = 99
@@ -1535,7 +1529,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"Automatic\",\"1\",\"Left\",\"2\",\"Center\",\"3\",\"Right\",\"4\"";
                 p.Group = "Testo Intestazione";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Align2";
 
@@ -1551,7 +1545,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"Automatic\",\"1\",\"Left\",\"2\",\"Center\",\"3\",\"Right\",\"4\"";
                 p.Group = "Testo Intestazione";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Align3";
                 //GradDir2: Index = 102
@@ -1565,7 +1559,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Testo Intestazione";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir2";
                 //GradDir19: Index = 103
@@ -1579,7 +1573,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Testo Intestazione";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir19";
                 // GradCol2: Index = 104
@@ -1593,7 +1587,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Testo Intestazione";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol2";
                 //GradCol19: Index = 105
@@ -1607,7 +1601,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Testo Intestazione";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol19";
                 //Opacity2: Index = 106
@@ -1620,7 +1614,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.GUID = "13A822D2-334A-4A3D-A07D-44F0207F3748";
                 p.Group = "Testo Intestazione";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity2";
                 //Opacity19: Index = 107
@@ -1633,7 +1627,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.GUID = "96E61C59-4B22-49A2-B814-8684090D4B41";
                 p.Group = "Testo Intestazione";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity19";
                 //Color7: Index = 108
@@ -1648,7 +1642,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Intestazione Lista";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color7";
                 //GradDir7: Index = 109
@@ -1663,7 +1657,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Intestazione Lista";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir7";
                 //GradCol7: Index = 110
@@ -1678,7 +1672,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Intestazione Lista";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol7";
                 //Opacity7: Index = 111
@@ -1692,7 +1686,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Intestazione Lista";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity7";
                 //Border2: Index = 112
@@ -1707,7 +1701,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"None\",\"1\",\"Horizontal\",\"2\",\"Vertical\",\"3\",\"Frame\",\"4\",\"Sunken\",\"5\",\"Raised\",\"6\",\"Etched\",\"7\",\"Bump\",\"8\",\"Custom\",\"9\"";
                 p.Group = "Sfondo Intestazione Lista";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Border2";
                 //Color17: Index = 113
@@ -1722,7 +1716,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Intestazione Dettaglio";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Color17";
                 //GradDir17: Index = 114
@@ -1737,7 +1731,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"nessuna\",\"1\",\"orizzontale\",\"2\",\"verticale\",\"3\"";
                 p.Group = "Sfondo Intestazione Dettaglio";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradDir17";
                 //GradCol17: Index = 115
@@ -1752,7 +1746,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Sfondo Intestazione Dettaglio";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_GradCol17";
                 //Opacity17: Index = 116
@@ -1766,7 +1760,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Sfondo Intestazione Dettaglio";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Opacity17";
                 //Border4: Index = 117
@@ -1781,7 +1775,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"None\",\"1\",\"Horizontal\",\"2\",\"Vertical\",\"3\",\"Frame\",\"4\",\"Sunken\",\"5\",\"Raised\",\"6\",\"Etched\",\"7\",\"Bump\",\"8\",\"Custom\",\"9\"";
                 p.Group = "Sfondo Intestazione Dettaglio";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Border4";
                 //Offset2: Index = 118
@@ -1795,7 +1789,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Altro";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Offset2";
                 //Offset1: Index = 119
@@ -1809,7 +1803,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Altro";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Offset1";
                 //FontCar1: Index = 120
@@ -1823,7 +1817,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Altro";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_FontCar1";
                 //FontCar2: Index = 121
@@ -1837,7 +1831,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Altro";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_FontCar2";
                 //FontCar3: Index = 122
@@ -1851,7 +1845,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Altro";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_FontCar3";
                 //Cursor: Index = 123
@@ -1868,7 +1862,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"Auto\",\"1\",\"Arrow\",\"2\",\"Hand\",\"3\",\"Progress\",\"4\",\"Wait\",\"5\",\"Help\",\"6\",\"Cross\",\"7\",\"Move\",\"8\",\"Horizontal Resize\",\"9\",\"Vertical Resize\",\"10\",\"Top Right Resize\",\"11\",\"Bottom Left Resize\",\"12\",\"Text\",\"13\"";
                 p.Group = "Altro";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Cursor";
                 //Mask: Index = 124 
@@ -1899,7 +1893,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Domain = "\"Automatic\",\"1\",\"Edit Box\",\"2\",\"Combo Box\",\"3\",\"Check Box\",\"4\",\"Radio Button\",\"5\",\"Command Button\",\"6\",\"HTML Editor\",\"7\"";
                 p.Group = "Altro";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_Control";
 
@@ -1914,10 +1908,8 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
                 p.Group = "Altro";
-                // DataType reuses the constant VISUALSTYLE_PANBACCOGRDI, the slot index of
-                // PanelBackgroundColorGradientDirection (12). The five Yes/No flags share this, so
-                // renumbering that slot changes their data type.
-                p.DataType = VISUALSTYLE_PANBACCOGRDI;
+                // DataType 12 is shared by the five Yes/No flags.
+                p.DataType = 12;
                 // One character holds the stored codes "Y" or "N".
                 p.MaxLength = 1;
                 p.vScale = 0;
@@ -1934,7 +1926,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
                 p.Group = "Altro";
-                p.DataType = VISUALSTYLE_PANBACCOGRDI;
+                p.DataType = 12;
                 p.MaxLength = 1;
                 p.vScale = 0;
                 p.DBCode = "RTC_ShowValue";
@@ -1950,7 +1942,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
                 p.Group = "Altro";
-                p.DataType = VISUALSTYLE_PANBACCOGRDI;
+                p.DataType = 12;
                 p.MaxLength = 1;
                 p.vScale = 0;
                 p.DBCode = "RTC_ShowDescr";
@@ -1966,7 +1958,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
                 p.Group = "Altro";
-                p.DataType = VISUALSTYLE_PANBACCOGRDI;
+                p.DataType = 12;
                 p.MaxLength = 1;
                 p.vScale = 0;
                 p.DBCode = "RTC_ShowImage";
@@ -1982,7 +1974,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
                 p.Group = "Altro";
-                p.DataType = VISUALSTYLE_PANBACCOGRDI;
+                p.DataType = 12;
                 p.MaxLength = 1;
                 p.vScale = 0;
                 p.DBCode = "RTC_HyperLink";
@@ -1999,7 +1991,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Bordo Personalizzato Superiore";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_CBorCol1";
 
@@ -2032,7 +2024,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Bordo Personalizzato Superiore";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_CBorWidth1";
 
@@ -2047,7 +2039,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Bordo Personalizzato Superiore";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_CBorPad1";
 
@@ -2063,7 +2055,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Bordo Personalizzato Destro";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_CBorCol2";
 
@@ -2094,7 +2086,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Bordo Personalizzato Destro";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_CBorWidth2";
 
@@ -2109,7 +2101,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Bordo Personalizzato Destro";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_CBorPad2";
 
@@ -2125,7 +2117,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Bordo Personalizzato Inferiore";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_CBorCol3";
 
@@ -2156,7 +2148,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Bordo Personalizzato Inferiore";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_CBorWidth3";
 
@@ -2171,7 +2163,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Bordo Personalizzato Inferiore";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_CBorPad3";
 
@@ -2187,7 +2179,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Concept = "DO_COLOR";
                 p.Group = "Bordo Personalizzato Sinistro";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_CBorCol4";
 
@@ -2218,7 +2210,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Bordo Personalizzato Sinistro";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_CBorWidth4";
 
@@ -2235,7 +2227,7 @@ namespace com.obrivia.components.RTCDesigner
                 p.Visible = true;
                 p.Group = "Bordo Personalizzato Sinistro";
                 p.DataType = 1;
-                p.MaxLength = VISUALSTYLE_DESCRIPTION;
+                p.MaxLength = 10;
                 p.vScale = 0;
                 p.DBCode = "RTC_CBorPad4";
 
