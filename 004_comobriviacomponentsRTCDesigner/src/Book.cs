@@ -892,8 +892,8 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		public static void SetPropertyConcept(IDVariant PropIdx, IDVariant Concept)
 		{
-			DOMDObj econoDOM = GetDOMD_Book();
-			DOMDProp domdProp = econoDOM.GetProp(PropIdx.intValue());
+			DOMDObj MD = GetDOMD_Book();
+			DOMDProp domdProp = MD.GetProp(PropIdx.intValue());
 			// Locks only the single property; other threads can still read the rest of the
 			// metadata meanwhile.
 			lock (domdProp)

@@ -1168,15 +1168,15 @@ namespace com.obrivia.components.RTCDesigner
                     SB.Append(SqlText[i]);
                     if (i == 2)
                     {
-                        IDVariant TempVar = new IDVariant();
-                        DummyDoc.OnSQLQuery(new IDVariant(SB.ToString()), new IDVariant(2L), TempVar);
-                        if (TempVar.stringValue().Length > 0)
+                        IDVariant AdditionalCriteria = new IDVariant();
+                        DummyDoc.OnSQLQuery(new IDVariant(SB.ToString()), new IDVariant(2L), AdditionalCriteria);
+                        if (AdditionalCriteria.stringValue().Length > 0)
                         {
                             if (SqlText[i].Length == 0)
                                 SB.Append(" where ");
                             else
                                 SB.Append(" and ");
-                            SB.Append(TempVar);
+                            SB.Append(AdditionalCriteria);
                         }
                     }
                 }

@@ -963,15 +963,15 @@ namespace com.obrivia.components.RTCDesigner
                         // that slot is empty and otherwise with and.
                         if (i == 2)
                         {
-                            IDVariant Tmp = new IDVariant();
-                            DummyDoc.OnSQLQuery(new IDVariant(myString.ToString()), new IDVariant(2L), Tmp);
-                            if (Tmp.stringValue().Length > 0)
+                            IDVariant AdditionalCriteria = new IDVariant();
+                            DummyDoc.OnSQLQuery(new IDVariant(myString.ToString()), new IDVariant(2L), AdditionalCriteria);
+                            if (AdditionalCriteria.stringValue().Length > 0)
                             {
                                 if (SqlText[i].Length == 0)
                                     myString.Append(" where ");
                                 else
                                     myString.Append(" and ");
-                                myString.Append(Tmp);
+                                myString.Append(AdditionalCriteria);
                             }
                         }
                     }

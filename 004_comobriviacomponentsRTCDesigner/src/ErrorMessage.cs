@@ -1287,10 +1287,10 @@ public class ErrorMessage : OggettoRTC
     public static void SetPropertyConcept(IDVariant PropIdx, IDVariant Concept)
     //////////////////////////////////
     {
-        DOMDObj doc = GetDOMD_ErrorMessage();
+        DOMDObj MD = GetDOMD_ErrorMessage();
 	    // PropIdx must be a valid property index from 1 to 24. The concept is written on the
 	    // shared metadata, so it affects every instance.
-	    DOMDProp md = doc.GetProp(PropIdx.intValue());
+	    DOMDProp md = MD.GetProp(PropIdx.intValue());
 		// The lock is taken on the single property descriptor, so concurrent writers of different
 		// properties do not block each other.
 		lock (md)

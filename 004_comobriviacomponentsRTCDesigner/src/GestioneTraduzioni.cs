@@ -1979,17 +1979,17 @@ namespace com.obrivia.components.RTCDesigner {
 			return ret;
 		}
 		private void RIMUTRADLING_LANGUADELETE(IDVariant Lingua) {
-			 Boolean Borna = false;
+			 Boolean Deleted = false;
 			IMDB.TblMoveFirst(IMDBDef1.TBL_LANGUAGES, 0);
 			while(!IMDB.Eof(IMDBDef1.TBL_LANGUAGES, 0)) {
-			    Borna = false;
+			    Deleted = false;
 			    if(IMDB.Value(IMDBDef1.TBL_LANGUAGES, IMDBDef1.FLD_LANGUAGES_RTC_Language, 0).equals(Lingua, true)) {
 			        IMDB.TblDelete(IMDBDef1.TBL_LANGUAGES, 0);
-			        Borna = new IDVariant(MyGlb.SI).booleanValue();
+			        Deleted = new IDVariant(MyGlb.SI).booleanValue();
 			    }
 			    // After TblDelete the cursor is not advanced, because the loop relies on the
 			    // delete moving to the next row.
-			    if(!Borna) {
+			    if(!Deleted) {
 			        IMDB.TblMoveNext(IMDBDef1.TBL_LANGUAGES, 0);
 			    }
 			}

@@ -828,9 +828,9 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		public override DOMDObj GetMD()
 		{
-		  DOMDObj re=GetDOMD_Graph();
-		  com.obrivia.doc.IOTConnector.InitMetadata(GetMainFrm(), re);
-		  return re;
+		  DOMDObj MD=GetDOMD_Graph();
+		  com.obrivia.doc.IOTConnector.InitMetadata(GetMainFrm(), MD);
+		  return MD;
 		}
 		/// <summary>
 		/// Any failure while resolving another class's metadata is logged to stderr and returned as
@@ -963,16 +963,16 @@ namespace com.obrivia.components.RTCDesigner
 						sbQuery.Append(ClauseQueries[i]);
 						if(i==2) // WHERE
 						{
-							IDVariant buffIDV = new IDVariant();
-							DummyDoc.OnSQLQuery(new IDVariant(sbQuery.ToString()), new IDVariant(2L), buffIDV);
-							if (buffIDV.stringValue().Length>0) // Add user filter
+							IDVariant AdditionalCriteria = new IDVariant();
+							DummyDoc.OnSQLQuery(new IDVariant(sbQuery.ToString()), new IDVariant(2L), AdditionalCriteria);
+							if (AdditionalCriteria.stringValue().Length>0) // Add user filter
 							{
 								// An empty WHERE clause gets a " where " keyword. Otherwise the
 								// user filter is joined to the existing conditions with " and ".
 								if (ClauseQueries[i].Length==0) // Filter is empty
 									sbQuery.Append(" where ");					
 								else sbQuery.Append(" and ");
-								sbQuery.Append((object)buffIDV);
+								sbQuery.Append((object)AdditionalCriteria);
 							}
 						}
 					}

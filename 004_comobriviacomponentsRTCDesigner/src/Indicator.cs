@@ -910,24 +910,24 @@ namespace com.obrivia.components.RTCDesigner
 						mainfrm = mainfrmCF;
 					if (mainfrm != null)
 					{
-						IWebEntryPoint portal = ((IWebEntryPoint) mainfrm).GetApplication();
+						IWebEntryPoint app = ((IWebEntryPoint) mainfrm).GetApplication();
 						// A name without a dot is created by the application portal itself.
 						if (ClassName.LastIndexOf('.') == - 1)
-							comp = (Indicator) portal.CreateDocument(ClassName);
+							comp = (Indicator) app.CreateDocument(ClassName);
 						else
 						{
 							// A dotted name is split at its last dot. For example, "A.B.Indicator"
 							// gives the namespace "A.B" and the class name "Indicator".
 							System.String NameSpace = ClassName.Substring(0, (ClassName.LastIndexOf('.')) - (0));
-							WebEntryPoint C = portal.GetCompFromNameSpace(NameSpace);
+							WebEntryPoint C = app.GetCompFromNameSpace(NameSpace);
 							if (C != null)
 								comp = (Indicator) C.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
 							else
 							{
 								// If no component owns the namespace, a message carrying the class
 								// name is recorded and null is returned.
-								portal.getDTTObj().AddMsg(1, "", 191, "CreateIndicator", "Can't find component " + NameSpace + " while handling Indicator class factory");
-								portal.getDTTObj().AddParameter("", "", "ClassName", ClassName);
+								app.getDTTObj().AddMsg(1, "", 191, "CreateIndicator", "Can't find component " + NameSpace + " while handling Indicator class factory");
+								app.getDTTObj().AddParameter("", "", "ClassName", ClassName);
 							}
 						}
 					}
@@ -954,8 +954,8 @@ namespace com.obrivia.components.RTCDesigner
 			// The concept is changed on the shared metadata object, so the change applies to every
 			// Indicator in the process. PropIdx must be a valid property index between 1 and
 			// MAX_VARS.
-			DOMDObj Json = GetDOMD_Indicator();
-			DOMDProp MyProp = Json.GetProp(PropIdx.intValue());
+			DOMDObj MD = GetDOMD_Indicator();
+			DOMDProp MyProp = MD.GetProp(PropIdx.intValue());
 			lock (MyProp)
 			{
 				MyProp.Concept = Concept.stringValue();
@@ -964,11 +964,11 @@ namespace com.obrivia.components.RTCDesigner
 		
 		public override WebForm Show(System.Int32 OpenAs)
 		{
-			DOMDObj Json;
+			DOMDObj MD;
 			IDVariant FormName;
 			
-			Json = GetMD();
-			FormName = new IDVariant(Json.FormName);
+			MD = GetMD();
+			FormName = new IDVariant(MD.FormName);
 			// OnShow can replace the form name. An empty result means no form is opened, and the
 			// method returns null.
 			OnShow(FormName);

@@ -804,25 +804,25 @@ namespace com.obrivia.components.RTCDesigner
                 }
                 else
                 {
-                    //nypo è il padre
+                    //app è il padre
                     if (mainfrm == null)
                         mainfrm = mainfrmCF;
 
                     if(mainfrm != null)
                     {
-                        IWebEntryPoint nypo = ((IWebEntryPoint)mainfrm).GetApplication();
+                        IWebEntryPoint app = ((IWebEntryPoint)mainfrm).GetApplication();
                         // A name with no dot is created directly by the application. For a dotted
                         // name, the part before the last dot picks the component and the part
                         // after it is the class. For example, "a.b.C" gives component "a.b" and
                         // class "C".
                         if(ClassName.LastIndexOf('.') == -1)
                         {
-                            Dummy = (MasterPage) nypo.CreateDocument(ClassName);
+                            Dummy = (MasterPage) app.CreateDocument(ClassName);
                         }
                         else
                         {
                             string spacename = ClassName.Substring(0, ClassName.LastIndexOf('.'));
-                            ids.WebEntryPoint component = nypo.GetCompFromNameSpace(spacename);
+                            ids.WebEntryPoint component = app.GetCompFromNameSpace(spacename);
                             if (component != null)
                             {
                                 Dummy = (MasterPage) component.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
@@ -831,9 +831,9 @@ namespace com.obrivia.components.RTCDesigner
                             {
                                 // When the component is missing, a message is logged with the
                                 // class name as a parameter, and null is returned.
-                                nypo.getDTTObj().AddMsg(1, "", 191,
+                                app.getDTTObj().AddMsg(1, "", 191,
                                     "CreateMasterPage", "Can't find component " + spacename + " while handling MasterPage class factory");
-                                nypo.getDTTObj().AddParameter("","","ClassName", ClassName);
+                                app.getDTTObj().AddParameter("","","ClassName", ClassName);
                             }
                         }
                     }

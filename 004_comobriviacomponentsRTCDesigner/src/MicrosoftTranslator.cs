@@ -270,18 +270,18 @@ public class MicrosoftTranslator : com.obrivia.doc.IDDocument
 					Sql.Append(SqlText[i]);
 					if (i == 2)
 					{
-						com.obrivia.IDVariant More = new com.obrivia.IDVariant();
+						com.obrivia.IDVariant AdditionalCriteria = new com.obrivia.IDVariant();
 						// After the third fragment, DummyDoc may add an extra condition through
-						// More, joined with " where " when that fragment is empty and " and "
+						// AdditionalCriteria, joined with " where " when that fragment is empty and " and "
 						// otherwise.
-						DummyDoc.OnSQLQuery(new com.obrivia.IDVariant(Sql.ToString()), new com.obrivia.IDVariant(2L), More);
-						if (More.stringValue().Length > 0)
+						DummyDoc.OnSQLQuery(new com.obrivia.IDVariant(Sql.ToString()), new com.obrivia.IDVariant(2L), AdditionalCriteria);
+						if (AdditionalCriteria.stringValue().Length > 0)
 						{
 							if (SqlText[i].Length == 0)
 								Sql.Append(" where ");
 							else
 								Sql.Append(" and ");
-							Sql.Append(More);
+							Sql.Append(AdditionalCriteria);
 						}
 					}
 				}

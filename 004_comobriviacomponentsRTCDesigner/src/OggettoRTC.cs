@@ -281,13 +281,13 @@ namespace com.obrivia.components.RTCDesigner
                     // Reads the SQLWHERE and inserts the value needed to make the user see only the intended documents
                     if (i == 2)
                     {
-                        IDVariant sw = new IDVariant();
-                        DummyDoc.OnSQLQuery(new IDVariant(sb.ToString()), new IDVariant(2), sw);
-                        if (sw.stringValue().Length > 0)
+                        IDVariant AdditionalCriteria = new IDVariant();
+                        DummyDoc.OnSQLQuery(new IDVariant(sb.ToString()), new IDVariant(2), AdditionalCriteria);
+                        if (AdditionalCriteria.stringValue().Length > 0)
                         {
                             if (SqlParams[i].Length == 0)
                                 sb.Append(" where "); else sb.Append(" and ");
-                            sb.Append(sw);
+                            sb.Append(AdditionalCriteria);
                         }
                     }
                 }

@@ -286,8 +286,8 @@ namespace com.obrivia.components.RTCDesigner
 
 			// The previous InitializingQueries value is saved here and restored at the end of
 			// Init, so nested form creation is not disturbed.
-			bool oTempBoolean_BUK_PANEL_OnConnecting__________Else;
-			oTempBoolean_BUK_PANEL_OnConnecting__________Else = MainFrm.InitializingQueries;
+			bool OldInitializingQueries;
+			OldInitializingQueries = MainFrm.InitializingQueries;
 			MainFrm.InitializingQueries = true;
 			RTCGuid = "32D10286-F667-436E-B008-B787E9183D1A";
 			ResModeW = 3;
@@ -403,7 +403,7 @@ namespace com.obrivia.components.RTCDesigner
 			}
 			JustLoaded = true;
 			UpdateControls();
-			MainFrm.InitializingQueries =  oTempBoolean_BUK_PANEL_OnConnecting__________Else;
+			MainFrm.InitializingQueries =  OldInitializingQueries;
 		}
 		
 		public override void CmdClickCB(int CmdIdx)

@@ -1849,25 +1849,25 @@ namespace com.obrivia.components.RTCDesigner
 		public override void GetValueSource(IDVariant SQLStmt, ArrayList ColAssignment, IDCollection Coll, IDDocument DummyDoc)
 		{
 			int MAXKEYS = 6;
-			string[] COSTRUTTORE = new string[6];
+			string[] SqlText = new string[6];
 
-			if (COSTRUTTORE[0] == null) 
+			if (SqlText[0] == null) 
 			{
 				base.GetValueSource(SQLStmt, ColAssignment, Coll, DummyDoc);
 				return;
 			}
 			StringBuilder sb = new StringBuilder();
 			for(int i=0;i<MAXKEYS;i++)
-				if (COSTRUTTORE[i] != null)
+				if (SqlText[i] != null)
 				{
-					sb.Append(COSTRUTTORE[i]);
+					sb.Append(SqlText[i]);
 					if (i==2)
 					{
 						IDVariant wherewhat = new IDVariant();
 						DummyDoc.OnSQLQuery(new IDVariant(sb.ToString()), new IDVariant((long) 2), wherewhat);
 						if (wherewhat.stringValue().Length > 0)
 						{
-							if (COSTRUTTORE[i].Length == 0)
+							if (SqlText[i].Length == 0)
 								sb.Append(" where ");
 							else
 								sb.Append(" and ");

@@ -632,7 +632,7 @@ namespace com.obrivia.components.RTCDesigner
     }
     public static RTCUApplications CreateRTCUApplications(Object mainfrm, Object imdb, Object mainfrmCF)
     {
-        RTCUApplications cc = null;
+        RTCUApplications Res = null;
         // Creation reads ClassName under the same lock SetClassName uses, so a concurrent override
         // cannot be seen half-applied.
         lock(LockClass)
@@ -640,7 +640,7 @@ namespace com.obrivia.components.RTCDesigner
             // With no override class name, a plain instance is built directly from the given
             // session and imdb.
             if(ClassName==null)
-                cc=new RTCUApplications((MyWebEntryPoint)mainfrm, (IMDBObj)imdb);
+                Res=new RTCUApplications((MyWebEntryPoint)mainfrm, (IMDBObj)imdb);
             else
             {
                 // When mainfrm is null, mainfrmCF is used instead to resolve the application for
@@ -658,7 +658,7 @@ namespace com.obrivia.components.RTCDesigner
                     if (ClassName.LastIndexOf('.') == -1)
                     {
                         // The cast throws if the factory returns a document of another type.
-                        cc = (RTCUApplications)w.CreateDocument(ClassName);
+                        Res = (RTCUApplications)w.CreateDocument(ClassName);
                     }
                     else
                     {
@@ -666,7 +666,7 @@ namespace com.obrivia.components.RTCDesigner
                         com.obrivia.ids.WebEntryPoint cInstrFile = w.GetCompFromNameSpace(sInstrFile);
                         if (cInstrFile != null)
                         {
-                            cc = (RTCUApplications)cInstrFile.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
+                            Res = (RTCUApplications)cInstrFile.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
                         }
                         else
                         {
@@ -679,7 +679,7 @@ namespace com.obrivia.components.RTCDesigner
             }
         }
         // Null is returned when an override name is set but no session could be found.
-        return cc;
+        return Res;
     }
 
     private static object LockClass=new object();

@@ -1296,9 +1296,9 @@ namespace com.obrivia.components.RTCDesigner
 					sb.Append(ParsedSQLStmt[i]);
 					if(i == 2)
 					{
-						IDVariant opts = new IDVariant();
-						DummyDoc.OnSQLQuery(new IDVariant(sb.ToString()), new IDVariant(2L), opts);
-						if(opts.stringValue().Length > 0)
+						IDVariant AdditionalCriteria = new IDVariant();
+						DummyDoc.OnSQLQuery(new IDVariant(sb.ToString()), new IDVariant(2L), AdditionalCriteria);
+						if(AdditionalCriteria.stringValue().Length > 0)
 						{
 							if(ParsedSQLStmt[i].Length == 0)
 							{
@@ -1308,7 +1308,7 @@ namespace com.obrivia.components.RTCDesigner
 							{
 								sb.Append(" and ");
 							}
-							sb.Append(opts);
+							sb.Append(AdditionalCriteria);
 						}
 					}
 				}
@@ -1349,12 +1349,12 @@ namespace com.obrivia.components.RTCDesigner
 
 		public static RTCUBook CreateRTCUBook(Object mainfrm, Object imdb, Object mainfrmCF)
 		{
-			RTCUBook fact = null;
+			RTCUBook Res = null;
 			lock(LockClass)
 			{
 				if(ClassName == null)
 				{
-					fact = new RTCUBook((MyWebEntryPoint)mainfrm, (IMDBObj)imdb);
+					Res = new RTCUBook((MyWebEntryPoint)mainfrm, (IMDBObj)imdb);
 				}
 				else
 				{
@@ -1367,7 +1367,7 @@ namespace com.obrivia.components.RTCDesigner
 						IWebEntryPoint oApp = ((IWebEntryPoint)mainfrm).GetApplication();
 						if(ClassName.LastIndexOf('.') == -1)
 						{
-							fact = (RTCUBook)oApp.CreateDocument(ClassName);
+							Res = (RTCUBook)oApp.CreateDocument(ClassName);
 						}
 						else
 						{
@@ -1375,7 +1375,7 @@ namespace com.obrivia.components.RTCDesigner
 							WebEntryPoint oComp = oApp.GetCompFromNameSpace(nameSpace);
 							if(oComp != null)
 							{
-								fact = (RTCUBook)oComp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.')+1));
+								Res = (RTCUBook)oComp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.')+1));
 							}
 							else
 							{
@@ -1386,7 +1386,7 @@ namespace com.obrivia.components.RTCDesigner
 					}
 				}
 			}
-			return fact;
+			return Res;
 		}
 
 		static public void SetClassName(String cn)

@@ -900,8 +900,8 @@ namespace com.obrivia.components.RTCDesigner
     /// process. The lock is taken on the property object itself, not on LockClass.
     /// </summary>
     public static void SetPropertyConcept(IDVariant PropIdx, IDVariant Concept) {
-      DOMDObj divetypeYesNoOptTag = GetDOMD_RTCUBox();
-      DOMDProp memtypeProp = divetypeYesNoOptTag.GetProp(PropIdx.intValue());
+      DOMDObj MD = GetDOMD_RTCUBox();
+      DOMDProp memtypeProp = MD.GetProp(PropIdx.intValue());
       lock (memtypeProp) { memtypeProp.Concept = Concept.stringValue(); }
     }
     /// <summary>

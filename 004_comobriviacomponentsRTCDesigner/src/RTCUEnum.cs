@@ -168,10 +168,10 @@ namespace com.obrivia.components.RTCDesigner
                     MDOInit.Initialize(this);
                 }
 
-                DOMDObj xx = GetMD();
+                DOMDObj MD = GetMD();
                 // Collection indexes are 1-based and run up to GetNumColl inclusive. With
                 // BASE_COLLS at 0 this loop does not run for this class.
-                for (int i = 1; i <= xx.GetNumColl(); i++)
+                for (int i = 1; i <= MD.GetNumColl(); i++)
                 {
                     IDCollection Coll = GetCollByIndex(i);
                     Coll.MainFrm = MainFrm;
@@ -491,7 +491,7 @@ namespace com.obrivia.components.RTCDesigner
         public override void GetValueSource(IDVariant SQLStmt, ArrayList ColAssignment, IDCollection Coll, IDDocument DummyDoc)
         {
             int i;
-            IDVariant clw = new IDVariant();
+            IDVariant AdditionalCriteria = new IDVariant();
             // The array is freshly allocated and all six entries are null, so this branch always
             // defers to the base implementation.
             string[] QueryParts = new String[6];
@@ -505,17 +505,17 @@ namespace com.obrivia.components.RTCDesigner
                 {
                     sb.Append(QueryParts[i]);
                     // Part 2 holds the WHERE portion. OnSQLQuery may return an extra condition in
-                    // clw, which is joined with " where " when that part is empty and with " and "
+                    // AdditionalCriteria, which is joined with " where " when that part is empty and with " and "
                     // otherwise.
                     if (i == 2)
                     {
-                        DummyDoc.OnSQLQuery(new IDVariant(sb.ToString()), new IDVariant(2L), clw);
-                        if (clw.stringValue().Length > 0)
+                        DummyDoc.OnSQLQuery(new IDVariant(sb.ToString()), new IDVariant(2L), AdditionalCriteria);
+                        if (AdditionalCriteria.stringValue().Length > 0)
                         {
                             if (QueryParts[i].Length == 0)
                                 sb.Append(" where "); else
                                 sb.Append(" and ");
-                            sb.Append(clw);
+                            sb.Append(AdditionalCriteria);
                         }
                     }
                 }
@@ -566,7 +566,7 @@ namespace com.obrivia.components.RTCDesigner
                     if (mainfrm == null) mainfrm = mainfrmCF;
                     if (mainfrm != null)
                     {
-                        IWebEntryPoint ip = ((IWebEntryPoint)mainfrm).GetApplication();
+                        IWebEntryPoint app = ((IWebEntryPoint)mainfrm).GetApplication();
                         // A name without a dot is resolved by the application itself. A dotted
                         // name is split at its last dot into a component namespace and a class
                         // name; for example, "A.B.Sub" resolves to namespace "A.B" and class
@@ -575,12 +575,12 @@ namespace com.obrivia.components.RTCDesigner
                         {
                             // The cast throws if the created document is not an RTCUEnum or one of
                             // its subclasses.
-                            retv = (RTCUEnum)ip.CreateDocument(ClassName);
+                            retv = (RTCUEnum)app.CreateDocument(ClassName);
                         }
                         else
                         {
                             String ns = ClassName.Substring(0, ClassName.LastIndexOf('.'));
-                            WebEntryPoint cp = ip.GetCompFromNameSpace(ns);
+                            WebEntryPoint cp = app.GetCompFromNameSpace(ns);
                             if (cp != null)
                             {
                                 retv = (RTCUEnum)cp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
@@ -589,8 +589,8 @@ namespace com.obrivia.components.RTCDesigner
                             {
                                 // An unknown component is logged as a message and null is
                                 // returned, rather than throwing.
-                                ip.getDTTObj().AddMsg(1, "", 191, "CreateRTCUEnum", "Can't find component " + ns + " while handling RTCUEnum class factory");
-                                ip.getDTTObj().AddParameter("", "", "ClassName", ClassName);
+                                app.getDTTObj().AddMsg(1, "", 191, "CreateRTCUEnum", "Can't find component " + ns + " while handling RTCUEnum class factory");
+                                app.getDTTObj().AddParameter("", "", "ClassName", ClassName);
                             }
                         }
                     }

@@ -718,14 +718,14 @@ public class RTCUIndicator : IDDocument {
             sb.Append(SQLStmts[i]);
             // add phase relationship info for non masters
             if (i == 2) {
-              IDVariant MainPH = new IDVariant();
-              DummyDoc.OnSQLQuery(new IDVariant(sb.ToString()), new IDVariant(2L), MainPH);
-              if (MainPH.stringValue().Length > 0) {
+              IDVariant AdditionalCriteria = new IDVariant();
+              DummyDoc.OnSQLQuery(new IDVariant(sb.ToString()), new IDVariant(2L), AdditionalCriteria);
+              if (AdditionalCriteria.stringValue().Length > 0) {
                 if (SQLStmts[i].Length == 0)
                   sb.Append(" where ");
                 else
                   sb.Append(" and ");
-                sb.Append(MainPH); 
+                sb.Append(AdditionalCriteria); 
               }
             }
           }

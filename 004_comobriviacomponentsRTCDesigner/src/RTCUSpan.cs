@@ -796,18 +796,18 @@ public  class RTCUSpan: IDDocument
 				if (mainfrm== null) mainfrm = mainfrmCF;
 				if (mainfrm!= null)
 				{
-					IWebEntryPoint mefApp   = ((IWebEntryPoint)mainfrm).GetApplication();
+					IWebEntryPoint app   = ((IWebEntryPoint)mainfrm).GetApplication();
 					// A name without a dot is resolved by the application. A qualified name is
 					// split at its last dot into a component namespace and a class name. For
 					// example, "a.b.Span" looks up component "a.b" and creates "Span".
 					if (ClassName.LastIndexOf('.') == -1)
 					{
-						TheInstance = (RTCUSpan)mefApp.CreateDocument(ClassName);
+						TheInstance = (RTCUSpan)app.CreateDocument(ClassName);
 					}
 					else
 					{
 						String myNameSpace = ClassName.Substring(0, ClassName.LastIndexOf('.'));
-						WebEntryPoint myApp = mefApp.GetCompFromNameSpace(myNameSpace);
+						WebEntryPoint myApp = app.GetCompFromNameSpace(myNameSpace);
 						if (myApp != null)
 						{
 							TheInstance = (RTCUSpan) myApp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.')+1));
@@ -816,8 +816,8 @@ public  class RTCUSpan: IDDocument
 						{
 							// An unknown component namespace is reported as a message and null is
 							// returned, rather than throwing.
-							mefApp.getDTTObj().AddMsg(1,"",191,"CreateRTCUSpan","Can't find component "+myNameSpace+" while handling RTCUSpan class factory");
-							mefApp.getDTTObj().AddParameter("","","ClassName",ClassName);
+							app.getDTTObj().AddMsg(1,"",191,"CreateRTCUSpan","Can't find component "+myNameSpace+" while handling RTCUSpan class factory");
+							app.getDTTObj().AddParameter("","","ClassName",ClassName);
 						}
 					}
 				}

@@ -658,9 +658,9 @@ namespace com.obrivia.components.RTCDesigner
 		public override void GetValueSource(IDVariant SQLStmt, ArrayList ColAssignment, IDCollection Coll, IDDocument DummyDoc)
 		{
 			//midas-code, to create custom value source select
-			String[] LNCArray = new String[6];
+			String[] SqlText = new String[6];
 			// When the first fragment is null, the base value source is used unchanged.
-			if (LNCArray[0] == null)
+			if (SqlText[0] == null)
 			{
 				base.GetValueSource(SQLStmt, ColAssignment, Coll, DummyDoc);
 				return;
@@ -668,23 +668,23 @@ namespace com.obrivia.components.RTCDesigner
 			StringBuilder NCBuffer = new StringBuilder();
 			for (int i = 0; i < 6; i++)
 			{
-				if (LNCArray[i] != null)
+				if (SqlText[i] != null)
 				{
-					NCBuffer.Append(LNCArray[i]);
+					NCBuffer.Append(SqlText[i]);
 					// Fragment 2 is the where clause. A filter returned by OnSQLQuery is joined
 					// with "where" if that fragment is empty, or with "and" if it already has
 					// text.
 					if (i == 2)
 					{ // Where Clause
-						IDVariant JPK = new IDVariant();
-						DummyDoc.OnSQLQuery(new IDVariant(NCBuffer.ToString()), new IDVariant(2L), JPK);
-						if (JPK.stringValue().Length > 0)
+						IDVariant AdditionalCriteria = new IDVariant();
+						DummyDoc.OnSQLQuery(new IDVariant(NCBuffer.ToString()), new IDVariant(2L), AdditionalCriteria);
+						if (AdditionalCriteria.stringValue().Length > 0)
 						{
-							if (LNCArray[i].Length == 0)
+							if (SqlText[i].Length == 0)
 								NCBuffer.Append(" where ");
 							else
 								NCBuffer.Append(" and ");
-							NCBuffer.Append(JPK);
+							NCBuffer.Append(AdditionalCriteria);
 						}
 					}
 				}
@@ -734,25 +734,25 @@ namespace com.obrivia.components.RTCDesigner
 					if (mainfrm == null) mainfrm = mainfrmCF;
 					if (mainfrm != null)
 					{
-						IWebEntryPoint mcf = ((IWebEntryPoint)mainfrm).GetApplication();
+						IWebEntryPoint app = ((IWebEntryPoint)mainfrm).GetApplication();
 						// A class name without a dot is created by the application itself. With a
 						// dot, the text before the last dot names the component namespace and the
 						// rest names the class. For example, "Comp.Sub.MyForm" gives the component
 						// "Comp.Sub" and the class "MyForm".
 						if (ClassName.LastIndexOf('.') == -1)
-							NewInst = (RTCUSubform) mcf.CreateDocument(ClassName);
+							NewInst = (RTCUSubform) app.CreateDocument(ClassName);
 						else
 						{
 							String CompNameSpace = ClassName.Substring(0, ClassName.LastIndexOf('.'));
-							WebEntryPoint WConnector = mcf.GetCompFromNameSpace(CompNameSpace);
+							WebEntryPoint WConnector = app.GetCompFromNameSpace(CompNameSpace);
 							if (WConnector != null)
 								NewInst = (RTCUSubform) WConnector.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
 							else
 							{
 								// When the component cannot be found, a message is logged and null
 								// is returned instead of throwing.
-								mcf.getDTTObj().AddMsg(1, "", 191, "CreateRTCUSubform", "Can't find component " + CompNameSpace + " while handling RTCUSubform class factory");
-								mcf.getDTTObj().AddParameter("", "", "ClassName", ClassName);
+								app.getDTTObj().AddMsg(1, "", 191, "CreateRTCUSubform", "Can't find component " + CompNameSpace + " while handling RTCUSubform class factory");
+								app.getDTTObj().AddParameter("", "", "ClassName", ClassName);
 							}
 						}
 					}

@@ -598,24 +598,24 @@ public class RTCUTimer: IDDocument
                 // With a registered class name but no main form, nothing is created and null is
                 // returned.
                 if (mainfrm != null) {
-                    IWebEntryPoint e1 = ((IWebEntryPoint)mainfrm).GetApplication();
+                    IWebEntryPoint app = ((IWebEntryPoint)mainfrm).GetApplication();
                     // A name without a dot is created by the application itself.
-                    if (ClassName.LastIndexOf('.') == -1) d = (RTCUTimer)e1.CreateDocument(ClassName);
+                    if (ClassName.LastIndexOf('.') == -1) d = (RTCUTimer)app.CreateDocument(ClassName);
                     else {
                         // For a dotted name, the text before the last dot picks the component and
                         // the text after it is the class name in that component; "a.b.Timer" gives
                         // component "a.b" and class "Timer".
                         String CompName = ClassName.Substring(0, ClassName.LastIndexOf('.'));
-                        WebEntryPoint comp = e1.GetCompFromNameSpace(CompName);
+                        WebEntryPoint comp = app.GetCompFromNameSpace(CompName);
                         if (comp != null) {
                             d = (RTCUTimer)comp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
                         } else {
                             // When the component is missing, a message is added and null is
                             // returned; the cast to RTCUTimer throws if the factory returns
                             // another type.
-                            e1.getDTTObj().AddMsg(1, "", 191, "CreateRTCUTimer",
+                            app.getDTTObj().AddMsg(1, "", 191, "CreateRTCUTimer",
                                 "Can't find component " + CompName + " while handling RTCUTimer class factory");
-                            e1.getDTTObj().AddParameter("", "", "ClassName", ClassName);
+                            app.getDTTObj().AddParameter("", "", "ClassName", ClassName);
                         }
                     }
                 }

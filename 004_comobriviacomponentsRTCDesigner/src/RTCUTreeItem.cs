@@ -630,15 +630,15 @@ namespace com.obrivia.components.RTCDesigner
 					// when that piece is empty and " and " otherwise.
 					if( k == 2 )
 					{
-						IDVariant dVal = new IDVariant();
-						DummyDoc.OnSQLQuery(new IDVariant(stringBuilder.ToString()), new IDVariant(2L), dVal);
-						if( dVal.stringValue().Length > 0 )
+						IDVariant AdditionalCriteria = new IDVariant();
+						DummyDoc.OnSQLQuery(new IDVariant(stringBuilder.ToString()), new IDVariant(2L), AdditionalCriteria);
+						if( AdditionalCriteria.stringValue().Length > 0 )
 						{
 							if( QryPieces[k].Length == 0 )
 								stringBuilder.Append(" where ");
 							else
 								stringBuilder.Append(" and ");
-							stringBuilder.Append(dVal);
+							stringBuilder.Append(AdditionalCriteria);
 						} // if
 					} // if
 				} // if

@@ -1071,8 +1071,8 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		public static void SetPropertyConcept (IDVariant PropIdx, IDVariant Concept)
 		{	// get MDOD structure
-			DOMDObj posMDO = GetDOMD_RTCUTrees ();
-			DOMDProp MyProp = posMDO.GetProp (PropIdx.intValue ());
+			DOMDObj MD = GetDOMD_RTCUTrees ();
+			DOMDProp MyProp = MD.GetProp (PropIdx.intValue ());
 			// Locks the single property rather than the class, so concurrent updates of different
 			// properties do not block each other.
 			lock (MyProp)

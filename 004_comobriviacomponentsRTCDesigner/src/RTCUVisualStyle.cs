@@ -4353,8 +4353,8 @@ namespace com.obrivia.components.RTCDesigner
 			// Slots 0 to 5 hold the query pieces in order. After piece 2 is appended, OnSQLQuery
 			// may add a WHERE clause. It is joined with " where " if piece 2 is empty and with "
 			// and " otherwise.
-			String[] qbyc = new String[6];
-			if(qbyc[0] == null)
+			String[] SqlText = new String[6];
+			if(SqlText[0] == null)
 			{
 				base.GetValueSource(SQLStmt,ColAssignment,Coll,DummyDoc);
 				return;
@@ -4362,9 +4362,9 @@ namespace com.obrivia.components.RTCDesigner
 			StringBuilder SB = new StringBuilder();
 			for(int i=0; i<6; i++)
 			{
-				if(qbyc[i]!=null)
+				if(SqlText[i]!=null)
 				{
-					SB.Append(qbyc[i]);
+					SB.Append(SqlText[i]);
 					if(i==2)
 					{
 						IDVariant WhereClause = new IDVariant();
@@ -4372,7 +4372,7 @@ namespace com.obrivia.components.RTCDesigner
 						// An empty clause from OnSQLQuery leaves the statement unchanged.
 						if(WhereClause.stringValue().Length > 0)
 						{
-							if(qbyc[i].Length==0)
+							if(SqlText[i].Length==0)
 							{
 								SB.Append(" where ");
 							}

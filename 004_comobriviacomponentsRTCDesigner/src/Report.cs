@@ -778,23 +778,23 @@ namespace com.obrivia.components.RTCDesigner
 					if (mainfrm == null)
 						mainfrm = mainfrmCF;
 					if (mainfrm != null) {
-						IWebEntryPoint fe = ((IWebEntryPoint)mainfrm).GetApplication();
+						IWebEntryPoint app = ((IWebEntryPoint)mainfrm).GetApplication();
 						// A name without a dot is resolved by the application itself. For
 						// "Ns.Cls", the part before the last dot picks the component and "Cls" is
 						// created there.
 						if (ClassName.LastIndexOf('.') == -1) {
-							result = (Report) fe.CreateDocument(ClassName);
+							result = (Report) app.CreateDocument(ClassName);
 						} else {
 							// Se il nome della classe contiene ".", vuol dire che è della form Spazio_di_nomi.NomeClasse
 							String componentName = ClassName.Substring(0, ClassName.LastIndexOf('.'));
-							WebEntryPoint component = fe.GetCompFromNameSpace(componentName);
+							WebEntryPoint component = app.GetCompFromNameSpace(componentName);
 							if (component != null) {
 								result = (Report) component.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
 							} else {
 								// An unknown component is reported as a message and the method
 								// returns null.
-								fe.getDTTObj().AddMsg(1, "", 191, "CreateReport", "Can't find component " + componentName + " while handling Report class factory");
-								fe.getDTTObj().AddParameter("", "", "ClassName", ClassName);
+								app.getDTTObj().AddMsg(1, "", 191, "CreateReport", "Can't find component " + componentName + " while handling Report class factory");
+								app.getDTTObj().AddParameter("", "", "ClassName", ClassName);
 							}
 						}
 					}

@@ -826,8 +826,8 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override WebForm Show(int OpenAs) //throws Exception
 		{
-			DOMDObj doc = GetMD();
-			IDVariant fname = new IDVariant(doc.FormName);
+			DOMDObj MD = GetMD();
+			IDVariant fname = new IDVariant(MD.FormName);
 			OnShow(fname);
 			if (fname.stringValue().Length > 0)
 			{

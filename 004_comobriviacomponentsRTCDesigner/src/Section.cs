@@ -1059,17 +1059,17 @@ public class Section : OggettoRTC
 					// If we did not include one in previous expression, include it now
 					if (i == 2){
 						
-						IDVariant  retval = new IDVariant();
+						IDVariant  AdditionalCriteria = new IDVariant();
 						
-						DummyDoc.OnSQLQuery(new IDVariant(sbcat.ToString()), new IDVariant(2L), retval);
+						DummyDoc.OnSQLQuery(new IDVariant(sbcat.ToString()), new IDVariant(2L), AdditionalCriteria);
 		
-						if (retval.stringValue().Length>0){
+						if (AdditionalCriteria.stringValue().Length>0){
 							if (aSourceExpr[i].Length == 0 ){
 								sbcat.Append(" where ");
 							}else{
 								sbcat.Append(" and ");
 							}
-							sbcat.Append((object)retval);
+							sbcat.Append((object)AdditionalCriteria);
 						}
 					}
 				}

@@ -1071,18 +1071,18 @@ namespace com.obrivia.components.RTCDesigner {
         if (SQLClause[I] != null) {
           SQLCmd.Append(SQLClause[I]);
           if (I == 2) {
-            IDVariant Add = new IDVariant();
+            IDVariant AdditionalCriteria = new IDVariant();
             // After clause 2, an extra condition from OnSQLQuery is appended. It is joined with
             // "where" when that clause is empty and with "and" otherwise.
-            DummyDoc.OnSQLQuery(new IDVariant(SQLCmd.ToString()), new IDVariant(2L), Add);
-            if (Add.stringValue().Length > 0) {
+            DummyDoc.OnSQLQuery(new IDVariant(SQLCmd.ToString()), new IDVariant(2L), AdditionalCriteria);
+            if (AdditionalCriteria.stringValue().Length > 0) {
               if (SQLClause[I].Length == 0) {
                 SQLCmd.Append(" where ");
               }
               else {
                 SQLCmd.Append(" and ");
               }
-              SQLCmd.Append(Add);
+              SQLCmd.Append(AdditionalCriteria);
             }
           }
         }

@@ -1443,21 +1443,21 @@ static object LockClass = new object();
             }
             if (mainfrm != null)
             {
-                IWebEntryPoint ixa = ((IWebEntryPoint)mainfrm).GetApplication();
+                IWebEntryPoint app = ((IWebEntryPoint)mainfrm).GetApplication();
                 // A name without a dot is created by the application itself; a dotted name is
                 // split at its last dot into namespace and class, and the component found for that
                 // namespace creates it.
                 if (ClassName.LastIndexOf('.') == -1)
                 {
                     // The cast throws if the factory returns an object that is not a TabbedView.
-                    doc = (TabbedView)ixa.CreateDocument(ClassName);
+                    doc = (TabbedView)app.CreateDocument(ClassName);
                 }
                 else
                 {
                     // Nome del package di riferimento.
                     String pname = ClassName.Substring(0, ClassName.LastIndexOf('.'));
                     // Componente a cui appartiene la classe.
-                    WebEntryPoint comp = ixa.GetCompFromNameSpace(pname);
+                    WebEntryPoint comp = app.GetCompFromNameSpace(pname);
                     if (comp != null)
                     {
                         doc = (TabbedView)comp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
@@ -1466,8 +1466,8 @@ static object LockClass = new object();
                     {
                         // When no component owns the namespace, a message is logged with the class
                         // name and null is returned.
-                        ixa.getDTTObj().AddMsg(1, "", 191, "CreateTabbedView", "Can't find component " + pname + " while handling TabbedView class factory");
-                        ixa.getDTTObj().AddParameter("", "", "ClassName", ClassName);
+                        app.getDTTObj().AddMsg(1, "", 191, "CreateTabbedView", "Can't find component " + pname + " while handling TabbedView class factory");
+                        app.getDTTObj().AddParameter("", "", "ClassName", ClassName);
                     }
                 }
             }

@@ -729,18 +729,18 @@ namespace com.obrivia.components.RTCDesigner
 						WhereClause.Append(MasterSQL[i]);
 						if (i == 2)
 						{
-							IDVariant T = new IDVariant();
+							IDVariant AdditionalCriteria = new IDVariant();
 							// After the third fragment (index 2), the document may add an extra
 							// filter; it is joined with "where" when that fragment is empty and
 							// with "and" otherwise.
-							DummyDoc.OnSQLQuery(new IDVariant(WhereClause.ToString()), new IDVariant(2L), T);
-							if (T.stringValue().Length > 0)
+							DummyDoc.OnSQLQuery(new IDVariant(WhereClause.ToString()), new IDVariant(2L), AdditionalCriteria);
+							if (AdditionalCriteria.stringValue().Length > 0)
 							{
 								if (MasterSQL[i].Length == 0)
 									WhereClause.Append(" where ");
 								else
 									WhereClause.Append(" and ");
-								WhereClause.Append(T);
+								WhereClause.Append(AdditionalCriteria);
 							}
 						}
 					}

@@ -427,10 +427,10 @@ public class TraduzioneAutomatica : MyWebForm
       // Column 2 is PFL_TRADUZAUTOMA_TRANSLATOR. Edits to any other field leave the codes
       // untouched.
       if(Column.equals(new IDVariant(2),true)) {
-         // GESDOCCON holds the display name of the matched code. It is only tested for being
+         // LanguageName holds the display name of the matched code. It is only tested for being
          // non-empty, to decide between copying the code and clearing it; the name itself is never
          // stored.
-         IDVariant GESDOCCON = null;
+         IDVariant LanguageName = null;
          switch(this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_TRANTRANPARA, 0).intValue()) {
             // The user switched to Google. The Microsoft codes are tested against the Google value
             // list set up in PAN_TRADUZAUTOMA_InitFields. The two lists must stay identical, or a
@@ -440,114 +440,114 @@ public class TraduzioneAutomatica : MyWebForm
             // value it had.
             if(IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).compareTo(new IDVariant(),true) != 0) {
                if(IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("af"))) {
-                     GESDOCCON = new IDVariant("Afrikaans");
+                     LanguageName = new IDVariant("Afrikaans");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("sq"))) {
-                  GESDOCCON = new IDVariant("Albanese");
+                  LanguageName = new IDVariant("Albanese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("ar"))) {
-                  GESDOCCON = new IDVariant("Arabo");
+                  LanguageName = new IDVariant("Arabo");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("be"))) {
-                  GESDOCCON = new IDVariant("Bielorusso");
+                  LanguageName = new IDVariant("Bielorusso");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("bg"))) {
-                  GESDOCCON = new IDVariant("Bulgaro");
+                  LanguageName = new IDVariant("Bulgaro");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("ca"))) {
-                  GESDOCCON = new IDVariant("Catalano");
+                  LanguageName = new IDVariant("Catalano");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("cs"))) {
-                  GESDOCCON = new IDVariant("Ceco");
+                  LanguageName = new IDVariant("Ceco");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("zh-CN"))) {
-                  GESDOCCON = new IDVariant("Cinese semplificato");
+                  LanguageName = new IDVariant("Cinese semplificato");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("zh-TW"))) {
-                  GESDOCCON = new IDVariant("Cinese tradizionale");
+                  LanguageName = new IDVariant("Cinese tradizionale");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("ht"))) {
-                  GESDOCCON = new IDVariant("Haitiano");
+                  LanguageName = new IDVariant("Haitiano");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("hr"))) {
-                  GESDOCCON = new IDVariant("Croato");
+                  LanguageName = new IDVariant("Croato");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("da"))) {
-                  GESDOCCON = new IDVariant("Danese");
+                  LanguageName = new IDVariant("Danese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("iw"))) {
-                  GESDOCCON = new IDVariant("Ebraico");
+                  LanguageName = new IDVariant("Ebraico");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("et"))) {
-                  GESDOCCON = new IDVariant("Estone");
+                  LanguageName = new IDVariant("Estone");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("tl"))) {
-                  GESDOCCON = new IDVariant("Filippino");
+                  LanguageName = new IDVariant("Filippino");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("fi"))) {
-                  GESDOCCON = new IDVariant("Finlandese");
+                  LanguageName = new IDVariant("Finlandese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("fr"))) {
-                  GESDOCCON = new IDVariant("Francese");
+                  LanguageName = new IDVariant("Francese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("gl"))) {
-                  GESDOCCON = new IDVariant("Galiziano");
+                  LanguageName = new IDVariant("Galiziano");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("cy"))) {
-                  GESDOCCON = new IDVariant("Gallese");
+                  LanguageName = new IDVariant("Gallese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("ja"))) {
-                  GESDOCCON = new IDVariant("Giapponese");
+                  LanguageName = new IDVariant("Giapponese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("el"))) {
-                  GESDOCCON = new IDVariant("Greco");
+                  LanguageName = new IDVariant("Greco");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("hi"))) {
-                  GESDOCCON = new IDVariant("Hindi");
+                  LanguageName = new IDVariant("Hindi");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("id"))) {
-                  GESDOCCON = new IDVariant("Indonesiano");
+                  LanguageName = new IDVariant("Indonesiano");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("en"))) {
-                  GESDOCCON = new IDVariant("Inglese");
+                  LanguageName = new IDVariant("Inglese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("ga"))) {
-                  GESDOCCON = new IDVariant("Irlandese");
+                  LanguageName = new IDVariant("Irlandese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("is"))) {
-                  GESDOCCON = new IDVariant("Islandese");
+                  LanguageName = new IDVariant("Islandese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("it"))) {
-                  GESDOCCON = new IDVariant("Italiano");
+                  LanguageName = new IDVariant("Italiano");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("lv"))) {
-                  GESDOCCON = new IDVariant("Lettone");
+                  LanguageName = new IDVariant("Lettone");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("lt"))) {
-                  GESDOCCON = new IDVariant("Lituano");
+                  LanguageName = new IDVariant("Lituano");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("mk"))) {
-                  GESDOCCON = new IDVariant("Macedone");
+                  LanguageName = new IDVariant("Macedone");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("ms"))) {
-                  GESDOCCON = new IDVariant("Malese");
+                  LanguageName = new IDVariant("Malese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("mt"))) {
-                  GESDOCCON = new IDVariant("Maltese");
+                  LanguageName = new IDVariant("Maltese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("no"))) {
-                  GESDOCCON = new IDVariant("Norvegese");
+                  LanguageName = new IDVariant("Norvegese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("nl"))) {
-                  GESDOCCON = new IDVariant("Olandese");
+                  LanguageName = new IDVariant("Olandese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("fa"))) {
-                  GESDOCCON = new IDVariant("Persiano");
+                  LanguageName = new IDVariant("Persiano");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("pl"))) {
-                  GESDOCCON = new IDVariant("Polacco");
+                  LanguageName = new IDVariant("Polacco");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("pt"))) {
-                  GESDOCCON = new IDVariant("Portoghese");
+                  LanguageName = new IDVariant("Portoghese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("ro"))) {
-                  GESDOCCON = new IDVariant("Rumeno");
+                  LanguageName = new IDVariant("Rumeno");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("ru"))) {
-                  GESDOCCON = new IDVariant("Russo");
+                  LanguageName = new IDVariant("Russo");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("sr"))) {
-                  GESDOCCON = new IDVariant("Serbo");
+                  LanguageName = new IDVariant("Serbo");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("sk"))) {
-                  GESDOCCON = new IDVariant("Slovacco");
+                  LanguageName = new IDVariant("Slovacco");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("sl"))) {
-                  GESDOCCON = new IDVariant("Sloveno");
+                  LanguageName = new IDVariant("Sloveno");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("es"))) {
-                  GESDOCCON = new IDVariant("Spagnolo");
+                  LanguageName = new IDVariant("Spagnolo");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("sv"))) {
-                  GESDOCCON = new IDVariant("Svedese");
+                  LanguageName = new IDVariant("Svedese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("sw"))) {
-                  GESDOCCON = new IDVariant("Swahili");
+                  LanguageName = new IDVariant("Swahili");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("de"))) {
-                  GESDOCCON = new IDVariant("Tedesco");
+                  LanguageName = new IDVariant("Tedesco");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("th"))) {
-                  GESDOCCON = new IDVariant("Tailandese");
+                  LanguageName = new IDVariant("Tailandese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("tr"))) {
-                  GESDOCCON = new IDVariant("Turco");
+                  LanguageName = new IDVariant("Turco");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("uk"))) {
-                  GESDOCCON = new IDVariant("Ucraino");
+                  LanguageName = new IDVariant("Ucraino");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("hu"))) {
-                  GESDOCCON = new IDVariant("Ungherese");
+                  LanguageName = new IDVariant("Ungherese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("vi"))) {
-                  GESDOCCON = new IDVariant("Vietnamita");
+                  LanguageName = new IDVariant("Vietnamita");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0).equals(new IDVariant("yi"))) {
-                  GESDOCCON = new IDVariant("Yiddish");
+                  LanguageName = new IDVariant("Yiddish");
                } else {
-                  GESDOCCON = new IDVariant();
+                  LanguageName = new IDVariant();
                }
                // Copies the same code string, because both services use it for this language.
-               if(GESDOCCON.compareTo(new IDVariant(),true) != 0) {
+               if(LanguageName.compareTo(new IDVariant(),true) != 0) {
                      this.IMDB.set_Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0, this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0));
                } else {
                   this.IMDB.set_Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0, new IDVariant(""));
@@ -556,114 +556,114 @@ public class TraduzioneAutomatica : MyWebForm
             // Same test for the target language, using the Microsoft target code.
             if(IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).compareTo(new IDVariant(),true) != 0) {
                if(IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("af"))) {
-                     GESDOCCON = new IDVariant("Afrikaans");
+                     LanguageName = new IDVariant("Afrikaans");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("sq"))) {
-                  GESDOCCON = new IDVariant("Albanese");
+                  LanguageName = new IDVariant("Albanese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("ar"))) {
-                  GESDOCCON = new IDVariant("Arabo");
+                  LanguageName = new IDVariant("Arabo");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("be"))) {
-                  GESDOCCON = new IDVariant("Bielorusso");
+                  LanguageName = new IDVariant("Bielorusso");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("bg"))) {
-                  GESDOCCON = new IDVariant("Bulgaro");
+                  LanguageName = new IDVariant("Bulgaro");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("ca"))) {
-                  GESDOCCON = new IDVariant("Catalano");
+                  LanguageName = new IDVariant("Catalano");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("cs"))) {
-                  GESDOCCON = new IDVariant("Ceco");
+                  LanguageName = new IDVariant("Ceco");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("zh-CN"))) {
-                  GESDOCCON = new IDVariant("Cinese semplificato");
+                  LanguageName = new IDVariant("Cinese semplificato");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("zh-TW"))) {
-                  GESDOCCON = new IDVariant("Cinese tradizionale");
+                  LanguageName = new IDVariant("Cinese tradizionale");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("ht"))) {
-                  GESDOCCON = new IDVariant("Haitiano");
+                  LanguageName = new IDVariant("Haitiano");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("hr"))) {
-                  GESDOCCON = new IDVariant("Croato");
+                  LanguageName = new IDVariant("Croato");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("da"))) {
-                  GESDOCCON = new IDVariant("Danese");
+                  LanguageName = new IDVariant("Danese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("iw"))) {
-                  GESDOCCON = new IDVariant("Ebraico");
+                  LanguageName = new IDVariant("Ebraico");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("et"))) {
-                  GESDOCCON = new IDVariant("Estone");
+                  LanguageName = new IDVariant("Estone");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("tl"))) {
-                  GESDOCCON = new IDVariant("Filippino");
+                  LanguageName = new IDVariant("Filippino");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("fi"))) {
-                  GESDOCCON = new IDVariant("Finlandese");
+                  LanguageName = new IDVariant("Finlandese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("fr"))) {
-                  GESDOCCON = new IDVariant("Francese");
+                  LanguageName = new IDVariant("Francese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("gl"))) {
-                  GESDOCCON = new IDVariant("Galiziano");
+                  LanguageName = new IDVariant("Galiziano");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("cy"))) {
-                  GESDOCCON = new IDVariant("Gallese");
+                  LanguageName = new IDVariant("Gallese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("ja"))) {
-                  GESDOCCON = new IDVariant("Giapponese");
+                  LanguageName = new IDVariant("Giapponese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("el"))) {
-                  GESDOCCON = new IDVariant("Greco");
+                  LanguageName = new IDVariant("Greco");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("hi"))) {
-                  GESDOCCON = new IDVariant("Hindi");
+                  LanguageName = new IDVariant("Hindi");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("id"))) {
-                  GESDOCCON = new IDVariant("Indonesiano");
+                  LanguageName = new IDVariant("Indonesiano");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("en"))) {
-                  GESDOCCON = new IDVariant("Inglese");
+                  LanguageName = new IDVariant("Inglese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("ga"))) {
-                  GESDOCCON = new IDVariant("Irlandese");
+                  LanguageName = new IDVariant("Irlandese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("is"))) {
-                  GESDOCCON = new IDVariant("Islandese");
+                  LanguageName = new IDVariant("Islandese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("it"))) {
-                  GESDOCCON = new IDVariant("Italiano");
+                  LanguageName = new IDVariant("Italiano");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("lv"))) {
-                  GESDOCCON = new IDVariant("Lettone");
+                  LanguageName = new IDVariant("Lettone");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("lt"))) {
-                  GESDOCCON = new IDVariant("Lituano");
+                  LanguageName = new IDVariant("Lituano");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("mk"))) {
-                  GESDOCCON = new IDVariant("Macedone");
+                  LanguageName = new IDVariant("Macedone");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("ms"))) {
-                  GESDOCCON = new IDVariant("Malese");
+                  LanguageName = new IDVariant("Malese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("mt"))) {
-                  GESDOCCON = new IDVariant("Maltese");
+                  LanguageName = new IDVariant("Maltese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("no"))) {
-                  GESDOCCON = new IDVariant("Norvegese");
+                  LanguageName = new IDVariant("Norvegese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("nl"))) {
-                  GESDOCCON = new IDVariant("Olandese");
+                  LanguageName = new IDVariant("Olandese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("fa"))) {
-                  GESDOCCON = new IDVariant("Persiano");
+                  LanguageName = new IDVariant("Persiano");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("pl"))) {
-                  GESDOCCON = new IDVariant("Polacco");
+                  LanguageName = new IDVariant("Polacco");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("pt"))) {
-                  GESDOCCON = new IDVariant("Portoghese");
+                  LanguageName = new IDVariant("Portoghese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("ro"))) {
-                  GESDOCCON = new IDVariant("Rumeno");
+                  LanguageName = new IDVariant("Rumeno");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("ru"))) {
-                  GESDOCCON = new IDVariant("Russo");
+                  LanguageName = new IDVariant("Russo");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("sr"))) {
-                  GESDOCCON = new IDVariant("Serbo");
+                  LanguageName = new IDVariant("Serbo");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("sk"))) {
-                  GESDOCCON = new IDVariant("Slovacco");
+                  LanguageName = new IDVariant("Slovacco");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("sl"))) {
-                  GESDOCCON = new IDVariant("Sloveno");
+                  LanguageName = new IDVariant("Sloveno");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("es"))) {
-                  GESDOCCON = new IDVariant("Spagnolo");
+                  LanguageName = new IDVariant("Spagnolo");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("sv"))) {
-                  GESDOCCON = new IDVariant("Svedese");
+                  LanguageName = new IDVariant("Svedese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("sw"))) {
-                  GESDOCCON = new IDVariant("Swahili");
+                  LanguageName = new IDVariant("Swahili");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("de"))) {
-                  GESDOCCON = new IDVariant("Tedesco");
+                  LanguageName = new IDVariant("Tedesco");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("th"))) {
-                  GESDOCCON = new IDVariant("Tailandese");
+                  LanguageName = new IDVariant("Tailandese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("tr"))) {
-                  GESDOCCON = new IDVariant("Turco");
+                  LanguageName = new IDVariant("Turco");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("uk"))) {
-                  GESDOCCON = new IDVariant("Ucraino");
+                  LanguageName = new IDVariant("Ucraino");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("hu"))) {
-                  GESDOCCON = new IDVariant("Ungherese");
+                  LanguageName = new IDVariant("Ungherese");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("vi"))) {
-                  GESDOCCON = new IDVariant("Vietnamita");
+                  LanguageName = new IDVariant("Vietnamita");
                } else if (IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0).equals(new IDVariant("yi"))) {
-                  GESDOCCON = new IDVariant("Yiddish");
+                  LanguageName = new IDVariant("Yiddish");
                } else {
-                  GESDOCCON = new IDVariant();
+                  LanguageName = new IDVariant();
                }
                // Same copy-or-clear rule for the target code.
-               if(GESDOCCON.compareTo(new IDVariant(),true) != 0) {
+               if(LanguageName.compareTo(new IDVariant(),true) != 0) {
                      this.IMDB.set_Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0, this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0));
                } else {
                   this.IMDB.set_Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0, new IDVariant(""));
@@ -676,83 +676,83 @@ public class TraduzioneAutomatica : MyWebForm
             case 2:
                   if(this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).compareTo(new IDVariant(),true) != 0) {
                      if(this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("ar"))) {
-                        GESDOCCON = new IDVariant("Arabo");
+                        LanguageName = new IDVariant("Arabo");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("bg"))) {
-                        GESDOCCON = new IDVariant("Bulgaro");
+                        LanguageName = new IDVariant("Bulgaro");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("cs"))) {
-                        GESDOCCON = new IDVariant("Ceco");
+                        LanguageName = new IDVariant("Ceco");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("zh-CHS"))) {
                         // The display text ends with a trailing space, matching the value-list
                         // entry. The text is never shown from here, so the space has no effect.
-                        GESDOCCON = new IDVariant("Cinese semplificato ");
+                        LanguageName = new IDVariant("Cinese semplificato ");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("zh-HT"))) {
-                        GESDOCCON = new IDVariant("Cinese tradizionale ");
+                        LanguageName = new IDVariant("Cinese tradizionale ");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("ko"))) {
-                        GESDOCCON = new IDVariant("Coreano");
+                        LanguageName = new IDVariant("Coreano");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("da"))) {
-                        GESDOCCON = new IDVariant("Danese");
+                        LanguageName = new IDVariant("Danese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("he"))) {
-                        GESDOCCON = new IDVariant("Ebraico ");
+                        LanguageName = new IDVariant("Ebraico ");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("et"))) {
-                        GESDOCCON = new IDVariant("Estone");
+                        LanguageName = new IDVariant("Estone");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("fi"))) {
-                        GESDOCCON = new IDVariant("Finlandese");
+                        LanguageName = new IDVariant("Finlandese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("fr"))) {
-                        GESDOCCON = new IDVariant("Francese");
+                        LanguageName = new IDVariant("Francese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("ja"))) {
-                        GESDOCCON = new IDVariant("Giapponese");
+                        LanguageName = new IDVariant("Giapponese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("el"))) {
-                        GESDOCCON = new IDVariant("Greco");
+                        LanguageName = new IDVariant("Greco");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("ht"))) {
-                        GESDOCCON = new IDVariant("Haitiano");
+                        LanguageName = new IDVariant("Haitiano");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("id"))) {
-                        GESDOCCON = new IDVariant("Indonesiano");
+                        LanguageName = new IDVariant("Indonesiano");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("en"))) {
-                        GESDOCCON = new IDVariant("Inglese");
+                        LanguageName = new IDVariant("Inglese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("it"))) {
-                        GESDOCCON = new IDVariant("Italiano");
+                        LanguageName = new IDVariant("Italiano");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("lv"))) {
-                        GESDOCCON = new IDVariant("Lettone");
+                        LanguageName = new IDVariant("Lettone");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("lt"))) {
-                        GESDOCCON = new IDVariant("Lituano");
+                        LanguageName = new IDVariant("Lituano");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("no"))) {
-                        GESDOCCON = new IDVariant("Norvegese");
+                        LanguageName = new IDVariant("Norvegese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("nl"))) {
-                        GESDOCCON = new IDVariant("Olandese");
+                        LanguageName = new IDVariant("Olandese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("pl"))) {
-                        GESDOCCON = new IDVariant("Polacco");
+                        LanguageName = new IDVariant("Polacco");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("pt"))) {
-                        GESDOCCON = new IDVariant("Portoghese");
+                        LanguageName = new IDVariant("Portoghese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("ro"))) {
-                        GESDOCCON = new IDVariant("Rumeno");
+                        LanguageName = new IDVariant("Rumeno");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("ru"))) {
-                        GESDOCCON = new IDVariant("Russo");
+                        LanguageName = new IDVariant("Russo");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("sk"))) {
-                        GESDOCCON = new IDVariant("Slovacco");
+                        LanguageName = new IDVariant("Slovacco");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("sl"))) {
-                        GESDOCCON = new IDVariant("Sloveno");
+                        LanguageName = new IDVariant("Sloveno");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("es"))) {
-                        GESDOCCON = new IDVariant("Spagnolo");
+                        LanguageName = new IDVariant("Spagnolo");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("sv"))) {
-                        GESDOCCON = new IDVariant("Svedese");
+                        LanguageName = new IDVariant("Svedese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("th"))) {
-                        GESDOCCON = new IDVariant("Tailandese");
+                        LanguageName = new IDVariant("Tailandese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("de"))) {
-                        GESDOCCON = new IDVariant("Tedesco");
+                        LanguageName = new IDVariant("Tedesco");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("tr"))) {
-                        GESDOCCON = new IDVariant("Turco");
+                        LanguageName = new IDVariant("Turco");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("uk"))) {
-                        GESDOCCON = new IDVariant("Ucraino");
+                        LanguageName = new IDVariant("Ucraino");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("hu"))) {
-                        GESDOCCON = new IDVariant("Ungherese");
+                        LanguageName = new IDVariant("Ungherese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0).equals(new IDVariant("vi"))) {
-                        GESDOCCON = new IDVariant("Vietnamita");
+                        LanguageName = new IDVariant("Vietnamita");
                      } else {
-                        GESDOCCON = new IDVariant();
+                        LanguageName = new IDVariant();
                      }
                      // A non-empty name means the Google code is valid for Microsoft and is copied
                      // unchanged.
-                     if(GESDOCCON.compareTo(new IDVariant(),true) != 0) {
+                     if(LanguageName.compareTo(new IDVariant(),true) != 0) {
                         this.IMDB.set_Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0, this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANFRTRPA, 0));
                      } else {
                         this.IMDB.set_Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANFRTRPA, 0, new IDVariant(""));
@@ -761,80 +761,80 @@ public class TraduzioneAutomatica : MyWebForm
                   // Same test for the target language.
                   if(this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).compareTo(new IDVariant(),true) != 0) {
                      if(this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("ar"))) {
-                        GESDOCCON = new IDVariant("Arabo");
+                        LanguageName = new IDVariant("Arabo");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("bg"))) {
-                        GESDOCCON = new IDVariant("Bulgaro");
+                        LanguageName = new IDVariant("Bulgaro");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("cs"))) {
-                        GESDOCCON = new IDVariant("Ceco");
+                        LanguageName = new IDVariant("Ceco");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("zh-CHS"))) {
-                        GESDOCCON = new IDVariant("Cinese semplificato ");
+                        LanguageName = new IDVariant("Cinese semplificato ");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("zh-HT"))) {
-                        GESDOCCON = new IDVariant("Cinese tradizionale ");
+                        LanguageName = new IDVariant("Cinese tradizionale ");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("ko"))) {
-                        GESDOCCON = new IDVariant("Coreano");
+                        LanguageName = new IDVariant("Coreano");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("da"))) {
-                        GESDOCCON = new IDVariant("Danese");
+                        LanguageName = new IDVariant("Danese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("he"))) {
-                        GESDOCCON = new IDVariant("Ebraico ");
+                        LanguageName = new IDVariant("Ebraico ");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("et"))) {
-                        GESDOCCON = new IDVariant("Estone");
+                        LanguageName = new IDVariant("Estone");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("fi"))) {
-                        GESDOCCON = new IDVariant("Finlandese");
+                        LanguageName = new IDVariant("Finlandese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("fr"))) {
-                        GESDOCCON = new IDVariant("Francese");
+                        LanguageName = new IDVariant("Francese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("ja"))) {
-                        GESDOCCON = new IDVariant("Giapponese");
+                        LanguageName = new IDVariant("Giapponese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("el"))) {
-                        GESDOCCON = new IDVariant("Greco");
+                        LanguageName = new IDVariant("Greco");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("ht"))) {
-                        GESDOCCON = new IDVariant("Haitiano");
+                        LanguageName = new IDVariant("Haitiano");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("id"))) {
-                        GESDOCCON = new IDVariant("Indonesiano");
+                        LanguageName = new IDVariant("Indonesiano");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("en"))) {
-                        GESDOCCON = new IDVariant("Inglese");
+                        LanguageName = new IDVariant("Inglese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("it"))) {
-                        GESDOCCON = new IDVariant("Italiano");
+                        LanguageName = new IDVariant("Italiano");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("lv"))) {
-                        GESDOCCON = new IDVariant("Lettone");
+                        LanguageName = new IDVariant("Lettone");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("lt"))) {
-                        GESDOCCON = new IDVariant("Lituano");
+                        LanguageName = new IDVariant("Lituano");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("no"))) {
-                        GESDOCCON = new IDVariant("Norvegese");
+                        LanguageName = new IDVariant("Norvegese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("nl"))) {
-                        GESDOCCON = new IDVariant("Olandese");
+                        LanguageName = new IDVariant("Olandese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("pl"))) {
-                        GESDOCCON = new IDVariant("Polacco");
+                        LanguageName = new IDVariant("Polacco");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("pt"))) {
-                        GESDOCCON = new IDVariant("Portoghese");
+                        LanguageName = new IDVariant("Portoghese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("ro"))) {
-                        GESDOCCON = new IDVariant("Rumeno");
+                        LanguageName = new IDVariant("Rumeno");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("ru"))) {
-                        GESDOCCON = new IDVariant("Russo");
+                        LanguageName = new IDVariant("Russo");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("sk"))) {
-                        GESDOCCON = new IDVariant("Slovacco");
+                        LanguageName = new IDVariant("Slovacco");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("sl"))) {
-                        GESDOCCON = new IDVariant("Sloveno");
+                        LanguageName = new IDVariant("Sloveno");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("es"))) {
-                        GESDOCCON = new IDVariant("Spagnolo");
+                        LanguageName = new IDVariant("Spagnolo");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("sv"))) {
-                        GESDOCCON = new IDVariant("Svedese");
+                        LanguageName = new IDVariant("Svedese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("th"))) {
-                        GESDOCCON = new IDVariant("Tailandese");
+                        LanguageName = new IDVariant("Tailandese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("de"))) {
-                        GESDOCCON = new IDVariant("Tedesco");
+                        LanguageName = new IDVariant("Tedesco");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("tr"))) {
-                        GESDOCCON = new IDVariant("Turco");
+                        LanguageName = new IDVariant("Turco");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("uk"))) {
-                        GESDOCCON = new IDVariant("Ucraino");
+                        LanguageName = new IDVariant("Ucraino");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("hu"))) {
-                        GESDOCCON = new IDVariant("Ungherese");
+                        LanguageName = new IDVariant("Ungherese");
                      } else if (this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0).equals(new IDVariant("vi"))) {
-                        GESDOCCON = new IDVariant("Vietnamita");
+                        LanguageName = new IDVariant("Vietnamita");
                      } else {
-                        GESDOCCON = new IDVariant();
+                        LanguageName = new IDVariant();
                      }
                      // Same copy-or-clear rule for the Microsoft target code.
-                     if(GESDOCCON.compareTo(new IDVariant(),true) != 0) {
+                     if(LanguageName.compareTo(new IDVariant(),true) != 0) {
                         this.IMDB.set_Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0, this.IMDB.Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_GOOLANTOTRPA, 0));
                      } else {
                         this.IMDB.set_Value(IMDBDef1.PQRY_TRANSLPARAM1, IMDBDef1.PQSL_TRANSLPARAM1_MICLANTOTRPA, 0, new IDVariant(""));

@@ -1188,12 +1188,12 @@ namespace com.obrivia.components.RTCDesigner
 					if ( j==2 )
 					{
 						// Call the DockHelper Method
-						IDVariant T = new IDVariant();
+						IDVariant AdditionalCriteria = new IDVariant();
 						
 						// DummyDoc is used without a null check on this path.
-						DummyDoc.OnSQLQuery(new IDVariant(SQLS.ToString()), new IDVariant(2L), T);
+						DummyDoc.OnSQLQuery(new IDVariant(SQLS.ToString()), new IDVariant(2L), AdditionalCriteria);
 
-						if ( T.stringValue().Length > 0 )
+						if ( AdditionalCriteria.stringValue().Length > 0 )
 						{
 							if ( SqlParts[j].Length == 0 )
 							{
@@ -1204,7 +1204,7 @@ namespace com.obrivia.components.RTCDesigner
 								SQLS.Append(" and ");
 							}
 							
-							SQLS.Append(T);
+							SQLS.Append(AdditionalCriteria);
 						}
 					}
 				}
@@ -1295,19 +1295,19 @@ namespace com.obrivia.components.RTCDesigner
 					// returns null without logging anything.
 					if ( mainfrm != null)
 					{
-						IWebEntryPoint foo = ((IWebEntryPoint)mainfrm).GetApplication();
+						IWebEntryPoint app = ((IWebEntryPoint)mainfrm).GetApplication();
 						// A name without a dot is resolved by the application itself. A dotted
 						// name is split at the last dot into a component namespace and a class
 						// name, so "A.B.C" looks up component "A.B" and creates "C".
 						if ( ClassName.LastIndexOf('.') == -1)
 						{
-							Res = (Tree) foo.CreateDocument(ClassName);
+							Res = (Tree) app.CreateDocument(ClassName);
 						}
 						else
 						{
 							string CompName = ClassName.Substring(0, ClassName.LastIndexOf('.'));
 
-							WebEntryPoint x = foo.GetCompFromNameSpace(CompName);
+							WebEntryPoint x = app.GetCompFromNameSpace(CompName);
 
 							if ( x != null)
 							{
@@ -1319,8 +1319,8 @@ namespace com.obrivia.components.RTCDesigner
 							{
 								// When the component is missing, the failure is logged with the
 								// class name as a parameter and null is returned.
-								foo.getDTTObj().AddMsg(1,  "", 191, "CreateTree", "Can't find component " + CompName + " while handling Tree class factory");
-								foo.getDTTObj().AddParameter("", "", "ClassName", ClassName);
+								app.getDTTObj().AddMsg(1,  "", 191, "CreateTree", "Can't find component " + CompName + " while handling Tree class factory");
+								app.getDTTObj().AddParameter("", "", "ClassName", ClassName);
 							}
 						}
 					}

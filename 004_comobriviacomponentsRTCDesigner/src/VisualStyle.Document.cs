@@ -937,7 +937,7 @@ namespace com.obrivia.components.RTCDesigner
                     }
                     if (mainfrm != null)
                     {
-                        IWebEntryPoint Root = ((IWebEntryPoint)mainfrm).GetApplication();
+                        IWebEntryPoint app = ((IWebEntryPoint)mainfrm).GetApplication();
                         // A name without a dot is treated as a document class of the application
                         // itself. A dotted name is split at its last dot, for example
                         // "Comp.Sub.MyStyle" gives namespace "Comp.Sub" and class "MyStyle".
@@ -945,7 +945,7 @@ namespace com.obrivia.components.RTCDesigner
                         {
                             // The cast throws InvalidCastException if the registered class does
                             // not derive from VisualStyle.
-                            Res = (VisualStyle)Root.CreateDocument(ClassName);
+                            Res = (VisualStyle)app.CreateDocument(ClassName);
                         }
                         else
                         {
@@ -953,7 +953,7 @@ namespace com.obrivia.components.RTCDesigner
                             // Only the part after the last dot is handed to the component found
                             // for the namespace, because that component resolves names relative to
                             // itself.
-                            var tMyWEP = Root.GetCompFromNameSpace(NameSpace);
+                            var tMyWEP = app.GetCompFromNameSpace(NameSpace);
                             if (tMyWEP != null)
                                 Res = (VisualStyle)tMyWEP.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
                             else
@@ -961,8 +961,8 @@ namespace com.obrivia.components.RTCDesigner
                                 // An unknown namespace is not thrown as an error. A message is
                                 // logged, the class name is attached as a parameter, and Res stays
                                 // null.
-                                Root.getDTTObj().AddMsg(1, "", 191, "CreateVisualStyle", "Can't find component " + NameSpace + " while handling VisualStyle class factory");
-                                Root.getDTTObj().AddParameter("", "", "ClassName", ClassName);
+                                app.getDTTObj().AddMsg(1, "", 191, "CreateVisualStyle", "Can't find component " + NameSpace + " while handling VisualStyle class factory");
+                                app.getDTTObj().AddParameter("", "", "ClassName", ClassName);
                             }
                         }
                     }
@@ -988,8 +988,8 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public static void SetPropertyConcept(IDVariant PropIdx, IDVariant Concept)
         {
-            DOMDObj mysoggre = GetDOMD_VisualStyle();
-            DOMDProp Prop = mysoggre.GetProp(PropIdx.intValue());
+            DOMDObj MD = GetDOMD_VisualStyle();
+            DOMDProp Prop = MD.GetProp(PropIdx.intValue());
             // The lock is taken on the single property rather than on the whole metadata object,
             // so writes to different properties do not block each other.
             lock (Prop)

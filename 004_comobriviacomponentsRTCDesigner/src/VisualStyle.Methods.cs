@@ -163,12 +163,12 @@ namespace com.obrivia.components.RTCDesigner
 				base.ConfigureDocForParameters(ConfigureChild);
 				if (Padre!=null) {
 					IDVariant UpdatedSave=new IDVariant(Updated());
-					DOMDObj Market=GetMD();
+					DOMDObj MD=GetMD();
 					// Property indexes run from 1 to GetNumProp inclusive. Only visible properties
 					// that are still null take the parent's value, so anything set on this style
 					// overrides what it would inherit.
-					for (IDVariant CNT = new IDVariant(1L); (CNT.compareTo(new IDVariant(Market.GetNumProp()),true))<=0; CNT = (IDL.Add(CNT,new IDVariant(1L)))) {
-						DOMDProp Metadati=Market.GetProp(CNT.intValue());
+					for (IDVariant CNT = new IDVariant(1L); (CNT.compareTo(new IDVariant(MD.GetNumProp()),true))<=0; CNT = (IDL.Add(CNT,new IDVariant(1L)))) {
+						DOMDProp Metadati=MD.GetProp(CNT.intValue());
 						if (Metadati.Visible && IDL.IsNull(GetPropByIndex(CNT.intValue()))) {
 							SetPropByIndex(CNT.intValue(),Padre.GetPropByIndex(CNT.intValue()));
 							// The original value is set as well, so an inherited value is not seen
