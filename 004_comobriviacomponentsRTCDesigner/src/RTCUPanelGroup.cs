@@ -568,7 +568,7 @@ namespace com.obrivia.components.RTCDesigner
 		}	
 
 		///<summary>
-		///Create document with a given class name maintaining compatibility with old CreateDocument(Class Name)
+		///Creates a document of the given class name, bound to this document's main form and IMDB
 		///</summary>
 		public override IDDocument CreateDocument(string ClassName)
 		{
