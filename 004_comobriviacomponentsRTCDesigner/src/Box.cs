@@ -57,58 +57,58 @@ namespace com.obrivia.components.RTCDesigner {
       private          IMDBObj        IMDB;
       private  static  DOMDObj        MDOBox;
     public    IDVariant getGUID() {
-        return GetPropDirect(1);
+        return GetPropDirect(BOX_GUID);
     }
     public    void setGUID(IDVariant NewValue) {
-        ChangePropDirect(1,NewValue,false);
+        ChangePropDirect(BOX_GUID,NewValue,false);
     }
     public    IDVariant getAPPLICATION() {
-        return GetPropDirect(2);
+        return GetPropDirect(BOX_APPLICATION);
     }
     public    void setAPPLICATION(IDVariant NewValue) {
-        ChangePropDirect(2,NewValue,false);
+        ChangePropDirect(BOX_APPLICATION,NewValue,false);
     }
     public    IDVariant getFORM() {
-        return GetPropDirect(3);
+        return GetPropDirect(BOX_FORM);
     }
     public    void setFORM(IDVariant NewValue) {
-        ChangePropDirect(3,NewValue,false);
+        ChangePropDirect(BOX_FORM,NewValue,false);
     }
     public    IDVariant getBOOK() {
-        return GetPropDirect(4);
+        return GetPropDirect(BOX_BOOK);
     }
     public    void setBOOK(IDVariant NewValue) {
-        ChangePropDirect(4,NewValue,false);
+        ChangePropDirect(BOX_BOOK,NewValue,false);
     }
     public    IDVariant getPARENT() {
-        return GetPropDirect(5);
+        return GetPropDirect(BOX_PARENT);
     }
     public    void setPARENT(IDVariant NewValue) {
-        ChangePropDirect(5,NewValue,false);
+        ChangePropDirect(BOX_PARENT,NewValue,false);
     }
     public    IDVariant getDERIVED() {
-        return GetPropDirect(6);
+        return GetPropDirect(BOX_DERIVED);
     }
     public    void setDERIVED(IDVariant NewValue) {
-        ChangePropDirect(6,NewValue,false);
+        ChangePropDirect(BOX_DERIVED,NewValue,false);
     }
     public    IDVariant getSEQUENCE() {
-        return GetPropDirect(7);
+        return GetPropDirect(BOX_SEQUENCE);
     }
     public    void setSEQUENCE(IDVariant NewValue) {
-        ChangePropDirect(7,NewValue,false);
+        ChangePropDirect(BOX_SEQUENCE,NewValue,false);
     }
     public    IDVariant getTYPE() {
-        return GetPropDirect(8);
+        return GetPropDirect(BOX_TYPE);
     }
     public    void setTYPE(IDVariant NewValue) {
-        ChangePropDirect(8,NewValue,false);
+        ChangePropDirect(BOX_TYPE,NewValue,false);
     }
     public    IDVariant getNAME() {
-        return GetPropDirect(9);
+        return GetPropDirect(BOX_NAME);
     }
     public    void setNAME(IDVariant NewValue) {
-        ChangePropDirect(9,NewValue,false);
+        ChangePropDirect(BOX_NAME,NewValue,false);
     }
     public    IDVariant getDESCRIPTION() {
         return GetPropDirect(BOX_DESCRIPTION);
@@ -323,9 +323,9 @@ namespace com.obrivia.components.RTCDesigner {
             // The 40 value slots are created and filled with metadata defaults only once. A later
             // call with a bigger database keeps the values already set.
             if(this.aVars==null) {
-                // 40 equals MAX_VARS and the count passed to SetNumProp. Property indexes 1..40
-                // map onto this array, so adding a property means raising all three together.
-                this.aVars=new IDVariant[40];
+                // MAX_VARS is also the count passed to SetNumProp. Property indexes 1..40 map
+                // onto this array, so adding a property means raising MAX_VARS.
+                this.aVars=new IDVariant[MAX_VARS];
                 MDOInit.Initialize( (IDDocument)( this  ) );
             }
             DOMDObj oDomd=GetMD();
@@ -411,15 +411,15 @@ namespace com.obrivia.components.RTCDesigner {
         // the Guid property.
         MDOBox.AddQuery("9AF883A7-D66D-4FA5-A1CD-F5F13A20B101","RTCReportBoxes_PK","select 1 from RTC_RptBoxes where RTC_Guid=~~Guid~~"
                                           ,"~~!Guid~~=~~Guid~~",1);
-        // This must match MAX_VARS and the size of aVars. SetProp is called with every index from
+        // The size of aVars is MAX_VARS too. SetProp is called with every index from
         // 1 to 40.
-        MDOBox.SetNumProp(40);
+        MDOBox.SetNumProp(MAX_VARS);
         DOMDProp oProp;
         oProp=new DOMDProp();
         // SetProp runs before the fields are filled in. This works because the same object
         // reference is stored and then changed in place.
-        MDOBox.SetProp(1,oProp);
-        oProp.Index=1;
+        MDOBox.SetProp(BOX_GUID,oProp);
+        oProp.Index=BOX_GUID;
         oProp.ObjTag="GUID";
         oProp.Name="Guid";
         oProp.UIName="Guid";
@@ -433,8 +433,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.PK=true;
         oProp.Nullable=false;
         oProp=new DOMDProp();
-        MDOBox.SetProp(2,oProp);
-        oProp.Index=2;
+        MDOBox.SetProp(BOX_APPLICATION,oProp);
+        oProp.Index=BOX_APPLICATION;
         oProp.ObjTag="APPLICATION";
         oProp.Name="Application";
         oProp.UIName="Application";
@@ -444,8 +444,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.vScale=0;
         oProp.DBCode="RTC_Application";
         oProp=new DOMDProp();
-        MDOBox.SetProp(3,oProp);
-        oProp.Index=3;
+        MDOBox.SetProp(BOX_FORM,oProp);
+        oProp.Index=BOX_FORM;
         oProp.ObjTag="FORM";
         oProp.Name="Form";
         oProp.UIName="Form";
@@ -455,8 +455,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.vScale=0;
         oProp.DBCode="RTC_Form";
         oProp=new DOMDProp();
-        MDOBox.SetProp(4,oProp);
-        oProp.Index=4;
+        MDOBox.SetProp(BOX_BOOK,oProp);
+        oProp.Index=BOX_BOOK;
         oProp.ObjTag="BOOK";
         oProp.Name="Book";
         oProp.UIName="Book";
@@ -467,8 +467,8 @@ namespace com.obrivia.components.RTCDesigner {
         // The Book property is stored in the RTC_Frame column, so its name and column name differ.
         oProp.DBCode="RTC_Frame";
         oProp=new DOMDProp();
-        MDOBox.SetProp(5,oProp);
-        oProp.Index=5;
+        MDOBox.SetProp(BOX_PARENT,oProp);
+        oProp.Index=BOX_PARENT;
         oProp.ObjTag="PARENT";
         oProp.Name="Parent";
         oProp.UIName="Parent";
@@ -478,8 +478,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.vScale=0;
         oProp.DBCode="RTC_Parent";
         oProp=new DOMDProp();
-        MDOBox.SetProp(6,oProp);
-        oProp.Index=6;
+        MDOBox.SetProp(BOX_DERIVED,oProp);
+        oProp.Index=BOX_DERIVED;
         oProp.ObjTag="DERIVED";
         oProp.Name="Derived";
         oProp.UIName="Derived";
@@ -489,8 +489,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.vScale=0;
         oProp.DBCode="RTC_Derived";
         oProp=new DOMDProp();
-        MDOBox.SetProp(7,oProp);
-        oProp.Index=7;
+        MDOBox.SetProp(BOX_SEQUENCE,oProp);
+        oProp.Index=BOX_SEQUENCE;
         oProp.ObjTag="SEQUENCE";
         oProp.Name="Sequence";
         oProp.UIName="Sequence";
@@ -502,8 +502,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.vScale=0;
         oProp.DBCode="RTC_Sequence";
         oProp=new DOMDProp();
-        MDOBox.SetProp(8,oProp);
-        oProp.Index=8;
+        MDOBox.SetProp(BOX_TYPE,oProp);
+        oProp.Index=BOX_TYPE;
         oProp.ObjTag="TYPE";
         oProp.Name="Type";
         oProp.UIName="Type";
@@ -514,8 +514,8 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.vScale=0;
         oProp.DBCode="RTC_Type";
         oProp=new DOMDProp();
-        MDOBox.SetProp(9,oProp);
-        oProp.Index=9;
+        MDOBox.SetProp(BOX_NAME,oProp);
+        oProp.Index=BOX_NAME;
         oProp.ObjTag="NAME";
         oProp.Name="Name";
         oProp.UIName="Nome";
@@ -677,7 +677,7 @@ namespace com.obrivia.components.RTCDesigner {
         // below uses the same pair.
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_Visible";
@@ -691,7 +691,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_ShowPreview";
@@ -705,7 +705,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_ShowPrint";
@@ -719,7 +719,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_KeepTogether";
@@ -733,7 +733,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_CloseBorder";
@@ -747,7 +747,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_OmitZero";
@@ -761,7 +761,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_OmitDupl";
@@ -790,7 +790,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_ResW";
@@ -804,7 +804,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Box";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_ResH";
@@ -875,7 +875,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Visuali";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_CanDrag";
@@ -889,7 +889,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Visuali";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_CanDrop";
@@ -903,7 +903,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Visuali";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_CanTrans";
@@ -917,7 +917,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Visuali";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_CanScroll";
@@ -931,7 +931,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Visuali";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_MoveX";
@@ -945,7 +945,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Visuali";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_MoveY";
@@ -959,7 +959,7 @@ namespace com.obrivia.components.RTCDesigner {
         oProp.Visible=true;
         oProp.Domain="\"Yes\",\"Y\",\"No\",\"N\"";
         oProp.Group="Proprietà Visuali";
-        oProp.DataType=BOX_ICON;
+        oProp.DataType=12;
         oProp.MaxLength=1;
         oProp.vScale=0;
         oProp.DBCode="RTC_CancelMove";
@@ -1044,23 +1044,23 @@ namespace com.obrivia.components.RTCDesigner {
     /// </summary>
     public override void SetPropByIndex(int Idx,IDVariant NewValue) {
         switch(Idx) {
-        case 1   :
+        case BOX_GUID   :
             setGUID(NewValue); break;
-        case 2   :
+        case BOX_APPLICATION   :
             setAPPLICATION(NewValue); break;
-        case 3   :
+        case BOX_FORM   :
             setFORM(NewValue); break;
-        case 4   :
+        case BOX_BOOK   :
             setBOOK(NewValue); break;
-        case 5   :
+        case BOX_PARENT   :
             setPARENT(NewValue); break;
-        case 6   :
+        case BOX_DERIVED   :
             setDERIVED(NewValue); break;
-        case 7   :
+        case BOX_SEQUENCE   :
             setSEQUENCE(NewValue); break;
-        case 8   :
+        case BOX_TYPE   :
             setTYPE(NewValue); break;
-        case 9   :
+        case BOX_NAME   :
             setNAME(NewValue); break;
         case  BOX_DESCRIPTION:
             setDESCRIPTION(NewValue); break;
@@ -1280,7 +1280,7 @@ namespace com.obrivia.components.RTCDesigner {
         OnShow(formname);
         // An empty form name means no window is opened and null is returned.
         if(formname.stringValue().Length>0) {
-            return WebForm.NewInstance((WebEntryPoint)(Object)(GetMainFrm()      ),(IMDBObj)(Object)(GetIMDB()      ),formname.stringValue(),OpenAs          ,this);
+            return WebForm.NewInstance((WebEntryPoint)GetMainFrm(),(IMDBObj)GetIMDB(),formname.stringValue(),OpenAs          ,this);
         }
         else {
             return null;
@@ -1302,7 +1302,6 @@ namespace com.obrivia.components.RTCDesigner {
     }
     public override  void              AfterLoad              (IDVariant AlreadyLoaded,IDArray LoadedCollections){
 // Inizializzazione una tantum dopo il caricamento
-        StringBuilder f  =new StringBuilder();
         try {
             // Loaded() is compared with 0 as an IDVariant. Each list is loaded only if it has not
             // been loaded yet, so running again does not reload a list.

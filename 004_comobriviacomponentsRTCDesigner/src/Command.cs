@@ -352,7 +352,7 @@ namespace com.obrivia.components.RTCDesigner
                 for (int i = 1; i <= (MyMD.GetNumColl()); i++)
                 {
                     IDCollection myColl = GetCollByIndex(i);
-                    myColl.MainFrm = (MyWebEntryPoint)MainFrm;
+                    myColl.MainFrm = MainFrm;
                     myColl.imdb = imdb;
                 }
 				// The base class is bound last, after the collections already point at the new
@@ -366,11 +366,11 @@ namespace com.obrivia.components.RTCDesigner
         }
         override public IDDocHelper GetDocHelper()
         {
-            return (MainFrm != null) ? (IDDocHelper)MainFrm.DocHelper : null;
+            return (MainFrm != null) ? MainFrm.DocHelper : null;
         }
         override public Object GetIMDB()
         {
-            return (IMDBObj)IMDB;
+            return IMDB;
         }
         override public void RefreshUI()
         {
@@ -427,9 +427,9 @@ namespace com.obrivia.components.RTCDesigner
                     // Query used to check the primary key on RTC_Guid; the ~~Guid~~ placeholders
                     // are filled from the Guid property.
                     MDOCommand.AddQuery("47B0AB1F-B97C-492D-B71A-5C10A7D53CE7", "RTCCommands_PK", "select 1 from RTC_Commands where RTC_Guid=~~Guid~~", "~~!Guid~~=~~Guid~~", 1);
-                    // The property count is taken from the last index, so a new property needs
-                    // this line and MAX_VARS updated together.
-                    MDOCommand.SetNumProp((short)COMMAND_ACCELERATKEY);
+                    // The property count is MAX_VARS, which equals the last index, so a new
+                    // property needs MAX_VARS raised.
+                    MDOCommand.SetNumProp((short)MAX_VARS);
                     DOMDProp myProp = new DOMDProp();
                     MDOCommand.SetProp(COMMAND_GUID, myProp);
                     myProp.Index = (short)COMMAND_GUID;
@@ -520,9 +520,7 @@ namespace com.obrivia.components.RTCDesigner
                     myProp.GUID = "484203A9-5B5E-409B-9381-CEA175C3EA07";
                     myProp.Concept = "DO_SEQUENCE";
                     myProp.DataType = 1;
-                    // MaxLength reuses the value of COMMAND_NAME, so it is 10; changing that index
-                    // would also change this length.
-                    myProp.MaxLength = COMMAND_NAME;
+                    myProp.MaxLength = 10;
                     myProp.vScale = 0;
                     myProp.DBCode = "RTC_Sequence";
                     myProp = new DOMDProp();
@@ -590,8 +588,7 @@ namespace com.obrivia.components.RTCDesigner
                     myProp.Visible = true;
                     myProp.Group = "Proprietà Comando";
                     myProp.DataType = 1;
-                    // Like Sequence, this length is COMMAND_NAME, that is 10.
-                    myProp.MaxLength = COMMAND_NAME;
+                    myProp.MaxLength = 10;
                     myProp.vScale = 0;
                     myProp.DBCode = "RTC_FKey";
                     myProp = new DOMDProp();
@@ -966,15 +963,15 @@ namespace com.obrivia.components.RTCDesigner
                         // that slot is empty and otherwise with and.
                         if (i == 2)
                         {
-                            IDVariant Tmp = new IDVariant();
-                            DummyDoc.OnSQLQuery(new IDVariant(myString.ToString()), new IDVariant(2L), Tmp);
-                            if (Tmp.stringValue().Length > 0)
+                            IDVariant AdditionalCriteria = new IDVariant();
+                            DummyDoc.OnSQLQuery(new IDVariant(myString.ToString()), new IDVariant(2L), AdditionalCriteria);
+                            if (AdditionalCriteria.stringValue().Length > 0)
                             {
                                 if (SqlText[i].Length == 0)
                                     myString.Append(" where ");
                                 else
                                     myString.Append(" and ");
-                                myString.Append(Tmp);
+                                myString.Append(AdditionalCriteria);
                             }
                         }
                     }
@@ -1114,7 +1111,6 @@ namespace com.obrivia.components.RTCDesigner
 
         public override void OnGetName(IDVariant Name, IDVariant NameType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
         {
-            StringBuilder parRole = new StringBuilder();
             try
             {
                 // The displayed name is the stored name enriched with the roles that may use the
@@ -1131,7 +1127,6 @@ namespace com.obrivia.components.RTCDesigner
 
         public override void OnGetTooltip(IDVariant Tooltip, IDVariant TooltipType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
         {
-            StringBuilder parRole = new StringBuilder();
             try
             {
                 // The tooltip starts from the description and is then enriched with the allowed

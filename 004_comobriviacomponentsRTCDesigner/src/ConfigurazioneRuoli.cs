@@ -203,7 +203,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetRect(-1,0,0,0,0,412,324,3,3);
             PAN_ROLEITEMS.set_VisualStyle(-1,0,1);
             PAN_ROLEITEMS.SetHeaderSize(-1,0,0,32);
-            PAN_ROLEITEMS.SetFlags(-1,0,MainFrm.GlbPanelFlags | (int)(GBV.RTC_FORM_PANELSFLAGS.PFL_SQLGROUPMODE | GBV.RTC_FORM_PANELSFLAGS.PFL_SHOWCOLORS | GBV.RTC_FORM_PANELSFLAGS.PFL_PARTIALSAVE | GBV.RTC_FORM_PANELSFLAGS.PFL_SAVETHRESHOLD | GBV.RTC_FORM_PANELSFLAGS.PFL_SHOWHEADERPIN | GBV.RTC_FORM_PANELSFLAGS.PFL_NODRAGDROPROWS | GBV.RTC_FORM_PANELSFLAGS.PFL_SENSITIVEHEADERS | GBV.RTC_FORM_PANELSFLAGS.PFL_LIST_QBE),-1);
+            PAN_ROLEITEMS.SetFlags(-1,0,MainFrm.GlbPanelFlags | (GBV.RTC_FORM_PANELSFLAGS.PFL_SQLGROUPMODE | GBV.RTC_FORM_PANELSFLAGS.PFL_SHOWCOLORS | GBV.RTC_FORM_PANELSFLAGS.PFL_PARTIALSAVE | GBV.RTC_FORM_PANELSFLAGS.PFL_SAVETHRESHOLD | GBV.RTC_FORM_PANELSFLAGS.PFL_SHOWHEADERPIN | GBV.RTC_FORM_PANELSFLAGS.PFL_NODRAGDROPROWS | GBV.RTC_FORM_PANELSFLAGS.PFL_SENSITIVEHEADERS | GBV.RTC_FORM_PANELSFLAGS.PFL_LIST_QBE),-1);
             PAN_ROLEITEMS.InitStatus = 3;
 						PAN_ROLEITEMS_Init();
             PAN_ROLEITEMS_InitFields();
@@ -262,7 +262,7 @@ namespace com.obrivia.components.RTCDesigner
             IntFormLoad();
             if (!flSubForm)
             {
-                if (!MainFrm.ParamsObj().TruePopup || OpenAs == (int)GBV.RTC_FORM_SHOWMODE.SM_MODAL) //No popup-> resize subito
+                if (!MainFrm.ParamsObj().TruePopup || OpenAs == GBV.RTC_FORM_SHOWMODE.SM_MODAL) //No popup-> resize subito
                 {
                     this.Resize(w.ScreenW(), w.ScreenH());
                 }
@@ -346,7 +346,7 @@ namespace com.obrivia.components.RTCDesigner
         {
             IDVariant Cancel = new IDVariant();
             IntEndModal(new IDVariant(CallerIdx), new IDVariant(flRis), Cancel);
-            if (Cancel.isTrue() && MainFrm != null) MainFrm.DTTObj.AddMsg((int)GBV.MSG_TYPE.MSG_REMARK, RTCGuid, (int)GBV.MSG_REPORTSECTION.MSRT_EVENTS, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
+            if (Cancel.isTrue() && MainFrm != null) MainFrm.DTTObj.AddMsg(GBV.MSG_TYPE.MSG_REMARK, RTCGuid, GBV.MSG_REPORTSECTION.MSRT_EVENTS, "Form.EndModal", "Form " + Caption + " canceled further processing after EndModal event");
         }
 
         public override CIDREObj SearchBook(string Code)
@@ -372,8 +372,7 @@ namespace com.obrivia.components.RTCDesigner
             try
             {
                 IDCachedRowSet RS;
-                Application theApp = null;
-                theApp = MainFrm.GetParentApplication(Doc);
+                Application theApp = MainFrm.GetParentApplication(Doc);
                 // Reloading only when the roles collection changes keeps repeated activations of
                 // the same application from resetting the roles tree, the frame caption and the
                 // stored maximum role value.
@@ -418,7 +417,6 @@ namespace com.obrivia.components.RTCDesigner
 
         private void TRE_APPLICATTREE_OnExpandDoc(IDDocument Doc, IDVariant Cancel)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 // Setting Cancel stops the tree's own expansion, so DOExpand below does it instead
@@ -426,8 +424,7 @@ namespace com.obrivia.components.RTCDesigner
                 Cancel.set(new IDVariant(-1));
                 TRE_APPLICATTREE.DOExpand(Doc, (new IDVariant(-1)).booleanValue());
                 
-                Application theApp = null;
-                theApp = MainFrm.GetParentApplication(Doc);
+                Application theApp = MainFrm.GetParentApplication(Doc);
                 
                 OggettoRTC theOggetto = null;
                 // The cast assumes every node in the applications tree that can be expanded is an
@@ -444,11 +441,9 @@ namespace com.obrivia.components.RTCDesigner
         
         private void TRE_ROLESTREE_OnActivateDoc(IDDocument Doc, IDVariant Cancel)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
-                Role theDoc = null;
-                theDoc = (Role)Doc;
+                Role theDoc = (Role)Doc;
                 
                 if (!theDoc.ROLEITEMS.Loaded()) theDoc.LoadCollectionDirect(theDoc.ROLEITEMS, (new IDVariant(0)).intValue());
                 PAN_ROLEITEMS.SetQueryCollection(0, theDoc.ROLEITEMS, (new IDVariant(-1)).booleanValue());
@@ -463,13 +458,11 @@ namespace com.obrivia.components.RTCDesigner
         
         private void TRE_ROLESTREE_OnGenericDrop(IDVariant DragInfo, IDVariant Cancel, IDVariant Button, IDVariant X, IDVariant Y, IDVariant XB, IDVariant YB, IDVariant HashKey, IDDocument Doc)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 Cancel.set(new IDVariant(-1));
                 
-                Role theRole = null;
-                theRole = (Role)Doc;
+                Role theRole = (Role)Doc;
                 
                 //Trascino un RoleItem->aggiungo, trascino qualcos'altro->elimino i vecchi record e aggiungo i nuovi
                 if (Role.IsMyInstance(MainFrm.ActivedDocument))
@@ -484,8 +477,7 @@ namespace com.obrivia.components.RTCDesigner
                 }
                 else
                 {
-                    IDVariant idx = null;
-                    idx = theRole.AggiungiRoleItem(MainFrm.ActivedDocument);
+                    IDVariant idx = theRole.AggiungiRoleItem(MainFrm.ActivedDocument);
                     // The panel moves only when the item was added (index greater than 0) and the
                     // panel is showing this role's items; otherwise the drop on another role would
                     // reposition an unrelated list.
@@ -502,8 +494,7 @@ namespace com.obrivia.components.RTCDesigner
                 {
                     ROLES.SaveToDB();
                     
-                    Application theApp = null;
-                    theApp = MainFrm.GetParentApplication(theRole);
+                    Application theApp = MainFrm.GetParentApplication(theRole);
                     theApp.ApplyRoles(theApp.RoleListToApply());
                 }
             }
@@ -515,11 +506,9 @@ namespace com.obrivia.components.RTCDesigner
         
         private void TRE_ROLESTREE_OnChangeSelDoc(IDDocument Doc, IDVariant Selezionato, IDVariant Cancel, IDVariant Final)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
-                Application theApp = null;
-                theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
+                Application theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
                 
                 // Non-final events only keep RUOLIAPPLICA in step with the multi-selection. The
                 // roles are applied once, on the final event, so a selection of many nodes is not
@@ -532,8 +521,7 @@ namespace com.obrivia.components.RTCDesigner
                     }
                     else
                     {
-                        IDVariant idx = null;
-                        idx = new IDVariant(theApp.RUOLIAPPLICA.Size());
+                        IDVariant idx = new IDVariant(theApp.RUOLIAPPLICA.Size());
                         // The loop removes only the first matching entry and then stops, so a
                         // document added twice stays in the list once.
                         for (IDVariant i = new IDVariant(0, 1); i.compareTo(idx, true) < 0; i = IDL.Add(i, new IDVariant(1)))
@@ -561,11 +549,9 @@ namespace com.obrivia.components.RTCDesigner
         
         public void CMDS_POPUROLETREE_OnOpenPopup(IDVariant Direction, IDVariant Cancel)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
-                Role theRuolo = null;
-                theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
                 
                 // Delete stays hidden only when the active role is top-level and is the only one
                 // at that level, so the last root role can never be removed from this menu.
@@ -579,11 +565,9 @@ namespace com.obrivia.components.RTCDesigner
         
         private int EliminaRuolo()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
-                Role theRuolo = null;
-                theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
                 theRuolo.SetDeleted();
                 ROLES.SaveToDB();
                 return 0;
@@ -597,15 +581,12 @@ namespace com.obrivia.components.RTCDesigner
         
         private int DuplicaRuolo()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
-                Role theRuolo = null;
-                theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
                 theRuolo.LoadFromDB();
                 
-                IDCollection theCollection = null;
-                theCollection = theRuolo.ParentCollection();
+                IDCollection theCollection = theRuolo.ParentCollection();
                 
                 // 9999 is passed as is to Duplicate; the copy is added to the same collection as
                 // the original, so it becomes a sibling. LoadFromDB first makes sure the copy is
@@ -624,7 +605,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private int AggiungiRuoloFiglio()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 AggiungiRuolo(new IDVariant(-1));
@@ -639,7 +619,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private int AggiungiRuoloFratello()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 AggiungiRuolo(new IDVariant(0));
@@ -655,22 +634,18 @@ namespace com.obrivia.components.RTCDesigner
         //figlio = -1->aggiungo figlio, altrimenti fratello
         private int AggiungiRuolo(IDVariant figlio)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
-                IDVariant nome = null;
-                nome = MainFrm.InputBox(new IDVariant("Quale nome vuoi dare al nuovo ruolo?"));
+                IDVariant nome = MainFrm.InputBox(new IDVariant("Quale nome vuoi dare al nuovo ruolo?"));
                 // An empty answer, which is also what a cancelled input box gives, leaves the tree
                 // untouched.
                 if (IDL.Length(nome).equals(new IDVariant(0), true)) return 0;
                 
-                Role theDoc = null;
-                theDoc = new Role(MainFrm, IMDB);
+                Role theDoc = new Role(MainFrm, IMDB);
                 theDoc.Init();
                 theDoc.setNAME(new IDVariant(nome));
                 
-                Role selected = null;
-                selected = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role selected = (Role)TRE_ROLESTREE.ActiveDocument();
                 // The new role takes the application and form of the selected role, so both
                 // children and siblings stay in the same application as the node they were created
                 // from.
@@ -696,14 +671,11 @@ namespace com.obrivia.components.RTCDesigner
         
         private int ModificaValore()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
-                Role theRuolo = null;
-                theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
                 
-                IDVariant valore = null;
-                valore =  MainFrm.InputBox(IDL.FormatMessage(new IDVariant("Quale valore vuoi dare al ruolo '|1'? (il valore attuale è |2)"), theRuolo.getNAME(), theRuolo.getVALUE()));
+                IDVariant valore =  MainFrm.InputBox(IDL.FormatMessage(new IDVariant("Quale valore vuoi dare al ruolo '|1'? (il valore attuale è |2)"), theRuolo.getNAME(), theRuolo.getVALUE()));
                 if (IDL.Length(valore).equals(new IDVariant(0), true)) return 0;
                 
                 theRuolo.setVALUE(new IDVariant(valore));
@@ -728,14 +700,11 @@ namespace com.obrivia.components.RTCDesigner
         
         private int Rinomina()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
-                Role theRuolo = null;
-                theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role theRuolo = (Role)TRE_ROLESTREE.ActiveDocument();
                 
-                IDVariant nome = null;
-                nome =  MainFrm.InputBox(IDL.FormatMessage(new IDVariant("Come vuoi rinominare il ruolo '|1'?"), theRuolo.getNAME()));
+                IDVariant nome =  MainFrm.InputBox(IDL.FormatMessage(new IDVariant("Come vuoi rinominare il ruolo '|1'?"), theRuolo.getNAME()));
                 if (IDL.Length(nome).equals(new IDVariant(0), true)) return 0;
                 
                 theRuolo.setNAME(new IDVariant(nome));
@@ -752,7 +721,6 @@ namespace com.obrivia.components.RTCDesigner
         
         private void PAN_ROLEITEMS_DynamicProperties()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 //agisco su tutti i campi per evitare di lasciarli abilitati se tolgo tutti i flag
@@ -805,11 +773,9 @@ namespace com.obrivia.components.RTCDesigner
         
         private void PAN_ROLEITEMS_OnGenericDrop(IDVariant DragInfo, IDVariant Cancel, IDVariant Button, IDVariant X, IDVariant Y, IDVariant XB, IDVariant YB, IDVariant Column, IDVariant Row, IDDocument Doc)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
-                Role theRoot = null;
-                theRoot = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role theRoot = (Role)TRE_ROLESTREE.ActiveDocument();
                 
                 //Trascino un RoleItem->lo sposto in una nuova posizione (se rimane nello stesso ruolo...è risaputo che oldRole==theRole!), trascino qualcos'altro->lo aggiungo
                 if (MainFrm.ActivedDocument is RoleItem && (new IDVariant(theRoot.ROLEITEMS.FindIndex(MainFrm.ActivedDocument)).compareTo(new IDVariant(0), true) > 0))
@@ -818,8 +784,7 @@ namespace com.obrivia.components.RTCDesigner
                 }
                 else
                 {
-                    IDVariant idx = null;
-                    idx = theRoot.AggiungiRoleItem(MainFrm.ActivedDocument);
+                    IDVariant idx = theRoot.AggiungiRoleItem(MainFrm.ActivedDocument);
                     if (idx.compareTo(new IDVariant(0), true) > 0)
                     {
                         //poi aggiorno il pannello e lo metto su quella posizione
@@ -832,8 +797,7 @@ namespace com.obrivia.components.RTCDesigner
                 {
                     ROLES.SaveToDB();
                     
-                    Application theApp = null;
-                    theApp = MainFrm.GetParentApplication(theRoot); //meno chiamate a GetParentApplication
+                    Application theApp = MainFrm.GetParentApplication(theRoot); //meno chiamate a GetParentApplication
                     theApp.ApplyRoles(theApp.RoleListToApply());
                 }
             }
@@ -845,24 +809,21 @@ namespace com.obrivia.components.RTCDesigner
         
         private void PAN_ROLEITEMS_AfterCommit(IDVariant RowsUpdated, IDVariant RowsInErrors)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
-                Role theRoot = null;
-                theRoot = (Role)TRE_ROLESTREE.ActiveDocument();
+                Role theRoot = (Role)TRE_ROLESTREE.ActiveDocument();
                 
                 // If the role still has changes after the commit, the rows were not all saved, so
                 // the panel reloads to show the stored state instead of applying roles that are
                 // only half saved.
                 if (!theRoot.IsModified())
                 {
-                    Application theApp = null;
-                    theApp = MainFrm.GetParentApplication(PAN_ROLEITEMS.pDocument()); //meno chiamate a GetParentApplication
+                    Application theApp = MainFrm.GetParentApplication(PAN_ROLEITEMS.pDocument()); //meno chiamate a GetParentApplication
                     theApp.ApplyRoles(theApp.RoleListToApply());
                 }
                 else
                 {
-                    PAN_ROLEITEMS.PanelCommand((new IDVariant((int)GBV.RTC_PAN_COMMANDS.PANELCMD_RELOAD)).intValue());
+                    PAN_ROLEITEMS.PanelCommand((new IDVariant(GBV.RTC_PAN_COMMANDS.PANELCMD_RELOAD)).intValue());
                 }
             }
             catch (Exception e)
@@ -873,11 +834,9 @@ namespace com.obrivia.components.RTCDesigner
         
         private void IntFormLoad()
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
-                Application theApp = null;
-                theApp = new Application(MainFrm, IMDB);
+                Application theApp = new Application(MainFrm, IMDB);
                 // "*" in the parameters means no single application was chosen, so the GUID stays
                 // unset and LoadCollectionBE loads every application. Any other value limits the
                 // list to that GUID.
@@ -910,10 +869,10 @@ namespace com.obrivia.components.RTCDesigner
                 
                 // Delete, go-to-first, sort and commit are switched off on the limits panel, so
                 // rows are added only by dragging and removed only through the role operations.
-                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant((int)GBV.RTC_PAN_COMMANDS.PANELCMD_DELETE)).intValue(), (new IDVariant(0)).booleanValue());
-                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant((int)GBV.RTC_PAN_COMMANDS.PANELCMD_GOTOFIRST)).intValue(), (new IDVariant(0)).booleanValue());
-                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant((int)GBV.RTC_PAN_COMMANDS.PANELCMD_SORT)).intValue(), (new IDVariant(0)).booleanValue());
-                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant((int)GBV.RTC_PAN_COMMANDS.PANELCMD_COMMIT)).intValue(), (new IDVariant(0)).booleanValue());
+                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant(GBV.RTC_PAN_COMMANDS.PANELCMD_DELETE)).intValue(), (new IDVariant(0)).booleanValue());
+                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant(GBV.RTC_PAN_COMMANDS.PANELCMD_GOTOFIRST)).intValue(), (new IDVariant(0)).booleanValue());
+                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant(GBV.RTC_PAN_COMMANDS.PANELCMD_SORT)).intValue(), (new IDVariant(0)).booleanValue());
+                PAN_ROLEITEMS.SetCommandEnabled((new IDVariant(GBV.RTC_PAN_COMMANDS.PANELCMD_COMMIT)).intValue(), (new IDVariant(0)).booleanValue());
                 PAN_ROLEITEMS.Collapsable = (new IDVariant(0)).booleanValue();
                 PAN_ROLEITEMS.ShowInfoMessages = (new IDVariant(0)).booleanValue();
             }
@@ -925,14 +884,12 @@ namespace com.obrivia.components.RTCDesigner
         
         private int CambiaMenuAbilitati(IDVariant OnlyRefresh)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 // With no active role there is no application to read or toggle, so the caption is
                 // left as it was.
                 if (TRE_ROLESTREE.ActiveDocument() == null) return 0;
-                Application theApp = null;
-                theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
+                Application theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
                 if (!OnlyRefresh.booleanValue())
                 {
                     // Switching between "Y" and "N" makes any value other than "Y", including an
@@ -942,8 +899,7 @@ namespace com.obrivia.components.RTCDesigner
                     theApp.ApplyRoles(theApp.RoleListToApply());
                 }
                 
-                IDVariant stato = null;
-                stato = theApp.getCMDSETENABLE().equals(new IDVariant("Y"), true) ? new IDVariant("abilitati") : new IDVariant("disabilitati");
+                IDVariant stato = theApp.getCMDSETENABLE().equals(new IDVariant("Y"), true) ? new IDVariant("abilitati") : new IDVariant("disabilitati");
                 MainFrm.CmdObj.set_CmdCaption(MyGlb.CMD_MENUABILITAT + BaseCmdLinIdx, IDL.FormatMessage(new IDVariant("Menu |1"), stato).stringValue());
                 MainFrm.CmdObj.set_CmdToolTip(MyGlb.CMD_MENUABILITAT + BaseCmdLinIdx, IDL.FormatMessage(new IDVariant("I menu nascono tutti |1; clicca per cambiare il loro stato iniziale."), stato).stringValue());
                 
@@ -958,12 +914,10 @@ namespace com.obrivia.components.RTCDesigner
         
         private int CambiaSottomenuAbilitati(IDVariant OnlyRefresh)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 if (TRE_ROLESTREE.ActiveDocument() == null) return 0;
-                Application theApp = null;
-                theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
+                Application theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
                 if (!OnlyRefresh.booleanValue())
                 {
                     // Same toggle rule as the menus: only "Y" counts as enabled.
@@ -971,8 +925,7 @@ namespace com.obrivia.components.RTCDesigner
                     theApp.ApplyRoles(theApp.RoleListToApply());
                 }
                 
-                IDVariant stato = null;
-                stato = theApp.getCMDLINENABLE().equals(new IDVariant("Y"), true) ? new IDVariant("abilitati") : new IDVariant("disabilitati");
+                IDVariant stato = theApp.getCMDLINENABLE().equals(new IDVariant("Y"), true) ? new IDVariant("abilitati") : new IDVariant("disabilitati");
                 MainFrm.CmdObj.set_CmdCaption(MyGlb.CMD_SOTTOMABILIT + BaseCmdLinIdx, IDL.FormatMessage(new IDVariant("Sottomenu |1"), stato).stringValue());
                 MainFrm.CmdObj.set_CmdToolTip(MyGlb.CMD_SOTTOMABILIT + BaseCmdLinIdx, IDL.FormatMessage(new IDVariant("I sottomenu nascono tutti |1; clicca per cambiare il loro stato iniziale."), stato).stringValue());
                 
@@ -987,12 +940,10 @@ namespace com.obrivia.components.RTCDesigner
         
         private int CambiaComandiAbilitati(IDVariant OnlyRefresh)
         {
-    				System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             try
             {
                 if (TRE_ROLESTREE.ActiveDocument() == null) return 0;
-                Application theApp = null;
-                theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
+                Application theApp = MainFrm.GetParentApplication(TRE_ROLESTREE.ActiveDocument());
                 if (!OnlyRefresh.booleanValue())
                 {
                     // Same toggle rule as the menus: only "Y" counts as enabled.
@@ -1000,8 +951,7 @@ namespace com.obrivia.components.RTCDesigner
                     theApp.ApplyRoles(theApp.RoleListToApply());
                 }
                 
-                IDVariant stato = null;
-                stato = theApp.getCOMMANENABLE().equals(new IDVariant("Y"), true) ? new IDVariant("abilitati") : new IDVariant("disabilitati");
+                IDVariant stato = theApp.getCOMMANENABLE().equals(new IDVariant("Y"), true) ? new IDVariant("abilitati") : new IDVariant("disabilitati");
                 MainFrm.CmdObj.set_CmdCaption(MyGlb.CMD_COMANDABILIT + BaseCmdLinIdx, IDL.FormatMessage(new IDVariant("Comandi |1"), stato).stringValue());
                 MainFrm.CmdObj.set_CmdToolTip(MyGlb.CMD_COMANDABILIT + BaseCmdLinIdx, IDL.FormatMessage(new IDVariant("I comandi nascono tutti |1; clicca per cambiare il loro stato iniziale."), stato).stringValue());
                 
@@ -1126,7 +1076,6 @@ namespace com.obrivia.components.RTCDesigner
 
         private void PAN_ROLEITEMS_InitFields()
         {
-            System.Text.StringBuilder SQLStatement = new System.Text.StringBuilder();
             PAN_ROLEITEMS.SetRect(2,0,0,4,244,384,20,1,2);
             PAN_ROLEITEMS.SetHeaderSize(2,0,0,80);
             PAN_ROLEITEMS.SetNumRow(2,0,0,1);
@@ -1136,7 +1085,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,0,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,0,1,"Guid");
             PAN_ROLEITEMS.SetFieldPage(0,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(0,0,"RTC_Guid","RIGUID",5,36,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE | GBV.DF_FLDFLAGS.DF_NOCOLOR | GBV.DF_FLDFLAGS.DF_PRIMARYKEY | GBV.DF_FLDFLAGS.DF_KEY | GBV.DF_FLDFLAGS.DF_HIDEBLANK));
+            PAN_ROLEITEMS.SetFieldPanel(0,0,"RTC_Guid","RIGUID",5,36,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE | GBV.DF_FLDFLAGS.DF_NOCOLOR | GBV.DF_FLDFLAGS.DF_PRIMARYKEY | GBV.DF_FLDFLAGS.DF_KEY | GBV.DF_FLDFLAGS.DF_HIDEBLANK);
             
             PAN_ROLEITEMS.SetRect(2,1,0,0,36,160,20,3,1);
             PAN_ROLEITEMS.SetHeaderSize(2,1,0,40);
@@ -1147,7 +1096,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,1,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,1,1,"Object");
             PAN_ROLEITEMS.SetFieldPage(1,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(1,0,"RTC_Object","OBJECT",5,36,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE | GBV.DF_FLDFLAGS.DF_NOCOLOR | GBV.DF_FLDFLAGS.DF_PRIMARYKEY | GBV.DF_FLDFLAGS.DF_KEY | GBV.DF_FLDFLAGS.DF_HIDEBLANK));
+            PAN_ROLEITEMS.SetFieldPanel(1,0,"RTC_Object","OBJECT",5,36,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE | GBV.DF_FLDFLAGS.DF_NOCOLOR | GBV.DF_FLDFLAGS.DF_PRIMARYKEY | GBV.DF_FLDFLAGS.DF_KEY | GBV.DF_FLDFLAGS.DF_HIDEBLANK);
             
             PAN_ROLEITEMS.SetRect(2,2,0,0,36,60,20,1,1);
             PAN_ROLEITEMS.SetHeaderSize(2,2,0,60);
@@ -1158,7 +1107,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,2,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,2,1,"Itm. Type");
             PAN_ROLEITEMS.SetFieldPage(2,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(2,0,"RTC_ItemType","ITEMTYPE",1,5,0,(int)GBV.DF_FLDFLAGS.DF_CALCONSAVE);
+            PAN_ROLEITEMS.SetFieldPanel(2,0,"RTC_ItemType","ITEMTYPE",1,5,0,GBV.DF_FLDFLAGS.DF_CALCONSAVE);
             // The codes 1 to 8 are the values compared in the dynamic properties; 6 is the panel
             // type that unlocks the row permission columns.
             PAN_ROLEITEMS.SetValueListItem(2,new IDVariant(1),"Command","","Command.jpg",-1);
@@ -1179,7 +1128,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,3,1,2);
             PAN_ROLEITEMS.SetAbbrHeader(2,3,1,"Oggetto");
             PAN_ROLEITEMS.SetFieldPage(3,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(3,0,"RTC_Name","OBJECTNAME",9,2000,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE | GBV.DF_FLDFLAGS.DF_CANORQUERY | GBV.DF_FLDFLAGS.DF_PRIMARYKEY | GBV.DF_FLDFLAGS.DF_KEY | GBV.DF_FLDFLAGS.DF_HIDEBLANK | GBV.DF_FLDFLAGS.DF_NOWORDWRAP));
+            PAN_ROLEITEMS.SetFieldPanel(3,0,"RTC_Name","OBJECTNAME",9,2000,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE | GBV.DF_FLDFLAGS.DF_CANORQUERY | GBV.DF_FLDFLAGS.DF_PRIMARYKEY | GBV.DF_FLDFLAGS.DF_KEY | GBV.DF_FLDFLAGS.DF_HIDEBLANK | GBV.DF_FLDFLAGS.DF_NOWORDWRAP);
             // The "=" mask is applied to the Oggetto column only.
             PAN_ROLEITEMS.set_Mask(3,"=");
             
@@ -1192,7 +1141,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,4,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,4,1,"Vis");
             PAN_ROLEITEMS.SetFieldPage(4,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(4,0,"RTC_Visible","VISIBLE",12,1,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE));
+            PAN_ROLEITEMS.SetFieldPanel(4,0,"RTC_Visible","VISIBLE",12,1,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE);
             PAN_ROLEITEMS.SetValueListItem(4,new IDVariant("Y"),"Yes","","",-1);
             PAN_ROLEITEMS.SetValueListItem(4,new IDVariant("N"),"No","","",-1);
             PAN_ROLEITEMS.set_Alignment(4,3);
@@ -1206,7 +1155,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,5,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,5,1,"Abil");
             PAN_ROLEITEMS.SetFieldPage(5,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(5,0,"RTC_Enabled","ENABLED",12,1,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE));
+            PAN_ROLEITEMS.SetFieldPanel(5,0,"RTC_Enabled","ENABLED",12,1,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE);
             PAN_ROLEITEMS.SetValueListItem(5,new IDVariant("Y"),"Yes","","",-1);
             PAN_ROLEITEMS.SetValueListItem(5,new IDVariant("N"),"No","","",-1);
             PAN_ROLEITEMS.set_Alignment(5,3);
@@ -1220,7 +1169,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,6,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,6,1,"Agg");
             PAN_ROLEITEMS.SetFieldPage(6,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(6,0,"RTC_CanUpdate","CANUPDATE",12,1,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE));
+            PAN_ROLEITEMS.SetFieldPanel(6,0,"RTC_CanUpdate","CANUPDATE",12,1,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE);
             PAN_ROLEITEMS.SetValueListItem(6,new IDVariant("Y"),"Yes","","",-1);
             PAN_ROLEITEMS.SetValueListItem(6,new IDVariant("N"),"No","","",-1);
             PAN_ROLEITEMS.set_Alignment(6,3);
@@ -1234,7 +1183,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,7,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,7,1,"Eli");
             PAN_ROLEITEMS.SetFieldPage(7,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(7,0,"RTC_CanDelete","CANDELETE",12,1,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE));
+            PAN_ROLEITEMS.SetFieldPanel(7,0,"RTC_CanDelete","CANDELETE",12,1,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE);
             PAN_ROLEITEMS.SetValueListItem(7,new IDVariant("Y"),"Yes","","",-1);
             PAN_ROLEITEMS.SetValueListItem(7,new IDVariant("N"),"No","","",-1);
             PAN_ROLEITEMS.set_Alignment(7,3);
@@ -1248,7 +1197,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,8,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,8,1,"Ins");
             PAN_ROLEITEMS.SetFieldPage(8,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(8,0,"RTC_CanInsert","CANINSERT",12,1,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE));
+            PAN_ROLEITEMS.SetFieldPanel(8,0,"RTC_CanInsert","CANINSERT",12,1,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE);
             PAN_ROLEITEMS.SetValueListItem(8,new IDVariant("Y"),"Yes","","",-1);
             PAN_ROLEITEMS.SetValueListItem(8,new IDVariant("N"),"No","","",-1);
             PAN_ROLEITEMS.set_Alignment(8,3);
@@ -1262,7 +1211,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,9,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,9,1,"Ric");
             PAN_ROLEITEMS.SetFieldPage(9,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(9,0,"RTC_CanSelect","CANSELECT",12,1,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE));
+            PAN_ROLEITEMS.SetFieldPanel(9,0,"RTC_CanSelect","CANSELECT",12,1,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_CALCONSAVE);
             PAN_ROLEITEMS.SetValueListItem(9,new IDVariant("Y"),"Yes","","",-1);
             PAN_ROLEITEMS.SetValueListItem(9,new IDVariant("N"),"No","","",-1);
             PAN_ROLEITEMS.set_Alignment(9,3);
@@ -1276,7 +1225,7 @@ namespace com.obrivia.components.RTCDesigner
             PAN_ROLEITEMS.SetNumRow(2,10,1,1);
             PAN_ROLEITEMS.SetAbbrHeader(2,10,1,"Type");
             PAN_ROLEITEMS.SetFieldPage(10,-1,-1);
-            PAN_ROLEITEMS.SetFieldPanel(10,0,"RTC_Type","TYPE",5,1,0,(int)(GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_NOCOLOR | GBV.DF_FLDFLAGS.DF_READONLY | GBV.DF_FLDFLAGS.DF_HIDEBLANK));
+            PAN_ROLEITEMS.SetFieldPanel(10,0,"RTC_Type","TYPE",5,1,0,GBV.DF_FLDFLAGS.DF_RECALC | GBV.DF_FLDFLAGS.DF_NOCOLOR | GBV.DF_FLDFLAGS.DF_READONLY | GBV.DF_FLDFLAGS.DF_HIDEBLANK);
             // "I" marks the rows that the dynamic properties make read-only.
             PAN_ROLEITEMS.SetValueListItem(10,new IDVariant("I"),"Internal","RTC record generated by Instant Developer","",-1);
             PAN_ROLEITEMS.SetValueListItem(10,new IDVariant("U"),"User","RTC record created by a user","",-1);
@@ -1292,12 +1241,12 @@ namespace com.obrivia.components.RTCDesigner
             // The first search runs only when the panel is already in its effective state. QBE in
             // list mode is turned off for the FIND and restored afterwards, so the query runs
             // without the list criteria.
-            if (PAN_ROLEITEMS.Status() == (int)GBV.RTC_PAN_STATUS.PST_EFFECTIVE) //ricerca iniziale
+            if (PAN_ROLEITEMS.Status() == GBV.RTC_PAN_STATUS.PST_EFFECTIVE) //ricerca iniziale
             {
                 int OldUseListQBE = PAN_ROLEITEMS.iUseListQBE;
                 PAN_ROLEITEMS.iUseListQBE = 0;
-                PAN_ROLEITEMS.PanelCommand((int)GBV.RTC_PAN_COMMANDS.PANELCMD_FIND);
-                PAN_ROLEITEMS.PanelCommand((int)GBV.RTC_PAN_COMMANDS.PANELCMD_GOTOFIRST);
+                PAN_ROLEITEMS.PanelCommand(GBV.RTC_PAN_COMMANDS.PANELCMD_FIND);
+                PAN_ROLEITEMS.PanelCommand(GBV.RTC_PAN_COMMANDS.PANELCMD_GOTOFIRST);
                 PAN_ROLEITEMS.iUseListQBE = OldUseListQBE;
             }
         }

@@ -330,33 +330,27 @@ namespace com.obrivia.components.RTCDesigner {
     /// such menu has some style applied (Tree or PopupMenu)
     /// </summary>
     public void CMDS_TOOLBARFORM_OnOpenPopup(IDVariant Direction, IDVariant Cancel) {
-      StringBuilder sError = new StringBuilder();
     }
 
     #endregion
     
     #region Methods for use by RDTable
     private void IntFormLoad() {
-      var sError = new StringBuilder();
       try {
-        Application APP = null;
-        APP = new Application(MainFrm, IMDB);
+        Application APP = new Application(MainFrm, IMDB);
         // The application parameter "*" means no single application, so no GUID is set and every
         // application is loaded.
         if (IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_APPLICPARAME, 0).compareTo(new IDVariant("*"), true) != 0) {
           APP.setGUID(IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_APPLICPARAME, 0));
         }
         APP.LoadCollectionBE(TREECOLLECTI);
-        VisualStyle VS = null;
-        VS = new VisualStyle(MainFrm, IMDB);
+        VisualStyle VS = new VisualStyle(MainFrm, IMDB);
         // The visual-style filter is a semicolon-separated list of two GUIDs.
         VS.setGUID(IDL.Add(IDL.Add(new IDVariant("2CBA05B6-623A-11D4-BDF0-301B4CC10101"), new IDVariant(";")), new IDVariant("EFA25462-6C01-4AB0-A6CA-0A083C3ACE46")));
         VS.LoadCollectionBE(TREECOLLECTI, new IDVariant(-1L).booleanValue());
-        Folder FConstant = null;
-        FConstant = new Folder(MainFrm, IMDB);
+        Folder FConstant = new Folder(MainFrm, IMDB);
         FConstant.setNAME(new IDVariant("Costanti di sistema"));
-        Constant C = null;
-        C = new Constant(MainFrm, IMDB);
+        Constant C = new Constant(MainFrm, IMDB);
         // Constants are restricted by setting application and value list to "!".
         C.setAPPLICATION(new IDVariant("!"));
         C.setVALUELIST(new IDVariant("!"));
@@ -367,24 +361,20 @@ namespace com.obrivia.components.RTCDesigner {
         FConstant.OGGETTIRTC.EnableSort();
         TREECOLLECTI.Add(FConstant);
         FConstant.SetOriginal();
-        Folder FErrore = null;
-        FErrore = new Folder(MainFrm, IMDB);
+        Folder FErrore = new Folder(MainFrm, IMDB);
         FErrore.setNAME(new IDVariant("Messaggi di errore"));
-        ErrorMessage MSGERR = null;
-        MSGERR = new ErrorMessage(MainFrm, IMDB);
+        ErrorMessage MSGERR = new ErrorMessage(MainFrm, IMDB);
         MSGERR.LoadCollectionBE(FErrore.OGGETTIRTC, new IDVariant(0L).booleanValue());
         FErrore.OGGETTIRTC.SortBy(new IDVariant(9L).intValue());
         FErrore.OGGETTIRTC.EnableSort();
         TREECOLLECTI.Add(FErrore);
         FErrore.SetOriginal();
-        Folder FEnumerato = null;
-        FEnumerato = new Folder(MainFrm, IMDB);
+        Folder FEnumerato = new Folder(MainFrm, IMDB);
         FEnumerato.setNAME(new IDVariant("Liste valori"));
         // Unlike the other folders, this one is added to the tree before its children are loaded
         // and gets no sorting.
         TREECOLLECTI.Add(FEnumerato);
-        Enum ENUM = null;
-        ENUM = new Enum(MainFrm, IMDB);
+        Enum ENUM = new Enum(MainFrm, IMDB);
         ENUM.LoadCollectionBE(FEnumerato.OGGETTIRTC);
         FEnumerato.SetOriginal();
         TRE_APPLICATTREE.Collection = TREECOLLECTI;
@@ -414,7 +404,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "Load", exc);}
     }
     private void IntEndModal(IDVariant LookupForm, IDVariant Result, IDVariant Cancel) {
-      var sError = new StringBuilder();
       try {
         // Only the return from the configuration-choice form applies a new configuration; returns
         // from other forms are ignored.
@@ -425,7 +414,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "EndModal", exc);}
     }
     public override void OnSendMessage(IDVariant Message, WebForm Sender, IDDocument Doc, IDVariant Par1, IDVariant Par2, IDVariant Par3, IDVariant Par4) {
-      var sError = new StringBuilder();
       try {
         if (Message.equals(new IDVariant("ShowProperties"))) {
           TRE_APPLICATTREE.DOActivate(Doc);
@@ -442,13 +430,11 @@ namespace com.obrivia.components.RTCDesigner {
         }
         
         if (Message.equals(new IDVariant("DocChanged"))) {
-          OggettoRTC O = null;
-          O = (OggettoRTC) TRE_APPLICATTREE.ActiveDocument();
+          OggettoRTC O = (OggettoRTC) TRE_APPLICATTREE.ActiveDocument();
           // An editor that reports its own change is not asked to redraw; every other sender
           // triggers a redraw of the active object's editor.
           if (Sender != O.EDITORWINDOW) {
-            WebForm W = null;
-            W = O.GetEditor();
+            WebForm W = O.GetEditor();
             if (W != null) {
               W.SendMessage(new IDVariant("UpdateScreen"), this, O, IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_ORIGINPARAME, 0));
             }
@@ -460,7 +446,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "OnSendMessage", exc);}
     }
     public override void IntFormUnload(IDVariant Cancel, IDVariant Confirm) {
-      var sError = new StringBuilder();
       try {
         // The properties window is a separate form, so it has to be unloaded here or it would
         // outlive the designer.
@@ -471,7 +456,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "Unload", exc);}
     }
     public override void Form_Activate() {
-      var sError = new StringBuilder();
       try {
         // The properties window is shown and hidden together with the designer, so only one
         // designer's window is visible at a time.
@@ -482,7 +466,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "Activate", exc);}
     }
     public override void Form_Deactivate(IDVariant Cancel) {
-      var sError = new StringBuilder();
       try {
         if (PROPERWINDOW != null) {
           PROPERWINDOW.Visible = new IDVariant(0L).booleanValue();
@@ -491,7 +474,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "Deactivate", exc);}
     }
     private void TRE_APPLICATTREE_OnActivateDoc(IDDocument Doc, IDVariant Cancel) {
-      var sError = new StringBuilder();
       try {
         // Nodes that are not customizable objects, such as the folders, have no properties, so the
         // show-properties command is hidden.
@@ -515,19 +497,16 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "ApplicationTreeOnActivateDoc", exc);}
     }
     private void PAN_PANNEDIFILTR_AfterCommit(IDVariant RowsUpdated, IDVariant RowsInErrors) {
-      var sError = new StringBuilder();
       try {
         // The filter applies only to Application roots; folders and visual styles in the
         // collection are not filtered.
         foreach (OggettoRTC O in TREECOLLECTI.GetLoopCollection()) {
           if (Application.IsMyInstance(O)) {
-            Application App = null;
-            App = (Application) O;
+            Application App = (Application) O;
             App.FilterChild(IMDB.Value(IMDBDef1.TBL_TABELLFILTRI, IMDBDef1.FLD_TABELLFILTRI_FILTOGGEFILT, 0));
           }
         }
-        OggettoRTC curO = null;
-        curO = (OggettoRTC) TRE_APPLICATTREE.ActiveDocument();
+        OggettoRTC curO = (OggettoRTC) TRE_APPLICATTREE.ActiveDocument();
         // If the active object was hidden by the filter, activation moves up to its parent
         // application so the tree never keeps a hidden selection.
         if (curO.Hidden) {
@@ -537,7 +516,6 @@ namespace com.obrivia.components.RTCDesigner {
       catch ( System.Exception exc) {              MainFrm.ErrObj.ProcError("Designer", "PannelloDiFiltroAfterCommit", exc);}
     }
     private int CambiaPersonalizzazione() {
-      var sError = new StringBuilder();
       try {
         // Raises the forced-refresh flag while the editor and properties are rebuilt for the new
         // configuration, then lowers it on line 506. If an exception skips line 506 the flag stays
@@ -559,7 +537,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     private int Salva() {
-      var sError = new StringBuilder();
       try {
         // Saves the whole tree collection in one call; unlike Annulla, this path does not refresh
         // the editor or the properties window afterwards.
@@ -570,7 +547,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     private int Annulla() {
-      var sError = new StringBuilder();
       try {
         // Same raise and lower pattern as the configuration change, so editors redraw from the
         // restored values rather than cached ones.
@@ -586,14 +562,12 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     private int AggiornaEditor(OggettoRTC newDoc, OggettoRTC oldDoc) {
-      var sError = new StringBuilder();
       try {
         if (newDoc == null) {
           return 0;
         }
         
-        WebForm Editor = null;
-        Editor = newDoc.GetEditor();
+        WebForm Editor = newDoc.GetEditor();
         if (Editor == null ) {
           TAB_EDITORWINDOW.Visible = new IDVariant(0L).booleanValue();
           // Without an editor the tab view is hidden; the document is reconfigured only when the
@@ -603,8 +577,7 @@ namespace com.obrivia.components.RTCDesigner {
         }
         }
         else {
-          IDVariant FrameIdx = null;
-          FrameIdx = TAB_EDITORWINDOW.GetSubFormIndex(Editor);
+          IDVariant FrameIdx = TAB_EDITORWINDOW.GetSubFormIndex(Editor);
           // A negative index means the editor is not yet a page of the tab view; it is added once
           // and the index is read again, so it must be non-negative before SelectFrameByIndex is
           // called.
@@ -624,7 +597,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     private int AggiornaProperties(OggettoRTC Doc) {
-      var sError = new StringBuilder();
       try {
         if (Doc == null) {
         return 0;
@@ -637,14 +609,12 @@ namespace com.obrivia.components.RTCDesigner {
             MainFrm.ShowMultipleForm(PROPERWINDOW, new IDVariant(0L).intValue(), this);
           }
           else {
-            OggettoRTC OldO = null;
-            OldO = (OggettoRTC) PROPERWINDOW.Document();
+            OggettoRTC OldO = (OggettoRTC) PROPERWINDOW.Document();
             // The properties form is tied to a type of object, so a different type replaces the
             // window. The new one is shown before the old is unloaded so the window never
             // disappears in between.
             if (new IDVariant(Doc.TypeName()).compareTo(new IDVariant(OldO.TypeName()), true) != 0) {
-              Properties pNew = null;
-              pNew = new Properties(MainFrm, IMDB);
+              Properties pNew = new Properties(MainFrm, IMDB);
               MainFrm.ShowMultipleForm(pNew, new IDVariant(0L).intValue(), this);
               MainFrm.UnloadForm(PROPERWINDOW.FormIdx, new IDVariant(0L).booleanValue());
               PROPERWINDOW = pNew;
@@ -665,7 +635,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     private int AggiornaWebCaption() {
-      var sError = new StringBuilder();
       try {
         IDVariant sNewCap = new IDVariant(0, 5);
         // Caption example: language "it", group 3, user 0 gives "Lingua it; Gruppo 3; Utente
@@ -686,7 +655,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     private int MostraProprietà() {
-      var sError = new StringBuilder();
       try {
         MainFrm.CmdObj.set_CmdVisible(MyGlb.CMD_MOSTRAPROPRI + BaseCmdLinIdx, new IDVariant(0L).booleanValue());
         SHOWPROPERTI = new IDVariant(-1L);
@@ -697,18 +665,17 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     private int CambiaConfigurazione() {
-      var sError = new StringBuilder();
       try {
         // The configuration-choice form opens modal, mode 1. Its position is set after Show, so it
         // must already exist when GetForm is called.
         MainFrm.Show(MyGlb.FRM_SCEGLICONFIG, new IDVariant(1L).intValue(), this);
         object [] temp100 = new object[4] {new IDVariant("point-tr").stringValue(), ":", new IDVariant(250L).intValue(), "!"};
         MainFrm.GetForm(MyGlb.FRM_SCEGLICONFIG, 1).ModalAnimationDef = String.Concat(temp100);
-        MainFrm.GetForm(MyGlb.FRM_SCEGLICONFIG, 1).FormTopPosition = IDL.Add(new IDVariant((long)MainFrm.MDITop()), new IDVariant(32L)).intValue();
+        MainFrm.GetForm(MyGlb.FRM_SCEGLICONFIG, 1).FormTopPosition = IDL.Add(new IDVariant(MainFrm.MDITop()), new IDVariant(32L)).intValue();
         // Right-aligns the dialog with this form: left position is the form width plus the MDI
         // left, minus the dialog width. For example 916 + 10 − 300 gives 626.
-        MainFrm.GetForm(MyGlb.FRM_SCEGLICONFIG, 1).FormLeftPosition = IDL.Sub(IDL.Add(new IDVariant((long)FormWidthSize()), new IDVariant((long)MainFrm.MDILeft())), new IDVariant((long)MainFrm.GetForm(MyGlb.FRM_SCEGLICONFIG, 1).FormWidthSize())).intValue();
-        MainFrm.DTTObj.Add(new IDVariant((long)MainFrm.MDILeft()).stringValue(), new IDVariant(999L).intValue(), new IDVariant(2L).intValue());
+        MainFrm.GetForm(MyGlb.FRM_SCEGLICONFIG, 1).FormLeftPosition = IDL.Sub(IDL.Add(new IDVariant(FormWidthSize()), new IDVariant(MainFrm.MDILeft())), new IDVariant(MainFrm.GetForm(MyGlb.FRM_SCEGLICONFIG, 1).FormWidthSize())).intValue();
+        MainFrm.DTTObj.Add(new IDVariant(MainFrm.MDILeft()).stringValue(), new IDVariant(999L).intValue(), new IDVariant(2L).intValue());
         // Makes the properties window visible after the dialog is set up.
         if (PROPERWINDOW != null) {
           PROPERWINDOW.Visible = new IDVariant(-1L).booleanValue();
@@ -719,7 +686,6 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     public int CheckOggettimodificati() {
-      var sError = new StringBuilder();
       try {
         return 0;
       }
@@ -732,7 +698,6 @@ namespace com.obrivia.components.RTCDesigner {
     /// then reloads the tree with the original configuration.
     /// </summary>
     public int SvuotaConfigurazione() {
-      var sError = new StringBuilder();
       try {
         // In the original configuration there are no per-language, group or user customizations to
         // delete, so the method returns 0 without touching the database.
@@ -879,26 +844,21 @@ namespace com.obrivia.components.RTCDesigner {
         // Collapses the whole tree before the collection is swapped, so no expanded node keeps
         // pointing at documents of the collection being replaced.
         TRE_APPLICATTREE.DOExpand(null, new IDVariant(0L).booleanValue());
-        IDCollection TornaSu = null;
-        TornaSu = new IDCollection();
+        IDCollection TornaSu = new IDCollection();
         // From here on the tree is rebuilt from scratch into a new collection; the old one, with
         // any unsaved edits, is dropped rather than restored.
         TREECOLLECTI = TornaSu;
-        Application APP = null;
-        APP = new Application(MainFrm, IMDB);
+        Application APP = new Application(MainFrm, IMDB);
         if (IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_APPLICPARAME, 0).compareTo(new IDVariant("*"), true) != 0) {
           APP.setGUID(IMDB.Value(IMDBDef1.TBL_PARAMS, IMDBDef1.FLD_PARAMS_APPLICPARAME, 0));
         }
         APP.LoadCollectionBE(TREECOLLECTI);
-        VisualStyle VS = null;
-        VS = new VisualStyle(MainFrm, IMDB);
+        VisualStyle VS = new VisualStyle(MainFrm, IMDB);
         VS.setGUID(IDL.Add(IDL.Add(new IDVariant("2CBA05B6-623A-11D4-BDF0-301B4CC10101"), new IDVariant(";")), new IDVariant("EFA25462-6C01-4AB0-A6CA-0A083C3ACE46")));
         VS.LoadCollectionBE(TREECOLLECTI, new IDVariant(-1L).booleanValue());
-        Folder FConstant = null;
-        FConstant = new Folder(MainFrm, IMDB);
+        Folder FConstant = new Folder(MainFrm, IMDB);
         FConstant.setNAME(new IDVariant("Costanti di sistema"));
-        Constant C = null;
-        C = new Constant(MainFrm, IMDB);
+        Constant C = new Constant(MainFrm, IMDB);
         C.setAPPLICATION(new IDVariant("!"));
         C.setVALUELIST(new IDVariant("!"));
         C.LoadCollectionBE(FConstant.OGGETTIRTC, new IDVariant(-1L).booleanValue());
@@ -906,22 +866,18 @@ namespace com.obrivia.components.RTCDesigner {
         FConstant.OGGETTIRTC.EnableSort();
         TREECOLLECTI.Add(FConstant);
         FConstant.SetOriginal();
-        Folder FErrore = null;
-        FErrore = new Folder(MainFrm, IMDB);
+        Folder FErrore = new Folder(MainFrm, IMDB);
         FErrore.setNAME(new IDVariant("Messaggi di errore"));
-        ErrorMessage MSGERR = null;
-        MSGERR = new ErrorMessage(MainFrm, IMDB);
+        ErrorMessage MSGERR = new ErrorMessage(MainFrm, IMDB);
         MSGERR.LoadCollectionBE(FErrore.OGGETTIRTC, new IDVariant(0L).booleanValue());
         FErrore.OGGETTIRTC.SortBy(new IDVariant(9L).intValue());
         FErrore.OGGETTIRTC.EnableSort();
         TREECOLLECTI.Add(FErrore);
         FErrore.SetOriginal();
-        Folder FEnumerato = null;
-        FEnumerato = new Folder(MainFrm, IMDB);
+        Folder FEnumerato = new Folder(MainFrm, IMDB);
         FEnumerato.setNAME(new IDVariant("Liste valori"));
         TREECOLLECTI.Add(FEnumerato);
-        Enum ENUM = null;
-        ENUM = new Enum(MainFrm, IMDB);
+        Enum ENUM = new Enum(MainFrm, IMDB);
         ENUM.LoadCollectionBE(FEnumerato.OGGETTIRTC);
         FEnumerato.SetOriginal();
         TRE_APPLICATTREE.Collection = TREECOLLECTI;
@@ -941,14 +897,12 @@ namespace com.obrivia.components.RTCDesigner {
       return -1;
     }
     public int ShowInTree(IDVariant ObjectGuid, IDVariant ObjectType) {
-      var sError = new StringBuilder();
       try {
         // Activation triggered from here must not open the properties window, so the flag is
         // cleared before the tree is navigated.
         SHOWPROPERTI = new IDVariant(0L);
-        OggettoRTC O = null;
-        O = OggettoRTC.CreateObjectByType(ObjectType, MainFrm, IMDB);
-        O.SetPropByIndex(new IDVariant((long)O.GetPropertyIndex(new IDVariant("RTC_Guid").stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue())).intValue(), ObjectGuid);
+        OggettoRTC O = OggettoRTC.CreateObjectByType(ObjectType, MainFrm, IMDB);
+        O.SetPropByIndex(new IDVariant(O.GetPropertyIndex(new IDVariant("RTC_Guid").stringValue(), new IDVariant(0L).booleanValue(), new IDVariant(0L).booleanValue(), new IDVariant(-1L).booleanValue(), new IDVariant(0L).booleanValue())).intValue(), ObjectGuid);
         O.LoadFromDB(new IDVariant(0L).intValue());
         var Trace = new IDArray();
         // Walks from the object up through its parents, so Trace ends up ordered from the leaf to
@@ -956,11 +910,9 @@ namespace com.obrivia.components.RTCDesigner {
         // object so the root-to-leaf walk meets the folder first.
         while (O != null) {
           Trace.add_Object(O);
-          Folder F = null;
-          F = new Folder(MainFrm, IMDB);
+          Folder F = new Folder(MainFrm, IMDB);
           if (O is Constant) {
-            Constant c = null;
-            c = (Constant) O;
+            Constant c = (Constant) O;
             // Only a constant with an empty value list belongs under the system-constants folder;
             // other constants get no folder entry.
             if (c.getVALUELIST().equals(new IDVariant(), true)) {
@@ -988,11 +940,11 @@ namespace com.obrivia.components.RTCDesigner {
         // Walks Trace backwards, from the root to the leaf. The top element is looked up in the
         // tree's root collection and each later element among the children of the one before, so O
         // ends as the matching tree node and not the freshly loaded copy.
-        i = IDL.Sub(new IDVariant((long)Trace.Size()), new IDVariant(1L));
+        i = IDL.Sub(new IDVariant(Trace.Size()), new IDVariant(1L));
         while (i.compareTo(new IDVariant(0L), true) >= 0) {
           O = (OggettoRTC) Trace.get_Object(i);
           if (curO == null) {
-            O = (OggettoRTC) TREECOLLECTI.GetDirect(new IDVariant((long)TREECOLLECTI.FindDoc(O)).intValue());
+            O = (OggettoRTC) TREECOLLECTI.GetDirect(new IDVariant(TREECOLLECTI.FindDoc(O)).intValue());
           }
           else {
             O = curO.FindChild(O);
@@ -1083,7 +1035,6 @@ namespace com.obrivia.components.RTCDesigner {
     #endregion
     #region Init PAN_PANNEDIFILTR_FLD
     private void PAN_PANNEDIFILTR_InitFields() {
-      var sError = new StringBuilder();
       PAN_PANNEDIFILTR.SetRect( 2 /* panel */,  0 /* cRow */,  0 /* nRec */,  16 /* top */,  8 /* left */,  52 /* width */,  16 /* height */,  1 /* nRows */,  1 /* nCols */);
       PAN_PANNEDIFILTR.SetHeaderSize( 2 /* panel */,  0 /* cRow */,  0 /* nRec */,  0 /* width */);
       PAN_PANNEDIFILTR.SetNumRow( 2 /* panel */,  0 /* cRow */,  0 /* nRec */,  1 /* nRows */);

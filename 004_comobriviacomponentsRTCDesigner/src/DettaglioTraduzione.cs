@@ -545,7 +545,6 @@ public static
 private
         void IntFormLoad() {
 
-        StringBuilder SB = new StringBuilder(1000);
 try {
   PAN_DETTAGTRADUZ.set_ToolTip(
           2, 
@@ -562,11 +561,11 @@ try {
            ).stringValue()
          );  
   // Three commands of the use panel are turned off, and the panel cannot be collapsed.
-  PAN_UTILIZZFRASI.SetCommandEnabled( new IDVariant(128L).intValue(), new IDVariant((int)(0)).booleanValue());
-  PAN_UTILIZZFRASI.SetCommandEnabled( new IDVariant(131072L).intValue(), new IDVariant((int)(0)).booleanValue());
-  PAN_UTILIZZFRASI.SetCommandEnabled( new IDVariant(64L).intValue(), new IDVariant((int)(0)).booleanValue());
-  PAN_UTILIZZFRASI.Collapsable = new IDVariant((int)(0)).booleanValue();
-  CloseOnSelection= new IDVariant((int)(0)).booleanValue();
+  PAN_UTILIZZFRASI.SetCommandEnabled( new IDVariant(128L).intValue(), new IDVariant(0).booleanValue());
+  PAN_UTILIZZFRASI.SetCommandEnabled( new IDVariant(131072L).intValue(), new IDVariant(0).booleanValue());
+  PAN_UTILIZZFRASI.SetCommandEnabled( new IDVariant(64L).intValue(), new IDVariant(0).booleanValue());
+  PAN_UTILIZZFRASI.Collapsable = new IDVariant(0).booleanValue();
+  CloseOnSelection= new IDVariant(0).booleanValue();
 } catch(Exception e) {
 MainFrm.ErrObj.ProcError("DettaglioTraduzione","Load",e);
 }
@@ -576,13 +575,11 @@ MainFrm.ErrObj.ProcError("DettaglioTraduzione","Load",e);
 public override
         void IntFormUnload(IDVariant Cancel, IDVariant Confirm) {
 
-        StringBuilder SB = new StringBuilder(1000);
 try {
 // The merge runs only if an edit in this window set the "checkFrase" tag to -1. Closing without
 // any save leaves the glossary and use tables untouched.
 if (GetTag(new IDVariant("checkFrase")).equals(new IDVariant(-1L),true)) {
-IDMap ids=null;
-ids=new IDMap();
+IDMap ids=new IDMap();
 UNLOAD_UTILIZZFRAS4();
 // Merge pass on close: each use row gets one shared glossary id per distinct translation text. The
 // ids map remembers the id chosen for every translation seen so far, so later rows with the same
@@ -611,7 +608,7 @@ if(idUnico.equals(new IDVariant(
 // When no matching glossary row exists and this is the first distinct translation of the pass, the
 // phrase keeps its current id. Its glossary text is overwritten with this translation instead of a
 // new row being created.
-if(new IDVariant((long)(ids.Size())).equals(new IDVariant(0L),true)) {
+if(new IDVariant(ids.Size()).equals(new IDVariant(0L),true)) {
 idUnico=new IDVariant(IMDB.Value(IMDBDef1.QRY_UTILIZZFRAS4, IMDBDef1.QSL_UTILIZZFRAS4_IDFRASUTIRIS));
 UNLOAD_FRASIUPDATE();
 } else {
@@ -619,7 +616,7 @@ UNLOAD_FRASIUPDATE();
 // translation management form plus one, and the tag is written back straight away so the next
 // allocation does not repeat it. For example, MaxID 120 gives 121, and the tag becomes 121.
 idUnico =IDL.Add(IDL.ToInteger(MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0 )
-.GetTag(new IDVariant("MaxID"))),new IDVariant((int)(1)));
+.GetTag(new IDVariant("MaxID"))),new IDVariant(1));
 MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0 ).SetTag(new IDVariant("MaxID"),idUnico);
 UNLOAD_FRASINSEINTO(idUnico);
 IMDB.set_Value(IMDBDef1.QRY_UTILIZZFRAS4,IMDBDef1.QSL_UTILIZZFRAS4_IDFRASUTIRIS, new IDVariant( idUnico));
@@ -629,8 +626,7 @@ IMDB.set_Value(IMDBDef1.QRY_UTILIZZFRAS4,IMDBDef1.QSL_UTILIZZFRAS4_IDFRASUTIRIS,
 // Every use pointing at the old id is then moved to the matching id. The old id is read only after
 // the delete, from the use row, which the delete does not change.
 UNLOAD_FRASIDELETE();
-IDVariant oldId=null;
-oldId=new IDVariant(IMDB.Value(IMDBDef1.QRY_UTILIZZFRAS4, IMDBDef1.QSL_UTILIZZFRAS4_IDFRASUTIRIS));
+IDVariant oldId=new IDVariant(IMDB.Value(IMDBDef1.QRY_UTILIZZFRAS4, IMDBDef1.QSL_UTILIZZFRAS4_IDFRASUTIRIS));
 // UNLOAD_UTILFRASUPDA rewrites every use row with the old id, not only the current one. Later rows
 // of this scan that shared the old id already carry the new id when they are reached.
 UNLOAD_UTILFRASUPDA(idUnico,oldId);
@@ -758,10 +754,9 @@ private
         void PAN_DETTAGTRADUZ_AfterUpdate(
        ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 try {
 // Marks the window as edited so that closing it runs the merge pass in IntFormUnload.
-SetTag(new IDVariant("checkFrase"),new IDVariant((int)(-1)));
+SetTag(new IDVariant("checkFrase"),new IDVariant(-1));
 // The translation management form is fetched, possibly by opening it, and handles the saving of
 // the glossary translation.
 GestioneTraduzioni panAfterUpdate= ((GestioneTraduzioni)MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0, true, this));
@@ -778,13 +773,12 @@ private
         int Precedente(
 ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 int retVal=0;
 try {
 GestioneTraduzioni panAfterUpdate= ((GestioneTraduzioni)MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0, true, this));
 // 0 is the argument CambiaRisorsa takes for the previous phrase and -1 the one for the next (see
 // Successiva). These values have to stay paired with that method.
-panAfterUpdate.CambiaRisorsa( new IDVariant((int)(0)));
+panAfterUpdate.CambiaRisorsa( new IDVariant(0));
 retVal=0;
 return retVal;
 } catch(Exception e) {
@@ -799,11 +793,10 @@ private
         int Chiudi(
 ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 int retVal=0;
 try {
 // Unloading the form triggers IntFormUnload, and with it the merge pass when an edit was made.
-MainFrm.UnloadForm(FormIdx, new IDVariant((int)(0)).booleanValue());
+MainFrm.UnloadForm(FormIdx, new IDVariant(0).booleanValue());
 retVal=0;
 return retVal;
 } catch(Exception e) {
@@ -818,11 +811,10 @@ private
         int Successiva(
 ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 int retVal=0;
 try {
 GestioneTraduzioni panAfterUpdate= ((GestioneTraduzioni)MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0, true, this));
-panAfterUpdate.CambiaRisorsa( new IDVariant((int)(-1)));
+panAfterUpdate.CambiaRisorsa( new IDVariant(-1));
 retVal=0;
 return retVal;
 } catch(Exception e) {
@@ -837,7 +829,6 @@ private
         void PAN_UTILIZZFRASI_AfterFind(
 IDVariant Command) {
 
-        StringBuilder SB = new StringBuilder(1000);
 try {
 IMDB.TblMoveFirst(IMDBDef1.PQRY_UTILIZZFRAS2_RS,0);
 while (!IMDB.Eof(IMDBDef1.PQRY_UTILIZZFRAS2_RS,0)) {
@@ -863,7 +854,6 @@ private
         void PAN_UTILIZZFRASI_DynamicProperties(
 ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 try {
 PAN_UTILIZZFRASI.set_FieldText(PFL_UTILIZZFRASI_PROPRIETA,
   IDL.Replace(IMDB.Value(IMDBDef1.PQRY_UTILIZZFRAS2, IMDBDef1.PQSL_UTILIZZFRAS2_PROPRIETA),
@@ -878,7 +868,6 @@ private
         void PAN_UTILIZZFRASI_AfterUpdate(
         ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 try {
 IDVariant ris=null;
 GestioneTraduzioni panAfterUpdate= ((GestioneTraduzioni)MainFrm.GetForm(MyGlb.FRM_GESTIOTRADUZ, 0));
@@ -891,24 +880,23 @@ ris = new IDVariant(panAfterUpdate.SalvaOccorrenzaStringa(IMDB.Value(IMDBDef1.PQ
   ?IMDB.Value(IMDBDef1.PQRY_UTILIZZFRAS2,IMDBDef1.PQSL_UTILIZZFRAS2_TESORIUTIRIS):IMDB.Value(IMDBDef1.PQRY_GLOSSARIO2,IMDBDef1.PQSL_GLOSSARIO2_TESTDATRARIS)));
 // Merging and the edited mark happen only if the save reports success.
 if (ris.booleanValue()) {
-IDVariant checkValue=null;
-checkValue=new IDVariant((int)(-1));
+IDVariant checkValue=new IDVariant(-1);
 // With zero or one use rows, checkValue stays -1, so the glossary simply takes the edited
 // translation.
-if (new IDVariant((long)(PAN_UTILIZZFRASI.GetNumRows())).compareTo(new IDVariant((int)(1)),true)>0) {
+if (new IDVariant((long)(PAN_UTILIZZFRASI.GetNumRows())).compareTo(new IDVariant(1),true)>0) {
 UTIFRAAFTUPD_UTILIZZFRAS3();
 while (!IMDB.Eof(IMDBDef1.QRY_UTILIZZFRAS3,0)) {
 // One use whose translation differs from the row just edited is enough to mark the uses as
 // disagreeing. In that case the glossary text is set to an empty value.
 if (IMDB.Value(IMDBDef1.QRY_UTILIZZFRAS3, IMDBDef1.QSL_UTILIZZFRAS3_TESTOTRADOTT).compareTo(
 IMDB.Value(IMDBDef1.PQRY_UTILIZZFRAS2, IMDBDef1.PQSL_UTILIZZFRAS2_TESTRAUTIRIS),true)!=0) {
-checkValue=new IDVariant((int)(0));
+checkValue=new IDVariant(0);
 break;
 }
 IMDB.TblMoveNext(IMDBDef1.QRY_UTILIZZFRAS3,0);
 }
 }
-SetTag(new IDVariant("checkFrase"),new IDVariant((int)(-1)));
+SetTag(new IDVariant("checkFrase"),new IDVariant(-1));
 UTIFRAAFTUPD_FRASIUPDATE(checkValue);
 }
 } catch(Exception e) {
@@ -956,7 +944,6 @@ public
         int ShowInTree(
         ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 int retVal=0;
 try {
 // A new designer window is opened on this window's database, then asked to show the object with
@@ -1217,7 +1204,6 @@ private
         void PAN_DETTAGTRADUZ_InitFields(
         ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 PAN_DETTAGTRADUZ.SetRect(2,PFL_DETTAGTRADUZ_TESTODATRADU,0,0,36,396,44,1,2);
 PAN_DETTAGTRADUZ.SetHeaderSize(2,PFL_DETTAGTRADUZ_TESTODATRADU,0,128);
 PAN_DETTAGTRADUZ.SetNumRow(2,PFL_DETTAGTRADUZ_TESTODATRADU,0,2);
@@ -1287,7 +1273,6 @@ private
         void PAN_DETTAGTRADUZ_InitQueries(
 ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 PAN_DETTAGTRADUZ.SetSize( 3,PPQRY_GLOSSARIO2+1);
 PAN_DETTAGTRADUZ.SetIMDB(IMDB,"com.obrivia.components.RTCDesigner$PQRY_GLOSSARIO2",true);
 PAN_DETTAGTRADUZ.set_SetString(-1,"Glossario");
@@ -1365,7 +1350,6 @@ private
         void PAN_UTILIZZFRASI_InitFields(
         ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 PAN_UTILIZZFRASI.SetRect(2,PFL_UTILIZZFRASI_IDFRASI,0,0,28,452,72,1,1);
 PAN_UTILIZZFRASI.SetHeaderSize(2,PFL_UTILIZZFRASI_IDFRASI,0,52);
 PAN_UTILIZZFRASI.SetNumRow(2,PFL_UTILIZZFRASI_IDFRASI,0,3);
@@ -1481,7 +1465,6 @@ private
         void PAN_UTILIZZFRASI_InitQueries(
 ) {
 
-        StringBuilder SB = new StringBuilder(1000);
 PAN_UTILIZZFRASI.SetSize( 3,PPQRY_UTILIZZFRAS2+1);
 PAN_UTILIZZFRASI.SetIMDB(IMDB,"com.obrivia.components.RTCDesigner$PQRY_UTILIZZFRAS2",true);
 PAN_UTILIZZFRASI.set_SetString(-1,"Utilizzo Risorsa");

@@ -470,13 +470,12 @@ namespace com.obrivia.components.RTCDesigner
 				// The uniqueness query checks whether a row with the same RTC_Guid already exists
 				// in RTC_Forms.
 				MDOForm.AddQuery("6F48376C-5C94-4F44-8937-55FFCDCA4BAB","RTCForms_PK","select 1 from RTC_Forms where RTC_Guid=~~Guid~~","~~!Guid~~=~~Guid~~",1);
-				// The count must match the highest property tag, FORM_SHOWMESSAGES = 30, and
-				// MAX_VARS.
-				MDOForm.SetNumProp(30);
+				// The count MAX_VARS must match the highest property tag, FORM_SHOWMESSAGES = 30.
+				MDOForm.SetNumProp(MAX_VARS);
 				DOMDProp pmd;
 				pmd = new DOMDProp();
-				MDOForm.SetProp(1,pmd);
-				pmd.Index=1;
+				MDOForm.SetProp(FORM_GUID,pmd);
+				pmd.Index=FORM_GUID;
 				pmd.ObjTag="GUID";
 				pmd.Name="Guid";
 				pmd.UIName="Guid";
@@ -488,8 +487,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.PK=true;
 				pmd.Nullable=false;
 				pmd = new DOMDProp();
-				MDOForm.SetProp(2,pmd);
-				pmd.Index=2;
+				MDOForm.SetProp(FORM_APPLICATION,pmd);
+				pmd.Index=FORM_APPLICATION;
 				pmd.ObjTag="APPLICATION";
 				pmd.Name="Application";
 				pmd.UIName="Application";
@@ -499,8 +498,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_Application";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(3,pmd);
-				pmd.Index=3;
+				MDOForm.SetProp(FORM_FORM,pmd);
+				pmd.Index=FORM_FORM;
 				pmd.ObjTag="FORM";
 				pmd.Name="Form";
 				pmd.UIName="Form";
@@ -510,8 +509,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_Form";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(4,pmd);
-				pmd.Index=4;
+				MDOForm.SetProp(FORM_FRAME,pmd);
+				pmd.Index=FORM_FRAME;
 				pmd.ObjTag="FRAME";
 				pmd.Name="Frame";
 				pmd.UIName="Frame";
@@ -521,8 +520,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_Frame";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(5,pmd);
-				pmd.Index=5;
+				MDOForm.SetProp(FORM_PARENT,pmd);
+				pmd.Index=FORM_PARENT;
 				pmd.ObjTag="PARENT";
 				pmd.Name="Parent";
 				pmd.UIName="Parent";
@@ -532,8 +531,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_Parent";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(6,pmd);
-				pmd.Index=6;
+				MDOForm.SetProp(FORM_DERIVED,pmd);
+				pmd.Index=FORM_DERIVED;
 				pmd.ObjTag="DERIVED";
 				pmd.Name="Derived";
 				pmd.UIName="Derived";
@@ -543,8 +542,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_Derived";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(7,pmd);
-				pmd.Index=7;
+				MDOForm.SetProp(FORM_SEQUENCE,pmd);
+				pmd.Index=FORM_SEQUENCE;
 				pmd.ObjTag="SEQUENCE";
 				pmd.Name="Sequence";
 				pmd.UIName="Sequence";
@@ -555,8 +554,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_Sequence";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(8,pmd);
-				pmd.Index=8;
+				MDOForm.SetProp(FORM_TYPE,pmd);
+				pmd.Index=FORM_TYPE;
 				pmd.ObjTag="TYPE";
 				pmd.Name="Type";
 				pmd.UIName="Type";
@@ -569,8 +568,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_Type";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(9,pmd);
-				pmd.Index=9;
+				MDOForm.SetProp(FORM_NAME,pmd);
+				pmd.Index=FORM_NAME;
 				pmd.ObjTag="NAME";
 				pmd.Name="Name";
 				pmd.UIName="Nome";
@@ -583,8 +582,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.DBCode="RTC_Name";
 				pmd.DescribeRow=true;
 				pmd = new DOMDProp();
-				MDOForm.SetProp(10,pmd);
-				pmd.Index=10;
+				MDOForm.SetProp(FORM_DESCRIPTION,pmd);
+				pmd.Index=FORM_DESCRIPTION;
 				pmd.ObjTag="DESCRIPTION";
 				pmd.Name="Description";
 				pmd.UIName="Descrizione";
@@ -596,8 +595,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_Description";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(11,pmd);
-				pmd.Index=11;
+				MDOForm.SetProp(FORM_ICON,pmd);
+				pmd.Index=FORM_ICON;
 				pmd.ObjTag="ICON";
 				pmd.Name="Icon";
 				pmd.UIName="Icona";
@@ -609,8 +608,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_Icon";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(12,pmd);
-				pmd.Index=12;
+				MDOForm.SetProp(FORM_DOCKING,pmd);
+				pmd.Index=FORM_DOCKING;
 				pmd.ObjTag="DOCKING";
 				pmd.Name="Docking";
 				pmd.UIName="Docking";
@@ -623,8 +622,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_Docking";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(13,pmd);
-				pmd.Index=13;
+				MDOForm.SetProp(FORM_HELPFILE,pmd);
+				pmd.Index=FORM_HELPFILE;
 				pmd.ObjTag="HELPFILE";
 				pmd.Name="HelpFile";
 				pmd.UIName="Help File";
@@ -636,8 +635,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_HelpFile";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(14,pmd);
-				pmd.Index=14;
+				MDOForm.SetProp(FORM_LENGTH,pmd);
+				pmd.Index=FORM_LENGTH;
 				pmd.ObjTag="LENGTH";
 				pmd.Name="Length";
 				pmd.UIName="Larghezza";
@@ -651,8 +650,8 @@ namespace com.obrivia.components.RTCDesigner
 				// follow the property names.
 				pmd.DBCode="RTC_Dim1";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(15,pmd);
-				pmd.Index=15;
+				MDOForm.SetProp(FORM_HEIGHT,pmd);
+				pmd.Index=FORM_HEIGHT;
 				pmd.ObjTag="HEIGHT";
 				pmd.Name="Height";
 				pmd.UIName="Altezza";
@@ -664,8 +663,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_Dim2";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(16,pmd);
-				pmd.Index=16;
+				MDOForm.SetProp(FORM_RTCRESMODE1,pmd);
+				pmd.Index=FORM_RTCRESMODE1;
 				pmd.ObjTag="RTCRESMODE1";
 				pmd.Name="RTCResmode1";
 				pmd.UIName="Ridim. Largh.";
@@ -678,8 +677,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_ResMode1";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(17,pmd);
-				pmd.Index=17;
+				MDOForm.SetProp(FORM_RTCRESMODE2,pmd);
+				pmd.Index=FORM_RTCRESMODE2;
 				pmd.ObjTag="RTCRESMODE2";
 				pmd.Name="RTCResmode2";
 				pmd.UIName="Ridim. Alt.";
@@ -692,8 +691,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_ResMode2";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(18,pmd);
-				pmd.Index=18;
+				MDOForm.SetProp(FORM_BORDERTYPE,pmd);
+				pmd.Index=FORM_BORDERTYPE;
 				pmd.ObjTag="BORDERTYPE";
 				pmd.Name="BorderType";
 				pmd.UIName="Tipo Bordo";
@@ -706,8 +705,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_Border";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(19,pmd);
-				pmd.Index=19;
+				MDOForm.SetProp(FORM_TOOLBAPOSITI,pmd);
+				pmd.Index=FORM_TOOLBAPOSITI;
 				pmd.ObjTag="TOOLBAPOSITI";
 				pmd.Name="ToolbarPosition";
 				pmd.UIName="Tool. Pos.";
@@ -721,8 +720,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_ToolPos";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(20,pmd);
-				pmd.Index=20;
+				MDOForm.SetProp(FORM_HASCAPTION,pmd);
+				pmd.Index=FORM_HASCAPTION;
 				pmd.ObjTag="HASCAPTION";
 				pmd.Name="HasCaption";
 				pmd.UIName="Mostra Caption";
@@ -736,8 +735,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_HasCaption";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(21,pmd);
-				pmd.Index=21;
+				MDOForm.SetProp(FORM_RESIZABLE,pmd);
+				pmd.Index=FORM_RESIZABLE;
 				pmd.ObjTag="RESIZABLE";
 				pmd.Name="Resizable";
 				pmd.UIName="Ridimensionabile";
@@ -750,8 +749,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_Resizable";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(22,pmd);
-				pmd.Index=22;
+				MDOForm.SetProp(FORM_MOVEABLE,pmd);
+				pmd.Index=FORM_MOVEABLE;
 				pmd.ObjTag="MOVEABLE";
 				pmd.Name="Moveable";
 				pmd.UIName="Spostabile";
@@ -764,8 +763,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_Moveable";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(23,pmd);
-				pmd.Index=23;
+				MDOForm.SetProp(FORM_MINIMIBUTTON,pmd);
+				pmd.Index=FORM_MINIMIBUTTON;
 				pmd.ObjTag="MINIMIBUTTON";
 				pmd.Name="MinimizeButton";
 				pmd.UIName="Puls. Minimizza";
@@ -778,8 +777,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_MinBtn";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(24,pmd);
-				pmd.Index=24;
+				MDOForm.SetProp(FORM_MAXIMIBUTTON,pmd);
+				pmd.Index=FORM_MAXIMIBUTTON;
 				pmd.ObjTag="MAXIMIBUTTON";
 				pmd.Name="MaximizeButton";
 				pmd.UIName="Puls. Massimizza";
@@ -792,8 +791,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_MaxBtn";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(25,pmd);
-				pmd.Index=25;
+				MDOForm.SetProp(FORM_CLOSEBUTTOM,pmd);
+				pmd.Index=FORM_CLOSEBUTTOM;
 				pmd.ObjTag="CLOSEBUTTOM";
 				pmd.Name="CloseButtom";
 				pmd.UIName="Puls. Chiudi";
@@ -806,8 +805,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_CloseBtn";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(26,pmd);
-				pmd.Index=26;
+				MDOForm.SetProp(FORM_CONFIRBUTTON,pmd);
+				pmd.Index=FORM_CONFIRBUTTON;
 				pmd.ObjTag="CONFIRBUTTON";
 				pmd.Name="ConfirmButton";
 				pmd.UIName="Puls. Conferma";
@@ -820,8 +819,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_ConfBtn";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(27,pmd);
-				pmd.Index=27;
+				MDOForm.SetProp(FORM_HELPBUTTON,pmd);
+				pmd.Index=FORM_HELPBUTTON;
 				pmd.ObjTag="HELPBUTTON";
 				pmd.Name="HelpButton";
 				pmd.UIName="Puls. Help";
@@ -834,8 +833,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_HelpBtn";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(28,pmd);
-				pmd.Index=28;
+				MDOForm.SetProp(FORM_DEBUGBUTTON,pmd);
+				pmd.Index=FORM_DEBUGBUTTON;
 				pmd.ObjTag="DEBUGBUTTON";
 				pmd.Name="DebugButton";
 				pmd.UIName="Puls. Debug";
@@ -848,8 +847,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_DebugBtn";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(29,pmd);
-				pmd.Index=29;
+				MDOForm.SetProp(FORM_SHOWICON,pmd);
+				pmd.Index=FORM_SHOWICON;
 				pmd.ObjTag="SHOWICON";
 				pmd.Name="ShowIcon";
 				pmd.UIName="Mostra Icona";
@@ -862,8 +861,8 @@ namespace com.obrivia.components.RTCDesigner
 				pmd.vScale=0;
 				pmd.DBCode="RTC_HasIcon";
 				pmd = new DOMDProp();
-				MDOForm.SetProp(30,pmd);
-				pmd.Index=30;
+				MDOForm.SetProp(FORM_SHOWMESSAGES,pmd);
+				pmd.Index=FORM_SHOWMESSAGES;
 				pmd.ObjTag="SHOWMESSAGES";
 				pmd.Name="ShowMessages";
 				pmd.UIName="Mostra Messaggi";
@@ -1221,34 +1220,27 @@ namespace com.obrivia.components.RTCDesigner
 			{
 				if (FRAMES.Loaded())
 					return 0;
-				Panel dFrame = null;
-				dFrame = new Panel(MainFrm, IMDB);
+				Panel dFrame = new Panel(MainFrm, IMDB);
 				// The GUID is wrapped in a new IDVariant, so each loader gets its own value rather
 				// than this form's stored property object.
 				dFrame.setFORM(new IDVariant(this.getGUID()));
 				dFrame.LoadCollectionBE(FRAMES);
-				TabbedView dTabbedView = null;
-				dTabbedView = new TabbedView(MainFrm, IMDB);
+				TabbedView dTabbedView = new TabbedView(MainFrm, IMDB);
 				dTabbedView.setFORM(new IDVariant(this.getGUID()));
 				dTabbedView.LoadCollectionBE(FRAMES);
-				ButtonBar dButtonBar = null;
-				dButtonBar = new ButtonBar(MainFrm, IMDB);
+				ButtonBar dButtonBar = new ButtonBar(MainFrm, IMDB);
 				dButtonBar.setFORM(new IDVariant(this.getGUID()));
 				dButtonBar.LoadCollectionBE(FRAMES);
-				Tree dTree = null;
-				dTree = new Tree(MainFrm, IMDB);
+				Tree dTree = new Tree(MainFrm, IMDB);
 				dTree.setFORM(new IDVariant(this.getGUID()));
 				dTree.LoadCollectionBE(FRAMES);
-				Graph dGraph = null;
-				dGraph = new Graph(MainFrm, IMDB);
+				Graph dGraph = new Graph(MainFrm, IMDB);
 				dGraph.setFORM(new IDVariant(this.getGUID()));
 				dGraph.LoadCollectionBE(FRAMES);
-				Subform dSubform = null;
-				dSubform = new Subform(MainFrm, IMDB);
+				Subform dSubform = new Subform(MainFrm, IMDB);
 				dSubform.setFORM(new IDVariant(this.getGUID()));
 				dSubform.LoadCollectionBE(FRAMES);
-				Book dBook = null;
-				dBook = new Book(MainFrm, IMDB);
+				Book dBook = new Book(MainFrm, IMDB);
 				dBook.setFORM(new IDVariant(this.getGUID()));
 				dBook.LoadCollectionBE(FRAMES);
 				// Marking the collection as loaded makes later calls return at the first check

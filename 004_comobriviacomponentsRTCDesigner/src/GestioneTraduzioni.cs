@@ -187,8 +187,8 @@ namespace com.obrivia.components.RTCDesigner {
 			Boolean oldInitializingQueries = MainFrm.InitializingQueries;
 			MainFrm.InitializingQueries = true;
 			RTCGuid = "C7DC11B8-EFA9-43C5-B4F8-8E05A75422A7";
-			ResModeW = (int)ResModeWConst.ALIGN_LEFT;
-			ResModeH = (int)ResModeHConst.ALIGN_TOP;
+			ResModeW = ResModeWConst.ALIGN_LEFT;
+			ResModeH = ResModeHConst.ALIGN_TOP;
 			iVisualFlags = -2049;
 			DesignWidth = 780;
 			DesignHeight = 494;
@@ -206,7 +206,7 @@ namespace com.obrivia.components.RTCDesigner {
 			Frames[1].Content = PAN_FRASI;
 			PAN_FRASI.ShowRowSelector = false;
 			PAN_FRASI.CanResizeColumn = true;
-			PAN_FRASI.set_VisualFlag((int)PanelFlags.PNV_ENHANCED_COL_RESIZING, true);
+			PAN_FRASI.set_VisualFlag(PanelFlags.PNV_ENHANCED_COL_RESIZING, true);
 			PAN_FRASI.VS = MainFrm.VisualStyleList;
 			PAN_FRASI.SetRect(-2, 0, 0, 0, 0, 772, 444, 0, 0);
 			PAN_FRASI.SetRTCGuid(-1, 0, "8E1CF14C-5FB7-4FEA-8ECF-11296D6D4E82");
@@ -222,10 +222,10 @@ namespace com.obrivia.components.RTCDesigner {
 			MainFrm.InitializingQueries = false;
 
 			if (MainFrm.IsSmartPhone()) {
-				DockType = (int)AlignType.AL_NONE;
+				DockType = AlignType.AL_NONE;
 				Docked = false;
-				ResModeW = (int)ResModeWConst.ALIGN_CENTER;
-				ResModeH = (int)ResModeHConst.ALIGN_MIDDLE;
+				ResModeW = ResModeWConst.ALIGN_CENTER;
+				ResModeH = ResModeHConst.ALIGN_MIDDLE;
 			}
 			for (i = 1; i < Frames.Length; i++) {
 				if (Frames[i].Content is com.obrivia.ids.IDPanel) {
@@ -399,14 +399,12 @@ namespace com.obrivia.components.RTCDesigner {
 				        IMDB.set_Value(IMDBDef1.TBL_TRANSLPARAME, IMDBDef1.FLD_TRANSLPARAME_APPGUITRAPAR, 0, new IDVariant(""));
 				    }
 				}
-				IDArray MyArr = null;
-				MyArr = new IDArray();
+				IDArray MyArr = new IDArray();
 				// Each language code maps to a pair of service codes: index 1 and index 2.
 				MyArr.set_Value(new IDVariant(1), new IDVariant("it"));
 				MyArr.set_Value(new IDVariant(2), new IDVariant("it"));
 				MAPLANGUAGES.set_Object(new IDVariant("ITA"), MyArr);
-				IDArray MyArr2 = null;
-				MyArr2 = new IDArray();
+				IDArray MyArr2 = new IDArray();
 				MyArr2.set_Value(new IDVariant(1), new IDVariant("en"));
 				MyArr2.set_Value(new IDVariant(2), new IDVariant("en"));
 				MAPLANGUAGES.set_Object(new IDVariant("ENG"), MyArr2);
@@ -421,7 +419,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		public override void IntFormUnload(IDVariant Cancel, IDVariant Confirm) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				UNLOAD_FRASIDELETE();//Cancellazione tabelle in memoria
 				UNLOAD_UTILFRASDELE();//Cancellazione tabelle in memoria
@@ -453,7 +450,6 @@ namespace com.obrivia.components.RTCDesigner {
 
 		}
 		private void IntEndModal(IDVariant LookupForm, IDVariant Result, IDVariant Cancel) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				if (LookupForm.equals(new IDVariant((long) MyGlb.FRM_TRADUZAUTOMA))) {
 					if (Result.booleanValue()) {
@@ -480,15 +476,14 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int ScegliLingua() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				MainFrm.Show(MyGlb.FRM_SCELTALINGUA, new IDVariant(1).intValue(), this);
 				 // The popup opens just below the "Scegli lingua" field: top = field top + field
 				 // height + MDI top + 32 when visual flag 1 is set, + 2, and left = field left +
 				 // MDI left + 3.
 				 MainFrm.GetForm(MyGlb.FRM_SCELTALINGUA, 1).ModalAnimationDef = new IDVariant("point-tl").stringValue() + ":" + new IDVariant(250).intValue() + "!";
-				MainFrm.GetForm(MyGlb.FRM_SCELTALINGUA, 1).FormTopPosition = IDL.Add(IDL.Add(IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 6, 1, 0)), new IDVariant((long) PAN_FRASI.ObjRect(2, 6, 3, 0))), new IDVariant((long) MainFrm.MDITop())), (bVisualFlag(1) ? new IDVariant(32) : new IDVariant(0))), new IDVariant(2)).intValue();
-				MainFrm.GetForm(MyGlb.FRM_SCELTALINGUA, 1).FormLeftPosition = IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 6, 0, 0)), new IDVariant((long) MainFrm.MDILeft())), new IDVariant(3)).intValue();
+				MainFrm.GetForm(MyGlb.FRM_SCELTALINGUA, 1).FormTopPosition = IDL.Add(IDL.Add(IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 6, 1, 0)), new IDVariant((long) PAN_FRASI.ObjRect(2, 6, 3, 0))), new IDVariant(MainFrm.MDITop())), (bVisualFlag(1) ? new IDVariant(32) : new IDVariant(0))), new IDVariant(2)).intValue();
+				MainFrm.GetForm(MyGlb.FRM_SCELTALINGUA, 1).FormLeftPosition = IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 6, 0, 0)), new IDVariant(MainFrm.MDILeft())), new IDVariant(3)).intValue();
 				return 0;
 			} catch (Exception __exc) {
 				MainFrm.ErrObj.ProcError("GestioneTraduzioni", "ScegliLingua", __exc);
@@ -496,14 +491,13 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int Traduci() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				MainFrm.Show(MyGlb.FRM_TRADUZAUTOMA, new IDVariant(1).intValue(), this);
 				 MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).ModalAnimationDef = new IDVariant("point-tr").stringValue() + ":" + new IDVariant(250).intValue() + "!";
-				MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).FormTopPosition = IDL.Add(IDL.Add(IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 1, 0)), new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 3, 0))), new IDVariant((long) MainFrm.MDITop())), (bVisualFlag(1) ? new IDVariant(32) : new IDVariant(0))), new IDVariant(2)).intValue();
+				MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).FormTopPosition = IDL.Add(IDL.Add(IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 1, 0)), new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 3, 0))), new IDVariant(MainFrm.MDITop())), (bVisualFlag(1) ? new IDVariant(32) : new IDVariant(0))), new IDVariant(2)).intValue();
 				// The popup's right edge is aligned with the button's. Example: left 232, MDI left
 				// 0, popup width 300, field width 160 gives 232 + 3 - 140 = 95.
-				MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).FormLeftPosition = IDL.Sub(IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 0, 0)), new IDVariant((long) MainFrm.MDILeft())), new IDVariant(3)), IDL.Sub(new IDVariant((long) MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).FormWidthSize()), new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 2, 0)))).intValue();
+				MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).FormLeftPosition = IDL.Sub(IDL.Add(IDL.Add(new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 0, 0)), new IDVariant(MainFrm.MDILeft())), new IDVariant(3)), IDL.Sub(new IDVariant(MainFrm.GetForm(MyGlb.FRM_TRADUZAUTOMA, 1).FormWidthSize()), new IDVariant((long) PAN_FRASI.ObjRect(2, 7, 2, 0)))).intValue();
 				return 0;
 			} catch (Exception __exc) {
 				MainFrm.ErrObj.ProcError("GestioneTraduzioni", "Traduci", __exc);
@@ -511,7 +505,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int BottoneEsporta(IDVariant Raggruppati) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDVariant MyFileName;
 				MyFileName = new IDVariant();
@@ -613,7 +606,6 @@ namespace com.obrivia.components.RTCDesigner {
 
 		}
 		private int BottoneImporta() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				MainFrm.Show(MyGlb.FRM_IMPORTAXML, new IDVariant(1).intValue(), this);
 				return 0;
@@ -623,7 +615,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int BottoneMostraTradotte() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				// This toggles between all phrases and untranslated ones only. The "!" QBE filter
 				// on the translation column selects empty values. List QBE is turned off for the
@@ -642,7 +633,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int TraduciTutto() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDVariant Tot;
 				Tot = new IDVariant();
@@ -729,7 +719,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private IDVariant AggiustaTraduzione(IDVariant TestoDaTradurre, IDVariant TestoTradotto) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				// Services may insert a space after the "|" of a "|1".."|9" placeholder, which
 				// FormatMessage would no longer match. Example: "Totale | 1 righe" becomes "Totale
@@ -758,7 +747,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int TimerTraduzione() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				// The timer is disabled before translating, so each confirmation runs TraduciTutto
 				// just once.
@@ -776,7 +764,6 @@ namespace com.obrivia.components.RTCDesigner {
 		/// it.
 		/// </summary>
 		public IDVariant FrasiDaTradurre(IDVariant Ricalcola) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDVariant Count;
 				Count = new IDVariant();
@@ -799,7 +786,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private IDVariant HTMLDecode(IDVariant text) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDVariant Decoded;
 				Decoded = new IDVariant();
@@ -832,7 +818,7 @@ namespace com.obrivia.components.RTCDesigner {
 				    IDArray Keys;
 				    Keys = new IDArray();
 				    Keys = Entities.GetKeys();
-				    for (IDVariant i = new IDVariant(0, 1); i.compareTo(new IDVariant((long) Entities.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
+				    for (IDVariant i = new IDVariant(0, 1); i.compareTo(new IDVariant(Entities.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
 				        Decoded = IDL.Replace(Decoded, Keys.get_Value(i), Entities.get_Value(Keys.get_Value(i)));
 				    }
 				}
@@ -843,7 +829,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private IDVariant JSONDecode(IDVariant text) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDVariant out_;
 				out_ = new IDVariant();
@@ -872,7 +857,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int CaricaDati() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				if (IDL.Length(IMDB.Value(IMDBDef1.TBL_TRANSLPARAME, IMDBDef1.FLD_TRANSLPARAME_LANGTOTRAPAR, 0)).equals(new IDVariant(0), true)) {
 				    return 0;
@@ -1017,7 +1001,7 @@ namespace com.obrivia.components.RTCDesigner {
 				ItemsArray = MyArr.GetKeys();
 				IDVariant Idx;
 				Idx = new IDVariant();
-				for (Idx = new IDVariant(0, 1); Idx.compareTo(new IDVariant((long) ItemsArray.Size()), true) < 0; Idx = IDL.Add(Idx, new IDVariant(1))) {
+				for (Idx = new IDVariant(0, 1); Idx.compareTo(new IDVariant(ItemsArray.Size()), true) < 0; Idx = IDL.Add(Idx, new IDVariant(1))) {
 				    IDVariant s;
 				    s = new IDVariant();
 				    s = ItemsArray.get_Value(Idx);
@@ -1040,7 +1024,7 @@ namespace com.obrivia.components.RTCDesigner {
 				    // IDs run 0..n-1 in key order, so MaxID is n-1. With no keys it is -1.
 				    CARICADATI_FRASINSEINTO(Idx, TESTODATRAD, TESTOTRADOTT, ITEMS);
 				    IDVariant j;
-				    for (j = new IDVariant(0, 1); j.compareTo(new IDVariant((long) ITEMS.Size()), true) < 0; j = IDL.Add(j, new IDVariant(1))) {
+				    for (j = new IDVariant(0, 1); j.compareTo(new IDVariant(ITEMS.Size()), true) < 0; j = IDL.Add(j, new IDVariant(1))) {
 				        IDArray ITEM;
 				        ITEM = new IDArray();
 				        ITEM = (IDArray) ITEMS.get_Object(j);
@@ -1049,7 +1033,7 @@ namespace com.obrivia.components.RTCDesigner {
 				}
 				// MaxID equals the highest phrase ID assigned above. It is -1 when nothing was
 				// loaded.
-				SetTag(new IDVariant("MaxID"), IDL.Sub(new IDVariant((long) ItemsArray.Size()), new IDVariant(1)));
+				SetTag(new IDVariant("MaxID"), IDL.Sub(new IDVariant(ItemsArray.Size()), new IDVariant(1)));
 				return 0;
 			} catch (Exception __exc) {
 				MainFrm.ErrObj.ProcError("GestioneTraduzioni", "CaricaDati", __exc);
@@ -1069,7 +1053,7 @@ namespace com.obrivia.components.RTCDesigner {
 			IMDB.set_Value(IMDBDef1.TBL_FRASI, IMDBDef1.FLD_FRASI_IDRISORSA, 0, I);
 			IMDB.set_Value(IMDBDef1.TBL_FRASI, IMDBDef1.FLD_FRASI_TESTDATRARIS, 0, v_TESTODATRADU);
 			IMDB.set_Value(IMDBDef1.TBL_FRASI, IMDBDef1.FLD_FRASI_TESTTRADRISO, 0, v_TESTOTRADOTT);
-			IMDB.set_Value(IMDBDef1.TBL_FRASI, IMDBDef1.FLD_FRASI_COUNTRISORSA, 0, new IDVariant((long) v_ITEMS.Size()));
+			IMDB.set_Value(IMDBDef1.TBL_FRASI, IMDBDef1.FLD_FRASI_COUNTRISORSA, 0, new IDVariant(v_ITEMS.Size()));
 
 		}
 		private void CARICADATI_UTIFRAINSINT(IDVariant I, IDArray v_ITEM, IDVariant v_TESTOTRADOTT) {
@@ -1084,10 +1068,8 @@ namespace com.obrivia.components.RTCDesigner {
 
 		}
 		private IDCachedRowSet LeggiDati(IDVariant Language, IDVariant From) {
-			StringBuilder sb = new StringBuilder();
 			try {
-				IDArray _tables = null;
-				_tables = ListaTabelleTraducibili();
+				IDArray _tables = ListaTabelleTraducibili();
 				IDVariant SQLString;
 				SQLString = new IDVariant(0, 5);
 				IDVariant fromtag;
@@ -1097,7 +1079,7 @@ namespace com.obrivia.components.RTCDesigner {
 				IDVariant AddCons;
 				AddCons = new IDVariant(MyGlb.NO);
 				IDVariant i;
-				for (i = new IDVariant(0, 1); i.compareTo(new IDVariant((long) _tables.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
+				for (i = new IDVariant(0, 1); i.compareTo(new IDVariant(_tables.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
 				    IDVariant TableName;
 				    TableName = new IDVariant();
 				    TableName = _tables.get_Value(i);
@@ -1155,7 +1137,7 @@ namespace com.obrivia.components.RTCDesigner {
 				        FieldName.add_Value(IDL.Length(StrFive).compareTo(new IDVariant(0), true) > 0 ? (IDL.Add(new IDVariant("D."), StrFive)) : new IDVariant("NULL"));
 				    }
 				    IDVariant j;
-				    for (j = new IDVariant(0, 1); j.compareTo(new IDVariant((long) FieldName.Size()), true) < 0; j = IDL.Add(j, new IDVariant(1))) {
+				    for (j = new IDVariant(0, 1); j.compareTo(new IDVariant(FieldName.Size()), true) < 0; j = IDL.Add(j, new IDVariant(1))) {
 				        if(j.equals(new IDVariant(MyGlb.NO), true)) {
 				            if(i.equals(new IDVariant(MyGlb.NO), true)) {
 				                SQLString = new IDVariant("SELECT DISTINCT");
@@ -1163,7 +1145,7 @@ namespace com.obrivia.components.RTCDesigner {
 				                SQLString = IDL.Add(SQLString, new IDVariant("\nUNION ALL SELECT"));
 				            }
 				        }
-				        SQLString = IDL.Add(IDL.Add(IDL.Add(SQLString, new IDVariant("\n  ")), FieldName.get_Value(j)), (j.compareTo(IDL.Sub(new IDVariant((long) FieldName.Size()), new IDVariant(1)), true) < 0 ? new IDVariant(",") : new IDVariant("")));
+				        SQLString = IDL.Add(IDL.Add(IDL.Add(SQLString, new IDVariant("\n  ")), FieldName.get_Value(j)), (j.compareTo(IDL.Sub(new IDVariant(FieldName.Size()), new IDVariant(1)), true) < 0 ? new IDVariant(",") : new IDVariant("")));
 				    }
 				    SQLString = IDL.Add(SQLString, new IDVariant("\nFROM\n"));
 				    if(From.booleanValue()) {
@@ -1199,7 +1181,7 @@ namespace com.obrivia.components.RTCDesigner {
 					    Where.add_Value(new IDVariant("U.RTC_Group = 0"));
 					    Where.add_Value(new IDVariant("U.RTC_User = 0"));
 					}
-				    for (j = new IDVariant(0, 1); j.compareTo(new IDVariant((long) Where.Size()), true) < 0; j = IDL.Add(j, new IDVariant(1))) {
+				    for (j = new IDVariant(0, 1); j.compareTo(new IDVariant(Where.Size()), true) < 0; j = IDL.Add(j, new IDVariant(1))) {
 				        if(j.equals(new IDVariant(MyGlb.NO), true)) {
 				            SQLString = IDL.Add(SQLString, new IDVariant("\nWHERE\n  "));
 				        } else {
@@ -1244,7 +1226,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private IDArray ListaTabelleTraducibili() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDArray ret;
 				ret = new IDArray();
@@ -1277,7 +1258,6 @@ namespace com.obrivia.components.RTCDesigner {
 		/// the table has no such string, which LeggiDati turns into NULL.
 		/// </summary>
 		public IDVariant CampoTraducibile(IDVariant Table, IDVariant StringIndex) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDVariant MyField;
 				MyField = new IDVariant(0, 5);
@@ -1335,7 +1315,6 @@ namespace com.obrivia.components.RTCDesigner {
 		/// are excluded from translation.
 		/// </summary>
 		private Boolean ValoreTraducibile(IDVariant TestoDaTradurre, IDVariant TableName) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				if(IDL.IsNumber(TestoDaTradurre)) {
 				    return new IDVariant(MyGlb.NO).booleanValue();
@@ -1522,7 +1501,6 @@ namespace com.obrivia.components.RTCDesigner {
 			    IMDB.TblMoveFirst(IMDBDef1.QRY_RTCDESSEINV4, 0);
 		}
 		public Boolean CambiaRisorsa(IDVariant Successiva) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDVariant Risultato;
 				Risultato = new IDVariant(0, 1);
@@ -1546,7 +1524,6 @@ namespace com.obrivia.components.RTCDesigner {
 			}
 		}
 		private int ImportaDati() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				if (!VBFiles.FileExists(MainFrm.MainFrm.IMPORTFILE)) {
 				    return 0;
@@ -1668,7 +1645,7 @@ namespace com.obrivia.components.RTCDesigner {
 				}
 				IDVariant MyTestoDatrad;
 				MyTestoDatrad = new IDVariant();
-				if(new IDVariant((long) TranslatMap.Size()).compareTo(new IDVariant(MyGlb.NO), true) != 0) {
+				if(new IDVariant(TranslatMap.Size()).compareTo(new IDVariant(MyGlb.NO), true) != 0) {
 				    if(new IDVariant(RootElem.GetAttribute(new IDVariant("COMPLETE").stringValue())).equals(new IDVariant("-1"), true)) {
 				        // Detailed-import writes are grouped in one transaction and committed at
 				        // the end. A failing row only makes SalvaOccorrenzaStringa return false.
@@ -1791,7 +1768,6 @@ namespace com.obrivia.components.RTCDesigner {
 		/// UNION (not UNION ALL) gives each language defined in any RTCU_ table just once.
 		/// </summary>
 		private int CaricaLingueDefinite() {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDMap Tables;
 				IDVariant[] TableLabels = new IDVariant[] {
@@ -1809,7 +1785,7 @@ namespace com.obrivia.components.RTCDesigner {
 				IDVariant SQLString;
 				SQLString = new IDVariant(0, 5);
 				IDVariant i;
-				for (i = new IDVariant(0, 1); i.compareTo(new IDVariant((long) Key.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
+				for (i = new IDVariant(0, 1); i.compareTo(new IDVariant(Key.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
 				    if(i.compareTo(new IDVariant(0), true) > 0) {
 				        SQLString = IDL.Add(SQLString, new IDVariant(" UNION "));
 				    }
@@ -1839,7 +1815,6 @@ namespace com.obrivia.components.RTCDesigner {
 
 		}
 		public int SalvaTraduzione(IDVariant IDRisorsa, IDVariant TestoTradotto, IDVariant TestoDaTradurre) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				SALVATRADUZI_UTILIZZFRAS1(IDRisorsa);
 				while (!IMDB.Eof(IMDBDef1.QRY_UTILIZZFRAS1, 0)) {
@@ -1882,7 +1857,6 @@ namespace com.obrivia.components.RTCDesigner {
 
 		}
 		public Boolean SalvaOccorrenzaStringa(IDVariant ObjectGuid, IDVariant TableName, IDVariant StringIndex, IDVariant Translated, IDVariant TestoTradotto, IDVariant TestoOriginale) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDPreparedStatement Stmt = new IDPreparedStatement();
 				IDVariant MyCommand;
@@ -1967,7 +1941,6 @@ namespace com.obrivia.components.RTCDesigner {
 			IMDB.TblMoveFirst(IMDBDef1.TBL_UTILIZZFRASI, 0);
 		}
 		public Boolean RimuoviTraduzioniLingua(IDVariant Lingua) {
-			StringBuilder sb = new StringBuilder();
 			try {
 				IDArray Tables;
 				Tables = new IDArray();
@@ -1979,7 +1952,7 @@ namespace com.obrivia.components.RTCDesigner {
 				    // others back and returns false.
 				    MainFrm.RTCDBObject.BeginTrans();
 				    IDVariant i;
-				    for (i = new IDVariant(0, 1); i.compareTo(new IDVariant((long) Tables.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
+				    for (i = new IDVariant(0, 1); i.compareTo(new IDVariant(Tables.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1))) {
 				        IDVariant SQLString;
 				        SQLString = new IDVariant();
 				        SQLString = IDL.FormatMessage(new IDVariant("delete from RTCU_|1 where RTC_language = |2"), Tables.get_Value(i), new IDVariant(IDL.CSql(Lingua, 0, MainFrm.RTCDBObject.DBO())));
@@ -2006,24 +1979,23 @@ namespace com.obrivia.components.RTCDesigner {
 			return ret;
 		}
 		private void RIMUTRADLING_LANGUADELETE(IDVariant Lingua) {
-			 Boolean Borna = false;
+			 Boolean Deleted = false;
 			IMDB.TblMoveFirst(IMDBDef1.TBL_LANGUAGES, 0);
 			while(!IMDB.Eof(IMDBDef1.TBL_LANGUAGES, 0)) {
-			    Borna = false;
+			    Deleted = false;
 			    if(IMDB.Value(IMDBDef1.TBL_LANGUAGES, IMDBDef1.FLD_LANGUAGES_RTC_Language, 0).equals(Lingua, true)) {
 			        IMDB.TblDelete(IMDBDef1.TBL_LANGUAGES, 0);
-			        Borna = new IDVariant(MyGlb.SI).booleanValue();
+			        Deleted = new IDVariant(MyGlb.SI).booleanValue();
 			    }
 			    // After TblDelete the cursor is not advanced, because the loop relies on the
 			    // delete moving to the next row.
-			    if(!Borna) {
+			    if(!Deleted) {
 			        IMDB.TblMoveNext(IMDBDef1.TBL_LANGUAGES, 0);
 			    }
 			}
 
 		}
 		public void CMDS_MENUESPORTAZ_OnCmdSetCommand(IDVariant CommandNumber, IDVariant Index, IDVariant Cancel) {
-			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			try {
 				BottoneEsporta(new IDVariant(CommandNumber.equals(new IDVariant((long) (MyGlb.CMD_XMLRAGGRUPPA + this.BaseCmdLinIdx)), true)));
 			} catch (Exception __exc) {
@@ -2163,7 +2135,6 @@ namespace com.obrivia.components.RTCDesigner {
 			PAN_FRASI.SetFlags(2, 10, 16912387, -1);
 		}
 		private void PAN_FRASI_InitFields() {
-			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			PAN_FRASI.SetRect(2, 0, 0, 24, 20, 48, 56, 1, 1);
 			PAN_FRASI.SetHeaderSize(2, 0, 0, 0);
 			PAN_FRASI.SetNumRow(2, 0, 0, 3);

@@ -12,7 +12,7 @@ namespace com.obrivia.components.RTCDesigner {
     
     /// <summary>
     /// All zero: the document has no properties or collections of its own, which matches
-    /// SetNumProp(0) and SetNumColl(0).
+    /// SetNumProp(MAX_VARS) and SetNumColl(0).
     /// </summary>
     public const int MAX_VARS = 0;
     
@@ -63,7 +63,7 @@ namespace com.obrivia.components.RTCDesigner {
         // Metadata initialization runs once per instance, guarded by aVars. The array is empty
         // because the class declares no properties.
         if (this.aVars == null) { 
-          this.aVars = new IDVariant[0];
+          this.aVars = new IDVariant[MAX_VARS];
           MDOInit.Initialize(this);
         }
         DOMDObj MD = this.GetMD();
@@ -86,7 +86,7 @@ namespace com.obrivia.components.RTCDesigner {
     /// <summary>See base class IDDocument</summary>
     public override object GetIMDB() { return this.IMDB;  }
     /// <summary>See base class IDDocument</summary>
-    public override void RefreshUI() { if (this.MainFrm != null) { ((MyWebEntryPoint)MainFrm).RefreshUI = true; } }
+    public override void RefreshUI() { if (this.MainFrm != null) { MainFrm.RefreshUI = true; } }
     /// <summary>See base class IDDocument</summary>
     public override System.Collections.ArrayList GetModifiedList() { return MainFrm != null ? MainFrm.DOModifiedList : null; }
     /// <summary>See base class IDDocument</summary>
@@ -105,7 +105,7 @@ namespace com.obrivia.components.RTCDesigner {
         MDOGoogleTranslator.Services = 0;
         MDOGoogleTranslator.BaseProps = BASE_VARS;
         MDOGoogleTranslator.BaseColls = BASE_COLLS;
-        MDOGoogleTranslator.SetNumProp(0);
+        MDOGoogleTranslator.SetNumProp(MAX_VARS);
         MDOGoogleTranslator.SetNumColl(0);
         return MDOGoogleTranslator;
       }
@@ -258,28 +258,23 @@ namespace com.obrivia.components.RTCDesigner {
     /// </summary>
     public static IDVariant Translate(IDVariant TextToTranslate, IDVariant SourceLanguage, IDVariant TargetLanguage, MyWebEntryPoint MainFrm, IMDBObj IMDB) {
       try {
-        IDVariant URL=null;
-        URL = new IDVariant(ServiceUrl);
-        IDMap Options=null;
-        Options = new IDMap();
+        IDVariant URL = new IDVariant(ServiceUrl);
+        IDMap Options = new IDMap();
        Options.set_Value(new IDVariant(@"ID_TYPE"),new IDVariant(@"POST"));
        Options.set_Value(new IDVariant(@"ID_RESPONSETYPE"),new IDVariant(@"TEXT"));
        Options.set_Value(new IDVariant(@"ID_BODYTYPE"),new IDVariant(@"application/json"));
        Options.set_Value(new IDVariant(@"key"),MainFrm.MainFrm.GOOGLEAPIKEY);
-        IDMap BodyMap=null;
-        BodyMap = new IDMap();
+        IDMap BodyMap = new IDMap();
        BodyMap.set_Value(new IDVariant(@"source"),SourceLanguage);
        BodyMap.set_Value(new IDVariant(@"target"),TargetLanguage);
-        IDArray q=null;
-        q = new IDArray();
+        IDArray q = new IDArray();
        // Only one text is sent per request.
        q.add_Value(TextToTranslate);
        BodyMap.set_Object(new IDVariant(@"q"),q);
        // The body is serialized only after source, target and q are all set. Later changes to
        // BodyMap would not be sent.
        Options.set_Value(new IDVariant(@"ID_BODY"),new IDVariant(IDL.JSON_Stringify(BodyMap)));
-        IDVariant ResponseText=null;
-        ResponseText = IDL.HttpRequest(MainFrm,URL,Options);
+        IDVariant ResponseText = IDL.HttpRequest(MainFrm,URL,Options);
         return ExtractTranslation(ResponseText,MainFrm,IMDB);
       
       } catch (Exception ex) { throw new Exception("Translate - " + ex.Message, ex); }
@@ -292,12 +287,9 @@ namespace com.obrivia.components.RTCDesigner {
     /// </summary>
     private static IDVariant ExtractTranslation(IDVariant ResponseText, MyWebEntryPoint MainFrm, IMDBObj IMDB) {
       try {
-        IDMap ParsedResponse=null;
-        ParsedResponse = (IDMap)IDL.JSON_Parse(ResponseText.stringValue());
-        IDMap Data=null;
-        Data = (IDMap)ParsedResponse.get_Object(new IDVariant(@"data"));
-        IDArray Translations=null;
-        Translations = (IDArray)Data.get_Object(new IDVariant(@"translations"));
+        IDMap ParsedResponse = (IDMap)IDL.JSON_Parse(ResponseText.stringValue());
+        IDMap Data = (IDMap)ParsedResponse.get_Object(new IDVariant(@"data"));
+        IDArray Translations = (IDArray)Data.get_Object(new IDVariant(@"translations"));
         IDMap Translation=null;
         // Index 0 matches the single entry sent in q.
         Translation = (IDMap)Translations.get_Object(new IDVariant(0L));

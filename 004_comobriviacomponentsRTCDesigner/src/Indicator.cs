@@ -428,10 +428,7 @@ namespace com.obrivia.components.RTCDesigner
 				curProp.GUID = "E687EA4C-A135-4211-97CF-03289E404A0F";
 				curProp.Concept = "DO_SEQUENCE";
 				curProp.DataType = 1;
-				// MaxLength here is the value of the index constant INDICATOR_DESCRIPTION, which
-				// is 10. Renumbering that constant changes this length and the lengths of the
-				// other integer properties that use it.
-				curProp.MaxLength = Indicator.INDICATOR_DESCRIPTION;
+				curProp.MaxLength = 10;
 				curProp.vScale = 0;
 				curProp.DBCode = "RTC_Sequence";
 				
@@ -507,7 +504,7 @@ namespace com.obrivia.components.RTCDesigner
 				curProp.Domain = "\"Normal\",\"1\",\"Time\",\"6\",\"Date\",\"7\"";
 				curProp.Group = "Proprietà Indicatore";
 				curProp.DataType = 1;
-				curProp.MaxLength = Indicator.INDICATOR_DESCRIPTION;
+				curProp.MaxLength = 10;
 				curProp.vScale = 0;
 				curProp.DBCode = "RTC_Style";
 				
@@ -523,7 +520,7 @@ namespace com.obrivia.components.RTCDesigner
 				curProp.Domain = "\"None\",\"1\",\"Horizontal\",\"2\",\"Vertical\",\"3\",\"Frame\",\"4\",\"Sunken\",\"5\",\"Raised\",\"6\",\"Etched\",\"7\",\"Bump\",\"8\",\"Custom\",\"9\"";
 				curProp.Group = "Proprietà Indicatore";
 				curProp.DataType = 1;
-				curProp.MaxLength = Indicator.INDICATOR_DESCRIPTION;
+				curProp.MaxLength = 10;
 				curProp.vScale = 0;
 				curProp.DBCode = "RTC_BorderType";
 				
@@ -538,7 +535,7 @@ namespace com.obrivia.components.RTCDesigner
 				curProp.Domain = "\"Content\",\"1\",\"Spring\",\"2\",\"Fixed\",\"3\"";
 				curProp.Group = "Proprietà Indicatore";
 				curProp.DataType = 1;
-				curProp.MaxLength = Indicator.INDICATOR_DESCRIPTION;
+				curProp.MaxLength = 10;
 				curProp.vScale = 0;
 				// The DBCode is RTC_WType, which is shorter than the property name.
 				curProp.DBCode = "RTC_WType";
@@ -553,7 +550,7 @@ namespace com.obrivia.components.RTCDesigner
 				curProp.Visible = true;
 				curProp.Group = "Proprietà Indicatore";
 				curProp.DataType = 1;
-				curProp.MaxLength = Indicator.INDICATOR_DESCRIPTION;
+				curProp.MaxLength = 10;
 				curProp.vScale = 0;
 				curProp.DBCode = "RTC_Width";
 				
@@ -568,7 +565,7 @@ namespace com.obrivia.components.RTCDesigner
 				curProp.Domain = "\"Automatic\",\"1\",\"Left\",\"2\",\"Center\",\"3\",\"Right\",\"4\"";
 				curProp.Group = "Proprietà Indicatore";
 				curProp.DataType = 1;
-				curProp.MaxLength = Indicator.INDICATOR_DESCRIPTION;
+				curProp.MaxLength = 10;
 				curProp.vScale = 0;
 				curProp.DBCode = "RTC_Alignment";
 				
@@ -913,24 +910,24 @@ namespace com.obrivia.components.RTCDesigner
 						mainfrm = mainfrmCF;
 					if (mainfrm != null)
 					{
-						IWebEntryPoint portal = ((IWebEntryPoint) mainfrm).GetApplication();
+						IWebEntryPoint app = ((IWebEntryPoint) mainfrm).GetApplication();
 						// A name without a dot is created by the application portal itself.
 						if (ClassName.LastIndexOf('.') == - 1)
-							comp = (Indicator) portal.CreateDocument(ClassName);
+							comp = (Indicator) app.CreateDocument(ClassName);
 						else
 						{
 							// A dotted name is split at its last dot. For example, "A.B.Indicator"
 							// gives the namespace "A.B" and the class name "Indicator".
 							System.String NameSpace = ClassName.Substring(0, (ClassName.LastIndexOf('.')) - (0));
-							WebEntryPoint C = portal.GetCompFromNameSpace(NameSpace);
+							WebEntryPoint C = app.GetCompFromNameSpace(NameSpace);
 							if (C != null)
 								comp = (Indicator) C.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
 							else
 							{
 								// If no component owns the namespace, a message carrying the class
 								// name is recorded and null is returned.
-								portal.getDTTObj().AddMsg(1, "", 191, "CreateIndicator", "Can't find component " + NameSpace + " while handling Indicator class factory");
-								portal.getDTTObj().AddParameter("", "", "ClassName", ClassName);
+								app.getDTTObj().AddMsg(1, "", 191, "CreateIndicator", "Can't find component " + NameSpace + " while handling Indicator class factory");
+								app.getDTTObj().AddParameter("", "", "ClassName", ClassName);
 							}
 						}
 					}
@@ -957,8 +954,8 @@ namespace com.obrivia.components.RTCDesigner
 			// The concept is changed on the shared metadata object, so the change applies to every
 			// Indicator in the process. PropIdx must be a valid property index between 1 and
 			// MAX_VARS.
-			DOMDObj Json = GetDOMD_Indicator();
-			DOMDProp MyProp = Json.GetProp(PropIdx.intValue());
+			DOMDObj MD = GetDOMD_Indicator();
+			DOMDProp MyProp = MD.GetProp(PropIdx.intValue());
 			lock (MyProp)
 			{
 				MyProp.Concept = Concept.stringValue();
@@ -967,11 +964,11 @@ namespace com.obrivia.components.RTCDesigner
 		
 		public override WebForm Show(System.Int32 OpenAs)
 		{
-			DOMDObj Json;
+			DOMDObj MD;
 			IDVariant FormName;
 			
-			Json = GetMD();
-			FormName = new IDVariant(Json.FormName);
+			MD = GetMD();
+			FormName = new IDVariant(MD.FormName);
 			// OnShow can replace the form name. An empty result means no form is opened, and the
 			// method returns null.
 			OnShow(FormName);

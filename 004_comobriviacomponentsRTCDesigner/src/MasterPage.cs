@@ -182,7 +182,7 @@ namespace com.obrivia.components.RTCDesigner
 		public override IDDocHelper GetDocHelper()
 		{
 			if(MainFrm != null)
-				return ((IDDocHelper)MainFrm.DocHelper);
+				return MainFrm.DocHelper;
 			else
 				return null;
 		}
@@ -281,7 +281,7 @@ namespace com.obrivia.components.RTCDesigner
 					MDOMasterPage.SetProp(MASTERPAGE_GUID, p);
 					// Each p.Index has to match the constant passed to SetProp just above, since
 					// both identify the same slot.
-					p.Index= 1;
+					p.Index= MASTERPAGE_GUID;
 					p.ObjTag= "GUID";
 					p.Name= "Guid";
 					p.UIName= "Guid";
@@ -295,7 +295,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_APPLICATION, p);
-					p.Index= 2;
+					p.Index= MASTERPAGE_APPLICATION;
 					p.ObjTag= "APPLICATION";
 					p.Name= "Application";
 					p.UIName= "Application";
@@ -307,7 +307,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_FORM, p);
-					p.Index= 3;
+					p.Index= MASTERPAGE_FORM;
 					p.ObjTag= "FORM";
 					p.Name= "Form";
 					p.UIName= "Form";
@@ -319,7 +319,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_FRAME, p);
-					p.Index= 4;
+					p.Index= MASTERPAGE_FRAME;
 					p.ObjTag= "FRAME";
 					p.Name= "Frame";
 					p.UIName= "Frame";
@@ -331,7 +331,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_PARENT, p);
-					p.Index= 5;
+					p.Index= MASTERPAGE_PARENT;
 					p.ObjTag= "PARENT";
 					p.Name= "Parent";
 					p.UIName= "Parent";
@@ -343,7 +343,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_DERIVED, p);
-					p.Index= 6;
+					p.Index= MASTERPAGE_DERIVED;
 					p.ObjTag= "DERIVED";
 					p.Name= "Derived";
 					p.UIName= "Derived";
@@ -355,7 +355,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_SEQUENCE, p);
-					p.Index= 7;
+					p.Index= MASTERPAGE_SEQUENCE;
 					p.ObjTag= "SEQUENCE";
 					p.Name= "Sequence";
 					p.UIName= "Sequence";
@@ -368,7 +368,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_TYPE, p);
-					p.Index= 8;
+					p.Index= MASTERPAGE_TYPE;
 					p.ObjTag= "TYPE";
 					p.Name= "Type";
 					p.UIName= "Type";
@@ -381,7 +381,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_NAME, p);
-					p.Index= 9;
+					p.Index= MASTERPAGE_NAME;
 					p.ObjTag= "NAME";
 					p.Name= "Name";
 					p.UIName= "Nome";
@@ -397,7 +397,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_DESCRIPTION, p);
-					p.Index= 10;
+					p.Index= MASTERPAGE_DESCRIPTION;
 					p.ObjTag= "DESCRIPTION";
 					p.Name= "Description";
 					p.UIName= "Descrizione";
@@ -411,7 +411,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_WIDTH, p);
-					p.Index= 11;
+					p.Index= MASTERPAGE_WIDTH;
 					p.ObjTag= "WIDTH";
 					p.Name= "Width";
 					p.UIName= "Larghezza";
@@ -427,7 +427,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_HEIGHT, p);
-					p.Index= 12;
+					p.Index= MASTERPAGE_HEIGHT;
 					p.ObjTag= "HEIGHT";
 					p.Name= "Height";
 					p.UIName= "Altezza";
@@ -441,7 +441,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_UM, p);
-					p.Index= 13;
+					p.Index= MASTERPAGE_UM;
 					p.ObjTag= "UM";
 					p.Name= "UM";
 					p.UIName= "Unità di Misura";
@@ -454,7 +454,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_ORIENTATION, p);
-					p.Index= 14;
+					p.Index= MASTERPAGE_ORIENTATION;
 					p.ObjTag= "ORIENTATION";
 					p.Name= "Orientation";
 					p.UIName= "Orientamento";
@@ -470,7 +470,7 @@ namespace com.obrivia.components.RTCDesigner
 
 					p = new DOMDProp();
 					MDOMasterPage.SetProp(MASTERPAGE_FITMODE, p);
-					p.Index= 15;
+					p.Index= MASTERPAGE_FITMODE;
 					p.ObjTag= "FITMODE";
 					p.Name= "FitMode";
 					p.UIName= "Adatt. Pagina";
@@ -804,25 +804,25 @@ namespace com.obrivia.components.RTCDesigner
                 }
                 else
                 {
-                    //nypo è il padre
+                    //app è il padre
                     if (mainfrm == null)
                         mainfrm = mainfrmCF;
 
                     if(mainfrm != null)
                     {
-                        IWebEntryPoint nypo = ((IWebEntryPoint)mainfrm).GetApplication();
+                        IWebEntryPoint app = ((IWebEntryPoint)mainfrm).GetApplication();
                         // A name with no dot is created directly by the application. For a dotted
                         // name, the part before the last dot picks the component and the part
                         // after it is the class. For example, "a.b.C" gives component "a.b" and
                         // class "C".
                         if(ClassName.LastIndexOf('.') == -1)
                         {
-                            Dummy = (MasterPage) nypo.CreateDocument(ClassName);
+                            Dummy = (MasterPage) app.CreateDocument(ClassName);
                         }
                         else
                         {
                             string spacename = ClassName.Substring(0, ClassName.LastIndexOf('.'));
-                            ids.WebEntryPoint component = nypo.GetCompFromNameSpace(spacename);
+                            ids.WebEntryPoint component = app.GetCompFromNameSpace(spacename);
                             if (component != null)
                             {
                                 Dummy = (MasterPage) component.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
@@ -831,9 +831,9 @@ namespace com.obrivia.components.RTCDesigner
                             {
                                 // When the component is missing, a message is logged with the
                                 // class name as a parameter, and null is returned.
-                                nypo.getDTTObj().AddMsg(1, "", 191,
+                                app.getDTTObj().AddMsg(1, "", 191,
                                     "CreateMasterPage", "Can't find component " + spacename + " while handling MasterPage class factory");
-                                nypo.getDTTObj().AddParameter("","","ClassName", ClassName);
+                                app.getDTTObj().AddParameter("","","ClassName", ClassName);
                             }
                         }
                     }
@@ -931,7 +931,6 @@ namespace com.obrivia.components.RTCDesigner
 		//........................................................................
 		public override WebForm GetEditor()
 		{
-			StringBuilder sb = new StringBuilder();
 			try
 			{
 
@@ -964,7 +963,6 @@ namespace com.obrivia.components.RTCDesigner
 		//........................................................................
         public override void AfterLoad(IDVariant AlreadyLoaded, IDArray LoadedCollections)
         {
-			StringBuilder sb = new StringBuilder();
 			try
 			{
 	        	// A collection is loaded only when Loaded() reports 0, so it is not loaded twice.

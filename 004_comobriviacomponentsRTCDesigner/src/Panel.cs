@@ -2400,7 +2400,6 @@ namespace com.obrivia.components.RTCDesigner
         }
         public virtual int GetBounds(IDVariant Layout, IDVariant Width, IDVariant Height, IDVariant Page)
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 // Layout 0 sizes the list layout, and any other value sizes the detail (form)
@@ -2493,13 +2492,12 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "GetBounds", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "GetBounds", Exc);
                 return -1;
             }
         }
         public virtual bool HasAdvancedTabOrder()
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 IDCollection PanelFields;
@@ -2514,13 +2512,12 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "HasAdvancedTabOrder", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "HasAdvancedTabOrder", Exc);
                 return false;
             }
         }
         public override void BeforeSave(IDVariant Skip, IDVariant Cancel, IDVariant Phase)
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 // Saving is always skipped for this document, with Skip set to -1. Any failure is
@@ -2534,37 +2531,34 @@ namespace com.obrivia.components.RTCDesigner
         }
         public override void OnGetName(IDVariant Name, IDVariant NameType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 base.OnGetName(Name, NameType, CallerCollection, CallerForm, CallerFrame);
                 // The base name is computed first and is then passed through the role-application
                 // helper, which may enrich it.
-                Name.set(RoleItem.ArricchisciNomeXApplicazioneRuoli(this, Name, (MyWebEntryPoint)MainFrm, IMDB));
+                Name.set(RoleItem.ArricchisciNomeXApplicazioneRuoli(this, Name, MainFrm, IMDB));
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "OnGetName", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "OnGetName", Exc);
             }
         }
         public override void OnGetTooltip(IDVariant Tooltip, IDVariant TooltipType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 // The tooltip starts as a copy of the description and is then passed through the
                 // role-application helper.
                 Tooltip.set(new IDVariant(getDESCRIPTION()));
-                Tooltip.set(RoleItem.ArricchisciTooltipXApplicazioneRuoli(this, Tooltip, (MyWebEntryPoint)MainFrm, IMDB));
+                Tooltip.set(RoleItem.ArricchisciTooltipXApplicazioneRuoli(this, Tooltip, MainFrm, IMDB));
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "OnGetTooltip", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "OnGetTooltip", Exc);
             }
         }
         public override void OnChange()
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 IDVariant TmpOldForm = new IDVariant(0, 1);
@@ -2670,8 +2664,7 @@ namespace com.obrivia.components.RTCDesigner
                     {
                         if (objPanelField != MainFrm.MainFrm.ACTIVAOBJECT)
                         {
-                            IDVariant NewIndex = null;
-                            NewIndex = ListTmpColTabOrder.get_Value(Index);
+                            IDVariant NewIndex = ListTmpColTabOrder.get_Value(Index);
                             // A field is written only when its number actually changes, so fields
                             // that are already correct are not touched.
                             if (NewIndex.compareTo(objPanelField.getTABORDERLIST(),true) != 0)
@@ -2696,8 +2689,7 @@ namespace com.obrivia.components.RTCDesigner
                     {
                         if (objPanelField != MainFrm.MainFrm.ACTIVAOBJECT)
                         {
-                            IDVariant NewIndex = null;
-                            NewIndex = FormTmpColTabOrder.get_Value(Index);
+                            IDVariant NewIndex = FormTmpColTabOrder.get_Value(Index);
                             if (NewIndex.compareTo(objPanelField.getTABORDERFORM(),true) != 0)
                             {
                                 objPanelField.BeginTrans();
@@ -2712,12 +2704,11 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "OnChange", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "OnChange", Exc);
             }
         }
         public override void AfterLoad(IDVariant AlreadyLoaded, IDArray LoadedCollections)
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 // Collections not loaded yet are loaded directly here, before the base AfterLoad,
@@ -2730,13 +2721,12 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "AfterLoad", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "AfterLoad", Exc);
             }
 
         }
         public virtual int EnableAdvancedTabOrder()
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 IDVariant Index = new IDVariant(0, 1);
@@ -2763,7 +2753,7 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "EnableAdvancedTabOrder", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "EnableAdvancedTabOrder", Exc);
                 return -1;
             }
         }
@@ -2773,7 +2763,6 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public virtual IDCollection GetPanelFields()
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 IDCollection PanelFieldsTable;
@@ -2790,13 +2779,12 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "GetPanelFields", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "GetPanelFields", Exc);
                 return null;
             }
         }
         public override WebForm GetEditor()
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 // The editor window is created once and reused on later calls.
@@ -2806,13 +2794,12 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "GetEditor", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "GetEditor", Exc);
                 return null;
             }
         }
         public virtual IDVariant GetPagesCount()
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 // Counts only groups marked ISPAGE "Y". A panel without page groups gives 0.
@@ -2828,14 +2815,13 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "GetPagesCount", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "GetPagesCount", Exc);
                 // On error an empty IDVariant is returned instead of a count.
                 return new IDVariant();
             }
         }
         public virtual IDVariant GetListWidth(IDVariant Page)
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 IDVariant Width = new IDVariant(0, 1);
@@ -2843,8 +2829,7 @@ namespace com.obrivia.components.RTCDesigner
                 PanelFields = GetPanelFields();
                 foreach(PanelField objPanelField in(PanelFields.GetLoopCollection()))
                 {
-                    IDVariant CurrPage = null;
-                    CurrPage = objPanelField.GetPage();
+                    IDVariant CurrPage = objPanelField.GetPage();
                     if (objPanelField.IsVisible())
                     {
                         // Only visible fields with SHOWINLIST "L" add to the width.
@@ -2863,13 +2848,12 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "GetListWidth", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "GetListWidth", Exc);
                 return new IDVariant();
             }
         }
         public virtual IDVariant GetPageGUID(IDVariant index)
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 // The index is zero-based and counts only page groups, in collection order.
@@ -2888,13 +2872,12 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "GetPageGUID", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "GetPageGUID", Exc);
                 return new IDVariant();
             }
         }
         public virtual IDCollection GetPanelFieldsForTabOrder()
         {
-            StringBuilder Key = new StringBuilder();
             try
             {
                 IDCollection PanelFieldsTable;
@@ -2926,7 +2909,7 @@ namespace com.obrivia.components.RTCDesigner
             }
             catch(Exception Exc)
             {
-                ((MyWebEntryPoint)MainFrm).ErrObj.ProcError("Panel", "GetPanelFieldsForTabOrder", Exc);
+                MainFrm.ErrObj.ProcError("Panel", "GetPanelFieldsForTabOrder", Exc);
                 return null;
             }
         }

@@ -544,20 +544,20 @@ namespace com.obrivia.components.RTCDesigner
     // Cases 1 to 14 match the RTCUAPPLICAT_ constants; any other index goes to the base class.
     switch(Idx)
     {
-      case 1: setRTCGUID(NewValue); return;
-      case 2: setRTCPARENT(NewValue); return;
-      case 3: setRTCLANGUAGE(NewValue); return;
-      case 4: setRTCGROUP(NewValue); return;
-      case 5: setRTCUSER(NewValue); return;
-      case 6: setRTCSEQUENCE(NewValue); return;
-      case 7: setRTCNAME(NewValue); return;
-      case 8: setRTCNAMEOLD(NewValue); return;
-      case 9: setRTCDESCRIPTI(NewValue); return;
-      case 10: setRTCDESCRIOLD(NewValue); return;
-      case 11: setRTCICON(NewValue); return;
-      case 12: setRTCHELPFILE(NewValue); return;
-      case 13: setRTCHELPFIOLD(NewValue); return;
-      case 14: setRTCMENUTYPE(NewValue); return;
+      case RTCUAPPLICAT_RTCGUID: setRTCGUID(NewValue); return;
+      case RTCUAPPLICAT_RTCPARENT: setRTCPARENT(NewValue); return;
+      case RTCUAPPLICAT_RTCLANGUAGE: setRTCLANGUAGE(NewValue); return;
+      case RTCUAPPLICAT_RTCGROUP: setRTCGROUP(NewValue); return;
+      case RTCUAPPLICAT_RTCUSER: setRTCUSER(NewValue); return;
+      case RTCUAPPLICAT_RTCSEQUENCE: setRTCSEQUENCE(NewValue); return;
+      case RTCUAPPLICAT_RTCNAME: setRTCNAME(NewValue); return;
+      case RTCUAPPLICAT_RTCNAMEOLD: setRTCNAMEOLD(NewValue); return;
+      case RTCUAPPLICAT_RTCDESCRIPTI: setRTCDESCRIPTI(NewValue); return;
+      case RTCUAPPLICAT_RTCDESCRIOLD: setRTCDESCRIOLD(NewValue); return;
+      case RTCUAPPLICAT_RTCICON: setRTCICON(NewValue); return;
+      case RTCUAPPLICAT_RTCHELPFILE: setRTCHELPFILE(NewValue); return;
+      case RTCUAPPLICAT_RTCHELPFIOLD: setRTCHELPFIOLD(NewValue); return;
+      case RTCUAPPLICAT_RTCMENUTYPE: setRTCMENUTYPE(NewValue); return;
     }
     base.SetPropByIndex(Idx,NewValue);
   }
@@ -632,7 +632,7 @@ namespace com.obrivia.components.RTCDesigner
     }
     public static RTCUApplications CreateRTCUApplications(Object mainfrm, Object imdb, Object mainfrmCF)
     {
-        RTCUApplications cc = null;
+        RTCUApplications Res = null;
         // Creation reads ClassName under the same lock SetClassName uses, so a concurrent override
         // cannot be seen half-applied.
         lock(LockClass)
@@ -640,7 +640,7 @@ namespace com.obrivia.components.RTCDesigner
             // With no override class name, a plain instance is built directly from the given
             // session and imdb.
             if(ClassName==null)
-                cc=new RTCUApplications((MyWebEntryPoint)mainfrm, (IMDBObj)imdb);
+                Res=new RTCUApplications((MyWebEntryPoint)mainfrm, (IMDBObj)imdb);
             else
             {
                 // When mainfrm is null, mainfrmCF is used instead to resolve the application for
@@ -658,7 +658,7 @@ namespace com.obrivia.components.RTCDesigner
                     if (ClassName.LastIndexOf('.') == -1)
                     {
                         // The cast throws if the factory returns a document of another type.
-                        cc = (RTCUApplications)w.CreateDocument(ClassName);
+                        Res = (RTCUApplications)w.CreateDocument(ClassName);
                     }
                     else
                     {
@@ -666,7 +666,7 @@ namespace com.obrivia.components.RTCDesigner
                         com.obrivia.ids.WebEntryPoint cInstrFile = w.GetCompFromNameSpace(sInstrFile);
                         if (cInstrFile != null)
                         {
-                            cc = (RTCUApplications)cInstrFile.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
+                            Res = (RTCUApplications)cInstrFile.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
                         }
                         else
                         {
@@ -679,7 +679,7 @@ namespace com.obrivia.components.RTCDesigner
             }
         }
         // Null is returned when an override name is set but no session could be found.
-        return cc;
+        return Res;
     }
 
     private static object LockClass=new object();

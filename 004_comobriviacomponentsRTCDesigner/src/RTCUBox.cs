@@ -189,7 +189,7 @@ namespace com.obrivia.components.RTCDesigner
     /// </summary>
     public override IDConnection GetDBObj(bool Open) {
       try {
-        return Open ? MainFrm.RTCDBObject.DBO() : (IDConnection)MainFrm.RTCDBObject.GetDB();
+        return Open ? MainFrm.RTCDBObject.DBO() : MainFrm.RTCDBObject.GetDB();
       } catch (Exception) {
         return base.GetDBObj(Open);
       }
@@ -900,8 +900,8 @@ namespace com.obrivia.components.RTCDesigner
     /// process. The lock is taken on the property object itself, not on LockClass.
     /// </summary>
     public static void SetPropertyConcept(IDVariant PropIdx, IDVariant Concept) {
-      DOMDObj divetypeYesNoOptTag = GetDOMD_RTCUBox();
-      DOMDProp memtypeProp = divetypeYesNoOptTag.GetProp(PropIdx.intValue());
+      DOMDObj MD = GetDOMD_RTCUBox();
+      DOMDProp memtypeProp = MD.GetProp(PropIdx.intValue());
       lock (memtypeProp) { memtypeProp.Concept = Concept.stringValue(); }
     }
     /// <summary>

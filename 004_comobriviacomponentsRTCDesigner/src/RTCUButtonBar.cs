@@ -48,97 +48,97 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getGUID()
     {
-        return (IDVariant) GetPropDirect(1);
+        return GetPropDirect(RTCUBUTTOBAR_GUID);
     }
 
     public void setGUID(IDVariant NewValue)
     {
-        ChangePropDirect(1, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_GUID, NewValue, false);
     }
 
     public IDVariant getPARENT()
     {
-        return (IDVariant) GetPropDirect(2);
+        return GetPropDirect(RTCUBUTTOBAR_PARENT);
     }
 
     public void setPARENT(IDVariant NewValue)
     {
-        ChangePropDirect(2, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_PARENT, NewValue, false);
     }
 
     public IDVariant getLANGUAGE()
     {
-        return (IDVariant) GetPropDirect(3);
+        return GetPropDirect(RTCUBUTTOBAR_LANGUAGE);
     }
 
     public void setLANGUAGE(IDVariant NewValue)
     {
-        ChangePropDirect(3, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_LANGUAGE, NewValue, false);
     }
 
     public IDVariant getGROUP()
     {
-        return (IDVariant) GetPropDirect(4);
+        return GetPropDirect(RTCUBUTTOBAR_GROUP);
     }
 
     public void setGROUP(IDVariant NewValue)
     {
-        ChangePropDirect(4, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_GROUP, NewValue, false);
     }
 
     public IDVariant getUSER()
     {
-        return (IDVariant) GetPropDirect(5);
+        return GetPropDirect(RTCUBUTTOBAR_USER);
     }
 
     public void setUSER(IDVariant NewValue)
     {
-        ChangePropDirect(5, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_USER, NewValue, false);
     }
 
     public IDVariant getSEQUENCE()
     {
-        return (IDVariant) GetPropDirect(6);
+        return GetPropDirect(RTCUBUTTOBAR_SEQUENCE);
     }
 
     public void setSEQUENCE(IDVariant NewValue)
     {
-        ChangePropDirect(6, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_SEQUENCE, NewValue, false);
     }
 
     public IDVariant getNAME()
     {
-        return (IDVariant) GetPropDirect(7);
+        return GetPropDirect(RTCUBUTTOBAR_NAME);
     }
 
     public void setNAME(IDVariant NewValue)
     {
-        ChangePropDirect(7, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_NAME, NewValue, false);
     }
 
     public IDVariant getNAMEOLD()
     {
-        return (IDVariant) GetPropDirect(8);
+        return GetPropDirect(RTCUBUTTOBAR_NAMEOLD);
     }
 
     public void setNAMEOLD(IDVariant NewValue)
     {
-        ChangePropDirect(8, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_NAMEOLD, NewValue, false);
     }
 
     public IDVariant getDESCRIPTION()
     {
-        return (IDVariant) GetPropDirect(9);
+        return GetPropDirect(RTCUBUTTOBAR_DESCRIPTION);
     }
 
     public void setDESCRIPTION(IDVariant NewValue)
     {
-        ChangePropDirect(9, NewValue, false);
+        ChangePropDirect(RTCUBUTTOBAR_DESCRIPTION, NewValue, false);
     }
 
     public IDVariant getDESCRIPTIOLD()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_DESCRIPTIOLD);
+        return GetPropDirect(RTCUBUTTOBAR_DESCRIPTIOLD);
     }
 
     public void setDESCRIPTIOLD(IDVariant NewValue)
@@ -148,7 +148,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getMINIMUMWIDTH()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_MINIMUMWIDTH);
+        return GetPropDirect(RTCUBUTTOBAR_MINIMUMWIDTH);
     }
 
     public void setMINIMUMWIDTH(IDVariant NewValue)
@@ -158,7 +158,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getMINIMUHEIGHT()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_MINIMUHEIGHT);
+        return GetPropDirect(RTCUBUTTOBAR_MINIMUHEIGHT);
     }
 
     public void setMINIMUHEIGHT(IDVariant NewValue)
@@ -168,7 +168,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getMAXIMUMWIDTH()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_MAXIMUMWIDTH);
+        return GetPropDirect(RTCUBUTTOBAR_MAXIMUMWIDTH);
     }
 
     public void setMAXIMUMWIDTH(IDVariant NewValue)
@@ -178,7 +178,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getMAXIMUHEIGHT()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_MAXIMUHEIGHT);
+        return GetPropDirect(RTCUBUTTOBAR_MAXIMUHEIGHT);
     }
 
     public void setMAXIMUHEIGHT(IDVariant NewValue)
@@ -188,7 +188,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getVISIBLE()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_VISIBLE);
+        return GetPropDirect(RTCUBUTTOBAR_VISIBLE);
     }
 
     public void setVISIBLE(IDVariant NewValue)
@@ -198,7 +198,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getENABLED()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_ENABLED);
+        return GetPropDirect(RTCUBUTTOBAR_ENABLED);
     }
 
     public void setENABLED(IDVariant NewValue)
@@ -208,7 +208,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getFIXEDWIDTH()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_FIXEDWIDTH);
+        return GetPropDirect(RTCUBUTTOBAR_FIXEDWIDTH);
     }
 
     public void setFIXEDWIDTH(IDVariant NewValue)
@@ -218,7 +218,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getFIXEDHEIGHT()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_FIXEDHEIGHT);
+        return GetPropDirect(RTCUBUTTOBAR_FIXEDHEIGHT);
     }
 
     public void setFIXEDHEIGHT(IDVariant NewValue)
@@ -228,7 +228,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getWIDTH()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_WIDTH);
+        return GetPropDirect(RTCUBUTTOBAR_WIDTH);
     }
 
     public void setWIDTH(IDVariant NewValue)
@@ -238,7 +238,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getHEIGHT()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_HEIGHT);
+        return GetPropDirect(RTCUBUTTOBAR_HEIGHT);
     }
 
     public void setHEIGHT(IDVariant NewValue)
@@ -248,7 +248,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getCOLLAPSED()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_COLLAPSED);
+        return GetPropDirect(RTCUBUTTOBAR_COLLAPSED);
     }
 
     public void setCOLLAPSED(IDVariant NewValue)
@@ -258,7 +258,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getHIDDENBORDER()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_HIDDENBORDER);
+        return GetPropDirect(RTCUBUTTOBAR_HIDDENBORDER);
     }
 
     public void setHIDDENBORDER(IDVariant NewValue)
@@ -268,7 +268,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getRTCFRAMEBORD()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_RTCFRAMEBORD);
+        return GetPropDirect(RTCUBUTTOBAR_RTCFRAMEBORD);
     }
 
     public void setRTCFRAMEBORD(IDVariant NewValue)
@@ -278,7 +278,7 @@ public class RTCUButtonBar : IDDocument
 
     public IDVariant getRTCUSESMALLI()
     {
-        return (IDVariant) GetPropDirect(RTCUBUTTOBAR_RTCUSESMALLI);
+        return GetPropDirect(RTCUBUTTOBAR_RTCUSESMALLI);
     }
 
     public void setRTCUSESMALLI(IDVariant NewValue)
@@ -316,7 +316,7 @@ public class RTCUButtonBar : IDDocument
             // keeps the values already stored.
             if (aVars == null)
             {
-                aVars = new IDVariant[RTCUBUTTOBAR_RTCUSESMALLI];
+                aVars = new IDVariant[MAX_VARS];
                 MDOInit.Initialize(this);
             }
 
@@ -423,7 +423,7 @@ public class RTCUButtonBar : IDDocument
             // RTCUBUTTOBAR_ constant. Renumbering one of the three without the others breaks the
             // link between accessors and metadata.
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_GUID, loc_DOMDProp); // property 1
-            loc_DOMDProp.Index = 1;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_GUID;
             loc_DOMDProp.ObjTag = "GUID";
             loc_DOMDProp.Name = "Guid";
             loc_DOMDProp.UIName = "Guid";
@@ -438,7 +438,7 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_PARENT, loc_DOMDProp); // property 2
-            loc_DOMDProp.Index = 2;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_PARENT;
             loc_DOMDProp.ObjTag = "PARENT";
             loc_DOMDProp.Name = "Parent";
             loc_DOMDProp.UIName = "Parent";
@@ -450,7 +450,7 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_LANGUAGE, loc_DOMDProp); // property 3
-            loc_DOMDProp.Index = 3;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_LANGUAGE;
             loc_DOMDProp.ObjTag = "LANGUAGE";
             loc_DOMDProp.Name = "Language";
             loc_DOMDProp.UIName = "Language";
@@ -464,16 +464,13 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_GROUP, loc_DOMDProp); // property 4
-            loc_DOMDProp.Index = 4;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_GROUP;
             loc_DOMDProp.ObjTag = "GROUP";
             loc_DOMDProp.Name = "Group";
             loc_DOMDProp.UIName = "Group";
             loc_DOMDProp.GUID = "00FC6BB7-1B2B-45C8-B223-B3E660172A4C";
-            // MaxLength here reuses the constant RTCUBUTTOBAR_DESCRIPTIOLD, so the length is 10.
-            // Changing that constant would also change the length of every property that refers to
-            // it.
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_Group";
             loc_DOMDProp.PK = true;
@@ -481,13 +478,13 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_USER, loc_DOMDProp); // property 5
-            loc_DOMDProp.Index = 5;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_USER;
             loc_DOMDProp.ObjTag = "USER";
             loc_DOMDProp.Name = "User";
             loc_DOMDProp.UIName = "User";
             loc_DOMDProp.GUID = "1EE28B22-FD5C-42D0-AE69-3C95AAD7C207";
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_User";
             loc_DOMDProp.PK = true;
@@ -495,19 +492,19 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_SEQUENCE, loc_DOMDProp); // property 6
-            loc_DOMDProp.Index = 6;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_SEQUENCE;
             loc_DOMDProp.ObjTag = "SEQUENCE";
             loc_DOMDProp.Name = "Sequence";
             loc_DOMDProp.UIName = "Sequence";
             loc_DOMDProp.GUID = "2EF05697-2573-439C-A243-4A6220E95407";
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_Sequence";
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_NAME, loc_DOMDProp); // property 7
-            loc_DOMDProp.Index = 7;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_NAME;
             loc_DOMDProp.ObjTag = "NAME";
             loc_DOMDProp.Name = "Name";
             loc_DOMDProp.UIName = "Name";
@@ -520,7 +517,7 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_NAMEOLD, loc_DOMDProp); // property 8
-            loc_DOMDProp.Index = 8;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_NAMEOLD;
             loc_DOMDProp.ObjTag = "NAMEOLD";
             loc_DOMDProp.Name = "NameOld";
             loc_DOMDProp.UIName = "Name Old";
@@ -532,7 +529,7 @@ public class RTCUButtonBar : IDDocument
 
             loc_DOMDProp = new DOMDProp();
             MDORTCUButtonBar.SetProp(RTCUBUTTOBAR_DESCRIPTION, loc_DOMDProp); // property 9
-            loc_DOMDProp.Index = 9;
+            loc_DOMDProp.Index = RTCUBUTTOBAR_DESCRIPTION;
             loc_DOMDProp.ObjTag = "DESCRIPTION";
             loc_DOMDProp.Name = "Description";
             loc_DOMDProp.UIName = "Description";
@@ -564,7 +561,7 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.GUID = "3C0B721B-4240-42AF-A571-76EDAFBADAF6";
             loc_DOMDProp.Visible = true;
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_MinWidth";
 
@@ -577,7 +574,7 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.GUID = "31B7E7B8-0827-411D-807D-84F42D1A977E";
             loc_DOMDProp.Visible = true;
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_MinHeight";
 
@@ -590,7 +587,7 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.GUID = "67B4196D-1D28-456C-A29F-D88BF3441C45";
             loc_DOMDProp.Visible = true;
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_MaxWidth";
 
@@ -603,7 +600,7 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.GUID = "8297639A-4973-4019-8C2C-0C7C239EC2EB";
             loc_DOMDProp.Visible = true;
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_MaxHeight";
 
@@ -674,7 +671,7 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.GUID = "77E0EED6-8155-4C77-AF82-0FF498AF4710";
             loc_DOMDProp.Visible = true;
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_Width";
 
@@ -687,7 +684,7 @@ public class RTCUButtonBar : IDDocument
             loc_DOMDProp.GUID = "47ACEB5E-F6AF-4E42-BD76-470B8BF688DC";
             loc_DOMDProp.Visible = true;
             loc_DOMDProp.DataType = 1;
-            loc_DOMDProp.MaxLength = RTCUBUTTOBAR_DESCRIPTIOLD;
+            loc_DOMDProp.MaxLength = 10;
             loc_DOMDProp.vScale = 0;
             loc_DOMDProp.DBCode = "RTC_Height";
 

@@ -45,31 +45,31 @@ public  class RTCUSpan: IDDocument
 	public  const int	BASE_COLLS = 0;
 
 
-	public IDVariant getGUID()	{ return GetPropDirect(1); }
+	public IDVariant getGUID()	{ return GetPropDirect(RTCUSPAN_GUID); }
 	public void setGUID(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_GUID, NewValue, false); }
 
-	public IDVariant getPARENT()	{ return GetPropDirect(2); }
+	public IDVariant getPARENT()	{ return GetPropDirect(RTCUSPAN_PARENT); }
 	public void setPARENT(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_PARENT, NewValue, false); }
 
-	public IDVariant getLANGUAGE()	{ return GetPropDirect(3); }
+	public IDVariant getLANGUAGE()	{ return GetPropDirect(RTCUSPAN_LANGUAGE); }
 	public void setLANGUAGE(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_LANGUAGE, NewValue, false); }
 
-	public IDVariant getGROUP()	{ return GetPropDirect(4); }
+	public IDVariant getGROUP()	{ return GetPropDirect(RTCUSPAN_GROUP); }
 	public void setGROUP(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_GROUP, NewValue, false); }
 
-	public IDVariant getUSER()	{ return GetPropDirect(5); }
+	public IDVariant getUSER()	{ return GetPropDirect(RTCUSPAN_USER); }
 	public void setUSER(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_USER, NewValue, false); }
 
-	public IDVariant getSEQUENCE()	{ return GetPropDirect(6); }
+	public IDVariant getSEQUENCE()	{ return GetPropDirect(RTCUSPAN_SEQUENCE); }
 	public void setSEQUENCE(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_SEQUENCE, NewValue, false); }
 
-	public IDVariant getDATATYPE()	{ return GetPropDirect(7); }
+	public IDVariant getDATATYPE()	{ return GetPropDirect(RTCUSPAN_DATATYPE); }
 	public void setDATATYPE(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_DATATYPE, NewValue, false); }
 
-	public IDVariant getLENGTH()	{ return GetPropDirect(8); }
+	public IDVariant getLENGTH()	{ return GetPropDirect(RTCUSPAN_LENGTH); }
 	public void setLENGTH(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_LENGTH, NewValue, false); }
 
-	public IDVariant getSCALE()	{ return GetPropDirect(9); }
+	public IDVariant getSCALE()	{ return GetPropDirect(RTCUSPAN_SCALE); }
 	public void setSCALE(IDVariant NewValue)	{ ChangePropDirect(RTCUSPAN_SCALE, NewValue, false); }
 
 	public IDVariant getVISUALSTYLE()	{ return GetPropDirect(RTCUSPAN_VISUALSTYLE); }
@@ -169,7 +169,7 @@ public  class RTCUSpan: IDDocument
 			{
 				// The array has 27 slots, matching MAX_VARS. Property constants start at 1, so how
 				// index 27 is reached depends on GetPropDirect, not on this class.
-				aVars  = new IDVariant[27];
+				aVars  = new IDVariant[MAX_VARS];
 				MDOInit.Initialize(this);
 			}
 			DOMDObj MyMD = this.GetMD();
@@ -259,9 +259,9 @@ public  class RTCUSpan: IDDocument
 			// must list exactly the properties flagged PK below, or duplicate checks will disagree
 			// with the table key.
 			MDORTCUSpan.AddQuery("D17CFF68-837F-40D1-8341-0D657524B8E0","RTCUSpans_PK","select 1 from RTCU_RptSpans where RTC_Guid=~~Guid~~ and RTC_Language=~~Language~~ and RTC_Group=~~Group~~ and RTC_User=~~User~~","~~!Guid~~=~~Guid~~, ~~!Language~~=~~Language~~, ~~!Group~~=~~Group~~, ~~!User~~=~~User~~",1);
-			// This must equal MAX_VARS and the highest property constant, 27. SetProp calls with a
+			// MAX_VARS must equal the highest property constant, 27. SetProp calls with a
 			// larger index would fall outside the table.
-			MDORTCUSpan.SetNumProp(27);
+			MDORTCUSpan.SetNumProp(MAX_VARS);
 			DOMDProp PROP_obj;
 			PROP_obj    = new DOMDProp();
 			MDORTCUSpan.SetProp(RTCUSPAN_GUID, PROP_obj);
@@ -796,18 +796,18 @@ public  class RTCUSpan: IDDocument
 				if (mainfrm== null) mainfrm = mainfrmCF;
 				if (mainfrm!= null)
 				{
-					IWebEntryPoint mefApp   = ((IWebEntryPoint)mainfrm).GetApplication();
+					IWebEntryPoint app   = ((IWebEntryPoint)mainfrm).GetApplication();
 					// A name without a dot is resolved by the application. A qualified name is
 					// split at its last dot into a component namespace and a class name. For
 					// example, "a.b.Span" looks up component "a.b" and creates "Span".
 					if (ClassName.LastIndexOf('.') == -1)
 					{
-						TheInstance = (RTCUSpan)mefApp.CreateDocument(ClassName);
+						TheInstance = (RTCUSpan)app.CreateDocument(ClassName);
 					}
 					else
 					{
 						String myNameSpace = ClassName.Substring(0, ClassName.LastIndexOf('.'));
-						WebEntryPoint myApp = mefApp.GetCompFromNameSpace(myNameSpace);
+						WebEntryPoint myApp = app.GetCompFromNameSpace(myNameSpace);
 						if (myApp != null)
 						{
 							TheInstance = (RTCUSpan) myApp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.')+1));
@@ -816,8 +816,8 @@ public  class RTCUSpan: IDDocument
 						{
 							// An unknown component namespace is reported as a message and null is
 							// returned, rather than throwing.
-							mefApp.getDTTObj().AddMsg(1,"",191,"CreateRTCUSpan","Can't find component "+myNameSpace+" while handling RTCUSpan class factory");
-							mefApp.getDTTObj().AddParameter("","","ClassName",ClassName);
+							app.getDTTObj().AddMsg(1,"",191,"CreateRTCUSpan","Can't find component "+myNameSpace+" while handling RTCUSpan class factory");
+							app.getDTTObj().AddParameter("","","ClassName",ClassName);
 						}
 					}
 				}

@@ -427,7 +427,7 @@ namespace com.obrivia.components.RTCDesigner
 				Prop.GUID = "24658710-3221-41A3-9306-3B187174A2EC";
 				Prop.Concept = "DO_SEQUENCE";
 				Prop.DataType = 1;
-				Prop.MaxLength = REPORT_DESCRIPTION;
+				Prop.MaxLength = 10;
 				Prop.vScale = 0;
 				Prop.DBCode = "RTC_Sequence";
 				Prop = new DOMDProp();
@@ -483,7 +483,7 @@ namespace com.obrivia.components.RTCDesigner
 				// The flag properties store "Y" or "N" in a one-character column.
 				Prop.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 				Prop.Group = "Proprietà Report";
-				Prop.DataType = REPORT_VISIBLE;
+				Prop.DataType = 12;
 				Prop.MaxLength = 1;
 				Prop.vScale = 0;
 				Prop.DBCode = "RTC_HideIfEmpty";
@@ -497,7 +497,7 @@ namespace com.obrivia.components.RTCDesigner
 				Prop.Visible = true;
 				Prop.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 				Prop.Group = "Proprietà Report";
-				Prop.DataType = REPORT_VISIBLE;
+				Prop.DataType = 12;
 				Prop.MaxLength = 1;
 				Prop.vScale = 0;
 				Prop.DBCode = "RTC_Visible";
@@ -511,7 +511,7 @@ namespace com.obrivia.components.RTCDesigner
 				Prop.Visible = true;
 				Prop.Domain = "\"Yes\",\"Y\",\"No\",\"N\"";
 				Prop.Group = "Proprietà Report";
-				Prop.DataType = REPORT_VISIBLE;
+				Prop.DataType = 12;
 				Prop.MaxLength = 1;
 				Prop.vScale = 0;
 				Prop.DBCode = "RTC_AnyPage";
@@ -743,7 +743,7 @@ namespace com.obrivia.components.RTCDesigner
 		/// <returns>a new Report instance</returns>
 		public static Report CreateReport() { 
 			// The overloads chain down to the three-argument version, which holds the lock.
-			return (Report) CreateReport(null, null);
+			return CreateReport(null, null);
 		}
 
 		/// <summary>
@@ -753,7 +753,7 @@ namespace com.obrivia.components.RTCDesigner
 		/// <param name="imdb">the local data base impelmentation for the report</param>
 		/// <returns>a new Report instance</returns>
 		public static Report CreateReport(Object mainfrm, Object imdb) {
-			return (Report) CreateReport(mainfrm, imdb, null);
+			return CreateReport(mainfrm, imdb, null);
 		}
 
 		/// <summary>
@@ -778,23 +778,23 @@ namespace com.obrivia.components.RTCDesigner
 					if (mainfrm == null)
 						mainfrm = mainfrmCF;
 					if (mainfrm != null) {
-						IWebEntryPoint fe = ((IWebEntryPoint)mainfrm).GetApplication();
+						IWebEntryPoint app = ((IWebEntryPoint)mainfrm).GetApplication();
 						// A name without a dot is resolved by the application itself. For
 						// "Ns.Cls", the part before the last dot picks the component and "Cls" is
 						// created there.
 						if (ClassName.LastIndexOf('.') == -1) {
-							result = (Report) fe.CreateDocument(ClassName);
+							result = (Report) app.CreateDocument(ClassName);
 						} else {
 							// Se il nome della classe contiene ".", vuol dire che è della form Spazio_di_nomi.NomeClasse
 							String componentName = ClassName.Substring(0, ClassName.LastIndexOf('.'));
-							WebEntryPoint component = fe.GetCompFromNameSpace(componentName);
+							WebEntryPoint component = app.GetCompFromNameSpace(componentName);
 							if (component != null) {
 								result = (Report) component.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
 							} else {
 								// An unknown component is reported as a message and the method
 								// returns null.
-								fe.getDTTObj().AddMsg(1, "", 191, "CreateReport", "Can't find component " + componentName + " while handling Report class factory");
-								fe.getDTTObj().AddParameter("", "", "ClassName", ClassName);
+								app.getDTTObj().AddMsg(1, "", 191, "CreateReport", "Can't find component " + componentName + " while handling Report class factory");
+								app.getDTTObj().AddParameter("", "", "ClassName", ClassName);
 							}
 						}
 					}
@@ -883,7 +883,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// </summary>
 		/// <returns>the UI frame top view on this doc instance</returns>
 		public override WebForm GetEditor() {
-			StringBuilder MacroSB = new StringBuilder();
 			try {		
 				// The editor window is created once and reused on later calls.
 				if (EDITORWINDOW == null) {
@@ -905,7 +904,6 @@ namespace com.obrivia.components.RTCDesigner
 		/// <param name="AlreadyLoaded">already loaded flag</param>
 		/// <param name="LoadedCollections">list of loaded collections</param>
 		public override void AfterLoad(IDVariant AlreadyLoaded, IDArray LoadedCollections) { 
-			StringBuilder macroSb = new StringBuilder();
 			try {
 
 				// A collection is loaded only when Loaded() gives 0, so collections already loaded

@@ -299,11 +299,11 @@ namespace com.obrivia.components.RTCDesigner
 				MDORole.AddQuery("F330E39E-8A71-45FB-8D4B-338254A842DA", "RTCRoles_PK", "select 1 from RTC_Roles where RTC_Guid=~~Guid~~", "~~!Guid~~=~~Guid~~",1);
 				MDORole.AddQuery("48BB7776-85AD-416A-8CC0-A03C8C9F9CE9", "RTCRoleItems_Role", "select 1 from RTC_RoleItems where RTC_Parent=~~Guid~~", "Role Item§~~!Guid~~=~~Guid~~",4);
 
-				MDORole.SetNumProp(11);
+				MDORole.SetNumProp(MAX_VARS);
 				DOMDProp OMDProp;
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_GUID,OMDProp);
-				OMDProp.Index = 1;
+				OMDProp.Index = ROLE_GUID;
 				OMDProp.ObjTag = "GUID";
 				OMDProp.Name = "Guid";
 				OMDProp.UIName = "Guid";
@@ -319,7 +319,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_APPLICATION,OMDProp);
-				OMDProp.Index = 2;
+				OMDProp.Index = ROLE_APPLICATION;
 				OMDProp.ObjTag = "APPLICATION";
 				OMDProp.Name = "Application";
 				OMDProp.UIName = "Application";
@@ -333,7 +333,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_FORM,OMDProp);
-				OMDProp.Index = 3;
+				OMDProp.Index = ROLE_FORM;
 				OMDProp.ObjTag = "FORM";
 				OMDProp.Name = "Form";
 				OMDProp.UIName = "Form";
@@ -347,7 +347,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_FRAME,OMDProp);
-				OMDProp.Index = 4;
+				OMDProp.Index = ROLE_FRAME;
 				OMDProp.ObjTag = "FRAME";
 				OMDProp.Name = "Frame";
 				OMDProp.UIName = "Frame";
@@ -361,7 +361,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_PARENT,OMDProp);
-				OMDProp.Index = 5;
+				OMDProp.Index = ROLE_PARENT;
 				OMDProp.ObjTag = "PARENT";
 				OMDProp.Name = "Parent";
 				OMDProp.UIName = "Parent";
@@ -375,7 +375,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_DERIVED,OMDProp);
-				OMDProp.Index = 6;
+				OMDProp.Index = ROLE_DERIVED;
 				OMDProp.ObjTag = "DERIVED";
 				OMDProp.Name = "Derived";
 				OMDProp.UIName = "Derived";
@@ -389,7 +389,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_TYPE,OMDProp);
-				OMDProp.Index = 7;
+				OMDProp.Index = ROLE_TYPE;
 				OMDProp.ObjTag = "TYPE";
 				OMDProp.Name = "Type";
 				OMDProp.UIName = "Type";
@@ -404,7 +404,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_SEQUENCE,OMDProp);
-				OMDProp.Index = 8;
+				OMDProp.Index = ROLE_SEQUENCE;
 				OMDProp.ObjTag = "SEQUENCE";
 				OMDProp.Name = "Sequence";
 				OMDProp.UIName = "Sequence";
@@ -418,7 +418,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_NAME,OMDProp);
-				OMDProp.Index = 9;
+				OMDProp.Index = ROLE_NAME;
 				OMDProp.ObjTag = "NAME";
 				OMDProp.Name = "Name";
 				OMDProp.UIName = "Name";
@@ -433,7 +433,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_DESCRIPTION,OMDProp);
-				OMDProp.Index = 10;
+				OMDProp.Index = ROLE_DESCRIPTION;
 				OMDProp.ObjTag = "DESCRIPTION";
 				OMDProp.Name = "Description";
 				OMDProp.UIName = "Description";
@@ -447,7 +447,7 @@ namespace com.obrivia.components.RTCDesigner
 
 				OMDProp = new com.obrivia.doc.DOMDProp();
 				MDORole.SetProp(ROLE_VALUE,OMDProp);
-				OMDProp.Index = 11;
+				OMDProp.Index = ROLE_VALUE;
 				OMDProp.ObjTag = "VALUE";
 				OMDProp.Name = "Value";
 				OMDProp.UIName = "Value";
@@ -537,47 +537,47 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void SetPropByIndex(int Idx, IDVariant NewValue)
 		{
-			if (Idx == 1) 
+			if (Idx == ROLE_GUID) 
 			{
 				setGUID(NewValue);
 			}
-			else if (Idx == 2) 
+			else if (Idx == ROLE_APPLICATION) 
 			{
 				setAPPLICATION(NewValue);
 			}
-			else if (Idx == 3) 
+			else if (Idx == ROLE_FORM) 
 			{
 				setFORM(NewValue);
 			}
-			else if (Idx == 4) 
+			else if (Idx == ROLE_FRAME) 
 			{
 				setFRAME(NewValue);
 			}
-			else if (Idx == 5) 
+			else if (Idx == ROLE_PARENT) 
 			{
 				setPARENT(NewValue);
 			}
-			else if (Idx == 6) 
+			else if (Idx == ROLE_DERIVED) 
 			{
 				setDERIVED(NewValue);
 			}
-			else if (Idx == 7) 
+			else if (Idx == ROLE_TYPE) 
 			{
 				setTYPE(NewValue);
 			}
-			else if (Idx == 8) 
+			else if (Idx == ROLE_SEQUENCE) 
 			{
 				setSEQUENCE(NewValue);
 			}
-			else if (Idx == 9) 
+			else if (Idx == ROLE_NAME) 
 			{
 				setNAME(NewValue);
 			}
-			else if (Idx == 10) 
+			else if (Idx == ROLE_DESCRIPTION) 
 			{
 				setDESCRIPTION(NewValue);
 			}
-			else if (Idx == 11) 
+			else if (Idx == ROLE_VALUE) 
 			{
 				setVALUE(NewValue);
 			}
@@ -770,7 +770,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void OnInit()
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				setGUID(new IDVariant(GUID.DocID2GUID(MDOInit.GetNewDocID().stringValue())));
@@ -791,7 +790,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void OnGetName(IDVariant Name, IDVariant NameType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				// The display name is the name followed by the role value in parentheses, for
@@ -808,7 +806,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void OnGetTooltip(IDVariant Tooltip, IDVariant TooltipType, IDCollection CallerCollection, IDVariant CallerForm, IDVariant CallerFrame)
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				Tooltip.set(new IDVariant(getDESCRIPTION()));
@@ -823,7 +820,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void OnDuplicate(IDDocument DocumentoOriginale)
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				setGUID(new IDVariant(GUID.DocID2GUID(MDOInit.GetNewDocID().stringValue())));
@@ -842,7 +838,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void BeforeSave(IDVariant Skip, IDVariant Cancel, IDVariant Phase)
 		{
-			StringBuilder  BeforeSave = new StringBuilder();
 			try 
 			{
 				int Iv_Phase = Phase.intValue(); 
@@ -859,8 +854,7 @@ namespace com.obrivia.components.RTCDesigner
 							// saving are overwritten.
 							if (Parent() is Role) 
 							{
-								Role LR = null;
-								LR = (Role)Parent();
+								Role LR = (Role)Parent();
 								setPARENT(LR.getGUID());
 							}
 							else 
@@ -892,7 +886,6 @@ namespace com.obrivia.components.RTCDesigner
 		#region OnExpand
 		public override void OnExpand()
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				// Expanding a node loads only the child roles, not the items.
@@ -908,7 +901,6 @@ namespace com.obrivia.components.RTCDesigner
 		#endregion
 		public virtual IDVariant AggiungiRoleItem(IDDocument obj)
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				// Items may only be added from the same application as this role; the check
@@ -928,32 +920,26 @@ namespace com.obrivia.components.RTCDesigner
 					RI.Init();
 					if (obj is Command)
 					{
-						Command LC = null;
-						LC = (Command)obj;
-						CommandSet LCS = null;
-						LCS = (CommandSet)LC.Parent();
+						Command LC = (Command)obj;
+						CommandSet LCS = (CommandSet)LC.Parent();
 						RI.setOBJECT(LC.getGUID());
 						RI.setITEMTYPE(new IDVariant((long)1));
-						Form LFC = null;
-						LFC = MainFrm.GetParentForm(LCS);
+						Form LFC = MainFrm.GetParentForm(LCS);
 						if (LFC != null)
 							RI.setOBJFORM(LFC.getGUID());
 					}
 					else if (obj is CommandSet)
 					{
-						CommandSet LCS = null;
-						LCS = (CommandSet)obj;
+						CommandSet LCS = (CommandSet)obj;
 						RI.setOBJECT(LCS.getGUID());
 						RI.setITEMTYPE(Application.IsMyInstance(LCS.Parent()) ? new IDVariant((long)2) : new IDVariant((long)1));
-						Form LFC = null;
-						LFC = MainFrm.GetParentForm(LCS);
+						Form LFC = MainFrm.GetParentForm(LCS);
 						if (LFC != null)
 							RI.setOBJFORM(LFC.getGUID());
 					}
 					else if (obj is PanelField)
 					{
-						PanelField LPF = null;
-						LPF = (PanelField)obj;
+						PanelField LPF = (PanelField)obj;
 						RI.setOBJECT(LPF.getGUID());
 						RI.setITEMTYPE(new IDVariant((long)3));
 						RI.setOBJFORM(LPF.getFORM());
@@ -961,8 +947,7 @@ namespace com.obrivia.components.RTCDesigner
 					}
 					else if (obj is PanelGroup)
 					{
-						PanelGroup LPFR = null;
-						LPFR = (PanelGroup)obj;
+						PanelGroup LPFR = (PanelGroup)obj;
 						RI.setOBJECT(LPFR.getGUID());
 						// Groups flagged as pages get type 4, other groups type 5. Command sets
 						// whose parent is an Application get type 2, the rest type 1 like single
@@ -973,8 +958,7 @@ namespace com.obrivia.components.RTCDesigner
 					}
 					else if (obj is Panel)
 					{
-						Panel LCT = null;
-						LCT = (Panel)obj;
+						Panel LCT = (Panel)obj;
 						RI.setOBJECT(LCT.getGUID());
 						RI.setITEMTYPE(new IDVariant((long)6));
 						RI.setOBJFORM(LCT.getFORM());
@@ -985,8 +969,7 @@ namespace com.obrivia.components.RTCDesigner
 					}
 					else if (obj is TreeItem)
 					{
-						TreeItem LTI = null;
-						LTI = (TreeItem)obj;
+						TreeItem LTI = (TreeItem)obj;
 						RI.setOBJECT(LTI.getGUID());
 						RI.setITEMTYPE(new IDVariant((long)7));
 						RI.setOBJFORM(LTI.getFORM());
@@ -1003,8 +986,7 @@ namespace com.obrivia.components.RTCDesigner
 					}
 				}
 				IDVariant FOUND = new IDVariant(0, 1);
-				IDVariant POSIZIONE = null;
-				POSIZIONE = new IDVariant((long)1);
+				IDVariant POSIZIONE = new IDVariant((long)1);
 				foreach (RoleItem LITEM in ROLEITEMS.GetLoopCollection())
 				{
 					// Duplicates are matched by OBJECT only among items whose TYPE is not "I", so
@@ -1031,7 +1013,7 @@ namespace com.obrivia.components.RTCDesigner
 						RI.PopolaNome();
 					}
 					ROLEITEMS.Add(RI);
-					POSIZIONE = new IDVariant((long)ROLEITEMS.Count());
+					POSIZIONE = new IDVariant(ROLEITEMS.Count());
 				}
 				else 
 				{
@@ -1056,15 +1038,13 @@ namespace com.obrivia.components.RTCDesigner
 	
 		public virtual int SpostaRoleItem(RoleItem r1, RoleItem r2)
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
-				IDCollection OC = null;
-				OC = new IDCollection();
+				IDCollection OC = new IDCollection();
             // Copies every item from r2's position to the end into OC, then appends r1 and
             // re-appends the copied items, so r1 lands just before r2. The loop depends on GetAt
             // advancing the cursor; r1 is not removed from any earlier position here.
-            ROLEITEMS.AbsolutePosition = new IDVariant((long)ROLEITEMS.FindIndex(r2)).intValue();
+            ROLEITEMS.AbsolutePosition = new IDVariant(ROLEITEMS.FindIndex(r2)).intValue();
 				while (!ROLEITEMS.IsEof()) 
 				{
 					OC.Add(ROLEITEMS.GetAt());
@@ -1087,7 +1067,6 @@ namespace com.obrivia.components.RTCDesigner
 		} /* SpostaRoleItem */
 		public virtual int SetDeleted()
 		{
-			StringBuilder  L0001 = new StringBuilder();
 			try 
 			{
 				// Deletion cascades depth first through child roles, then marks every role item.

@@ -815,8 +815,7 @@ namespace com.obrivia.components.RTCDesigner
 
 		public static void  SetPropertyConcept(IDVariant PropIdx, IDVariant Concept)
 		{
-			DOMDObj domd = null;
-			domd = RoleItem.GetDOMD_RoleItem();
+			DOMDObj domd = RoleItem.GetDOMD_RoleItem();
 			DOMDProp p = domd.GetProp(PropIdx.intValue());
 			// The shared metadata property is locked so concurrent concept changes do not
 			// interleave.
@@ -827,8 +826,8 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override WebForm Show(int OpenAs) //throws Exception
 		{
-			DOMDObj doc = GetMD();
-			IDVariant fname = new IDVariant(doc.FormName);
+			DOMDObj MD = GetMD();
+			IDVariant fname = new IDVariant(MD.FormName);
 			OnShow(fname);
 			if (fname.stringValue().Length > 0)
 			{
@@ -857,7 +856,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void  OnInit()
 		{
-			System.Text.StringBuilder Script = new System.Text.StringBuilder();
 			try
 			{
 				// >>> Initialize properties
@@ -879,7 +877,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void  AfterLoad(IDVariant AlreadyLoaded, IDArray LoadedCollections)
 		{
-			System.Text.StringBuilder tmpSQL = new System.Text.StringBuilder();
 			try
 			{
 				if (!AlreadyLoaded.booleanValue())
@@ -902,7 +899,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void  OnEndTrans()
 		{
-			System.Text.StringBuilder Script = new System.Text.StringBuilder();
 			try
 			{
 				// An empty TYPE is set to "U" after the transaction. BeforeSave does the same in
@@ -917,7 +913,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void  OnDuplicate(IDDocument DocumentoOriginale)
 		{
-			System.Text.StringBuilder Script = new System.Text.StringBuilder();
 			try
 			{
 				// A duplicate must not share the original's primary key, so it gets a new guid.
@@ -933,7 +928,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public override void  BeforeSave(IDVariant Skip, IDVariant Cancel, IDVariant Phase)
 		{
-			System.Text.StringBuilder tmpSQL = new System.Text.StringBuilder();
 			try
 			{
 				int tmpPhase = Phase.intValue();
@@ -1187,7 +1181,6 @@ namespace com.obrivia.components.RTCDesigner
 
 		public static IDVariant ArricchisciNomeXApplicazioneRuoli(com.obrivia.doc.IDDocument Document, IDVariant Name, MyWebEntryPoint MainFrm, IMDBObj IMDB) //throws Exception
 		{
-			System.Text.StringBuilder tmpSQL = new System.Text.StringBuilder();
 			try
 			{
 				//carico gli item di tipo pagina dei ruoli dell'oggetto corrente
@@ -1200,8 +1193,7 @@ namespace com.obrivia.components.RTCDesigner
 				// Both flags default to "Y", so an element with no role items and no application
 				// setting is shown unstyled.
 				tmpVisible = new IDVariant("Y");
-				IDVariant tmpEnabled = null;
-				tmpEnabled = new IDVariant("Y");
+				IDVariant tmpEnabled = new IDVariant("Y");
 
 				if (tmpRoleItemList != null && new IDVariant(tmpRoleItemList.Size()).compareTo(new IDVariant(0), true) > 0)
 				{
@@ -1228,14 +1220,12 @@ namespace com.obrivia.components.RTCDesigner
 					// With no role items, the flags come from the parent application's command
 					// settings, and only when the command or command set belongs to that
 					// application's form.
-					Application tmpParentApplication = null;
-					tmpParentApplication = MainFrm.GetParentApplication(Document);
+					Application tmpParentApplication = MainFrm.GetParentApplication(Document);
 					if (tmpParentApplication != null)
 					{
 						if (CommandSet.IsMyInstance(Document))
 						{
-							CommandSet tmpCommandSetDocument = null;
-							tmpCommandSetDocument = ((CommandSet)Document);
+							CommandSet tmpCommandSetDocument = ((CommandSet)Document);
 
 							if (tmpCommandSetDocument.getFORM().equals(tmpParentApplication.getGUID(), true))
 							{
@@ -1256,8 +1246,7 @@ namespace com.obrivia.components.RTCDesigner
 						}
 						else if (Command.IsMyInstance(Document))
 						{
-							Command tmpCommandDocument = null;
-							tmpCommandDocument = ((Command)Document);
+							Command tmpCommandDocument = ((Command)Document);
 							if (tmpCommandDocument.getFORM().equals(tmpParentApplication.getGUID(), true))
 							{
 								tmpEnabled = tmpParentApplication.getCOMMANENABLE();
@@ -1296,19 +1285,16 @@ namespace com.obrivia.components.RTCDesigner
 
 		public static IDVariant ArricchisciTooltipXApplicazioneRuoli(com.obrivia.doc.IDDocument Document, IDVariant Tooltip, MyWebEntryPoint MainFrm, IMDBObj IMDB) //throws Exception
 		{
-			System.Text.StringBuilder tmpSQL = new System.Text.StringBuilder();
 			try
 			{
 				//carico gli item di tipo ruolo dell'oggetto corrente
-				IDArray tmpRoleItemList = null;
-				tmpRoleItemList = ((IDArray)Document.GetObjTag(new IDVariant("RoleItemList")));
+				IDArray tmpRoleItemList = ((IDArray)Document.GetObjTag(new IDVariant("RoleItemList")));
 
 				// With no role items the tooltip is returned unchanged. Otherwise a table is added
 				// with one row per role item.
 				if (tmpRoleItemList != null && new IDVariant(tmpRoleItemList.Size()).compareTo(new IDVariant(0), true) > 0)
 				{
-					IDVariant tmpRoleItemTable = null;
-					tmpRoleItemTable = new IDVariant("<table style='text-align:center'>");
+					IDVariant tmpRoleItemTable = new IDVariant("<table style='text-align:center'>");
 					tmpRoleItemTable = IDL.Add(tmpRoleItemTable, new IDVariant("<tr style='font-style: italic'>"));
 
 					tmpRoleItemTable = IDL.Add(tmpRoleItemTable, new IDVariant("<td>Ruolo</td>"));
@@ -1330,8 +1316,7 @@ namespace com.obrivia.components.RTCDesigner
 					tmpRoleItemTable = IDL.Add(tmpRoleItemTable, new IDVariant("</tr>"));
 					for (IDVariant i = new IDVariant(0, IDVariant.PRG_INTEGER); i.compareTo(new IDVariant(tmpRoleItemList.Size()), true) < 0; i = IDL.Add(i, new IDVariant(1)))
 					{
-						RoleItem tmpRoleItem = null;
-						tmpRoleItem = ((RoleItem)tmpRoleItemList.get_Object(i));
+						RoleItem tmpRoleItem = ((RoleItem)tmpRoleItemList.get_Object(i));
 
 						Role tmpRole = null;
 						// Each role item's parent document is expected to be a Role. Its name

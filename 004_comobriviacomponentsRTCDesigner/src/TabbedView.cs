@@ -1218,85 +1218,85 @@ public class TabbedView : Frame
         // 27 goes to the base class.
         switch(Idx)
         {
-        case 1 :
+        case TABBEDVIEW_GUID :
            setGUID(NewValue);
            break;
-        case 2 :
+        case TABBEDVIEW_APPLICATION :
            setAPPLICATION(NewValue);
            break;
-        case 3 :
+        case TABBEDVIEW_FORM :
            setFORM(NewValue);
            break;
-        case 4 :
+        case TABBEDVIEW_FRAME :
            setFRAME(NewValue);
            break;
-        case 5 :
+        case TABBEDVIEW_PARENT :
            setPARENT(NewValue);
            break;
-        case 6 :
+        case TABBEDVIEW_DERIVED :
            setDERIVED(NewValue);
            break;
-        case 7 :
+        case TABBEDVIEW_SEQUENCE :
            setSEQUENCE(NewValue);
            break;
-        case 8 :
+        case TABBEDVIEW_TYPE :
            setTYPE(NewValue);
            break;
-        case 9 :
+        case TABBEDVIEW_NAME :
            setNAME(NewValue);
            break;
-        case 10 :
+        case TABBEDVIEW_DESCRIPTION :
            setDESCRIPTION(NewValue);
            break;
-        case 11 :
+        case TABBEDVIEW_ORIENTATION :
            setORIENTATION(NewValue);
            break;
-        case 12 :
+        case TABBEDVIEW_VISIBLE :
            setVISIBLE(NewValue);
            break;
-        case 13 :
+        case TABBEDVIEW_ENABLED :
            setENABLED(NewValue);
            break;
-        case 14 :
+        case TABBEDVIEW_AUTOSIZE :
            setAUTOSIZE(NewValue);
            break;
-        case 15 :
+        case TABBEDVIEW_RTCHIDDENTAB :
            setRTCHIDDENTAB(NewValue);
            break;
-        case 16 :
+        case TABBEDVIEW_MINIMUMWIDTH :
            setMINIMUMWIDTH(NewValue);
            break;
-        case 17 :
+        case TABBEDVIEW_MINIMUHEIGHT :
            setMINIMUHEIGHT(NewValue);
            break;
-        case 18 :
+        case TABBEDVIEW_MAXIMUMWIDTH :
            setMAXIMUMWIDTH(NewValue);
            break;
-        case 19 :
+        case TABBEDVIEW_MAXIMUHEIGHT :
            setMAXIMUHEIGHT(NewValue);
            break;
-        case 20 :
+        case TABBEDVIEW_FIXEDWIDTH :
            setFIXEDWIDTH(NewValue);
            break;
-        case 21 :
+        case TABBEDVIEW_FIXEDHEIGHT :
            setFIXEDHEIGHT(NewValue);
            break;
-        case 22 :
+        case TABBEDVIEW_WIDTH :
            setWIDTH(NewValue);
            break;
-        case 23 :
+        case TABBEDVIEW_HEIGHT :
            setHEIGHT(NewValue);
            break;
-        case 24 :
+        case TABBEDVIEW_COLLAPSED :
            setCOLLAPSED(NewValue);
            break;
-        case 25 :
+        case TABBEDVIEW_RTCFRAMEBORD :
            setRTCFRAMEBORD(NewValue);
            break;
-        case 26 :
+        case TABBEDVIEW_RTCCANDRAG :
            setRTCCANDRAG(NewValue);
            break;
-        case 27 :
+        case TABBEDVIEW_RTCCANDROP :
            setRTCCANDROP(NewValue);
            break;
         default :
@@ -1443,21 +1443,21 @@ static object LockClass = new object();
             }
             if (mainfrm != null)
             {
-                IWebEntryPoint ixa = ((IWebEntryPoint)mainfrm).GetApplication();
+                IWebEntryPoint app = ((IWebEntryPoint)mainfrm).GetApplication();
                 // A name without a dot is created by the application itself; a dotted name is
                 // split at its last dot into namespace and class, and the component found for that
                 // namespace creates it.
                 if (ClassName.LastIndexOf('.') == -1)
                 {
                     // The cast throws if the factory returns an object that is not a TabbedView.
-                    doc = (TabbedView)ixa.CreateDocument(ClassName);
+                    doc = (TabbedView)app.CreateDocument(ClassName);
                 }
                 else
                 {
                     // Nome del package di riferimento.
                     String pname = ClassName.Substring(0, ClassName.LastIndexOf('.'));
                     // Componente a cui appartiene la classe.
-                    WebEntryPoint comp = ixa.GetCompFromNameSpace(pname);
+                    WebEntryPoint comp = app.GetCompFromNameSpace(pname);
                     if (comp != null)
                     {
                         doc = (TabbedView)comp.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
@@ -1466,8 +1466,8 @@ static object LockClass = new object();
                     {
                         // When no component owns the namespace, a message is logged with the class
                         // name and null is returned.
-                        ixa.getDTTObj().AddMsg(1, "", 191, "CreateTabbedView", "Can't find component " + pname + " while handling TabbedView class factory");
-                        ixa.getDTTObj().AddParameter("", "", "ClassName", ClassName);
+                        app.getDTTObj().AddMsg(1, "", 191, "CreateTabbedView", "Can't find component " + pname + " while handling TabbedView class factory");
+                        app.getDTTObj().AddParameter("", "", "ClassName", ClassName);
                     }
                 }
             }

@@ -78,54 +78,53 @@ namespace com.obrivia.components.RTCDesigner
             MDOInit.Init(this);
         }
         /// <summary>
-        /// Maps a property index to its setter, and each match returns at once. Indexes 1 to 9 are
-        /// literal numbers, the rest are named constants, and index 146 is matched by its literal
-        /// value. Any index not matched here falls through to the base class. If two constants ever
-        /// shared a value, only the first test listed would run.
+        /// Maps a property index to its setter, and each match returns at once. Every index is
+        /// matched by its named constant. Any index not matched here falls through to the base
+        /// class. If two constants ever shared a value, only the first test listed would run.
         /// </summary>
         public override void SetPropByIndex(int Idx, IDVariant NewValue)
         {
-            if (Idx == 1)
+            if (Idx == VISUALSTYLE_GUID)
             {
                 setGUID(NewValue);
                 return;
             }
-            if (Idx == 2)
+            if (Idx == VISUALSTYLE_APPLICATION)
             {
                 setAPPLICATION(NewValue);
                 return;
             }
-            if (Idx == 3)
+            if (Idx == VISUALSTYLE_FORM)
             {
                 setFORM(NewValue);
                 return;
             }
-            if (Idx == 4)
+            if (Idx == VISUALSTYLE_FRAME)
             {
                 setFRAME(NewValue);
                 return;
             }
-            if (Idx == 5)
+            if (Idx == VISUALSTYLE_PARENT)
             {
                 setPARENT(NewValue);
                 return;
             }
-            if (Idx == 6)
+            if (Idx == VISUALSTYLE_DERIVED)
             {
                 setDERIVED(NewValue);
                 return;
             }
-            if (Idx == 7)
+            if (Idx == VISUALSTYLE_TYPE)
             {
                 setTYPE(NewValue);
                 return;
             }
-            if (Idx == 8)
+            if (Idx == VISUALSTYLE_SEQUENCE)
             {
                 setSEQUENCE(NewValue);
                 return;
             }
-            if (Idx == 9)
+            if (Idx == VISUALSTYLE_NAME)
             {
                 setNAME(NewValue);
                 return;
@@ -810,7 +809,7 @@ namespace com.obrivia.components.RTCDesigner
                 setCUSBORWIDLEF(NewValue);
                 return;
             }
-            if (Idx == 146)
+            if (Idx == VISUALSTYLE_CUSBORPADLEF)
             {
                 setCUSBORPADLEF(NewValue);
                 return;
@@ -938,7 +937,7 @@ namespace com.obrivia.components.RTCDesigner
                     }
                     if (mainfrm != null)
                     {
-                        IWebEntryPoint Root = ((IWebEntryPoint)mainfrm).GetApplication();
+                        IWebEntryPoint app = ((IWebEntryPoint)mainfrm).GetApplication();
                         // A name without a dot is treated as a document class of the application
                         // itself. A dotted name is split at its last dot, for example
                         // "Comp.Sub.MyStyle" gives namespace "Comp.Sub" and class "MyStyle".
@@ -946,7 +945,7 @@ namespace com.obrivia.components.RTCDesigner
                         {
                             // The cast throws InvalidCastException if the registered class does
                             // not derive from VisualStyle.
-                            Res = (VisualStyle)Root.CreateDocument(ClassName);
+                            Res = (VisualStyle)app.CreateDocument(ClassName);
                         }
                         else
                         {
@@ -954,7 +953,7 @@ namespace com.obrivia.components.RTCDesigner
                             // Only the part after the last dot is handed to the component found
                             // for the namespace, because that component resolves names relative to
                             // itself.
-                            var tMyWEP = Root.GetCompFromNameSpace(NameSpace);
+                            var tMyWEP = app.GetCompFromNameSpace(NameSpace);
                             if (tMyWEP != null)
                                 Res = (VisualStyle)tMyWEP.CreateDocument(ClassName.Substring(ClassName.LastIndexOf('.') + 1));
                             else
@@ -962,8 +961,8 @@ namespace com.obrivia.components.RTCDesigner
                                 // An unknown namespace is not thrown as an error. A message is
                                 // logged, the class name is attached as a parameter, and Res stays
                                 // null.
-                                Root.getDTTObj().AddMsg(1, "", 191, "CreateVisualStyle", "Can't find component " + NameSpace + " while handling VisualStyle class factory");
-                                Root.getDTTObj().AddParameter("", "", "ClassName", ClassName);
+                                app.getDTTObj().AddMsg(1, "", 191, "CreateVisualStyle", "Can't find component " + NameSpace + " while handling VisualStyle class factory");
+                                app.getDTTObj().AddParameter("", "", "ClassName", ClassName);
                             }
                         }
                     }
@@ -989,8 +988,8 @@ namespace com.obrivia.components.RTCDesigner
         /// </summary>
         public static void SetPropertyConcept(IDVariant PropIdx, IDVariant Concept)
         {
-            DOMDObj mysoggre = GetDOMD_VisualStyle();
-            DOMDProp Prop = mysoggre.GetProp(PropIdx.intValue());
+            DOMDObj MD = GetDOMD_VisualStyle();
+            DOMDProp Prop = MD.GetProp(PropIdx.intValue());
             // The lock is taken on the single property rather than on the whole metadata object,
             // so writes to different properties do not block each other.
             lock (Prop)
@@ -1010,7 +1009,7 @@ namespace com.obrivia.components.RTCDesigner
             if (Form.stringValue().Length > 0)
             {
                 // The form is created with this document as its data, using the given OpenAs mode.
-                return WebForm.NewInstance((WebEntryPoint)(object)GetMainFrm(), (IMDBObj)(object)GetIMDB(), Form.stringValue(), OpenAs, this);
+                return WebForm.NewInstance((WebEntryPoint)GetMainFrm(), (IMDBObj)GetIMDB(), Form.stringValue(), OpenAs, this);
             }
             return null;
         }

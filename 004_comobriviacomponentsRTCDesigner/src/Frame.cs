@@ -87,7 +87,7 @@ namespace com.obrivia.components.RTCDesigner
         // the first binding, not on every rebind.
         if (aVars == null)
         {
-          aVars = new IDVariant[0];
+          aVars = new IDVariant[MAX_VARS];
           MDOInit.Initialize(this);
 
         }
@@ -98,7 +98,7 @@ namespace com.obrivia.components.RTCDesigner
         // each collection the same frame and database as this document.
         for (i = 1; i <= MD.GetNumColl(); i++)
         {
-          Coll = (IDCollection)GetCollByIndex(i);
+          Coll = GetCollByIndex(i);
           Coll.MainFrm = MainFrm;
           Coll.imdb = imdb;
         }
