@@ -1026,7 +1026,7 @@ namespace com.obrivia.components.RTCDesigner
 							// LISTX walks the column edges from the list origin. It skips fields
 							// not shown as columns ("L") and stops at the first column whose span
 							// contains NewX.
-							LISTX = (PANEL.getSHOWROWSELEC().equals(new IDVariant("Y"), true)) ? new IDVariant(20L) : new IDVariant(0L);
+							LISTX = IDL.Add(PANEL.getLISTXPOS(), (PANEL.getSHOWROWSELEC().equals(new IDVariant("Y"), true)) ? new IDVariant(20L) : new IDVariant(0L));
 							PanelField TargetField = null;
 							System.Collections.IEnumerator fieldEnum = TabOrdPanColl.GetLoopCollection().GetEnumerator();
 							while (fieldEnum.MoveNext())
