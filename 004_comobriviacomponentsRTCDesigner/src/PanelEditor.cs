@@ -1042,12 +1042,13 @@ namespace com.obrivia.components.RTCDesigner
 									LISTX = IDL.Add(LISTX, LoopField.getLISTWIDTH());
 								}
 							}
+							// TargetField stays null when NewX falls past the last column. The
+							// field is then left as it is: break leaves the switch, so EndTrans
+							// after it still closes the field's transaction.
+							if (TargetField == null) break;
 							
 							IDVariant SrcTabOrdPane = Field.getTABORDERLIST();
 							IDVariant DstTabOrdPane = null;
-							// TargetField stays null when NewX falls past the last column. In that
-							// case this line throws, and the exception goes to ProcError before
-							// the field's transaction is closed.
 							DstTabOrdPane = TargetField.getTABORDERLIST();
 							// Same tab order shift as in the drop handler. When the source already
 							// sits just before the target, nothing is renumbered.
