@@ -262,6 +262,10 @@ public class DesignerTests
 	{
 		string file;
 		MyWebEntryPoint w = RtcDb.Session(out file);
+		// Codice a list column; Ragione sociale and Citta stay free list fields
+		IDConnection db = RtcDb.Open(file);
+		db.Execute("update RTC_PanelFields set RTC_InList = 'L' where RTC_Guid = 'C1000000-0000-0000-0000-000000000001'");
+		db.Close(true);
 		string page = OpenNode(w, "Vendite", "Clienti", "Elenco clienti");
 		Assert.Contains("<legend>Panel Editor</legend>", page);
 		page = Configure(w, page, "ENG");
@@ -270,8 +274,16 @@ public class DesignerTests
 		page = BrowserRequest.Send(w, Regex.Match(page, "name=\"(F\\d+_\\d+_k[0-9_]+)\" value=\"1\">Ragione sociale<").Groups[1].Value + "=1");
 		Assert.Equal("Ragione sociale", ListHeader(page));
 		page = BrowserRequest.Send(w, Regex.Match(page, ">Ragione sociale</button><input name=\"([^\"]+)\"").Groups[1].Value + "=30;0;20;5.29");
-		BrowserRequest.Send(w, BrowserRequest.Command(page, "Salva"));
+		page = BrowserRequest.Send(w, BrowserRequest.Command(page, "Salva"));
 		Assert.Equal("113", Eng(file, "RTCU_PanelFields", "C1000000-0000-0000-0000-000000000002", "RTC_Pos1"));
+
+		// dropped in the list (from X 10 px) past its one column, Codice (80 px), a free list field
+		// stays as it is; dropped on Codice it takes Codice's tab order and becomes a column
+		page = BrowserRequest.Send(w, Regex.Match(page, ">Citta</button><input name=\"([^\"]+)\"").Groups[1].Value + "=100;10;20;5.29");
+		Assert.DoesNotContain("Errore in", page);
+		page = BrowserRequest.Send(w, Regex.Match(page, ">Ragione sociale</button><input name=\"([^\"]+)\"").Groups[1].Value + "=22.5;10;20;5.29");
+		BrowserRequest.Send(w, BrowserRequest.Command(page, "Salva"));
+		Assert.Equal("L|0", Eng(file, "RTCU_PanelFields", "C1000000-0000-0000-0000-000000000002", "RTC_InList") + "|" + Eng(file, "RTCU_PanelFields", "C1000000-0000-0000-0000-000000000002", "RTC_TabOrder2"));
 	}
 
 	// The Mastro Editor draws the master page's boxes (millimetres from hundredths); a box moved
