@@ -309,8 +309,9 @@ public partial class DettagliApplicazione : MyWebForm
   {
     try
     {
-      // Runs the panel command on the SMTP label's field before the form is closed.
-      PAN_APPLICATION.PanelCommand(PFL_APPLICATION_ETICAVVISMTP);
+      // Panel command 32 is sent before unloading, so the panel handles pending edits before
+      // the form closes without saving.
+      PAN_APPLICATION.PanelCommand(32);
       MainFrm.UnloadForm(FormIdx, new IDVariant(0).booleanValue());
       return 0;
     }

@@ -235,10 +235,11 @@ public class IDManagerLib
                             PropagationFlags.None, AccessControlType.Allow));
                 pathDi.SetAccessControl(ds);
             }
+            // The anonymous user may change the application's temporary files in its Temp folder.
             pathDi = new DirectoryInfo(PhysicalPath + (PhysicalPath[PhysicalPath.Length - 1] == '\\' ? "" : "\\") + "Temp\\");
             ds = pathDi.GetAccessControl();
-            ds.AddAccessRule(new FileSystemAccessRule("Everyone",
-                        FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
+            ds.AddAccessRule(new FileSystemAccessRule(AnonymousUserName,
+                        FileSystemRights.Modify, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
                         PropagationFlags.None, AccessControlType.Allow));
             pathDi.SetAccessControl(ds);            
             // The Framework folder is a sibling of the system directory. For example,

@@ -702,9 +702,9 @@ public class TrcSession : IDDocument
                 new IDVariant(".xml"));
             IDVariant oFileSrc = null;
             oFileSrc = MainFrm.VBFile.FreeFile();
+            MainFrm.VBFile.OpenForInput(DTTfileName, oFileSrc);
             IDVariant oFileDst = null;
             oFileDst = MainFrm.VBFile.FreeFile();
-            MainFrm.VBFile.OpenForInput(DTTfileName, oFileSrc);
             MainFrm.VBFile.OpenForOutput(tmpDTTFileName, oFileDst, false);
             MainFrm.VBFile.WriteLine(oFileDst, new IDVariant("<?" + "xml version=\"1.0\" encoding=\"ISO-8859-1\" ?>"));
             MainFrm.VBFile.WriteLine(oFileDst, IDL.FormatMessage(new IDVariant("<Session StartTime=\"|1\" UserID=\"|2\">"), getStartTime(), getUserName()));

@@ -99,16 +99,16 @@ namespace IDManager {
                 // Returning null tells the runtime this handler cannot supply the assembly.
                 if (resource == null) return null;
 
-                // A copy already in the temp folder is loaded without comparing it to the embedded
-                // one.
-                if (System.IO.File.Exists(System.IO.Path.GetTempPath() + resource)) {
-                    return Assembly.LoadFile(System.IO.Path.GetTempPath() + resource);
-                }
-
                 using (Stream stream = thisExe.GetManifestResourceStream(resource)) {
                     byte[] buffer = new byte[stream.Length];
                     stream.Read(buffer, 0, buffer.Length);
                     stream.Close();
+
+                    // A copy already in the temp folder is loaded only when it equals the embedded
+                    // one; any other file of that name is overwritten with the embedded bytes.
+                    if (System.IO.File.Exists(System.IO.Path.GetTempPath() + resource) && ((IStructuralEquatable)System.IO.File.ReadAllBytes(System.IO.Path.GetTempPath() + resource)).Equals(buffer, StructuralComparisons.StructuralEqualityComparer)) {
+                        return Assembly.LoadFile(System.IO.Path.GetTempPath() + resource);
+                    }
 
                     using (FileStream fStream = System.IO.File.Create(System.IO.Path.GetTempPath() + resource)) {
                         fStream.Write(buffer, 0, buffer.Length);
@@ -142,13 +142,13 @@ namespace IDManager {
                 // the whole line gets an extra outer pair. cmd is needed for the redirection into
                 // Errors.txt.
                 string Param = @"/c """"{0}aspnet_compiler.exe"" -p ""{1}"" -v IDManager -f -c -nologo -u ""{2}"" > ""{3}\Errors.txt""""";
-                // The temp folder is passed without its trailing backslash. A backslash just
-                // before a closing quote would escape the quote when the compiler parses its
+                // The source and temp folders are passed without a trailing backslash. A backslash
+                // just before a closing quote would escape the quote when the compiler parses its
                 // arguments. The runtime directory already ends in a separator, so {0} joins
                 // straight onto the file name.
                 string Parms = String.Format(Param, 
                     System.Runtime.InteropServices.RuntimeEnvironment.GetRuntimeDirectory(),
-                    AppPath,
+                    AppPath.TrimEnd('\\'),
                     TempDir.FullName.Substring(0, TempDir.FullName.Length - 1),
                     AppPath
                     );
@@ -604,13 +604,13 @@ namespace IDManager {
                     OurFound.Properties["DefaultDoc"][0] = "IDManager.aspx";
                     OurFound.CommitChanges();
 
-                    // The anonymous account the new directory inherits gets full control of the
-                    // install folder.
+                    // The anonymous account the new directory inherits may read and run the
+                    // install folder's files.
                     string AspUser = OurFound.Properties["AnonymousUserName"][0].ToString();
 
                     DirectorySecurity ds = DI.GetAccessControl();
                     ds.AddAccessRule(new FileSystemAccessRule(@AspUser,
-                        FileSystemRights.FullControl,
+                        FileSystemRights.ReadAndExecute,
                         InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
                         PropagationFlags.None,
                         AccessControlType.Allow));
@@ -673,7 +673,7 @@ namespace IDManager {
                                 decimal VersDec = 0;
                                 if (decimal.TryParse(VersNum, System.Globalization.NumberStyles.Float, dbl, out VersDec)) {
                                     if ((i == 0 && VersDec == 2) || (i == 1 && VersDec > 2)) {
-                                        ProcessStartInfo psi = new ProcessStartInfo(DIs[j].FullName + "\\aspnet_regiis", "-s \"/W3SVC/1/Root/IDManager\"");
+                                        ProcessStartInfo psi = new ProcessStartInfo(DIs[j].FullName + "\\aspnet_regiis", "-s \"/W3SVC/" + OurWeb.Name + "/Root/IDManager\"");
                                         psi.WindowStyle = ProcessWindowStyle.Hidden;
                                         Process p2 = Process.Start(psi);
                                         // Waits at most 2 seconds and does not check the result.
