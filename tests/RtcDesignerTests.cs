@@ -262,9 +262,9 @@ public class DesignerTests
 	{
 		string file;
 		MyWebEntryPoint w = RtcDb.Session(out file);
-		// Codice a list column; Ragione sociale and Citta stay free list fields
+		// Codice and Citta list columns; Ragione sociale stays a free list field
 		IDConnection db = RtcDb.Open(file);
-		db.Execute("update RTC_PanelFields set RTC_InList = 'L' where RTC_Guid = 'C1000000-0000-0000-0000-000000000001'");
+		db.Execute("update RTC_PanelFields set RTC_InList = 'L' where RTC_Guid in ('C1000000-0000-0000-0000-000000000001', 'C1000000-0000-0000-0000-000000000003')");
 		db.Close(true);
 		string page = OpenNode(w, "Vendite", "Clienti", "Elenco clienti");
 		Assert.Contains("<legend>Panel Editor</legend>", page);
@@ -277,13 +277,14 @@ public class DesignerTests
 		page = BrowserRequest.Send(w, BrowserRequest.Command(page, "Salva"));
 		Assert.Equal("113", Eng(file, "RTCU_PanelFields", "C1000000-0000-0000-0000-000000000002", "RTC_Pos1"));
 
-		// dropped in the list (from X 10 px) past its one column, Codice (80 px), a free list field
-		// stays as it is; dropped on Codice it takes Codice's tab order and becomes a column
-		page = BrowserRequest.Send(w, Regex.Match(page, ">Citta</button><input name=\"([^\"]+)\"").Groups[1].Value + "=100;10;20;5.29");
+		// dropped in the list (from X 10 px) past its columns, Codice (80 px) and Citta (120 px), a
+		// free list field stays as it is; dropped on Citta, whose tab order follows its own, it
+		// becomes a column and keeps its tab order
+		page = BrowserRequest.Send(w, Regex.Match(page, ">Ragione sociale</button><input name=\"([^\"]+)\"").Groups[1].Value + "=100;10;20;5.29");
 		Assert.DoesNotContain("Errore in", page);
-		page = BrowserRequest.Send(w, Regex.Match(page, ">Ragione sociale</button><input name=\"([^\"]+)\"").Groups[1].Value + "=22.5;10;20;5.29");
+		page = BrowserRequest.Send(w, Regex.Match(page, ">Ragione sociale</button><input name=\"([^\"]+)\"").Groups[1].Value + "=54.2;10;20;5.29");
 		BrowserRequest.Send(w, BrowserRequest.Command(page, "Salva"));
-		Assert.Equal("L|0", Eng(file, "RTCU_PanelFields", "C1000000-0000-0000-0000-000000000002", "RTC_InList") + "|" + Eng(file, "RTCU_PanelFields", "C1000000-0000-0000-0000-000000000002", "RTC_TabOrder2"));
+		Assert.Equal("L|1", Eng(file, "RTCU_PanelFields", "C1000000-0000-0000-0000-000000000002", "RTC_InList") + "|" + Eng(file, "RTCU_PanelFields", "C1000000-0000-0000-0000-000000000002", "RTC_TabOrder2"));
 	}
 
 	// The Mastro Editor draws the master page's boxes (millimetres from hundredths); a box moved

@@ -1051,7 +1051,8 @@ namespace com.obrivia.components.RTCDesigner
 							IDVariant DstTabOrdPane = null;
 							DstTabOrdPane = TargetField.getTABORDERLIST();
 							// Same tab order shift as in the drop handler. When the source already
-							// sits just before the target, nothing is renumbered.
+							// sits just before the target, nothing is renumbered and the field keeps
+							// its tab order.
 							if (SrcTabOrdPane.compareTo(IDL.Sub(DstTabOrdPane, new IDVariant(1L)), true) != 0)
 							{
 								if (SrcTabOrdPane.compareTo(DstTabOrdPane, true) > 0)
@@ -1079,6 +1080,10 @@ namespace com.obrivia.components.RTCDesigner
 									}
 									DstTabOrdPane = IDL.Sub(DstTabOrdPane, new IDVariant(1L));
 								}
+							}
+							else
+							{
+								DstTabOrdPane = SrcTabOrdPane;
 							}
 							
 							Field.setTABORDERLIST(new IDVariant(DstTabOrdPane));
